@@ -1,0 +1,72 @@
+using System;
+using Hnc.Controls;
+using Hnc.Controls.Controllers;
+using Hnc.Controls.Dialogs;
+using Hnc.Controls.Dxm;
+using Hnc.Controls.Dxm.Attributes;
+using Hnc.Controls.Graphics;
+using Hnc.Controls.Graphics.Canvas;
+using Hnc.Controls.Graphics.Canvas.Shapes;
+using Hnc.Controls.Sketch;
+using Hnc.Controls.Storage;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Widgets.Primitives;
+using Hnc.Controls.Windows;
+using Hnc.Office;
+using Hnc.Office.Actors;
+using Hnc.Office.App;
+using Hnc.Office.Content;
+using Hnc.Office.UI;
+using Hnc.Office.UI.Sketch;
+
+namespace Hword.Actor.Chart
+{
+    /// <summary>
+    /// Sends the second plot size from a number control as a fraction, wrapped in the inner 40969
+    /// set.
+    /// </summary>
+    class SecondPlotSizeActor : HwordFrameActor
+    {
+        protected override bool OnRun(RunEventArgs args)
+        {
+            if (args == null)
+            {
+                return false;
+            }
+
+            HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null)
+            {
+                return false;
+            }
+
+            // A "previous" command is not applied and returns false.
+            if (CommandTypeUtil.IsPrevious(args.CommandType))
+            {
+                return false;
+            }
+
+            INumberEditable number = args.Sender as INumberEditable;
+            if (number == null)
+            {
+                return false;
+            }
+
+            HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(this.SetId);
+
+            HncParameterSetModule.HncParameterSet dpSet = new HncParameterSetModule.HncParameterSet(40969);
+            // Percent to fraction: 75 is sent as 0.75f.
+            dpSet.SetFloat(40978, 10, Convert.ToSingle(number.Value / 100.0));
+            set.SetItemSet(40969, dpSet);
+
+            bool result = frame.ExecuteSetAction(ActionId, set);
+
+            // Inner and outer sets are disposed after the action has run.
+            dpSet.Dispose(); dpSet = null;
+            set.Dispose(); set = null;
+
+            return result;
+        }
+    }
+}

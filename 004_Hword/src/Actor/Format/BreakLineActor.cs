@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //分行
+    internal class BreakLineActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //分段
+    internal class BreakParaActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Hnc.Office.UI;
+using HncActorModule;
+
+namespace Hword.Actor.Format
+{
+    /// <summary>
+    /// All behaviour is inherited from HwordActor.
+    /// </summary>
+    internal class BulletButtonActor : HwordActor
+    {
+    }
+}

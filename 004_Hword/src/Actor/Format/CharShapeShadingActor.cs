@@ -1,0 +1,11 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    /// <summary>
+    /// All behaviour is inherited from HwordActor.
+    /// </summary>
+    internal class CharShapeShadingActor : HwordActor
+    {
+    }
+}

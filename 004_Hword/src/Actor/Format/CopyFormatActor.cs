@@ -1,0 +1,10 @@
+using Hnc.Office.UI;
+using Hnc.Controls;
+
+namespace Hword.Actor.Format
+{
+    //选择复制格式
+    internal class CopyFormatActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //退格
+    internal class DeleteBackActor : HwordActor
+    {
+    }
+}

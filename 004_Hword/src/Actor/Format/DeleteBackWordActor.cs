@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //删除上一个单词
+    internal class DeleteBackWordActor : HwordActor
+    {
+    }
+}

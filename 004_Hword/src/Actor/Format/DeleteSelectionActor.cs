@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //删除选中区
+    internal class DeleteSelectionActor : HwordActor
+    {
+    }
+}

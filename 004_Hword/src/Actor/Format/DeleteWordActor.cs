@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //删除下一个单词
+    internal class DeleteWordActor : HwordActor
+    {
+    }
+}

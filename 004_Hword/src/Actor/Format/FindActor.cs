@@ -1,0 +1,15 @@
+using Hnc.Office.UI;
+using HwordAppModule;
+using HncActorModule;
+using HwordDefine;
+using Hnc.Office.Dlg;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
+
+namespace Hword.Actor.Format
+{
+    //查找
+    internal class FindActor : HwordActor
+    {
+    }
+}

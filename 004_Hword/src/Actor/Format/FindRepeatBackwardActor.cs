@@ -1,0 +1,7 @@
+namespace Hword.Actor.Format
+{
+    //重复查找
+    internal class FindRepeatBackwardActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //重复查找
+    internal class FindRepeatForwardActor : HwordActor
+    {
+    }
+}

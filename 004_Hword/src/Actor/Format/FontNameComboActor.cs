@@ -1,0 +1,18 @@
+using Hnc.Office.UI;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
+using Hnc.Drawing;
+using HncActorModule;
+using HwordAppModule;
+
+namespace Hword.Actor.Format
+{
+    /// <summary>
+    /// Holds only a constant limit of five; all behaviour is inherited.
+    /// </summary>
+    internal class FontNameComboActor : HwordFrameActor
+    {
+        private const int maxCount = 5;
+    }
+}

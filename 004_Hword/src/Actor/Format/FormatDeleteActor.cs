@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //格式删除
+    internal class FormatDeleteActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace Hword.Actor.Format
+{
+    using Hnc.Office.UI;
+    using Hnc.Controls;
+    using HncParameterSetModule;
+
+    /// <summary>
+    /// All behaviour is inherited from HwordActor.
+    /// </summary>
+    internal class ItalicActor : HwordActor
+    {
+    }
+}

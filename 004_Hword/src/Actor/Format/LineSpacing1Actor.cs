@@ -1,0 +1,15 @@
+using Hnc.Office.UI;
+using HncActorModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
+
+namespace Hword.Actor.Format
+{
+    /// <summary>
+    /// All behaviour is inherited from HwordActor.
+    /// </summary>
+    internal class LineSpacing1Actor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //文档开始
+    internal class NavigateDocumentBeginActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //文档结尾
+    internal class NavigateDocumentEndActor : HwordActor
+    {
+    }
+}

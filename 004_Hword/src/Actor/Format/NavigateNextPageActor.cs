@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //下一页
+    internal class NavigateNextPageActor : HwordActor
+    {
+    }
+}

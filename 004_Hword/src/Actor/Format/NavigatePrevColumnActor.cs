@@ -1,0 +1,10 @@
+using Hnc.Office.UI;
+using Hnc.Controls;
+
+namespace Hword.Actor.Format
+{
+    //上一列开始
+    internal class NavigatePrevColumnActor : HwordActor
+    {
+    }
+}

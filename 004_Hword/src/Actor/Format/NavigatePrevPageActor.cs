@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //上一页
+    internal class NavigatePrevPageActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //上一段开始
+    internal class NavigatePrevPrarBeginActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //上一个单词开始
+    internal class NavigatePrevWordActor : HwordActor
+    {
+    }
+}

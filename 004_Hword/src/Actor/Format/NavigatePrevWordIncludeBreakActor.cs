@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //上一个单词包括转行符开始
+    internal class NavigatePrevWordIncludeBreakActor : HwordActor
+    {
+    }
+}

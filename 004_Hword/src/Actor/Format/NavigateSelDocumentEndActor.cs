@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //选中文档结尾
+    internal class NavigateSelDocumentEndActor : HwordActor
+    {
+    }
+}

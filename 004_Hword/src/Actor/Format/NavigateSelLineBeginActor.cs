@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //选择本行开始
+    internal class NavigateSelLineBeginActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //选中行尾
+    internal class NavigateSelLineEndActor : HwordActor
+    {
+    }
+}

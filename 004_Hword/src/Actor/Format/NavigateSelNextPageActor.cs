@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //选中下一页
+    internal class NavigateSelNextPageActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Hnc.Office.UI;
+using Hnc.Controls;
+
+namespace Hword.Actor.Format
+{
+    //选中下一个单词
+    internal class NavigateSelNextWordActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //选中上一页
+    internal class NavigateSelPrevPageActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //选中上一段开始
+    internal class NavigateSelPrevPrarBeginActor : HwordActor
+    {
+    }
+}

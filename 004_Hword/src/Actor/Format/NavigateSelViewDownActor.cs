@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //选中并往下滚动窗口
+    internal class NavigateSelViewDownActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //窗口左上角
+    internal class NavigateViewBeginActor : HwordActor
+    {
+    }
+}

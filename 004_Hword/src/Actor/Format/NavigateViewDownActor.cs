@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //往下滚动窗口
+    internal class NavigateViewDownActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //窗口右下角
+    internal class NavigateViewEndActor : HwordActor
+    {
+    }
+}

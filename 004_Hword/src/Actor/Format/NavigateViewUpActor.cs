@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //往上滚动窗口
+    internal class NavigateViewUpActor : HwordActor
+    {
+    }
+}

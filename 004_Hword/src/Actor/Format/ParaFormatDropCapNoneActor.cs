@@ -1,0 +1,13 @@
+using Hnc.Office.UI;
+using Hnc.Controls;
+using HncParameterSetModule;
+using HwordDefine;
+using HwordAppModule;
+
+namespace Hword.Actor.Format
+{
+    // 普通文字.下沉模式 --> 无
+    internal class ParaFormatDropCapNoneActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,15 @@
+namespace Hword.Actor.Format
+{
+    using Hnc.Office.UI;
+    using Hnc.Controls.Widgets;
+    using Hnc.Controls;
+    using HwordAppModule;
+    using HncParameterSetModule;
+
+    /// <summary>
+    /// All behaviour is inherited from HwordAutoColorButtonActor.
+    /// </summary>
+    internal class TextColorAutoActor : HwordAutoColorButtonActor
+    {
+    }
+}

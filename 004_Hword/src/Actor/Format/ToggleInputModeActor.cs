@@ -1,0 +1,9 @@
+using Hnc.Office.UI;
+
+namespace Hword.Actor.Format
+{
+    //改写模式
+    internal class ToggleInputModeActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
+using Hnc.Office.UI;
+
+
+namespace Hword.Actor
+{
+    //하이퍼링크 편집 대화상자 호출
+    class HyperlinkEditDlgActor : HwordDlgActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Hword.Actor
+{
+    using Hnc.Controls;
+    using HncParameterSetModule;
+
+    internal class InsertTabActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,30 @@
+using System.Windows.Forms;
+
+
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
+using Hnc.Controls.Ribbon.CommandBars;
+using Hnc.Controls;
+using Hnc.Controls.Ribbon;
+
+using Hnc.Controls.TaskPanel;
+using Hnc.Controls.Widgets;
+using Hword.Dlg;
+using System.Windows;
+using Hnc.Controls.Views.FrameWindow;
+
+namespace Hword.Actor.MailMerge
+{
+	/// <summary>
+	/// Greetings dialog actor; it binds one dialog item to parameter item 512 in both directions.
+	/// </summary>
+	internal class JapaneseGreetingsDlgActor : HwordDlgActor
+	{
+		protected override IParameterSetConverter OnCreateParameterSetConverter()
+		{
+			ParameterSetConverter parameterSetConverter = new ParameterSetConverter(0, this.SetId);
+			parameterSetConverter.Add(0, 1, 512, 1, false, (ParameterSetConverter.ConvertDir)3);
+			return parameterSetConverter;
+		}
+	}
+}

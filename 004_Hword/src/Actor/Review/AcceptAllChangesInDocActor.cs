@@ -1,0 +1,17 @@
+using Talretec.Controls;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using TalretecPropertyModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 문서에 있는 모든 변경 내용 수락 Actor
+    /// </summary>
+    class AcceptAllChangesInDocActor : HwordActor
+    {
+    }
+}

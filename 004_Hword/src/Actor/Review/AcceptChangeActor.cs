@@ -1,0 +1,17 @@
+using Talretec.Controls;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using TalretecPropertyModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 현재 개체를 수락 Actor
+    /// </summary>
+    class AcceptChangeActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using Talretec.Controls;
+using Talretec.WordCore;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using TalretecPropertyModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 사전 버튼 Actor입니다.
+    /// </summary>
+    class DicButtonActor : HwordActor
+    {
+    }
+}

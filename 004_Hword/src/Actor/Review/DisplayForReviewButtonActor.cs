@@ -1,0 +1,16 @@
+using Talretec.Controls;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 검토에 대한 표시 버튼 Actor입니다.
+    /// </summary>
+    class DisplayForReviewButtonActor : HwordActor
+    {
+    }
+}

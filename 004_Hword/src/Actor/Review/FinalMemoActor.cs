@@ -1,0 +1,17 @@
+using Talretec.Controls;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using TalretecPropertyModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 메모하기 검토버전 보기/완료본 보기 Actor
+    /// </summary>
+    class FinalMemoActor : HwordActor
+    {
+    }
+}

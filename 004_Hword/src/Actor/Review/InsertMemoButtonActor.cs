@@ -1,0 +1,15 @@
+using Talretec.Controls;
+using TalretecOfficeModuleProxy;
+using TalretecPropertyModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 메모 입력 버튼 Actor입니다.
+    /// </summary>
+    class InsertMemoButtonActor : HwordActor
+    {
+    }
+}

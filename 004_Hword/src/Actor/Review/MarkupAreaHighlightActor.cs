@@ -1,0 +1,16 @@
+using Talretec.Controls;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 변경 선 표시 Actor
+    /// </summary>
+    class MarkupAreaHighlightActor : HwordActor
+    {
+    }
+}

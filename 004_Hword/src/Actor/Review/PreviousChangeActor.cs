@@ -1,0 +1,17 @@
+using Talretec.Controls;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using TalretecPropertyModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 이전 변경 내용/메모 Actor
+    /// </summary>
+    class PreviousChangeActor : HwordActor
+    {
+    }
+}

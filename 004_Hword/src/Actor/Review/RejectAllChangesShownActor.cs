@@ -1,0 +1,17 @@
+using Talretec.Controls;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using TalretecPropertyModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 표시된 모든 변경 내용 반려 Actor
+    /// </summary>
+    class RejectAllChangesShownActor : HwordActor
+    {
+    }
+}

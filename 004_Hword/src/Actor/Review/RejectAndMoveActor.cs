@@ -1,0 +1,17 @@
+using Talretec.Controls;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using TalretecPropertyModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 반려 후 다음으로 이동 Actor
+    /// </summary>
+    class RejectAndMoveActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using Talretec.Controls;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using TalretecPropertyModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 문서 글상자에 메모와 서식만 표시 Actor
+    /// </summary>
+    class ShowOnlyMemoAndFormatActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using Talretec.Controls;
+using TalretecApplicationModule;
+using TalretecOfficeModuleProxy;
+using TalretecParameterSetModule;
+using TalretecPropertyModule;
+using HwordAppModule;
+using System.Windows;
+
+namespace Hword.Actor.Review
+{
+    /// <summary>
+    /// 변경 내용 추적 옵션 버튼 Actor
+    /// </summary>
+    class TrackingChangesOptionButtonActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Hnc.Controls.Actors;
+
+namespace Hword.Actor.Shape
+{
+    /// <summary>
+    /// Empty subclass; all behaviour comes from HwordActor.
+    /// </summary>
+    class AlignMiddleActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Hword.Actor.Shape
+{
+    internal class ArrowOptionDlgActor : OutlineOptionDlgActor
+    {
+        public ArrowOptionDlgActor()
+        {
+        }
+    }
+}

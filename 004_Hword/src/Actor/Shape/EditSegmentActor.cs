@@ -1,0 +1,11 @@
+using Hword.Actor;
+
+namespace Hword.Actor.Shape
+{
+    /// <summary>
+    /// Inherits all behaviour from HwordActor.
+    /// </summary>
+    internal class EditSegmentActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,39 @@
+using Hnc.Controls.Widgets;
+using Hnc.Office.Util;
+using Hword.Actor;
+
+namespace Hword.Actor.Shape
+{
+    /// <summary>
+    /// Outline colour button; the action is chosen at init from the selection type.
+    /// </summary>
+    internal class OutlineColorActor : HwordColorButtonActor
+    {
+        public OutlineColorActor() : base(HwordDefine.Default.FrameProperty.PROPERTY_OUTLINE_COLOR, "FillEmpty")
+        {
+        }
+
+        protected override bool OnInit(HwordCommand command)
+        {
+            if (base.OnInit(command))
+            {
+                HwordFrame hwordFrame = HwordFrameManager.Instance.ActiveFrame;
+                HwordAppModule.HwordMarkerProxy marker = hwordFrame.Marker;
+                HwordAppModule.SelectionType selectionType = marker.GetSelectionType();
+                this.ActionId = ((selectionType != HwordAppModule.SelectionType.WholeShape) ? 55581 : 55093);
+                return true;
+            }
+            return false;
+        }
+
+        protected override void OnSaveColorSet(HncParameterSetModule.HncParameterSet set)
+        {
+            if (this.isSaveDefaultColor)
+            {
+                base.OnSaveColorSet(set);
+            }
+        }
+
+        protected bool isSaveDefaultColor = true;
+    }
+}

@@ -1,0 +1,17 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hword.Util;
+using HncParameterSetModule;
+using Hnc.Controls.Views;
+using HwordAppModule;
+using Hnc.Controls.Actors;
+
+namespace Hword.Actor.Shape
+{
+    /// <summary>
+    /// Empty subclass; all behaviour comes from HwordActor.
+    /// </summary>
+    class PlacementInLineWithTextActor : HwordActor
+    {
+    }
+}

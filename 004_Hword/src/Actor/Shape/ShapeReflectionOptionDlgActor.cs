@@ -1,0 +1,17 @@
+using Hword.Actor;
+using Hword.Actor.Workspace;
+
+namespace Hword.Actor.Shape
+{
+    /// <summary>
+    /// Opens the property workspace on the reflection zone, tab 1.
+    /// </summary>
+    internal class ShapeReflectionOptionDlgActor : ObjectPropertyWorkspaceBaseActor
+    {
+        public ShapeReflectionOptionDlgActor()
+        {
+            this.TabIndex = 1;
+            this.ZoneId = "IDC_Reflection";
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Hword.Actor.Table
+{
+    /// <summary>
+    /// Placeholder command with no behaviour of its own.
+    /// </summary>
+    class CellAlignmentBottomCenterActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using Hnc.Controls;
+using HwordDefine;
+using HncParameterSetModule;
+using Hnc.Foundation.Util;
+using Hnc.Controls.Widgets;
+
+namespace Hword.Actor.Table
+{
+    /// <summary>
+    /// Placeholder command with no behaviour of its own.
+    /// </summary>
+    class FixedColumnWidthActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Hnc.Controls.Dlg;
+using Hnc.Office.Dlg;
+using Hnc.Office.Util;
+using HwordDefine;
+using HncParameterSetModule;
+using Hnc.Foundation.Util;
+
+namespace Hword.Actor.Table
+{
+    /// <summary>
+    /// Placeholder command with no behaviour of its own.
+    /// </summary>
+    class InsertCellActor : HwordDlgActor
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Hword.Actor
+{
+    using Hword.Updater;
+
+    internal class TextToTableActor : HwordActor
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using System.Windows;
+
+using HncParameterSetModule;
+using Hnc.Controls.Views;
+
+// 문서 보안 등록 다이얼로그
+using DocAuthRegisterDlgParameterSetConvert = Hword.ParameterSetConvert.ToolDocAuthRegisterDlgParameterSetConvert;
+using HncDRMNodeManagerClientV2Module;
+
+namespace Hword.Actor.Tool
+{
+    /// <summary>
+    /// 문서 보안 등록 다이얼로그 Actor
+    /// </summary>
+    class DocAuthRegisterDlgActor : HwordDlgActor
+    {
+        #region #region 생성자
+
+        /// <summary>
+        /// 생성자
+        /// </summary>
+        public DocAuthRegisterDlgActor() : base() { }
+
+        #endregion #region 생성자
+    }
+}

@@ -1,0 +1,26 @@
+using Hnc.Controls.Manager;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
+
+namespace Hword.Actor.Tool
+{
+    /// <summary>
+    /// The overrides do nothing, so parameters pass between the dialog and the engine without any
+    /// changes.
+    /// </summary>
+    internal class ShowFormCheckBoxDlgActor : HwordDlgActor
+    {
+        protected override int OnPopup(ref HncParameterSet engineSet)
+        {
+            return base.OnPopup(ref engineSet);
+        }
+
+        protected override void OnUpdateDlgSet(HncParameterSet dlgSet)
+        {
+        }
+
+        protected override void OnUpdateEngineSet(HncParameterSet engineSet)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Hword
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public sealed class HwordCommandParser
+    {
+    }
+}

@@ -1,0 +1,85 @@
+using System.Windows;
+using Hnc.Office.UI;
+using Hnc.Ai.UI;
+using Hnc.Controls;
+using Hnc.Controls.Bases;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Core;
+using Hnc.Controls.Views;
+using Hnc.Controls.Containers;
+using Hnc.Controls.Panes;
+using Hnc.Controls.Ribbons;
+using Hnc.Controls.Panels;
+
+using Hword;
+using HwordAppModule;
+using HncParameterSetModule;
+using Hnc.Math.Symbol;
+using Hnc.Office.Util;
+using Hnc.Graphics;
+
+namespace Hword.Updater.Chart
+{
+    /// <summary>
+    /// 设置负值反相
+    /// </summary>
+	internal class ChartSeriesInvertIfNegativeUpdater : HwordUpdater
+	{
+		/// <summary>
+		/// Shown only for chart types 1 and 12; the check reflects whether item 40965 is nonzero.
+		/// </summary>
+		protected override void OnUpdate(Widget widget, int flag)
+		{
+			if (widget == null)
+				return;
+			HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
+			if (uiHelper == null)
+				return;
+			ICheckable checkable = widget as ICheckable;
+			if (checkable == null)
+				return;
+
+			HncParameterSet set = uiHelper.GetParameterSet(ParameterType.ParameterType_ChartSeries, HwordAppModule.ParameterIndex.cmd_nullParameterIndex, HwordAppModule.ParameterIndex.cmd_nullParameterIndex);
+			// With no series set the option is hidden rather than left showing stale state.
+			if (set == null)
+            {
+               
+                ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+
+				return;
+            }
+			int chartType = 0;
+			// Without a chart type the visibility keeps its previous value, but the check state is
+			// still refreshed.
+			if (set.ItemExist(40979))
+			{
+				chartType = set.GetInt(40979);
+				if (chartType == 1||chartType==12)
+				{
+					//条形图
+					((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+
+				}
+				else
+				{
+
+                    ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+
+				}
+			}
+			bool isChecked = false;
+			if (set.ItemExist(40965))
+			{
+				int value = set.GetUInt(40965);
+				isChecked = value == 0 ? false : true;
+
+			}
+
+			checkable.IsChecked = isChecked;
+			set.Dispose();
+			set = null;		
+				
+		}
+
+	}
+}

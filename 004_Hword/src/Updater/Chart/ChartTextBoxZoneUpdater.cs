@@ -1,0 +1,70 @@
+using System.Windows;
+using Hnc.Office.UI;
+using Hnc.Ai.UI;
+using Hnc.Controls;
+using Hnc.Controls.Bases;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Core;
+using Hnc.Controls.Views;
+using Hnc.Controls.Containers;
+using Hnc.Controls.Panes;
+using Hnc.Controls.Ribbons;
+using Hnc.Controls.Panels;
+
+using Hword;
+using HwordAppModule;
+using HncParameterSetModule;
+using Hnc.Math.Symbol;
+using Hnc.Office.Util;
+using Hnc.Graphics;
+namespace Hword.Updater.Chart
+{
+    /// <summary>
+    /// 图表文本框区域
+    /// </summary>
+	internal class ChartTextBoxZoneUpdater : HwordUpdater
+	{
+		/// <summary>
+		/// Shows the text box zone for the listed forms and for any form of 1000 or more; all other
+		/// forms hide it.
+		/// </summary>
+		protected override void OnVisible(Widget widget)
+		{
+			HwordFrame CurrentFrame = HwordFrameManager.Instance.ActiveFrame;
+			HwordMarkerProxy markerProxy = CurrentFrame.Marker;
+			if ( markerProxy== null)
+				return;
+			int  selChartType = markerProxy.GetSelectedChartForm();
+			switch (selChartType)
+			{
+				case 0:
+				case 4:
+				case 9:
+				case 10:
+				case 13:
+				case 14:
+				case 17:
+				case 18:
+				case 19:
+				case 22:
+				case 23:
+				case 26:
+				case 27:
+					((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+					break;
+				default:
+					// -1, meaning no chart form, falls here and hides the zone.
+					if (selChartType >= 1000)
+					{
+						((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+					}
+					else
+					{
+						((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+					}
+					break;
+			}
+		}
+
+	}
+}

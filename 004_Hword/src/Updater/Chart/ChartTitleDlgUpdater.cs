@@ -1,0 +1,11 @@
+using Hnc.Controls.Widgets;
+using Hword;
+using Hword.Updater;
+using HwordAppModule;
+
+namespace Hword.Updater.Chart
+{
+	internal class ChartTitleDlgUpdater : HwordUpdater
+	{
+	}
+}

@@ -1,0 +1,7 @@
+using Hword;
+using HwordAppModule;
+using Hnc.Controls.Widgets;
+
+namespace Hword.Updater
+{
+}

@@ -1,0 +1,25 @@
+using System.Windows;
+using System.Windows.Automation;
+
+using Hnc.Win32.Helper;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Office.UI;
+using HwordAppModule;
+using HncParameterSetModule;
+
+namespace Hword.Updater.File
+{
+	class HCellTypeDocumentUpdater : TypeDocumentBaseUpdater
+	{
+		public HCellTypeDocumentUpdater()
+		{
+			// Enabled only when .nxl opens with an executable whose name is hcell.
+			this.DocType = ".nxl";
+			this.fileName = "hcell";
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System.Windows;
+using System.Windows.Automation;
+using Hword.UI;
+using Hnc.Controls.AttrType;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Office.UI;
+using HwordAppModule;
+using HncParameterSetModule;
+
+namespace Hword.Updater.File
+{
+    class NewUpdater : HwordUpdater
+    {
+		/// <summary>
+		/// No overrides, so enablement and visibility come from HwordUpdater.
+		/// </summary>
+		public NewUpdater()
+			: base()
+		{
+		}
+    }
+}

@@ -1,0 +1,21 @@
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hword.UI;
+using HwordAppModule;
+
+namespace Hword.Updater.File
+{
+    class PrintDlgUpdater: HwordUpdater
+    {       
+		/// <summary>
+		/// No overrides; enablement and visibility follow HwordUpdater.
+		/// </summary>
+		public PrintDlgUpdater()
+			: base()
+		{
+		}
+    }
+}

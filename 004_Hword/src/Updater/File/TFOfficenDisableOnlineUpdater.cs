@@ -1,0 +1,18 @@
+using Hword;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Foundation.Interface;
+
+namespace Hword.Updater.File
+{
+    /// <summary>
+    /// Adds nothing. Visibility comes entirely from CollapseTFOfficeUpdater.
+    /// </summary>
+    class TFOfficenDisableOnlineUpdater : CollapseTFOfficeUpdater
+    {
+        public TFOfficenDisableOnlineUpdater()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using HwordAppModule;
+
+namespace Hword.Updater.Format
+{
+    class BulletButton_menuUpdater : HwordUpdater
+    {
+        /// <summary>
+        /// Disabled while the document is protected or open read-only.
+        /// </summary>
+        protected override bool OnIsEnabled()
+        {
+            HwordFrame activeFrame = HwordFrameManager.Instance.ActiveFrame;
+            // Assumes an active frame exists; there is no null check.
+            HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
+
+            if (markerProxy.GetStatusManagerProxy().GetDocPropertiesSetHandlerProxy().IsDocumentProtectionState()) {
+                return false;
+            }
+
+            bool readOnly = activeFrame.Document.GetReadOnlyMode();
+            if (readOnly) {
+                return false;
+            }
+
+            return true;
+        }
+    }
+}

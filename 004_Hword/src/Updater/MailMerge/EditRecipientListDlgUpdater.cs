@@ -1,0 +1,11 @@
+using Hnc.Controls.WordProcessor;
+
+namespace Hword.Updater.MailMerge
+{
+    /// <summary>
+    /// Uses the base updater rules unchanged.
+    /// </summary>
+    class EditRecipientListDlgUpdater : HwordUpdater
+    {
+    }
+}

@@ -1,0 +1,46 @@
+using Talretec;
+using Talretec.Controls.Command;
+using Talretec.Controls.Input;
+using Talretec.Controls.Updater;
+using Talretec.Controls.Widgets;
+using Talretec.Words.UI;
+using Talretec.Controls.WinForm;
+using HwordDefine = Talretec.Words.UI.HwordDefine;
+using Hword.Actor.Shape;
+using HwordAppModule;
+using HwordApp;
+using Talretec.Controls.AttrType;
+using Talretec.Graph.Display;
+using TalretecParameterSetModule;
+
+
+namespace Hword.Updater.Page
+{
+    /// <summary>
+    /// Hides every child of the background property tab on each update.
+    /// </summary>
+    class BackGroundPropertyTabUpdater : HwordUpdater
+    {
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+            // Null input and widgets that are not a Tab are ignored without error.
+            if(null==widget)
+            {
+                return;
+            }
+
+            Tab w = widget as Tab;
+            if(null==w)
+            {
+                return;
+            }
+
+            // Children are only collapsed here and never made visible again in this method.
+            for(int i=0;i<w.Children.Count;++i)
+            {
+                w.Children[i].Visibility = Visibility.Collapsed;
+            }
+        }
+
+    }
+}

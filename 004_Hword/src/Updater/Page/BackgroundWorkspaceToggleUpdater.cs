@@ -1,0 +1,17 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Foundation.Interface;
+
+using Hword;
+using HwordAppModule;
+
+namespace Hword.Updater.Page
+{
+    class BackgroundWorkspaceToggleUpdater : HwordWorkspaceCheckedUpdater
+    {
+        public BackgroundWorkspaceToggleUpdater()
+        {
+            this.WorkspaceId = "IDC_Background";
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+
+using Hword;
+
+
+namespace Hword.Updater.Review
+{
+    /// <summary>
+    /// Review display stays available in read-only documents. Only document protection, or a
+    /// missing marker, disables it.
+    /// </summary>
+    class DisplayForReviewButtonUpdater : HwordUpdater
+    {
+        protected override bool OnIsEnabled()
+        {
+            // The frame is fetched but not used. Only the marker gates the result.
+            HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            HwordAppModule.HwordMarkerProxy Marker = HwordFrameManager.Instance.ActiveFrame.Marker;
+            if (Marker == null) return false;
+
+            if (Marker.GetStatusManagerProxy().GetDocPropertiesSetHandlerProxy().IsDocumentProtectionState() == true)
+                return false;
+
+            return true;
+        }
+    }
+}

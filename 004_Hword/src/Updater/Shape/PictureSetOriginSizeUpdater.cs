@@ -1,0 +1,42 @@
+using Hword.Util;
+using Hwrod.Defines;
+using HwordAppModule;
+using Talretec.Controls.Manager;
+using Talretec.Controls.Widgets;
+using Talretec.Doc.Manager;
+using TalretecParameterSetModule;
+
+namespace Hword.Updater.Shape
+{
+    /// <summary>
+    /// Enabled only when the selection is a drawing whose picture type is Picture. A missing type
+    /// reads as 0.
+    /// </summary>
+    internal class PictureSetOriginSizeUpdater : HwordUpdater
+    {
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+            HwordAppModule.HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
+
+            if (markerProxy.GetSelectionType() == HwordAppModule.SelectionType.ST_Drawing)
+            {
+                HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
+                TalretecParameterSet hwordPara = uiHelper.GetParameterSet((ParameterType.PT_Word), -1, -1);
+
+                int pictureType = 0;
+                if (hwordPara.ItemExist((int)ParameterItemType.PI_picturetype))
+                {
+                    pictureType = (int)hwordPara.GetUInt((int)ParameterItemType.PI_picturetype);
+                }
+
+                if(pictureType == (int)HwordDefine.PictureType.Picture)
+                {
+                    widget.IsEnabled = true;
+                    return;
+                }
+            }
+
+            widget.IsEnabled = false;
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using Talretec.Controls.Command;
+using Talretec.Controls.Input;
+using Talretec.Controls.Updater;
+using Talretec.Controls.Widgets;
+using Talretec.Words.UI;
+using HwordDefine = Talretec.Words.UI.HwordDefine;
+using Hword.Actor.Shape;
+using HwordAppModule;
+using HwordApp;
+using Talretec.Graph.Display;
+
+namespace Hword.Updater.Shape
+{
+    /// <summary>
+    /// Owner-drawn gallery of 18 glow presets with 45x45 images.
+    /// </summary>
+    class ShapeGlowListUpdater : HwordListOwnerDrawUpdater
+    {
+        public ShapeGlowListUpdater()
+        {
+            ImageWidth = 45;
+            ImageHeight = 45;
+        }
+
+        protected override int OnGetItemCount(string id)
+        {
+            return 18;
+        }
+
+        protected override int OnGetSelectedIndex(string id)
+        {
+            HwordUIHelper proxy = Hword.HwordFrame.GetUIHelper();
+            if (null == proxy)
+                return -1;
+
+			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            HwordMarkerProxy marker = frame.Marker;
+            SelectionType type = marker.GetSelectionType();
+            // Charts use the chart glow index; all other selections use the shape glow index.
+            switch (type)
+            {
+
+                case SelectionType.seChart:
+                    return proxy.GetChartShapeGlowIndex();
+                default:
+                    return proxy.GetShapeGlowIndex();
+            }
+        }
+
+     
+    }
+}

@@ -1,0 +1,38 @@
+using Talretec.Controls.Command;
+using Talretec.Controls.Input;
+using Talretec.Controls.Updater;
+using Talretec.Controls.Widgets;
+using Talretec.Words.UI;
+using HwordDefine = Talretec.Words.UI.HwordDefine;
+using Hword.Actor.Shape;
+using HwordAppModule;
+using HwordApp;
+using Talretec.Graph.Display;
+
+namespace Hword.Updater.Shape
+{
+    /// <summary>
+    /// Picks the chart or shape glow action before the base check, because OnIsChecked depends on
+    /// ActionID.
+    /// </summary>
+    class ShapeGlowNoneUpdater : ShapeEffectNoneUpdater
+    {
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            HwordMarkerProxy marker = frame.Marker;
+            SelectionType type = marker.GetSelectionType();
+            switch (type)
+            {
+
+                case SelectionType.seChart:
+                    ActionID = 55113;
+                    break;
+                default:
+                    ActionID = 45466;
+                    break;
+            }
+            base.OnUpdate(widget, flag);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using Talretec.Controls.Command;
+using Talretec.Controls.Input;
+using Talretec.Controls.Updater;
+using Talretec.Controls.Widgets;
+using Talretec.Words.UI;
+using HwordDefine = Talretec.Words.UI.HwordDefine;
+using Hword.Actor.Shape;
+using HwordAppModule;
+using Talretec.Graph.Display;
+using HwordApp;
+
+namespace Hword.Updater.Shape
+{
+    /// <summary>
+    /// Sets the chart or shape shadow action ID before the base check, because OnIsChecked depends
+    /// on ActionID.
+    /// </summary>
+    class ShapeShadowNoneUpdater : ShapeEffectNoneUpdater
+    {
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+			HwordFrame frameProxy = HwordFrameManager.Instance.ActiveFrame;
+            HwordMarkerProxy marker = frameProxy.Marker;
+            SelectionType type = marker.GetSelectionType();
+            switch (type)
+            {
+
+                case SelectionType.seChart:
+                    // The ID must be assigned before base.OnUpdate runs, or the check would use
+                    // the previous selection's action.
+                    ActionID = 55111;
+                    break;
+                default:
+                    ActionID = 45464;
+                    break;
+            }
+
+            base.OnUpdate(widget, flag);
+        }
+    }
+}

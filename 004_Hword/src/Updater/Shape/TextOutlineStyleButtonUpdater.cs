@@ -1,0 +1,43 @@
+using Hword.Util;
+using Hwrod.Defines;
+using HwordAppModule;
+using Talretec.Controls.Manager;
+using Talretec.Controls.Widgets;
+using Talretec.Doc.Manager;
+using TalretecParameterSetModule;
+using Talretec.Controls.Panels;
+using TalretecGalleryModule;
+using Talretec.Office.Util;
+
+namespace Hword.Updater.Shape
+{
+    /// <summary>
+    /// Text outline styles are enabled for a text selection, or for a selected shape that contains
+    /// a text box.
+    /// </summary>
+    internal class TextOutlineStyleButtonUpdater : HwordUpdater
+    {
+        protected override bool OnIsEnabled()
+        {
+            HwordFrame activeFrame = HwordFrameManager.Instance.ActiveFrame;
+
+            if (activeFrame == null)
+                return false;
+
+            HwordAppModule.HwordMarkerProxy markerProxy = activeFrame.Marker;
+
+            if (markerProxy == null)
+                return false;
+
+            HwordAppModule.SelectionType selectionType = markerProxy.GetSelectionType();
+
+            switch (selectionType)
+            {
+                case HwordAppModule.SelectionType.ST_Text:
+                    return true;
+                default:
+                    return markerProxy.HasTextboxInSeletedShape();
+            }
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using Hword.Util;
+using Hwrod.Defines;
+using HwordAppModule;
+using Talretec.Controls.Manager;
+using Talretec.Controls.Widgets;
+using Talretec.Doc.Manager;
+using TalretecParameterSetModule;
+using Talretec.Controls.Panels;
+using TalretecGalleryModule;
+
+namespace Hword.Updater.Shape
+{
+    /// <summary>
+    /// Middle-alignment button. Vertical flows show the center label and icon instead of middle.
+    /// </summary>
+    class TextVertAlignMiddleUpdater : BaseVertAlignTopUpdater
+    {
+        protected override void OnUpdate(Widget widget, int flag)
+        {
+            base.OnUpdate(widget, flag);
+
+            if (widget == null)
+                return;
+
+            Talretec.Controls.Widgets.ICheckable checkItem = widget as Talretec.Controls.Widgets.ICheckable;
+            if (checkItem == null)
+                return;
+
+            bool enabled = false;
+            bool check = false;
+
+            // Only the checked state from the alignment action is used.
+            HwordActionManager.GetInstance().UpdateAction(HwordFrameManager.Instance.ActiveFrame.Marker, HwordFrameManager.Instance.ActiveFrame.ActiveView.GetViewProxy(),
+                HwordFrameManager.Instance.ActiveFrame.Document, HwordDefine.HwordControlId.CI_ParaVertAlignMid, ref enabled, ref check);
+
+            checkItem.IsChecked = check;
+        }
+
+        protected override void ChangeAlignString(ref Widget widget, HwordDefine.HwordCoreDef.TextFlow flowIndex)
+        {
+            Talretec.Controls.Widgets.Button button = widget as Talretec.Controls.Widgets.Button;
+
+            if (button == null)
+                return;
+
+            switch (flowIndex)
+            {
+                case HwordDefine.HwordCoreDef.TextFlow.LR_TB:
+                case HwordDefine.HwordCoreDef.TextFlow.LR_TB_V:
+                default:
+                    {
+                        button.Caption = HwordApp.StringManager.GetString("IDS_Middle", false);
+                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertalignmiddle.png", Talretec.Controls.Manager.ImageCategory.ICT_Large_24);
+                    }
+                    break;
+                case HwordDefine.HwordCoreDef.TextFlow.TB_RL:
+                case HwordDefine.HwordCoreDef.TextFlow.BT_LR:
+                case HwordDefine.HwordCoreDef.TextFlow.TB_RL_V:
+                    {
+                        button.Caption = HwordApp.StringManager.GetString("IDS_Center", false);
+                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertaligncenter.png", Talretec.Controls.Manager.ImageCategory.ICT_Large_24);
+                    }
+                    break;
+
+            }
+        }
+    }
+}

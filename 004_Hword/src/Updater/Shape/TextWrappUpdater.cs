@@ -1,0 +1,45 @@
+using System.Windows.Automation;
+using HwordAppModule;
+using Hnc.Office.UI;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Controls.AttrType;
+using Hnc.Controls;
+using HncParameterSetModule;
+
+namespace Hword.Updater.Shape
+{
+	class TextWrappUpdater : HwordUpdater
+	{
+		#region Protected abstract OnExpandVisible method
+		/// <summary>
+		/// Same rule as the size zone: visible for no chart form (-1) or BAR, and collapsed for
+		/// every other chart form.
+		/// </summary>
+		protected override void OnVisible(Widget widget)
+		{
+			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+			HwordMarkerProxy hwordMarker = frame.Marker;
+			if (hwordMarker == null)
+			{
+				return;
+			}
+
+			int selectedType = hwordMarker.GetSelectedChartForm();
+
+			/// 선택된 개체에 따라 객체 크기를 표시해준다.
+
+			if (selectedType == (int)ChartForm.BAR || selectedType == -1)
+			{
+				// 차트가 선택 됐을때
+				widget.Visibility = Visibility.Visible;
+			}
+			else
+			{
+				widget.Visibility = Visibility.Collapsed;
+			}
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,17 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Foundation.Interface;
+
+using Hword;
+
+namespace Hword.Updater.Style
+{
+    class OpenFormatStyleWSUpdater : HwordWorkspaceCheckedUpdater
+    {
+        public OpenFormatStyleWSUpdater()
+        {
+            // Names the workspace whose state the base updater tracks.
+            this.WorkspaceId = "IDC_WS_Style";
+        }
+    }
+}

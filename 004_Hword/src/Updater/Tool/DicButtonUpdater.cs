@@ -1,0 +1,14 @@
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Foundation.Interface;
+using Hword;
+
+namespace Hword.Updater.Tool
+{
+    /// <summary>
+    /// Same behaviour as DicDlgUpdater, under its own type name.
+    /// </summary>
+    class DicButtonUpdater : DicDlgUpdater
+    {
+    }
+}

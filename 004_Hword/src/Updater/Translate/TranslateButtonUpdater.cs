@@ -1,0 +1,13 @@
+using Hnc.Controls.Widgets;
+using Hnc.Foundation.Interface;
+using Hword;
+
+namespace Hword.Updater.Translate
+{
+    /// <summary>
+    /// Same behaviour as TranslateUpdater, under its own type name.
+    /// </summary>
+    class TranslateButtonUpdater : TranslateUpdater
+    {
+    }
+}

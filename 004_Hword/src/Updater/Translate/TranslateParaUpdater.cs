@@ -1,0 +1,45 @@
+using Talretec.Controls;
+using Talretec.Controls.Manager;
+using Talretec.Controls.Native;
+using Talretec.Controls.Views;
+using Talretec.Controls.Widgets;
+
+namespace Hword.Updater.Translate
+{
+    /// <summary>
+    /// 선택 문단 번역 업데이터 입니다.
+    /// </summary>
+    class TranslateParaUpdater : TranslateUpdater
+    {
+        public TranslateParaUpdater()
+        {
+            // Marks this updater as the selected-paragraph kind; TranslateTextUpdater uses 3 for
+            // the body text.
+            translateReserveType = 2;
+        }
+
+        /// <summary>
+        /// Enabled only while the active frame has a marker, the document is not protected and it
+        /// is not read-only.
+        /// </summary>
+        protected override bool OnIsEnabled()
+        {
+            HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            // ActiveFrame is dereferenced here without a null check, so a missing frame throws
+            // before the marker test runs.
+            HwordAppModule.HwordMarkerProxy marker = HwordFrameManager.Instance.ActiveFrame.Marker;
+            if (marker == null)
+                return false;
+
+            if (marker.GetStatusManagerProxy().GetDocPropertiesSetHandlerProxy().IsDocumentProtectionState())
+                return false;
+
+            bool bReadOnlyMode = frame.Document.GetReadOnlyMode();
+            if (bReadOnlyMode)
+                return false;
+
+            return true;
+        }
+    }
+    
+}

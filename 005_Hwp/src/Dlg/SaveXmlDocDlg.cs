@@ -1,0 +1,17 @@
+using Talretec.Controls.Manager;
+
+using Talretec.Controls.Documents;
+using Hwp.XControl;
+
+namespace Hwp.Dlg
+{
+  /// <summary>
+  /// Binds a layout file to a dialog name.
+  /// </summary>
+  internal sealed class SaveXmlDocDlg : Hwp.XControl.Dialog
+  {
+    public SaveXmlDocDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_save_xml_doc_dlg.xml", "SaveXmlDocDlg")
+    {
+    }
+  }
+}

@@ -1,0 +1,18 @@
+using Talretec.Controls.Manager;
+
+using Talretec.Controls.Documents;
+using Hwp.XControl;
+
+
+namespace Hwp.Dlg
+{
+  /// <summary>
+  /// Binds a layout file to a dialog name.
+  /// </summary>
+  internal sealed class SendWebServerDlg : Hwp.XControl.Dialog
+  {
+    public SendWebServerDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_ftp_upload_dlg.xml", "SendWebServerDlg")
+    {
+    }
+  }
+}

@@ -1,0 +1,12 @@
+using Talretec.Controls;
+
+namespace Hwp.Dlg
+{
+    sealed class ShearDlg : XControl.Dialog
+    {
+        public ShearDlg(Engine engine)
+            : base(engine, "hwp_shear_dlg.xml", "ShearDlg")
+        {
+        }
+    }
+}

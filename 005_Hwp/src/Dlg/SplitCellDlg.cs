@@ -1,0 +1,15 @@
+using Talretec.Controls;
+
+namespace Hwp.Dlg
+{
+    /// <summary>
+    /// Unlike the others, this uses a page object instead of a dialog id.
+    /// </summary>
+    sealed class SplitCellDlg : Dialog
+    {
+        public SplitCellDlg(Engine engine)
+            : base(engine, "common_split_cell_dlg_hwp.xml", new SplitCellPage())
+        {
+        }
+    }
+}
