@@ -1,6 +1,6 @@
 namespace Hword
 {
-	using Talretec.Frame;
+	using Hnc.Frame;
 	using Hword.Actor;
 	/// <summary>사용자 Command 관리.
 	/// 

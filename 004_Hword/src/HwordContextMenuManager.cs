@@ -1,11 +1,11 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
-using Talretec.Office.Controls.Manager;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Office.Controls.Manager;
 using HwordAppModule;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 
 namespace Hword
@@ -261,10 +261,10 @@ namespace Hword
         /// </summary>
         private static void UpdateDDListItems(ContextMenu contextMenu, HwordMarkerProxy marker)
         {
-            TalretecParameterSet parameters = marker.GetFFDDlist();
+            HncParameterSet parameters = marker.GetFFDDlist();
             if (parameters.ItemExist(528))
             {
-                TalretecParameterArray stringArray = parameters.GetItemArray(528);
+                HncParameterArray stringArray = parameters.GetItemArray(528);
                 for (int i = 0; i < stringArray.GetCount(); i++)
                 {
                     contextMenu.Add(stringArray.GetString(i), "ChangeSelectedDDList");

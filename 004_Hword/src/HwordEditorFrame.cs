@@ -7,8 +7,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Input;
 
-using TalretecParameterSetModule;
-using TalretecOfficeModule;
+using HncParameterSetModule;
+using HncOfficeModule;
 
 using HwordAppModule;
 using Hword.View;
@@ -17,20 +17,20 @@ using Hword.Updater.Tool;
 using HwordDefine;
 
 
-using Talretec.Foundation.Interface;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Presets;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
-using Talretec.Office.Base;
-using Talretec.Office.Base.OleDrop;
-using Talretec.Office.Controls.Widgets;
-using Talretec.Office.Controllers;
-using Talretec.Office.Data;
-using Talretec.Office.Dlg;
-using Talretec.Office.Resources;
-using Talretec.Office.Util;
+using Hnc.Foundation.Interface;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Presets;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Office.Base;
+using Hnc.Office.Base.OleDrop;
+using Hnc.Office.Controls.Widgets;
+using Hnc.Office.Controllers;
+using Hnc.Office.Data;
+using Hnc.Office.Dlg;
+using Hnc.Office.Resources;
+using Hnc.Office.Util;
 
 namespace Hword
 {
@@ -351,7 +351,7 @@ namespace Hword
                 HwordApp.FrameManager.CurrentFrame.Launcher.Update(HwordUpdaterFlag.Total);
                 if (HwordApp.Instance.EngineProxy.IsLicenseExpired())
                 {
-                    FrameWindow.Launcher.SetBodyPanel(Talretec.Controls.Native.LauncherBodyType.TrialExpiration);
+                    FrameWindow.Launcher.SetBodyPanel(Hnc.Controls.Native.LauncherBodyType.TrialExpiration);
                 }
             }
             
@@ -465,8 +465,8 @@ namespace Hword
             {
                 if (!this.isDisposed)
                 {
-                    TalretecAction action_set = CreateAction(HwordDefine.HwordActionID.ACTION_FIND_REPLACE_RESULT);
-                    TalretecParameterSet param_action_set = new TalretecParameterSet(HwordDefine.HwordActionParam.PARAM_SIZE_FIND_REPLACE_SET);
+                    HncAction action_set = CreateAction(HwordDefine.HwordActionID.ACTION_FIND_REPLACE_RESULT);
+                    HncParameterSet param_action_set = new HncParameterSet(HwordDefine.HwordActionParam.PARAM_SIZE_FIND_REPLACE_SET);
                     param_action_set.SetString(HwordDefine.HwordActionParam.ES_FIND_STRING, e.EventData);
                     param_action_set.SetUInt(HwordDefine.HwordActionParam.EN_IGNORE_CASE, 8, (uint)HwordDefine.HwordActionParam.BOOL_FALSE);
                     param_action_set.SetUInt(HwordDefine.HwordActionParam.EN_WHOLE_WORD, 8, (uint)HwordDefine.HwordActionParam.BOOL_FALSE);
@@ -785,9 +785,9 @@ namespace Hword
                 // WM_PARENTNOTIFY also passes through the switch above, so a left-button-down sets
                 // focus twice. This second pass skips OLE in-place mode instead of requiring
                 // normal mode.
-                if (e.Msg == (int)Talretec.Controls.Native.NativeMethods.WM_PARENTNOTIFY)
+                if (e.Msg == (int)Hnc.Controls.Native.NativeMethods.WM_PARENTNOTIFY)
                 {
-                    if ((int)e.WParam == (int)Talretec.Controls.Native.NativeMethods.WM_LBUTTONDOWN)
+                    if ((int)e.WParam == (int)Hnc.Controls.Native.NativeMethods.WM_LBUTTONDOWN)
                     {
                         if (IsPreviewFrameMode())
                         {
@@ -799,7 +799,7 @@ namespace Hword
                         }
                     }
                 }
-                else if (e.Msg == (int)Talretec.Controls.Native.NativeMethods.WM_USER + 1)
+                else if (e.Msg == (int)Hnc.Controls.Native.NativeMethods.WM_USER + 1)
                 {
                     // A few command ids open a workspace or dialog directly. Any other id carried
                     // by this message runs as an action.
@@ -924,7 +924,7 @@ namespace Hword
             // Only the size is needed. Disposing before the action runs releases the lock
             // Image.FromFile keeps on the file.
             image.Dispose();
-            TalretecParameterSet param = new TalretecParameterSet(HwordDefine.HwordActionParam.PARAM_SIZE_INSERT_IMAGE);
+            HncParameterSet param = new HncParameterSet(HwordDefine.HwordActionParam.PARAM_SIZE_INSERT_IMAGE);
             param.SetString(HwordDefine.HwordActionParam.PS_PICTURE_FILE_PATH, path);
             // The pixel width and height are passed as the picture size. The picture is inserted
             // inline and fitted.
@@ -932,7 +932,7 @@ namespace Hword
             param.SetFloat(HwordDefine.HwordActionParam.PN_PICTURE_HEIGHT, 10, (float)height);
             param.SetUInt(HwordDefine.HwordActionParam.EN_WRAP_TYPE, 9, (uint)HwordDefine.HwordActionParam.WRAP_INLINE);
             param.SetUInt(HwordDefine.HwordActionParam.EN_CLIP_IMAGE_FILL_TYPE, 9, (uint)HwordDefine.HwordActionParam.CLIP_IMAGE_FILL_FIT);
-            TalretecAction action = CreateAction(HwordDefine.HwordActionID.ACTION_INSERT_FILE_PICTURE);
+            HncAction action = CreateAction(HwordDefine.HwordActionID.ACTION_INSERT_FILE_PICTURE);
             action.Execute(param);
             param.Dispose(); param = null;
             action.Dispose();
@@ -1950,7 +1950,7 @@ namespace Hword
             if (!isTemplateExist)
             {
                 // 사용자 템플릿이 없으면 설치 폴더의 기본 템플릿을 복사합니다.
-                string exeDocxDir = Talretec.Controls.Manager.PathManager.ExeDir + "Hword\\Docx\\";
+                string exeDocxDir = Hnc.Controls.Manager.PathManager.ExeDir + "Hword\\Docx\\";
                 string sourcePath = exeDocxDir + HwordApp.PathManager.CultureName + "\\" + defaultName + ".hwdt";
                 if (!File.Exists(sourcePath))
                 {
@@ -2123,9 +2123,9 @@ namespace Hword
                 {
                     HwordApp.Instance.AppMain.HideSplash();
                     string question = string.Format(HwordApp.ControlEngine.StringManager.GetFormatString("IDS_LockedFileOpenQuestion", default(ContainerType)), filePath);
-                    Talretec.Controls.MessageBox.Result result = Talretec.Controls.MessageBox.Show(HwordApp.ControlEngine, question, HwordApp.ControlEngine.StringManager.AppName,
-                        Talretec.Controls.MessageBox.ButtonStyle.YesNo, Talretec.Controls.MessageBox.IconStyle.Question, null, null, 0);
-                    if (result != Talretec.Controls.MessageBox.Result.Yes)
+                    Hnc.Controls.MessageBox.Result result = Hnc.Controls.MessageBox.Show(HwordApp.ControlEngine, question, HwordApp.ControlEngine.StringManager.AppName,
+                        Hnc.Controls.MessageBox.ButtonStyle.YesNo, Hnc.Controls.MessageBox.IconStyle.Question, null, null, 0);
+                    if (result != Hnc.Controls.MessageBox.Result.Yes)
                     {
                         SetFrameEventLock(false);
                         if (openType == HwordDefine.OpenType.OPEN_CURFRAME && FrameView.DocProxy == null)
@@ -2633,7 +2633,7 @@ namespace Hword
             bool isSelected = false;
             if (FrameProxy.OpenMailMergeOutLook(doc, ref connectionInfo))
             {
-                TalretecParameterSet param = new TalretecParameterSet(0);
+                HncParameterSet param = new HncParameterSet(0);
                 param.SetString(0, connectionInfo);
                 DlgFactory dlgFactory = new DlgFactory(HwordApp.ControlEngine);
                 ParameterSetDlg dlg = dlgFactory.Create("ContactListDlg");
@@ -2676,7 +2676,7 @@ namespace Hword
             }
             string tableName = doc.GetMailMergeTable();
 
-            TalretecParameterSet param = new TalretecParameterSet(0);
+            HncParameterSet param = new HncParameterSet(0);
             param.SetString(0, dataPath);
             param.SetString(1, tableName);
             dlg.Set = param;
@@ -2712,7 +2712,7 @@ namespace Hword
 
         private bool _OpenPdfDocument(string pdfPath, string tempPath)
         {
-            TalretecAction action = null;
+            HncAction action = null;
             // Without a document, the conversion action runs with no marker, view or document.
             if (Document == null)
             {
@@ -2726,7 +2726,7 @@ namespace Hword
             {
                 return false;
             }
-            TalretecParameterSet param = new TalretecParameterSet(16394);
+            HncParameterSet param = new HncParameterSet(16394);
             param.SetString(28673, pdfPath);
             param.SetString(28674, tempPath);
             param.SetInt(28676, 5, 1);
@@ -2768,7 +2768,7 @@ namespace Hword
                     translateWS.TranslateReset();
                 }
                 wsStyle = FindWorkspace(HwordDefine.WorkSpaceID.IDC_WS_Style);
-                Talretec.Controls.Widgets.List styleList = wsStyle.Find("IDC_WS_StyleList", true) as Talretec.Controls.Widgets.List;
+                Hnc.Controls.Widgets.List styleList = wsStyle.Find("IDC_WS_StyleList", true) as Hnc.Controls.Widgets.List;
                 if (styleList != null && styleList.Count > 0)
                 {
                     styleList.Clear();
@@ -3083,7 +3083,7 @@ namespace Hword
             }
             if (Marker != null)
             {
-                TalretecParameterSet param = Marker.GetDocumentProtection();
+                HncParameterSet param = Marker.GetDocumentProtection();
 
                 int isProtEnable = 0;
                 int editComment = 0;
@@ -3124,7 +3124,7 @@ namespace Hword
 
         #region Dlg/Properties
 
-        private Talretec.Controls.Views.View FindStatusBar(string id)
+        private Hnc.Controls.Views.View FindStatusBar(string id)
         {
             if (FrameWindow.StatusBarPanel == null)
             {
@@ -3166,7 +3166,7 @@ namespace Hword
 
             if (dlgForCheck != null)
             {
-                ((Talretec.Office.Dlg.SpellingDlg)dlgForCheck).ResetSpellingDlg();
+                ((Hnc.Office.Dlg.SpellingDlg)dlgForCheck).ResetSpellingDlg();
             }
         }
 

@@ -4,13 +4,13 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Text;
 using System.Windows.Interop;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
-using Talretec.Foundation;
-using Talretec.Office.Controls;
-using TalretecBaseModule;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using Hnc.Foundation;
+using Hnc.Office.Controls;
+using HncBaseModule;
 using Hword.Dlg;
 
 

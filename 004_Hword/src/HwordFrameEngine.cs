@@ -2,15 +2,15 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Input;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Office.Dlg;
-using Talretec.Office.Controls.Manager;
-using Talretec.Frame.Loader;
-using TalretecEngineModule;
-using TalretecEditorModule;
-using TalretecFrameModule.DllFrameConstEnum;
-using TalretecHWPModule;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Office.Dlg;
+using Hnc.Office.Controls.Manager;
+using Hnc.Frame.Loader;
+using HncEngineModule;
+using HncEditorModule;
+using HncFrameModule.DllFrameConstEnum;
+using HncHWPModule;
 using HwordAppModule;
 using Hword.Actor;
 using Hword.Pane.Task;
@@ -18,7 +18,7 @@ using Hword.Tabcommon.Control.ColoringEditLine;
 using Hword.Tabcommon.Control.ShadingControl;
 using Hword.Tabcommon.Control.ListControl;
 using Hword.Table;
-using TalretecOfficeModule.OfficeDefine;
+using HncOfficeModule.OfficeDefine;
 using Hword.Dlg;
 
 namespace Hword
@@ -27,12 +27,12 @@ namespace Hword
     /// Frame engine for the word processor: registers its dialog preview loaders, workspace items
     /// and context menus on top of the shared frame engine.
     /// </summary>
-    public class HwordFrameEngine:Talretec.Frame.FrameEngine
+    public class HwordFrameEngine:Hnc.Frame.FrameEngine
     {
         /// <summary>
         /// Factory override so the base framework builds this subclass instead of the plain engine.
         /// </summary>
-        public override Talretec.Frame.FrameEngine Create()
+        public override Hnc.Frame.FrameEngine Create()
         {
             return new HwordFrameEngine();
         }
@@ -48,31 +48,31 @@ namespace Hword
             base.Init(productName, versionName, appName,uxXmlName,skinName,cultureName,helpMainUrl);
             // Each name here is the dialog preview node name in the uxml; a renamed node no longer
             // gets its loader.
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "FontDlgPreview", new Hword.Dlg.FontDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "SetupPaperDlgPreview", new Hword.Dlg.SetupPaperDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "ParaNumberStyleDlgPreview", new Hword.Dlg.ParaNumberStyleDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "RubyTextPreview", new Hword.Dlg.RubyTextPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "ParaDlgPreview", new Hword.Dlg.ParaDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "BorderDlgPreview", new Hword.Dlg.BorderDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "PageBorderDlgPreview", new Hword.Dlg.PageBorderDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "ShadingDlgPreview", new Hword.Dlg.ShadingDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "MultiLevelListDlgPreview", new Hword.Dlg.MultiLevelListDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "ChangeTextDirectionDlgPreview", new Hword.Dlg.ChangeTextDirectionDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "BulletDlgPreview", new Hword.Dlg.BulletDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "TwoLinesInOneDlgPreview", new Hword.Dlg.TwoLinesInOneDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "CombineCharsDlgPreview", new Hword.Dlg.CombineCharsDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "ColumnConfigDlgPreview", new Hword.Dlg.ColumnConfigDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "StyleDlgPreview", new Hword.Dlg.StyleDlgPreviewLoader(this));
-            base.UxXmlLoader.Register(Talretec.Frame.Loader.UxXmlLoader.NodeType.Dialog, "FileTemplateDlgPreview", new Hword.Dlg.FileTemplateDlgPreviewLoader(this));         
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "FontDlgPreview", new Hword.Dlg.FontDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "SetupPaperDlgPreview", new Hword.Dlg.SetupPaperDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "ParaNumberStyleDlgPreview", new Hword.Dlg.ParaNumberStyleDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "RubyTextPreview", new Hword.Dlg.RubyTextPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "ParaDlgPreview", new Hword.Dlg.ParaDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "BorderDlgPreview", new Hword.Dlg.BorderDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "PageBorderDlgPreview", new Hword.Dlg.PageBorderDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "ShadingDlgPreview", new Hword.Dlg.ShadingDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "MultiLevelListDlgPreview", new Hword.Dlg.MultiLevelListDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "ChangeTextDirectionDlgPreview", new Hword.Dlg.ChangeTextDirectionDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "BulletDlgPreview", new Hword.Dlg.BulletDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "TwoLinesInOneDlgPreview", new Hword.Dlg.TwoLinesInOneDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "CombineCharsDlgPreview", new Hword.Dlg.CombineCharsDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "ColumnConfigDlgPreview", new Hword.Dlg.ColumnConfigDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "StyleDlgPreview", new Hword.Dlg.StyleDlgPreviewLoader(this));
+            base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "FileTemplateDlgPreview", new Hword.Dlg.FileTemplateDlgPreviewLoader(this));         
 
             // Workspace items and context menus are registered after the dialog loaders, and
             // before the workspace command customisation is switched off.
             this.UxXmlLoader.RegisterWorkspaceItemFactory(new HwordWorkspaceItemFactory());
 
-            this.ControlEngine.ContextMenuManager.RegisterFactory(new Talretec.Office.Controls.Manager.ContextMenuFactory(this.ControlEngine));
+            this.ControlEngine.ContextMenuManager.RegisterFactory(new Hnc.Office.Controls.Manager.ContextMenuFactory(this.ControlEngine));
 
             // Lets the shared office controls register their own loaders against this engine.
-            Talretec.Office.Controls.LoaderRegister.Register(this);
+            Hnc.Office.Controls.LoaderRegister.Register(this);
 
             //eg: if the apppanel.uxml the commandmanager release setiscustom ,use the uxml;
             base.CommandManager.SetIsCustom("OfficeTalkWorkspace", false);

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
 using HwordAppModule;
-using TalretecFrameModule.DllFrameConstEnum;
-using Talretec.Office.Dlg;
+using HncFrameModule.DllFrameConstEnum;
+using Hnc.Office.Dlg;
 
 namespace Hword
 {
@@ -258,11 +258,11 @@ namespace Hword
             // reason, so a caller can tell a refusal apart from other nulls.
             if (Instance.GetFrameCount() >= 30)
             {
-                Talretec.Controls.MessageBox.Show(
+                Hnc.Controls.MessageBox.Show(
                     HwordApp.ControlEngine,
                     HwordApp.StringManager.GetString("IDS_TALRETEC_BASE_ERROR_TOOMANY_WINDOW", false), "",
-                    Talretec.Controls.MessageBox.ButtonStyle.Button_OK,
-                    Talretec.Controls.MessageBox.IconStyle.Notify, null);
+                    Hnc.Controls.MessageBox.ButtonStyle.Button_OK,
+                    Hnc.Controls.MessageBox.IconStyle.Notify, null);
                 HwordApp.LastError = HwordDefine.FrameErrorType.FrameError_TooManyWindow;
                 return null;
             }
@@ -294,7 +294,7 @@ namespace Hword
             HwordApp.LastError = HwordDefine.FrameErrorType.FrameError_NoError;
             if (Instance.GetFrameCount() >= 30)
             {
-                Talretec.Controls.MessageBox.Show(HwordApp.ControlEngine, HwordApp.StringManager.GetString("IDS_TALRETEC_BASE_ERROR_TOOMANY_WINDOW", false), "", Talretec.Controls.MessageBox.ButtonStyle.Button_OK, Talretec.Controls.MessageBox.IconStyle.Notify, null);
+                Hnc.Controls.MessageBox.Show(HwordApp.ControlEngine, HwordApp.StringManager.GetString("IDS_TALRETEC_BASE_ERROR_TOOMANY_WINDOW", false), "", Hnc.Controls.MessageBox.ButtonStyle.Button_OK, Hnc.Controls.MessageBox.IconStyle.Notify, null);
                 HwordApp.LastError = HwordDefine.FrameErrorType.FrameError_TooManyWindow;
                 return null;
             }

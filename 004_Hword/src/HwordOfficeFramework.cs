@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using Talretec.Controls;
-using Talretec.Office.Controls.Manager;
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Office.Controls.Manager;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
 using Hword.Actor;
 
 namespace Hword
@@ -158,7 +158,7 @@ namespace Hword
             return HwordApp.ActorManager.Run(command, marker);
         }
 
-        public override bool GetDefault(int actionId, ref TalretecParameterSet engineSet, Nullable<IntPtr> marker)
+        public override bool GetDefault(int actionId, ref HncParameterSet engineSet, Nullable<IntPtr> marker)
         {
             var command = HwordApp.CommandManager.GetCommand(actionId) as HwordCommand;
             if (command == null)
@@ -181,7 +181,7 @@ namespace Hword
             return actor.GetDefault(ref engineSet);
         }
 
-        public override int Modify(int actionId, ref TalretecParameterSet engineSet, Nullable<IntPtr> marker)
+        public override int Modify(int actionId, ref HncParameterSet engineSet, Nullable<IntPtr> marker)
         {
             var command = HwordApp.CommandManager.GetCommand(actionId) as HwordCommand;
             if (command == null)
@@ -202,7 +202,7 @@ namespace Hword
             return actor.Modify(ref engineSet);
         }
 
-        public override bool Execute(int actionId, TalretecParameterSet engineSet, Nullable<IntPtr> marker)
+        public override bool Execute(int actionId, HncParameterSet engineSet, Nullable<IntPtr> marker)
         {
             var command = HwordApp.CommandManager.GetCommand(actionId) as HwordCommand;
             if (command == null)
@@ -233,7 +233,7 @@ namespace Hword
 
             // Unlike the id-based calls, this one does not need an editor-specific actor and runs
             // the command immediately.
-            Talretec.Controls.IActor actorExec = HwordApp.ControlEngine.ActorManager.Create(command, null);
+            Hnc.Controls.IActor actorExec = HwordApp.ControlEngine.ActorManager.Create(command, null);
             if (actorExec == null)
                 return false;
 

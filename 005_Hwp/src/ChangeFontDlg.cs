@@ -1,4 +1,4 @@
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hwp {
     /// <summary>
@@ -9,7 +9,7 @@ namespace Hwp {
             : base(engine, "common_change_font_dlg_hwp.xml", "ChangeFontDlg") {
         }
 
-        protected override void OnInitControl(Talretec.Controls.Views.View view) {
+        protected override void OnInitControl(Hnc.Controls.Views.View view) {
 			if (view.Id == "IDC_FACENAME_LIST") {
                 // 글꼴 아이콘
                 var datasource = new DataSource(Engine);

@@ -1,4 +1,4 @@
-using Talretec.Controls;
+using Hnc.Controls;
 using XControlLib;
 
 namespace Hwp {

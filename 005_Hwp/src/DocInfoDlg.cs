@@ -1,11 +1,11 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Widgets.Wizard;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Widgets.Wizard;
+using HncParameterSetModule;
 using XControlLib;
-using Talretec.Controls.Views;
+using Hnc.Controls.Views;
 
 namespace Hwp {
 	/// <summary>
@@ -34,7 +34,7 @@ namespace Hwp {
 		/// <summary>
 		/// Both face name lists share the same 15 by 14 font type icon strip.
 		/// </summary>
-		protected override void OnInitControl(Talretec.Controls.Views.View view) {
+		protected override void OnInitControl(Hnc.Controls.Views.View view) {
 			if (view.Id == "DocSummeryFontDlg::IDC_USE_FACENAME") {
 				var datasource = new DataSource(Engine);
 				datasource.ImageSource = "dlg_font_type.png";
@@ -50,7 +50,7 @@ namespace Hwp {
 			}
 		}
 
-		protected override bool OnUserDefinedMethod(string method, ref TalretecParameterSet args, ref TalretecParameterSet result) {
+		protected override bool OnUserDefinedMethod(string method, ref HncParameterSet args, ref HncParameterSet result) {
 			if (method == "UDM_SetStatisticData") {
 				var listViewStat = Find("DocSummeryStatDlg::IDC_DocVolume", true) as ListView;
 				// The statistics list is assumed present here; a missing list would throw.
@@ -95,7 +95,7 @@ namespace Hwp {
 				}
 				//선택 영역 통계 분석 확장.
 				else {
-					TalretecParameterSet nextSet = args.GetItemSet(12);
+					HncParameterSet nextSet = args.GetItemSet(12);
 
 					string diff_num = nextSet.GetString(2);
 					string diff_char_withsp = nextSet.GetString(3);

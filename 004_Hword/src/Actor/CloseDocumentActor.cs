@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Threading;
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hword.Actor
 {

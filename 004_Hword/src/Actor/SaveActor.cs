@@ -2,9 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
-using Talretec.Controls;
-using Talretec.Office.Dlg;
-using TalretecOfficeModule;
+using Hnc.Controls;
+using Hnc.Office.Dlg;
+using HncOfficeModule;
 using DialogResult = System.Windows.Forms.DialogResult;
 using NetfficeFileDlg = Hword.Dlg.NetfficeFileDlg;
 using HwordApp = Hword.HwordApp;
@@ -13,10 +13,10 @@ using HwordFrame = Hword.HwordFrame;
 using HwordFrameManager = Hword.HwordFrameManager;
 using HwordMarkerProxy = HwordAppModule.HwordMarkerProxy;
 using HwordUtil = Hword.HwordUtil;
-using InternalAddin = Talretec.Office.Util.InternalAddin;
-using PathManager = Talretec.Controls.Manager.PathManager;
+using InternalAddin = Hnc.Office.Util.InternalAddin;
+using PathManager = Hnc.Controls.Manager.PathManager;
 using SelectionType = HwordAppModule.SelectionType;
-using StringFormatConverter = Talretec.Controls.StringFormatConverter;
+using StringFormatConverter = Hnc.Controls.StringFormatConverter;
 
 namespace Hword.Actor
 {
@@ -201,10 +201,10 @@ namespace Hword.Actor
             {
                 // ODT needs both converter pieces; if either is missing a download is started and
                 // this save is abandoned.
-                if (!InternalAddin.TalretecExistInternalAddin("${Common}\\TalretecOdfConverter.dll") ||
-                    !InternalAddin.TalretecExistInternalAddin("${Common}\\OdfConverter.exe"))
+                if (!InternalAddin.HncExistInternalAddin("${Common}\\TalretecOdfConverter.dll") ||
+                    !InternalAddin.HncExistInternalAddin("${Common}\\OdfConverter.exe"))
                 {
-                    InternalAddin.TalretecDownloadInternalAddin("IDS_Save");
+                    InternalAddin.HncDownloadInternalAddin("IDS_Save");
                     return false;
                 }
             }

@@ -2,22 +2,22 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
-using Talretec.Controls;
-using Talretec.Office.Dlg;
-using Talretec.Util;
-using TalretecOfficeModule;
+using Hnc.Controls;
+using Hnc.Office.Dlg;
+using Hnc.Util;
+using HncOfficeModule;
 using HwordAppModule;
 using DialogResult = System.Windows.Forms.DialogResult;
 using HwordApp = Hword.HwordApp;
 using HwordFileDialogManager = Hword.HwordFileDialogManager;
 using FileDialogDefine = Hword.HwordFileDialogManager.HwordFileDialogInfo;
 using HwordUtil = Hword.HwordUtil;
-using OfficeUtil = Talretec.Office.Util.OfficeUtil;
+using OfficeUtil = Hnc.Office.Util.OfficeUtil;
 using HwordFrame = Hword.HwordFrame;
 using HwordFrameManager = Hword.HwordFrameManager;
-using InternalAddin = Talretec.Office.Util.InternalAddin;
-using PathManager = Talretec.Controls.Manager.PathManager;
-using NetfficeUtil = Talretec.Office.Util.NetfficeUtil;
+using InternalAddin = Hnc.Office.Util.InternalAddin;
+using PathManager = Hnc.Controls.Manager.PathManager;
+using NetfficeUtil = Hnc.Office.Util.NetfficeUtil;
 
 namespace Hword.Actor
 {
@@ -144,10 +144,10 @@ namespace Hword.Actor
 
             if (strFileType == "ODT")
             {
-                if (!InternalAddin.TalretecExistInternalAddin("${Common}\\TalretecOdfConverter.dll") ||
-                    !InternalAddin.TalretecExistInternalAddin("${Common}\\OdfConverter.exe"))
+                if (!InternalAddin.HncExistInternalAddin("${Common}\\TalretecOdfConverter.dll") ||
+                    !InternalAddin.HncExistInternalAddin("${Common}\\OdfConverter.exe"))
                 {
-                    InternalAddin.TalretecDownloadInternalAddin("IDS_Save");
+                    InternalAddin.HncDownloadInternalAddin("IDS_Save");
                     return false;
                 }
             }
@@ -207,7 +207,7 @@ namespace Hword.Actor
             {
                 string tempPath = String.Empty;
                 int CountSeq = 0;
-                string exepath = Talretec.Controls.Manager.PathManager.ExeDir + "HwpConverter.exe";
+                string exepath = Hnc.Controls.Manager.PathManager.ExeDir + "HwpConverter.exe";
 
                 do
                 {

@@ -2,17 +2,17 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Office.Dlg;
-using TalretecOfficeModule;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Office.Dlg;
+using HncOfficeModule;
 using DialogResult = System.Windows.Forms.DialogResult;
 using NetfficeFileDlg = Hword.Dlg.NetfficeFileDlg;
 using HwordApp = Hword.HwordApp;
 using HwordDocProxy = HwordAppModule.HwordDocProxy;
 using HwordFrame = Hword.HwordFrame;
 using HwordFrameManager = Hword.HwordFrameManager;
-using InternalAddin = Talretec.Office.Util.InternalAddin;
+using InternalAddin = Hnc.Office.Util.InternalAddin;
 using HwordFileDialogManager = Hword.HwordFileDialogManager;
 using FileDialogDefine = Hword.HwordFileDialogManager.HwordFileDialogInfo;
 
@@ -128,10 +128,10 @@ namespace Hword.Actor
 
             if (strFileType == "ODT")
             {
-                if (!InternalAddin.TalretecExistInternalAddin("${Common}\\TalretecOdfConverter.dll") ||
-                    !InternalAddin.TalretecExistInternalAddin("${Common}\\OdfConverter.exe"))
+                if (!InternalAddin.HncExistInternalAddin("${Common}\\TalretecOdfConverter.dll") ||
+                    !InternalAddin.HncExistInternalAddin("${Common}\\OdfConverter.exe"))
                 {
-                    InternalAddin.TalretecDownloadInternalAddin("IDS_Save");
+                    InternalAddin.HncDownloadInternalAddin("IDS_Save");
                     return false;
                 }
             }
@@ -174,7 +174,7 @@ namespace Hword.Actor
             {
                 string tempPath = String.Empty;
                 int CountSeq = 0;
-                string exepath = Talretec.Controls.Manager.PathManager.ExeDir + "HwpConverter.exe";
+                string exepath = Hnc.Controls.Manager.PathManager.ExeDir + "HwpConverter.exe";
 
                 do
                 {

@@ -1,5 +1,5 @@
-using Talretec.Controls;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Views;
 using Hword.Dlg;
 
 namespace Hword.Actor

@@ -1,5 +1,5 @@
-using Talretec.Controls;
-using TalretecOfficeModule;
+using Hnc.Controls;
+using HncOfficeModule;
 using HwordAppModule;
 
 namespace Hword.Actor

@@ -1,18 +1,18 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using HwordApp;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Widgets;
 
 namespace Hword.Dlg
 {
     public sealed class ColumnConfigDlgPreview : OwnerDrawWidget
     {
-        private TalretecParameterSet set;
+        private HncParameterSet set;
 
         private Pen basePen;
         private Rect rectBounds;
@@ -21,7 +21,7 @@ namespace Hword.Dlg
 
         #region Properties
 
-        public TalretecParameterSet Set
+        public HncParameterSet Set
         {
             get
             {

@@ -1,9 +1,9 @@
 namespace Hword.Dlg
 {
-    public class ColumnConfigDlgPreviewLoader : Talretec.Frame.Loader.ViewLoader
+    public class ColumnConfigDlgPreviewLoader : Hnc.Frame.Loader.ViewLoader
     {
-        public ColumnConfigDlgPreviewLoader(Talretec.Frame.FrameEngine frameEngine) : base(frameEngine) { }
-        public override Talretec.Controls.Views.View Load(System.Xml.XmlNode node, Talretec.Controls.ContainerType containerType = Talretec.Controls.ContainerType.None, params object[] args)
+        public ColumnConfigDlgPreviewLoader(Hnc.Frame.FrameEngine frameEngine) : base(frameEngine) { }
+        public override Hnc.Controls.Views.View Load(System.Xml.XmlNode node, Hnc.Controls.ContainerType containerType = Hnc.Controls.ContainerType.None, params object[] args)
         {
             // Returns null for a missing node or any other element name, so a caller can try other
             // loaders.

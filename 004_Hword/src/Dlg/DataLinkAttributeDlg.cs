@@ -2,9 +2,9 @@ namespace Hword.Dlg {
 	#region usings
 	using System;
 	using System.Windows;
-	using Talretec.Controls;
-	using Talretec.Controls.Widgets;
-	using Talretec.Office.Dlg;
+	using Hnc.Controls;
+	using Hnc.Controls.Widgets;
+	using Hnc.Office.Dlg;
 	#endregion
 
 	/// <summary>

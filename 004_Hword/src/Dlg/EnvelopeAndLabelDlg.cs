@@ -2,12 +2,12 @@ namespace Hword.Dlg {
 	#region usings
 	using System;
 	using System.Windows;
-	using Talretec.Controls;
-	using Talretec.Controls.Panels;
-	using Talretec.Controls.Selection;
-	using Talretec.Controls.Widgets;
-	using Talretec.Office.Dlg;
-	using Talretec.Office.View;
+	using Hnc.Controls;
+	using Hnc.Controls.Panels;
+	using Hnc.Controls.Selection;
+	using Hnc.Controls.Widgets;
+	using Hnc.Office.Dlg;
+	using Hnc.Office.View;
 	#endregion
 
 	/// <summary>
@@ -91,8 +91,8 @@ namespace Hword.Dlg {
 		#endregion
 
 		#region event
-		public event Func<TalretecParameterSetModule.TalretecParameterSet, TalretecParameterSetModule.TalretecParameterSet> ToEngineSet;
-		public event Func<TalretecParameterSetModule.TalretecParameterSet, TalretecParameterSetModule.TalretecParameterSet> ToDlgSet;
+		public event Func<HncParameterSetModule.HncParameterSet, HncParameterSetModule.HncParameterSet> ToEngineSet;
+		public event Func<HncParameterSetModule.HncParameterSet, HncParameterSetModule.HncParameterSet> ToDlgSet;
 		#endregion
 
 		#region constructor
@@ -354,8 +354,8 @@ namespace Hword.Dlg {
 		/// </summary>
 		void ShowEnvelopeOptionDlg() {
 			DlgFactory factory = new DlgFactory(HwordApp.ControlEngine);
-			Talretec.Office.Dlg.ParameterSetDlg dlg = factory.Create(@"EnvelopeOptionDlg");
-			TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet(0);
+			Hnc.Office.Dlg.ParameterSetDlg dlg = factory.Create(@"EnvelopeOptionDlg");
+			HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(0);
 			if (this.Set.ItemExist((int)ItemId.ID_EnvelopePageWidth)) {
                 set.SetInt((int)EnvelopeOptionDlg.ItemId.ID_EnvelopePageWidth, (int)ParameterType.CHARSET_IVALUE, this.Set.GetInt((int)ItemId.ID_EnvelopePageWidth));
 			}
@@ -389,7 +389,7 @@ namespace Hword.Dlg {
 			}
 
 			if (this.Set.ItemExist((int)ItemId.ID_EnvelopeReceiveRunFormat)) {
-				TalretecParameterSetModule.TalretecParameterSet subset = this.Set.GetItemSet((int)ItemId.ID_EnvelopeReceiveRunFormat);
+				HncParameterSetModule.HncParameterSet subset = this.Set.GetItemSet((int)ItemId.ID_EnvelopeReceiveRunFormat);
                 set.SetItemSet((int)EnvelopeOptionDlg.ItemId.ID_EnvelopeReceiveRunFormat, subset);
 				subset.Dispose();
 				subset = null;
@@ -412,7 +412,7 @@ namespace Hword.Dlg {
 			}
 
 			if (this.Set.ItemExist((int)ItemId.ID_EnvelopeReturnRunFormat)) {
-				TalretecParameterSetModule.TalretecParameterSet subset = this.Set.GetItemSet((int)ItemId.ID_EnvelopeReturnRunFormat);
+				HncParameterSetModule.HncParameterSet subset = this.Set.GetItemSet((int)ItemId.ID_EnvelopeReturnRunFormat);
                 set.SetItemSet((int)EnvelopeOptionDlg.ItemId.ID_EnvelopeReturnRunFormat, subset);
 				subset.Dispose();
 				subset = null;
@@ -447,7 +447,7 @@ namespace Hword.Dlg {
 					}
 
 					if (dlg.Set.ItemExist((int)EnvelopeOptionDlg.ItemId.ID_EnvelopeReceiveRunFormat)) {
-						TalretecParameterSetModule.TalretecParameterSet subset = dlg.Set.GetItemSet((int)EnvelopeOptionDlg.ItemId.ID_EnvelopeReceiveRunFormat);
+						HncParameterSetModule.HncParameterSet subset = dlg.Set.GetItemSet((int)EnvelopeOptionDlg.ItemId.ID_EnvelopeReceiveRunFormat);
                         this.Set.SetItemSet((int)ItemId.ID_EnvelopeReceiveRunFormat, dlg.Set.GetItemSet((int)EnvelopeOptionDlg.ItemId.ID_EnvelopeReceiveRunFormat));
 						subset.Dispose();
 						subset = null;
@@ -462,7 +462,7 @@ namespace Hword.Dlg {
 					}
 
 					if (dlg.Set.ItemExist((int)EnvelopeOptionDlg.ItemId.ID_EnvelopeReturnRunFormat)) {
-						TalretecParameterSetModule.TalretecParameterSet subset = dlg.Set.GetItemSet((int)EnvelopeOptionDlg.ItemId.ID_EnvelopeReturnRunFormat);
+						HncParameterSetModule.HncParameterSet subset = dlg.Set.GetItemSet((int)EnvelopeOptionDlg.ItemId.ID_EnvelopeReturnRunFormat);
                         this.Set.SetItemSet((int)ItemId.ID_EnvelopeReturnRunFormat, dlg.Set.GetItemSet((int)EnvelopeOptionDlg.ItemId.ID_EnvelopeReturnRunFormat));
 						subset.Dispose();
 						subset = null;
@@ -523,11 +523,11 @@ namespace Hword.Dlg {
         /// </summary>
         void ShowLabelOptionDlg(bool isShow) {
 			DlgFactory factory = new DlgFactory(HwordApp.ControlEngine);
-			Talretec.Office.Dlg.ParameterSetDlg dlg = factory.Create(@"LabelOptionDlg");
+			Hnc.Office.Dlg.ParameterSetDlg dlg = factory.Create(@"LabelOptionDlg");
 			if (dlg == null) {
 				return;
 			}
-			TalretecParameterSetModule.TalretecParameterSet set = new TalretecParameterSetModule.TalretecParameterSet(0);
+			HncParameterSetModule.HncParameterSet set = new HncParameterSetModule.HncParameterSet(0);
 			dlg.Set = set;
 			bool isUse = false;
 			if (isShow == true) {

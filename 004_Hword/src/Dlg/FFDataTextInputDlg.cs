@@ -1,11 +1,11 @@
 namespace Hword.Dlg
 {
     using System;
-    using Talretec.Controls;
-    using Talretec.Controls.AttrType;
-    using Talretec.Controls.Views;
-    using Talretec.Controls.Widgets;
-    using Talretec.Office.Dlg;
+    using Hnc.Controls;
+    using Hnc.Controls.AttrType;
+    using Hnc.Controls.Views;
+    using Hnc.Controls.Widgets;
+    using Hnc.Office.Dlg;
 
     public class FFDataTextInputDlg : ParameterSetDlg
     {

@@ -1,11 +1,11 @@
 using System.Windows;
-using Talretec.Controls;
-using Talretec.Controls.Input;
-using Talretec.Foundation;
-using Talretec.Office.Command;
-using Talretec.Office.Dlg;
-using Talretec.Office.Ext;
-using Talretec.Office.Ocm;
+using Hnc.Controls;
+using Hnc.Controls.Input;
+using Hnc.Foundation;
+using Hnc.Office.Command;
+using Hnc.Office.Dlg;
+using Hnc.Office.Ext;
+using Hnc.Office.Ocm;
 using HwordAppModule.Command.Replace;
 using HwordAppModule.Template;
 
@@ -17,7 +17,7 @@ namespace Hword.Dlg
     /// </summary>
     public class FindReplaceDlg_Hword:FindDlg_Hword
     {
-        public FindReplaceDlg_Hword(Talretec.Controls.Engine engine)
+        public FindReplaceDlg_Hword(Hnc.Controls.Engine engine)
             : base(engine)
         {
         }

@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Controls;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 using Hword.View;
-using Button = Talretec.Controls.Widgets.Button;
+using Button = Hnc.Controls.Widgets.Button;
 
 namespace Hword.Dlg
 {
@@ -146,7 +146,7 @@ namespace Hword.Dlg
                 if (index > -1) {
                     findStringCombo.RemoveItemAt(index);
                 }
-                findStringCombo.InsertItem(0, new Talretec.Controls.Data(keyword));
+                findStringCombo.InsertItem(0, new Hnc.Controls.Data(keyword));
 
                 if (!findStringCombo.Text.Equals(keyword)) {
                     findStringCombo.Text = keyword;
@@ -158,13 +158,13 @@ namespace Hword.Dlg
 
                 // The parameter set and the action are both disposable and are released right
                 // after the find has run.
-                using (TalretecParameterSetModule.TalretecParameterSet findParamSet =
-                       new TalretecParameterSetModule.TalretecParameterSet((int)TalretecParameterSetModule.hpsetCmd.dcmdFind)) {
+                using (HncParameterSetModule.HncParameterSet findParamSet =
+                       new HncParameterSetModule.HncParameterSet((int)HncParameterSetModule.hpsetCmd.dcmdFind)) {
                     findParamSet.SetString(512, keyword);
                     findParamSet.SetUInt(513, 8, (int)findOption);
                     findParamSet.SetUInt(514, 8, 2);
 
-                    using (TalretecParameterSetModule.TalretecAction action = frame.CreateAction((int)EditCtrl.ecmdFind)) {
+                    using (HncParameterSetModule.HncAction action = frame.CreateAction((int)EditCtrl.ecmdFind)) {
                         action.Execute(findParamSet);
                     }
                 }
@@ -186,7 +186,7 @@ namespace Hword.Dlg
 
                 for (int i = 0; i < resultCount; ++i) {
                     string paragraphString = frame.FrameProxy.GetFindReplace(frame.Marker).GetFoundRangeString(i);
-                    ds.Add(new Talretec.Controls.Data(paragraphString));
+                    ds.Add(new Hnc.Controls.Data(paragraphString));
                 }
 
                 resultList.ItemsSource = ds;
@@ -334,7 +334,7 @@ namespace Hword.Dlg
             if (frame == null)
                 return;
 
-            HwordAppView appView = frame.FrameView.GetView(Talretec.Controls.Views.DocumentTabItem.ViewPos.Main);
+            HwordAppView appView = frame.FrameView.GetView(Hnc.Controls.Views.DocumentTabItem.ViewPos.Main);
             if (appView != null) {
                 appView.ViewHost.ViewProxy.SetDrawFindArea(isHighlight);
             }

@@ -1,13 +1,13 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using System;
 using System.Diagnostics.CodeAnalysis;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
-using Talretec.Office.Utility;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
+using Hnc.Office.Utility;
 using Hword.Util;
-using Widgets = Talretec.Controls.Widgets;
+using Widgets = Hnc.Controls.Widgets;
 
 namespace Hword.Dlg
 {
@@ -83,7 +83,7 @@ namespace Hword.Dlg
 				else
 				{
 					// With no current width, only the caption label is dimmed.
-					Talretec.Controls.Widgets.Label CurrentTextFitL = (this.Find("IDC_CurrentTextFitL", true) as Talretec.Controls.Widgets.Label);
+					Hnc.Controls.Widgets.Label CurrentTextFitL = (this.Find("IDC_CurrentTextFitL", true) as Hnc.Controls.Widgets.Label);
 					if(CurrentTextFitL != null)
 					{
 						CurrentTextFitL.IsEnabled = false;

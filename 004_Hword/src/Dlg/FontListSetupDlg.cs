@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Controls.Manager;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Controls.Manager;
+using Hnc.Office.Dlg;
 
 namespace Hword.Dlg
 {

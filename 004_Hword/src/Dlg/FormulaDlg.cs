@@ -1,10 +1,10 @@
 using System;
 using System.Text;
 
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 namespace Hword.Dlg
 {
@@ -12,7 +12,7 @@ namespace Hword.Dlg
 	/// Parameter item 0 carries the formula text and item 3 the number format; both are read on
 	/// open and written back on OK.
 	/// </summary>
-	public class FormulaDlg : Talretec.Office.Dlg.ParameterSetDlg
+	public class FormulaDlg : Hnc.Office.Dlg.ParameterSetDlg
 	{
 		// Enum
 		public enum SetId
@@ -57,7 +57,7 @@ namespace Hword.Dlg
 			}
 		}
 
-		public FormulaDlg(Talretec.Controls.Engine engine) : base(engine, "hword_table_formula_dlg.xml") { }
+		public FormulaDlg(Hnc.Controls.Engine engine) : base(engine, "hword_table_formula_dlg.xml") { }
 
 		protected override void OnInitDialog()
 		{

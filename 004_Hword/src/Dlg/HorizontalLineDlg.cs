@@ -1,9 +1,9 @@
 namespace Hword.Dlg
 {
-    using Talretec.Controls;
-    using Talretec.Controls.Native;
-    using Talretec.Controls.Widgets;
-    using Talretec.Office.Dlg;
+    using Hnc.Controls;
+    using Hnc.Controls.Native;
+    using Hnc.Controls.Widgets;
+    using Hnc.Office.Dlg;
 
     /// <summary>
     /// 끼워 넣은 가로 선 대화상자
@@ -105,7 +105,7 @@ namespace Hword.Dlg
                 widthSpin.Commanding += new System.EventHandler(widthSpin_Commanding);
                 // Manual apply option: the width is written back explicitly by
                 // UpdateWidthUnitCombo and UpdateWidthValue rather than by the binder alone.
-                Binder.BindNumberEdit(widthSpin, this.Set, (int)ItemId.IDC_SPIN_Width, (int)TalretecParameterSetModule.ApplyOption.Manual);
+                Binder.BindNumberEdit(widthSpin, this.Set, (int)ItemId.IDC_SPIN_Width, (int)HncParameterSetModule.ApplyOption.Manual);
             }
 
             // 가로 길이의 단위 컨트롤
@@ -113,7 +113,7 @@ namespace Hword.Dlg
             if (null != widthUnitCombo)
             {
                 widthUnitCombo.Commanding += new System.EventHandler(widthUnitCombo_Commanding);
-                Binder.BindSelect(widthUnitCombo, this.Set, (int)ItemId.IDC_COMBO_MeasureIn, (int)TalretecParameterSetModule.ApplyOption.Manual);
+                Binder.BindSelect(widthUnitCombo, this.Set, (int)ItemId.IDC_COMBO_MeasureIn, (int)HncParameterSetModule.ApplyOption.Manual);
 
                 // Both values are read before the unit combo is rebuilt, because
                 // UpdateWidthUnitCombo derives the spin value from them.
@@ -135,14 +135,14 @@ namespace Hword.Dlg
                 UpdateWidthUnitCombo(measureIn);
 
                 // 다시 Combo 컨트롤을 바인딩하여 선택된 Index를 받아옴.
-                Binder.BindSelect(widthUnitCombo, this.Set, (int)ItemId.IDC_COMBO_MeasureIn, (int)TalretecParameterSetModule.ApplyOption.Manual);
+                Binder.BindSelect(widthUnitCombo, this.Set, (int)ItemId.IDC_COMBO_MeasureIn, (int)HncParameterSetModule.ApplyOption.Manual);
             }
 
             // 세로 길이
             Spin heightSpin = this.Find("IDC_SPIN_Height") as Spin;
             if ( null != heightSpin )
             {
-                Binder.BindNumberEdit(heightSpin, this.Set, (int)ItemId.IDC_SPIN_Height, (int)TalretecParameterSetModule.ApplyOption.Manual);
+                Binder.BindNumberEdit(heightSpin, this.Set, (int)ItemId.IDC_SPIN_Height, (int)HncParameterSetModule.ApplyOption.Manual);
             }
 
             // 그림자 없음 체크 버튼
@@ -158,8 +158,8 @@ namespace Hword.Dlg
             {
                 if (this.Set.ItemExist((int)ItemId.IDC_Color))
                 {
-                    TalretecParameterSetModule.TalretecParameterSet colorSet = this.Set.GetItemSet((int)ItemId.IDC_Color);
-                    Talretec.Controls.Widgets.ColorInfo colorInfo = Hword.Util.HwordParameterSetUtil.ToColorInfo(colorSet);
+                    HncParameterSetModule.HncParameterSet colorSet = this.Set.GetItemSet((int)ItemId.IDC_Color);
+                    Hnc.Controls.Widgets.ColorInfo colorInfo = Hword.Util.HwordParameterSetUtil.ToColorInfo(colorSet);
                     colorButton.ColorInfo = colorInfo;
 
                     if (colorSet.ItemExist(0))
@@ -192,7 +192,7 @@ namespace Hword.Dlg
             Button alignment = this.Find("IDC_BUTTON_AlignmentLeft") as Button;
             if ( null != alignment )
             {
-                Binder.BindSelect(alignment, this.Set, (int)ItemId.IDC_Button_Aglin, (int)TalretecParameterSetModule.ApplyOption.Manual);
+                Binder.BindSelect(alignment, this.Set, (int)ItemId.IDC_Button_Aglin, (int)HncParameterSetModule.ApplyOption.Manual);
             }
         }
 
@@ -264,7 +264,7 @@ namespace Hword.Dlg
 
             // This stores the value UpdateWidthUnitCombo has just placed in the spin, already
             // converted to the new unit.
-            this.Set.SetInt((int)ItemId.IDC_SPIN_Width, (int)TalretecParameterSetModule.ApplyOption.Manual, (int)widthSpin.Value);
+            this.Set.SetInt((int)ItemId.IDC_SPIN_Width, (int)HncParameterSetModule.ApplyOption.Manual, (int)widthSpin.Value);
         }
 
         private void ColorPicker_CurrentColorChanged(object sender, System.EventArgs e)
@@ -282,7 +282,7 @@ namespace Hword.Dlg
                 noShadeBtn.IsChecked = true;
 
             // 현재 선택된 색을 저장함
-            TalretecParameterSetModule.TalretecParameterSet colorSet = Hword.Util.HwordParameterSetUtil.ToColorParameterSet( cp.CurrentColor );
+            HncParameterSetModule.HncParameterSet colorSet = Hword.Util.HwordParameterSetUtil.ToColorParameterSet( cp.CurrentColor );
             this.Set.SetItemSet( (int)ItemId.IDC_Color, colorSet );            
             // SetItemSet has already received the set, so the local set is released here.
             colorSet.Dispose();
@@ -306,7 +306,7 @@ namespace Hword.Dlg
                     colorButton.ColorInfo = null;
 
                     // 현재 선택된 색을 저장함
-                    TalretecParameterSetModule.TalretecParameterSet colorSet = Hword.Util.HwordParameterSetUtil.ToColorParameterSet( null );
+                    HncParameterSetModule.HncParameterSet colorSet = Hword.Util.HwordParameterSetUtil.ToColorParameterSet( null );
                     this.Set.SetItemSet( (int)ItemId.IDC_Color, colorSet );
 
                     // 버튼의 스트링 화
@@ -404,7 +404,7 @@ namespace Hword.Dlg
             }
 
             // The stored width is truncated to int, so a percentage or EMU fraction is lost here.
-            this.Set.SetInt((int)ItemId.IDC_SPIN_Width, (int)TalretecParameterSetModule.ApplyOption.Manual, (int)val);
+            this.Set.SetInt((int)ItemId.IDC_SPIN_Width, (int)HncParameterSetModule.ApplyOption.Manual, (int)val);
         }
     }
 }

@@ -1,9 +1,9 @@
 namespace Hword.Dlg
 {
-    using Talretec.Controls;
-    using Talretec.Controls.Views;
-    using Talretec.Controls.Widgets;
-    using Talretec.Office.Dlg;
+    using Hnc.Controls;
+    using Hnc.Controls.Views;
+    using Hnc.Controls.Widgets;
+    using Hnc.Office.Dlg;
 
     /// <summary>
     /// Asks whether an HTML export is saved as one file per page.

@@ -1,8 +1,8 @@
 namespace Hword.Dlg
 {
     using System.Collections.Generic;
-    using Talretec.Controls;
-    using Talretec.Office.Dlg;
+    using Hnc.Controls;
+    using Hnc.Office.Dlg;
 
     /// <summary>
     /// 서식 및 내용 받기 대화상자 클래스

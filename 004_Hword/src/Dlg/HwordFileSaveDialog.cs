@@ -1,6 +1,6 @@
 namespace Hword.Dlg
 {
-    using TalretecBaseModule;
+    using HncBaseModule;
 
     /// <summary>
     /// HWP 저장 대화 상자.

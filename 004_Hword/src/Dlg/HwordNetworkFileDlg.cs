@@ -1,8 +1,8 @@
 namespace Hword.Dlg
 {
-    using TalretecOfficeModule;
-    using Talretec.Controls;
-    using Talretec.Office.Dlg;
+    using HncOfficeModule;
+    using Hnc.Controls;
+    using Hnc.Office.Dlg;
 
     public class HwordNetworkFileDlg : NetworkFileDlg
     {

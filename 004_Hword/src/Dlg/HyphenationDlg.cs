@@ -1,8 +1,8 @@
 namespace Hword.Dlg
 {
-    using Talretec.Controls;
-    using Talretec.Controls.Widgets;
-    using Talretec.Office.Dlg;
+    using Hnc.Controls;
+    using Hnc.Controls.Widgets;
+    using Hnc.Office.Dlg;
 
     /// <summary>
     /// 하이픈 대화상자
@@ -94,7 +94,7 @@ namespace Hword.Dlg
                 // If the document states no compatibility mode, OFFICE_2003 is assumed, which
                 // keeps the zone editable.
                 HwordDefine.HwordCoreDef.CompatibilityMode compatMode = HwordDefine.HwordCoreDef.CompatibilityMode.OFFICE_2003;
-                TalretecParameterSetModule.TalretecParameterSet statusSet =
+                HncParameterSetModule.HncParameterSet statusSet =
                     HwordApp.Marker.GetStatusManagerProxy().GetDocPropertiesSetHandlerProxy().GetDocPropertiesSet();
 
                 // The compatibility mode comes from the active document's properties, not from

@@ -5,17 +5,17 @@ namespace Hword.Dlg
     /// <summary>
     /// Hword.Dlg.JapaneseClosingGreetingsDlg
     /// </summary>
-    internal sealed class JapaneseClosingGreetingsDlg : Talretec.Office.Dlg.ParameterSetDlg
+    internal sealed class JapaneseClosingGreetingsDlg : Hnc.Office.Dlg.ParameterSetDlg
     {
         /// <summary>
         /// 인사말 편집 컨트롤
         /// </summary>
-        private Talretec.Controls.Widgets.Edit greetingEdit;
+        private Hnc.Controls.Widgets.Edit greetingEdit;
 
         /// <summary>
         /// Talretec.Controls.Widgets.List
         /// </summary>
-        private Talretec.Controls.Widgets.List greetingList;
+        private Hnc.Controls.Widgets.List greetingList;
 
         /// <summary>
         /// string[]
@@ -76,7 +76,7 @@ namespace Hword.Dlg
         ///  JapaneseClosingGreetingsDlg
         /// </summary>
         /// <param name="engine"> Engine 인스턴스 </param>
-        public JapaneseClosingGreetingsDlg(Talretec.Controls.Engine engine)
+        public JapaneseClosingGreetingsDlg(Hnc.Controls.Engine engine)
             : base(engine, "hword_japanese_closing_greetings_dlg.xml")
         {
         }
@@ -98,20 +98,20 @@ namespace Hword.Dlg
         {
             // greetingEdit is kept as a field, because OnOK and the list handler both use it
             // without a null check.
-            this.greetingEdit = this.Find("IDC_EDIT_Greeting") as Talretec.Controls.Widgets.Edit;
+            this.greetingEdit = this.Find("IDC_EDIT_Greeting") as Hnc.Controls.Widgets.Edit;
             if( null != this.greetingEdit )
             {
-                Talretec.Office.Dlg.Binder.BindEdit(this.greetingEdit, this.Set, (int)ItemId.ID_GreetingText);
+                Hnc.Office.Dlg.Binder.BindEdit(this.greetingEdit, this.Set, (int)ItemId.ID_GreetingText);
             }
 
-            this.greetingList = this.Find("IDC_LIST_Greeting") as Talretec.Controls.Widgets.List;
+            this.greetingList = this.Find("IDC_LIST_Greeting") as Hnc.Controls.Widgets.List;
             if( null != this.greetingList )
             {
                 // The built-in greetings are added first, so their indices run from 0 in array
                 // order.
                 foreach (string greeting in this.closingGreetings)
                 {
-                    this.greetingList.AddItem(new Talretec.Controls.Data(greeting));
+                    this.greetingList.AddItem(new Hnc.Controls.Data(greeting));
                 }
 
                 this.greetingList.Commanding += new EventHandler(GreetingList_Commanding);
@@ -125,7 +125,7 @@ namespace Hword.Dlg
                 // on item 0, so the edit shows the first built-in greeting.
                 if (-1 == index && mruGreeting.Length > 0)
                 {
-                    this.greetingList.AddItem(new Talretec.Controls.Data(mruGreeting));
+                    this.greetingList.AddItem(new Hnc.Controls.Data(mruGreeting));
                 }
 
                 // Fills the edit from the selected item once, because setting SelectedIndex does

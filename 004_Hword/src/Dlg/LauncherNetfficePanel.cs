@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Talretec.Controls.Native;
+using Hnc.Controls.Native;
 using System.Windows;
 using System.Windows.Controls;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
 using HwordAppModule;
 using System.IO;
-using Talretec.Office.Dlg;
-using TalretecOfficeModule;
+using Hnc.Office.Dlg;
+using HncOfficeModule;
 
 namespace Hword.Dlg 
 {

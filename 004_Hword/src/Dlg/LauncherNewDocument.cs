@@ -14,28 +14,28 @@ using System.Windows.Threading;
 using System.Xml;
 using System.IO;
 using System.Threading.Tasks;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Native;
-using Talretec.Controls.Manager;
-using Talretec.Util;
-using Talretec.Office.Util;
-using Talretec.Office.Controls.Manager;
-using Talretec.Office.Dlg;
-using TalretecOfficeModule;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Native;
+using Hnc.Controls.Manager;
+using Hnc.Util;
+using Hnc.Office.Util;
+using Hnc.Office.Controls.Manager;
+using Hnc.Office.Dlg;
+using HncOfficeModule;
 using HwordAppModule;
 
 namespace Hword.Dlg
 {
     public class LauncherNewDocument : LauncherPanel
     {
-        Talretec.Controls.Widgets.List docList = null;
+        Hnc.Controls.Widgets.List docList = null;
         readonly int width = 136;
         readonly int height = 186;
         
-        Talretec.Controls.Widgets.Button logInButton = null;
+        Hnc.Controls.Widgets.Button logInButton = null;
         RichEdit richEdit = null;
         RichEdit dotrichEdit = null;
 
@@ -88,7 +88,7 @@ namespace Hword.Dlg
         {
             base.OninitPanel();
             
-            docList = Find("IDC_DocList", true) as Talretec.Controls.Widgets.List;
+            docList = Find("IDC_DocList", true) as Hnc.Controls.Widgets.List;
             if (docList != null)
             {
                 docList.ContainerType = ContainerType.BoundedImageLabel;
@@ -116,7 +116,7 @@ namespace Hword.Dlg
                 richEdit.SetContextMenu(null);
             }
 
-            logInButton = Find("IDC_LogInButton", true) as Talretec.Controls.Widgets.Button;
+            logInButton = Find("IDC_LogInButton", true) as Hnc.Controls.Widgets.Button;
             if (logInButton != null)
             {
                 logInButton.ContainerType = ContainerType.BoundedImageTextLabel;
@@ -187,8 +187,8 @@ namespace Hword.Dlg
 
             Data data = new Data();
             data.Caption = Engine.StringManager.GetString("IDS_Engine_DefaultDocTitle");
-            data.Tag = TalretecOfficeModule.PathUtil.PathToAbsolute(appDocument) + HwordApp.StringManager.GetString("IDS_DEFAULT_TEMPLATE_NAME") + ".hwdt";
-            data.Image = Talretec.Controls.Image.CreateNullImage(HwordApp.ControlEngine, height, height);
+            data.Tag = HncOfficeModule.PathUtil.PathToAbsolute(appDocument) + HwordApp.StringManager.GetString("IDS_DEFAULT_TEMPLATE_NAME") + ".hwdt";
+            data.Image = Hnc.Controls.Image.CreateNullImage(HwordApp.ControlEngine, height, height);
             data.Image.Tag = new Updater.HwordOwnerDrawUpdater.HwordOwnerDrawingInfo(index++, data);
             data.Image.RequestSource += new RoutedEventHandler(this.Image_RequestSource);
             blankDataSource.Add(data);
@@ -203,8 +203,8 @@ namespace Hword.Dlg
                 {
                     string filePath = downloadContentsPath   + "\\" + infos[i].FileName;
                     string imagePath = downloadContentsPath  + "\\" + infos[i].Thumbnail;
-                    filePath = TalretecOfficeModule.PathUtil.PathToAbsolute(filePath);
-                    imagePath = TalretecOfficeModule.PathUtil.PathToAbsolute(imagePath);
+                    filePath = HncOfficeModule.PathUtil.PathToAbsolute(filePath);
+                    imagePath = HncOfficeModule.PathUtil.PathToAbsolute(imagePath);
                     if (!string.IsNullOrEmpty(filePath) && File.Exists(filePath))
                     {
                         string title = infos[i].Title;
@@ -216,7 +216,7 @@ namespace Hword.Dlg
                         data.Tag = filePath;
                         if (string.IsNullOrEmpty(imagePath) || !File.Exists(imagePath))
                         {
-                            data.Image = Talretec.Controls.Image.CreateNullImage(HwordApp.ControlEngine, width, height);
+                            data.Image = Hnc.Controls.Image.CreateNullImage(HwordApp.ControlEngine, width, height);
                         }
                         else
                         {
@@ -239,16 +239,16 @@ namespace Hword.Dlg
                 for (int i = 0; i < fileCount; i++)
                 {
                     string filePath = hwordTemplateMgr.GetLauncherValueStr(strLaunchSysSectionName, i);
-                    filePath = TalretecOfficeModule.PathUtil.PathToAbsolute(filePath);
+                    filePath = HncOfficeModule.PathUtil.PathToAbsolute(filePath);
                     string title = hwordTemplateMgr.GetItemTitle(filePath);
                     string imagePath = System.IO.Path.ChangeExtension(filePath, "png");
 
                     Data sysData = new Data();
                     sysData.Caption = title;
-                    sysData.Tag = TalretecOfficeModule.PathUtil.PathToAbsolute(filePath);
+                    sysData.Tag = HncOfficeModule.PathUtil.PathToAbsolute(filePath);
                     if (String.IsNullOrEmpty(imagePath) || !File.Exists(imagePath))
                     {
-                        sysData.Image = Talretec.Controls.Image.CreateNullImage(HwordApp.ControlEngine, height, height);
+                        sysData.Image = Hnc.Controls.Image.CreateNullImage(HwordApp.ControlEngine, height, height);
                     }
                     else
                     {
@@ -281,7 +281,7 @@ namespace Hword.Dlg
                 return;
             }
 
-            Talretec.Controls.Image img = sender as Talretec.Controls.Image;
+            Hnc.Controls.Image img = sender as Hnc.Controls.Image;
             if (img == null || img.Tag == null)
             {
                 return;
@@ -314,7 +314,7 @@ namespace Hword.Dlg
                             System.Drawing.Graphics graph = System.Drawing.Graphics.FromImage(bitmap);
                             graph.FillRectangle(System.Drawing.Brushes.White, 0, 0, width, height);
 
-                            info.Data.Image = Talretec.Controls.Image.CreateFromHBitmap(HwordApp.ControlEngine, (IntPtr)bitmap.GetHbitmap());
+                            info.Data.Image = Hnc.Controls.Image.CreateFromHBitmap(HwordApp.ControlEngine, (IntPtr)bitmap.GetHbitmap());
                         }
                         else
                         {
@@ -326,7 +326,7 @@ namespace Hword.Dlg
                             }
                             else
                             {
-                                string userPath = TalretecOfficeModule.PathUtil.PathToAbsolute("${UserData}\\User\\Hword\\Thumbnail\\");
+                                string userPath = HncOfficeModule.PathUtil.PathToAbsolute("${UserData}\\User\\Hword\\Thumbnail\\");
                                 string validFileName = filePath.Replace(":", "");
                                 imagePath = userPath + validFileName + ".png";
                                 if (IsValid(filePath, imagePath))
@@ -344,11 +344,11 @@ namespace Hword.Dlg
                 ), DispatcherPriority.Background, null);
             info.Data.Image.DispatcherOperation.Aborted += delegate
             {
-                Talretec.Controls.Image.ResetDispatcherOperation(info.Data.Image);
+                Hnc.Controls.Image.ResetDispatcherOperation(info.Data.Image);
             };
             info.Data.Image.DispatcherOperation.Completed += delegate
             {
-                Talretec.Controls.Image.ResetDispatcherOperation(info.Data.Image);
+                Hnc.Controls.Image.ResetDispatcherOperation(info.Data.Image);
             };
         }
 
@@ -358,8 +358,8 @@ namespace Hword.Dlg
                 return;
 
 
-            Talretec.Controls.Widgets.List listView = sender as Talretec.Controls.Widgets.List;
-            Talretec.Controls.Data underlyingObject = listView.GetItemAt(listView.SelectedIndex) as Talretec.Controls.Data;
+            Hnc.Controls.Widgets.List listView = sender as Hnc.Controls.Widgets.List;
+            Hnc.Controls.Data underlyingObject = listView.GetItemAt(listView.SelectedIndex) as Hnc.Controls.Data;
 
             string url = (string)underlyingObject.Tag;
 
@@ -392,8 +392,8 @@ namespace Hword.Dlg
         {
             if (e.Key == Key.Return)
             {
-                Talretec.Controls.Widgets.List listView = sender as Talretec.Controls.Widgets.List;
-                Talretec.Controls.Data underlyingObject = listView.GetItemAt(listView.SelectedIndex) as Talretec.Controls.Data;
+                Hnc.Controls.Widgets.List listView = sender as Hnc.Controls.Widgets.List;
+                Hnc.Controls.Data underlyingObject = listView.GetItemAt(listView.SelectedIndex) as Hnc.Controls.Data;
 
                 string url = (string)underlyingObject.Tag;
 
@@ -812,7 +812,7 @@ namespace Hword.Dlg
                 bool loggedIn = dialogWebView.ShowDialog() == true;
                 if (loggedIn && netfficeUtil.IsConfigExist("TalretecSpaceConfig", string.Format("Windows/{0}/Configs.zip", HwordApp.ControlEngine.PathManager.VersionName)))
                 {
-                    Talretec.Office.Util.TalretecSpaceConfigUtil.DownloadConfigs(HwordApp.ControlEngine);
+                    Hnc.Office.Util.HncSpaceConfigUtil.DownloadConfigs(HwordApp.ControlEngine);
                 }
                 SetLogInVisibility(!loggedIn);
                 return loggedIn;
@@ -822,7 +822,7 @@ namespace Hword.Dlg
 
         void SetLogInVisibility(bool isVisible)
         {
-            Talretec.Controls.Panels.Linear dramezaSpacePanel = Find("IDC_DramezaSpaceLinear", true) as Talretec.Controls.Panels.Linear;
+            Hnc.Controls.Panels.Linear dramezaSpacePanel = Find("IDC_DramezaSpaceLinear", true) as Hnc.Controls.Panels.Linear;
             if (dramezaSpacePanel != null)
             {
                 if (isVisible)
@@ -830,7 +830,7 @@ namespace Hword.Dlg
                 else
                     dramezaSpacePanel.Visibility = AttrType.Visibility.Collapsed;
             }
-            Talretec.Controls.Widgets.Separator separator = Find("IDC_DramezaSpaceSeparator", true) as Talretec.Controls.Widgets.Separator;
+            Hnc.Controls.Widgets.Separator separator = Find("IDC_DramezaSpaceSeparator", true) as Hnc.Controls.Widgets.Separator;
             if (separator != null)
             {
                 if (isVisible)

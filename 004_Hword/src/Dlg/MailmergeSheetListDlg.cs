@@ -6,14 +6,14 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Talretec.Controls;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Views;
-using Talretec.Foundation.AccObj;
-using Talretec.Foundation.CoreService;
-using Talretec.Foundation.Services;
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
+using Hnc.Foundation.AccObj;
+using Hnc.Foundation.CoreService;
+using Hnc.Foundation.Services;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
 
 namespace Hword.Dlg
 {
@@ -138,7 +138,7 @@ namespace Hword.Dlg
 		{
 			base.OnInitDialog();
 
-            dataGrid = this.Find("IDC_Grid", true) as Talretec.Controls.Widgets.DataGrid;
+            dataGrid = this.Find("IDC_Grid", true) as Hnc.Controls.Widgets.DataGrid;
 
             ((DataGrid)dataGrid.GetImpl()).HeadersVisibility = DataGridHeadersVisibility.Column;
             ((DataGrid)dataGrid.GetImpl()).HorizontalScrollBarVisibility = ScrollBarVisibility.Visible;
@@ -181,7 +181,7 @@ namespace Hword.Dlg
 		    return sheetName[selectedIndex];
 		}
 
-		private Talretec.Controls.Widgets.DataGrid dataGrid;
+		private Hnc.Controls.Widgets.DataGrid dataGrid;
         private String expandInfo;
 		private String filePath;
 

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using Talretec.Foundation.AccObj;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Widgets;
-using Talretec.Foundation.Services;
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
+using Hnc.Foundation.AccObj;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Foundation.Services;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
 
 namespace Hword.Dlg
 {
@@ -46,11 +46,11 @@ namespace Hword.Dlg
         /// <summary>
         /// 다이얼로그에서 엔진으로 설정정보 변경을 요청하는 이벤트
         /// </summary>
-        public event Func<TalretecParameterSet, TalretecParameterSet> ToEngineSet;
+        public event Func<HncParameterSet, HncParameterSet> ToEngineSet;
         /// <summary>
         /// 엔진에서 다이얼로그로 설정정보 변경을 요청하는 이벤트
         /// </summary>
-        public event Func<TalretecParameterSet, TalretecParameterSet> ToDlgSet;
+        public event Func<HncParameterSet, HncParameterSet> ToDlgSet;
 
         public MatchFieldDlg(Engine engine)
             : base(engine, "hword_mailmerge_matchfield_dlg.xml")
@@ -117,7 +117,7 @@ namespace Hword.Dlg
                     
                     // The array must hold at least MaxRecord entries, because index i is read for
                     // every row.
-                    TalretecParameterArray arrMatchField = Set.GetItemArray((int)ItemId.ID_MatchFieldArray);
+                    HncParameterArray arrMatchField = Set.GetItemArray((int)ItemId.ID_MatchFieldArray);
                     int selectIndex = fieldComboBox.FindString(arrMatchField.GetString(i));
 
                     // When the saved column name is not in the list, the combo falls back to the
@@ -171,7 +171,7 @@ namespace Hword.Dlg
             Combo combo = sender as Combo;
             if (combo != null)
             {
-                TalretecParameterArray arrMatchField = Set.GetItemArray((int)ItemId.ID_MatchFieldArray);
+                HncParameterArray arrMatchField = Set.GetItemArray((int)ItemId.ID_MatchFieldArray);
                 // The combo Id holds its row number, set when it was created, and here it selects
                 // the array slot to write.
                 int matchIndex = int.Parse(combo.Id);

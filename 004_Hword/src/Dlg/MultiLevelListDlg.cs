@@ -1,17 +1,17 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Text;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
 using Hword.Util;
-using Data = Talretec.Controls.Data;
-using Frame = Talretec.Controls.Framework;
-using Widgets = Talretec.Controls.Widgets;
+using Data = Hnc.Controls.Data;
+using Frame = Hnc.Controls.Framework;
+using Widgets = Hnc.Controls.Widgets;
 
 namespace Hword.Dlg
 {
@@ -65,7 +65,7 @@ namespace Hword.Dlg
 		private ParameterItemSetDelegator setParameterItemSetHandler;
 		private ParameterItemSetDelegator reAssignPositionHandler;
 		private ShowFontDialogDelegator showFontDialogHandler;
-		private Func<TalretecParameterSet, TalretecParameterSet> toEngineSetHandler;
+		private Func<HncParameterSet, HncParameterSet> toEngineSetHandler;
 		private int currLevel;
 		private Widgets.Edit numberFormatEdit;
 		private Widgets.Combo numberStyleCombo;
@@ -701,7 +701,7 @@ namespace Hword.Dlg
 		/// <summary>
 		/// /// 다단계 목록 대화상자에서 엔진으로 설정 정보를 요청/설정 할 때/ 특정 위치를 다시 정할 때 콜백하는 델리게이트. 문제 발생하면 다른 핸들러와 충돌이 발생할 수 있으니 에러 체크 바람.
 		/// </summary>
-		public delegate bool ParameterItemSetDelegator(ref TalretecParameterSet dlgSet, int level);
+		public delegate bool ParameterItemSetDelegator(ref HncParameterSet dlgSet, int level);
 
 		public event ParameterItemSetDelegator GetParameterItemSet
 		{
@@ -809,7 +809,7 @@ namespace Hword.Dlg
 		/// <param name="dlgSet">엔진과 동기화 할 대화상자 설정에 대한 참조.</param>
 		/// <param name="level">현재 수준</param>
 		/// <returns>bool 참이거나 거짓. ture or false</returns>
-		public delegate bool ShowFontDialogDelegator(ref TalretecParameterSet dlgSet, int level);
+		public delegate bool ShowFontDialogDelegator(ref HncParameterSet dlgSet, int level);
 
 		public event ShowFontDialogDelegator ShowFontDialog
 		{
@@ -843,29 +843,29 @@ namespace Hword.Dlg
 		/// 다단계 리스트 대화상자 설정 정보로 다단계 목록 엔진 설정 정보로 변환
 		/// </summary>
 		/// <returns>신규 MultiListItem인 TalretecParameterSet</returns>
-		public event Func<TalretecParameterSet, TalretecParameterSet> ToEngineSet
+		public event Func<HncParameterSet, HncParameterSet> ToEngineSet
 		{
 			add
 			{
-				Func<TalretecParameterSet, TalretecParameterSet> handler = this.toEngineSetHandler;
-				Func<TalretecParameterSet, TalretecParameterSet> comparand;
+				Func<HncParameterSet, HncParameterSet> handler = this.toEngineSetHandler;
+				Func<HncParameterSet, HncParameterSet> comparand;
 				do
 				{
 					comparand = handler;
-					Func<TalretecParameterSet, TalretecParameterSet> value2 = (Func<TalretecParameterSet, TalretecParameterSet>)Delegate.Combine(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<Func<TalretecParameterSet, TalretecParameterSet>>(ref this.toEngineSetHandler, value2, comparand);
+					Func<HncParameterSet, HncParameterSet> value2 = (Func<HncParameterSet, HncParameterSet>)Delegate.Combine(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<Func<HncParameterSet, HncParameterSet>>(ref this.toEngineSetHandler, value2, comparand);
 				}
 				while (handler != comparand);
 			}
 			remove
 			{
-				Func<TalretecParameterSet, TalretecParameterSet> handler = this.toEngineSetHandler;
-				Func<TalretecParameterSet, TalretecParameterSet> comparand;
+				Func<HncParameterSet, HncParameterSet> handler = this.toEngineSetHandler;
+				Func<HncParameterSet, HncParameterSet> comparand;
 				do
 				{
 					comparand = handler;
-					Func<TalretecParameterSet, TalretecParameterSet> value2 = (Func<TalretecParameterSet, TalretecParameterSet>)Delegate.Remove(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<Func<TalretecParameterSet, TalretecParameterSet>>(ref this.toEngineSetHandler, value2, comparand);
+					Func<HncParameterSet, HncParameterSet> value2 = (Func<HncParameterSet, HncParameterSet>)Delegate.Remove(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<Func<HncParameterSet, HncParameterSet>>(ref this.toEngineSetHandler, value2, comparand);
 				}
 				while (handler != comparand);
 			}

@@ -4,10 +4,10 @@ using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 using Rect = System.Windows.Rect;
 
 namespace Hword.Dlg
@@ -19,7 +19,7 @@ namespace Hword.Dlg
 	{
 		#region 필드
 
-		private TalretecParameterSet set;
+		private HncParameterSet set;
 		private Pen basePen;
 
 		private Rect rectBounds;
@@ -31,7 +31,7 @@ namespace Hword.Dlg
 		/// 해당 미리 보기 컨트롤의 설정 정보.
 		/// </summary>
 		/// <value>설정</value>
-		public TalretecParameterSet Set
+		public HncParameterSet Set
 		{
 			get
 			{
@@ -116,7 +116,7 @@ namespace Hword.Dlg
 			this.rectBounds.Height = this.Bounds.Height;
 
 			// 기타 설정
-			TalretecParameterSet set = this.Set;
+			HncParameterSet set = this.Set;
 
 			//rendering code
 			IntPtr hBitmap = HwordApp.Marker.DrawPreviewMultistageList(set, // 대화상자 도구

@@ -1,9 +1,9 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Xml;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Frame;
-using Talretec.Frame.Loader;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Frame;
+using Hnc.Frame.Loader;
 
 namespace Hword.Dlg
 {
@@ -26,7 +26,7 @@ namespace Hword.Dlg
 		/// <param name="containerType">컨테이너 타입.</param>
 		/// <param name="args">가변 인수</param>
 		/// <returns>컨트롤</returns>
-		public override Talretec.Controls.Views.View Load(XmlNode node, ContainerType containerType = default(ContainerType), params object[] args)
+		public override Hnc.Controls.Views.View Load(XmlNode node, ContainerType containerType = default(ContainerType), params object[] args)
 		{
 			// Returns null for any other node name so the caller can try another loader.
 			if ((node == null) || ("MultiLevelListDlgPreview" != node.Name))

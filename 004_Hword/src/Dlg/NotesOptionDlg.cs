@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 using HwordAppModule;
 
@@ -331,7 +331,7 @@ namespace Hword.Dlg
 		private void Symbol_Commanding(object sender, EventArgs e)
 		{
 			InsertSymbolDlg dlg = new InsertSymbolDlg(Engine);
-			dlg.Set = new TalretecParameterSet(0);
+			dlg.Set = new HncParameterSet(0);
 
             bool? bRet = dlg.ShowDialog();
             // ShowDialog returns a nullable bool; only an explicit true with item 0 set copies the
@@ -370,7 +370,7 @@ namespace Hword.Dlg
 			}
 
 			// 시작번호를 바꾸면 번호 매기기 방식이 연속으로 바뀌므로 연속으로 맞춰준다.
-			Talretec.Controls.Widgets.Combo numberingCtrl = Find("IDC_Numbering", true) as Talretec.Controls.Widgets.Combo;
+			Hnc.Controls.Widgets.Combo numberingCtrl = Find("IDC_Numbering", true) as Hnc.Controls.Widgets.Combo;
 			if (numberingCtrl == null)
 			{
 				return;
@@ -515,10 +515,10 @@ namespace Hword.Dlg
 				}
 				return;
 			}
-			TalretecParameterArray contents = Set.GetItemArray (7);
+			HncParameterArray contents = Set.GetItemArray (7);
 			for (int index = 0; index < contents.GetCount(); index ++)
 			{
-				TalretecParameterSet item = contents.GetItemSet(index);
+				HncParameterSet item = contents.GetItemSet(index);
 				NotesOptionDlg.ApplyTo type = (NotesOptionDlg.ApplyTo)item.GetUInt(522);
 
 				string itemText = string.Empty;

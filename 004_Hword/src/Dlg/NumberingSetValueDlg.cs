@@ -1,8 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
-using Widgets = Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
+using Widgets = Hnc.Controls.Widgets;
 
 namespace Hword.Dlg
 {

@@ -1,12 +1,12 @@
 using System;
 
-using Talretec.Controls;
-using Talretec.Controls.Input;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Input;
+using Hnc.Controls.Widgets;
 
-using Talretec.Foundation;
+using Hnc.Foundation;
 
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 namespace Hword.Dlg
 {
@@ -14,7 +14,7 @@ namespace Hword.Dlg
 	/// Check items 512 and 513 are bound straight to the parameter set; the apply-all button and
 	/// radio are handled separately.
 	/// </summary>
-	class PictureCompressDlg : Talretec.Office.Dlg.ParameterSetDlg
+	class PictureCompressDlg : Hnc.Office.Dlg.ParameterSetDlg
 	{
 		public enum SetId
 		{
@@ -30,7 +30,7 @@ namespace Hword.Dlg
 			IDC_KeepCurrentDIP = 515,
 		}
 
-		public PictureCompressDlg(Talretec.Controls.Engine engine) : base(engine, "hword_picture_compress_dlg.xml") { }
+		public PictureCompressDlg(Hnc.Controls.Engine engine) : base(engine, "hword_picture_compress_dlg.xml") { }
 
 		protected override void OnInitDialog()
 		{

@@ -1,12 +1,12 @@
 using System;
 using System.Text;
 
-using Talretec.Office.Data;
-using Talretec.Office.Module;
-using Talretec.Office.Module.Host;
-using Talretec.Office.Dlg;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Office.Data;
+using Hnc.Office.Module;
+using Hnc.Office.Module.Host;
+using Hnc.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
 namespace Hword.Dlg
 {

@@ -1,15 +1,15 @@
 using System;
 using System.IO;
 using System.Drawing.Printing;
-using Talretec.Controls;
-using Talretec.Office.Dlg;
-using TalretecOfficeModule;
-using TalretecParameterSetModule;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Panels;
+using Hnc.Controls;
+using Hnc.Office.Dlg;
+using HncOfficeModule;
+using HncParameterSetModule;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Panels;
 using Hword.Util;
-using Widgets = Talretec.Controls.Widgets;
+using Widgets = Hnc.Controls.Widgets;
 
 namespace Hword.Dlg
 {
@@ -280,7 +280,7 @@ namespace Hword.Dlg
     /// UI ParameterSet(<see cref="SetId"/>을 참고)을 엔진 ParameterSet으로 변환할 때
     /// 처리하는 이벤트입니다.
     /// </summary>
-    public event Func<TalretecParameterSet, TalretecParameterSet> ToEngineSet
+    public event Func<HncParameterSet, HncParameterSet> ToEngineSet
     {
       // Subscribers are stored in the private delegate ed. The preview, the custom template save
       // and the reset button call it to turn this dialog's set into an engine set, so it must have
@@ -293,7 +293,7 @@ namespace Hword.Dlg
     /// 엔진 ParameterSet을 UI ParameterSet(<see cref="SetId"/>을 참고)으로 변환할 때
     /// 처리하는 이벤트입니다.
     /// </summary>
-    public event Func<TalretecParameterSet, TalretecParameterSet> ToDlgSet
+    public event Func<HncParameterSet, HncParameterSet> ToDlgSet
     {
       // Subscribers are stored in the private delegate ee. Only the reset button calls it, to turn
       // the engine set it gets back into the dialog's item layout.
@@ -357,8 +357,8 @@ namespace Hword.Dlg
 
     private int defaultFontSize = 10;
 
-    private Func<TalretecParameterSet, TalretecParameterSet> ed;
-    private Func<TalretecParameterSet, TalretecParameterSet> ee;
+    private Func<HncParameterSet, HncParameterSet> ed;
+    private Func<HncParameterSet, HncParameterSet> ee;
 
     // 격자 최소 간격
     private int minGridLineSpacing = 0;
@@ -549,13 +549,13 @@ namespace Hword.Dlg
         // item at index 3. Both PageMarginGutterLocationCombo_Commanding and the gutter restore at
         // the end of this method depend on these positions.
         tempStr = base.Engine.StringManager.GetString("IDS_Left");
-        pageMarginGutterLocationCombo.AddItem(new Talretec.Controls.Data(tempStr, null));
+        pageMarginGutterLocationCombo.AddItem(new Hnc.Controls.Data(tempStr, null));
 
         tempStr = base.Engine.StringManager.GetString("IDS_Top");
-        pageMarginGutterLocationCombo.AddItem(new Talretec.Controls.Data(tempStr, null));
+        pageMarginGutterLocationCombo.AddItem(new Hnc.Controls.Data(tempStr, null));
 
         tempStr = base.Engine.StringManager.GetString("IDS_Right");
-        pageMarginGutterLocationCombo.AddItem(new Talretec.Controls.Data(tempStr, null));
+        pageMarginGutterLocationCombo.AddItem(new Hnc.Controls.Data(tempStr, null));
       }
 
       if (this.Find("IDC_BUTTON_Portrait", true) as Widgets.Button != null
@@ -628,10 +628,10 @@ namespace Hword.Dlg
         labelPagePerBookCombo.RemoveAll();
 
         temp = base.Engine.StringManager.GetString("IDS_Auto");
-        labelPagePerBookCombo.AddItem(new Talretec.Controls.Data(temp, null));
+        labelPagePerBookCombo.AddItem(new Hnc.Controls.Data(temp, null));
 
         temp = base.Engine.StringManager.GetString("IDS_DELETEALL");
-        labelPagePerBookCombo.AddItem(new Talretec.Controls.Data(temp, null));
+        labelPagePerBookCombo.AddItem(new Hnc.Controls.Data(temp, null));
 
         // The fixed layout is index 0 "auto", index 1 the second fixed entry, then 4, 8, ... 40 at
         // indices 2 to 11. The handlers store (index - 1) * 4: index 0 gives -4, index 1 gives 0,
@@ -639,7 +639,7 @@ namespace Hword.Dlg
         for (int i = 4; i <= 40; i += 4)
         {
           temp = i.ToString();
-          labelPagePerBookCombo.AddItem(new Talretec.Controls.Data(temp, null));
+          labelPagePerBookCombo.AddItem(new Hnc.Controls.Data(temp, null));
         }
 
         labelPagePerBookCombo.SelectedIndex = 0;
@@ -725,12 +725,12 @@ namespace Hword.Dlg
 
             // Item 0 is the default-tray entry with tag -1. It stays selected unless the stored
             // tray matches a printer tray.
-            firstPageList.AddItem(new Talretec.Controls.Data(tempStr, null, -1));
+            firstPageList.AddItem(new Hnc.Controls.Data(tempStr, null, -1));
             firstPageList.SelectedIndex = 0;
 
             foreach (PaperSource paper in settings.PaperSources)
             {
-              firstPageList.AddItem(new Talretec.Controls.Data(paper.SourceName, null, paper.RawKind));
+              firstPageList.AddItem(new Hnc.Controls.Data(paper.SourceName, null, paper.RawKind));
 
               // The tray is matched by PaperSource.RawKind, which is the same value
               // FirstPageList_Commanding stores. If two trays share a kind, the later one wins.
@@ -747,12 +747,12 @@ namespace Hword.Dlg
 
             otherPageList.RemoveAll();
 
-            otherPageList.AddItem(new Talretec.Controls.Data(tempStr, null, -1));
+            otherPageList.AddItem(new Hnc.Controls.Data(tempStr, null, -1));
             otherPageList.SelectedIndex = 0;
 
             foreach (PaperSource paper in settings.PaperSources)
             {
-              otherPageList.AddItem(new Talretec.Controls.Data(paper.SourceName, null, paper.RawKind));
+              otherPageList.AddItem(new Hnc.Controls.Data(paper.SourceName, null, paper.RawKind));
 
               // Same matching rule as the first-page list, but against the other-pages item.
               if (Set.GetInt((int)ItemId.ID_PaperSrcOther) == (int)paper.RawKind)
@@ -1561,7 +1561,7 @@ namespace Hword.Dlg
 
             // In landscape two-on-one, the sheet is split across its width. The "inside" entry is
             // appended and selected (index 3).
-            pageMarginGutterLocationCombo.AddItem(new Talretec.Controls.Data(inside, null));
+            pageMarginGutterLocationCombo.AddItem(new Hnc.Controls.Data(inside, null));
             pageMarginGutterLocationCombo.SelectedIndex = 3;
           }
 
@@ -1579,7 +1579,7 @@ namespace Hword.Dlg
 
           pageMarginGutterLocationLabel.IsEnabled = false;
           pageMarginGutterLocationCombo.IsEnabled = false;
-          pageMarginGutterLocationCombo.AddItem(new Talretec.Controls.Data(inside, null));
+          pageMarginGutterLocationCombo.AddItem(new Hnc.Controls.Data(inside, null));
           pageMarginGutterLocationCombo.SelectedIndex = 3;
 
           // The fold layouts lock orientation to whichever button is currently checked.
@@ -1702,7 +1702,7 @@ namespace Hword.Dlg
     {
       // The set supplies the allowed scopes in order. Combo index i stands for array entry i,
       // which ApplyToCombo_Commanding relies on.
-      TalretecParameterArray array = Set.GetItemArray((int)ItemId.ID_ApplyToList);
+      HncParameterArray array = Set.GetItemArray((int)ItemId.ID_ApplyToList);
 
       for (int i = 0; i < array.GetCount(); i++)
       {
@@ -1737,28 +1737,28 @@ namespace Hword.Dlg
         int index = marginApplyToCombo.GetItemIndex(temp);
         if (index < 0)
         {
-          marginApplyToCombo.AddItem(new Talretec.Controls.Data(temp, null));
+          marginApplyToCombo.AddItem(new Hnc.Controls.Data(temp, null));
         }
         index = -1;
 
         index = pagerApplyToCombo.GetItemIndex(temp);
         if (index < 0)
         {
-          pagerApplyToCombo.AddItem(new Talretec.Controls.Data(temp, null));
+          pagerApplyToCombo.AddItem(new Hnc.Controls.Data(temp, null));
         }
         index = -1;
 
         index = layoutApplyToCombo.GetItemIndex(temp);
         if (index < 0)
         {
-          layoutApplyToCombo.AddItem(new Talretec.Controls.Data(temp, null));
+          layoutApplyToCombo.AddItem(new Hnc.Controls.Data(temp, null));
         }
         index = -1;
 
         index = charAndLineApplyToCombo.GetItemIndex(temp);
         if (index < 0)
         {
-          charAndLineApplyToCombo.AddItem(new Talretec.Controls.Data(temp, null));
+          charAndLineApplyToCombo.AddItem(new Hnc.Controls.Data(temp, null));
         }
         index = -1;
       }
@@ -2616,7 +2616,7 @@ namespace Hword.Dlg
       layoutApplyToCombo.SelectedIndex = index;
       charAndLineApplyToCombo.SelectedIndex = index;
 
-      TalretecParameterArray array = Set.GetItemArray((int)ItemId.ID_ApplyToList);
+      HncParameterArray array = Set.GetItemArray((int)ItemId.ID_ApplyToList);
       // The stored scope is the array value at the selected index, which depends on
       // InitApplyToList adding texts in array order.
       Set.SetInt((int)ItemId.ID_ApplyTo, (int)ParameterType.Integer, array.GetInt(index));
@@ -3012,7 +3012,7 @@ namespace Hword.Dlg
       }
 
       // 문서가 있는 경로
-      string tempDefaultFileFolderPath = Talretec.Controls.Manager.PathManager.ExeDir + "Hword\\Docx\\" + HwordApp.PathManager.CultureName;
+      string tempDefaultFileFolderPath = Hnc.Controls.Manager.PathManager.ExeDir + "Hword\\Docx\\" + HwordApp.PathManager.CultureName;
       // 문서가 있는 위치
       string tempDefaultFilePath = tempDefaultFileFolderPath + "\\" + HwordApp.StringManager.GetString("IDS_DEFAULT_TEMPLATE_NAME") + ".hwdt";
 
@@ -3020,7 +3020,7 @@ namespace Hword.Dlg
       if (!File.Exists(tempDefaultFilePath))
       {
         // 문서가 있는 경로
-        tempDefaultFileFolderPath = Talretec.Controls.Manager.PathManager.ExeDir + "Hword\\Docx";
+        tempDefaultFileFolderPath = Hnc.Controls.Manager.PathManager.ExeDir + "Hword\\Docx";
         // 문서가 있는 위치
         tempDefaultFilePath = tempDefaultFileFolderPath + "\\" + HwordApp.StringManager.GetString("IDS_DEFAULT_TEMPLATE_NAME") + ".hwdt";
       }
@@ -3041,7 +3041,7 @@ namespace Hword.Dlg
 
 
       // The engine receives the converted set, so ed must have a subscriber.
-      TalretecParameterSet talretecParaSet = ed.Invoke(Set);
+      HncParameterSet talretecParaSet = ed.Invoke(Set);
 
       // 페이지 설정 사용자 임의 용지로 설정할 문서가 있는 경로: tempDefaultFilePath
       // 페이지 설정 사용자 임의 용지로 설정할 문서가 있는 폴더: tempDefaultFileFolderPath
@@ -3058,7 +3058,7 @@ namespace Hword.Dlg
     void resetButtom_Commanding(object sender, EventArgs e)
     {
       // 문서가 있는 경로
-      string tempDefaultFileFolderPath = Talretec.Controls.Manager.PathManager.ExeDir + "Hword\\Docx\\" + HwordApp.PathManager.CultureName;
+      string tempDefaultFileFolderPath = Hnc.Controls.Manager.PathManager.ExeDir + "Hword\\Docx\\" + HwordApp.PathManager.CultureName;
       // 문서가 있는 위치
       string tempDefaultFilePath = tempDefaultFileFolderPath + "\\" + HwordApp.StringManager.GetString("IDS_DEFAULT_TEMPLATE_NAME") + ".hwdt";
 
@@ -3066,12 +3066,12 @@ namespace Hword.Dlg
       if (!File.Exists(tempDefaultFilePath))
       {
         // 문서가 있는 경로
-        tempDefaultFileFolderPath = Talretec.Controls.Manager.PathManager.ExeDir + "Hword\\Docx";
+        tempDefaultFileFolderPath = Hnc.Controls.Manager.PathManager.ExeDir + "Hword\\Docx";
         // 문서가 있는 위치
         tempDefaultFilePath = tempDefaultFileFolderPath + "\\" + HwordApp.StringManager.GetString("IDS_DEFAULT_TEMPLATE_NAME") + ".hwdt";
       }
 
-      TalretecParameterSet talretecParaSet = ed.Invoke(Set);
+      HncParameterSet talretecParaSet = ed.Invoke(Set);
 
       // A null result leaves the dialog exactly as it was.
       talretecParaSet = HwordApp.Marker.GetDefaultPaper(talretecParaSet, tempDefaultFilePath, tempDefaultFileFolderPath);
@@ -3166,13 +3166,13 @@ namespace Hword.Dlg
         if (pageHeight > 0 && (pageHeight - topMargin - bottomMargin - gutter <= 0))
         {
           string errString = base.Engine.StringManager.GetString("IDS_PAGE_SETUP_ERROR_HEIGHT");
-          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Talretec.Controls.MessageBoxStyle.IconWarning));
+          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Hnc.Controls.MessageBoxStyle.IconWarning));
           return;
         }
         if (pageWidth > 0 && (pageWidth - leftMargin - rightMargin <= 0))
         {
           string errString = base.Engine.StringManager.GetString("IDS_PAGE_SETUP_ERROR_WIDTH");
-          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Talretec.Controls.MessageBoxStyle.IconWarning));
+          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Hnc.Controls.MessageBoxStyle.IconWarning));
           return;
         }
 
@@ -3180,7 +3180,7 @@ namespace Hword.Dlg
         if (pageWidth > 0 && (pageWidth - leftMargin - rightMargin < 720))
         {
           string errString = base.Engine.StringManager.GetString("IDS_PAGE_SETUP_ERROR_COLUMN");
-          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Talretec.Controls.MessageBoxStyle.IconWarning));
+          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Hnc.Controls.MessageBoxStyle.IconWarning));
           return;
         }
       }
@@ -3189,13 +3189,13 @@ namespace Hword.Dlg
         if (pageHeight > 0 && (pageHeight - topMargin - bottomMargin <= 0))
         {
           string errString = base.Engine.StringManager.GetString("IDS_PAGE_SETUP_ERROR_HEIGHT");
-          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Talretec.Controls.MessageBoxStyle.IconWarning));
+          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Hnc.Controls.MessageBoxStyle.IconWarning));
           return;
         }
         if (pageWidth > 0 && (pageWidth - leftMargin - rightMargin - gutter <= 0))
         {
           string errString = base.Engine.StringManager.GetString("IDS_PAGE_SETUP_ERROR_WIDTH");
-          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Talretec.Controls.MessageBoxStyle.IconWarning));
+          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Hnc.Controls.MessageBoxStyle.IconWarning));
           return;
         }
 
@@ -3203,7 +3203,7 @@ namespace Hword.Dlg
         if (pageWidth > 0 && (pageWidth - leftMargin - rightMargin - gutter < 720))
         {
           string errString = base.Engine.StringManager.GetString("IDS_PAGE_SETUP_ERROR_COLUMN");
-          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Talretec.Controls.MessageBoxStyle.IconWarning));
+          HwordApp.Framework.ShowMessageBox(errString, appName, (uint)(Hnc.Controls.MessageBoxStyle.IconWarning));
           return;
         }
       }

@@ -1,12 +1,12 @@
 using System;
 using System.Text;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 using Hword.Util;
-using Talretec.Office.Util;
-using Talretec.Controls.Views;
+using Hnc.Office.Util;
+using Hnc.Controls.Views;
 
 namespace Hword.Dlg
 {
@@ -147,18 +147,18 @@ namespace Hword.Dlg
         /// Preserving initial values of dialog.
         /// Use them to restore preview status.
         /// </summary>
-        private TalretecParameterSet setOriginalStyleStatus = null;
+        private HncParameterSet setOriginalStyleStatus = null;
 
         /// <summary>
         /// Current status of dialog.
         /// Used to send dialog status to style manager.
         /// </summary>
-        private TalretecParameterSet setDlgStyleStatus = null;
+        private HncParameterSet setDlgStyleStatus = null;
 
         /// <summary>
         /// Style changed by user. Getting applied right after dialog closed.
         /// </summary>
-        private TalretecParameterSet setChangeStyleStatus = null;
+        private HncParameterSet setChangeStyleStatus = null;
 
         /// <summary>
         /// 수정 모드(true), 추가 모드(false).
@@ -311,7 +311,7 @@ namespace Hword.Dlg
             // Selected style (will be changed)
             setDlgStyleStatus = Set.GetItemSet((int)ItemId.ID_StyleStatusSet);
             // Original style
-            setOriginalStyleStatus = new TalretecParameterSet(StyleSetId);
+            setOriginalStyleStatus = new HncParameterSet(StyleSetId);
 
             if (editMode)
             {
@@ -320,7 +320,7 @@ namespace Hword.Dlg
                 // pending changes are reused.
                 setDlgStyleStatus.Clone(setOriginalStyleStatus);
                 // Empty set
-                setChangeStyleStatus = new TalretecParameterSet(ChangeStyleSetId);
+                setChangeStyleStatus = new HncParameterSet(ChangeStyleSetId);
 
             }
             else
@@ -332,7 +332,7 @@ namespace Hword.Dlg
                 }
                 else
                 {
-                    setChangeStyleStatus = new TalretecParameterSet(ChangeStyleSetId);
+                    setChangeStyleStatus = new HncParameterSet(ChangeStyleSetId);
                 }
             }
 
@@ -731,7 +731,7 @@ namespace Hword.Dlg
 
         private void UpdateComponentFormat()
         {
-            TalretecParameterSet fontSet = this.setDlgStyleStatus.GetItemSet(StyleItemCharProp);
+            HncParameterSet fontSet = this.setDlgStyleStatus.GetItemSet(StyleItemCharProp);
 
             string engFontName = fontSet.GetString(FontItemFontList);
             string hanFontName = fontSet.GetString(FontItemFontListHangul);
@@ -779,7 +779,7 @@ namespace Hword.Dlg
             {
                 if (fontSet.ItemExist(FontItemColor))
                 {
-                    TalretecParameterSet colorSet = fontSet.GetItemSet(FontItemColor);
+                    HncParameterSet colorSet = fontSet.GetItemSet(FontItemColor);
                     this.fontColorButton.ColorInfo = this.GetColorInfo(colorSet);
                     colorSet.Dispose();
                     colorSet = null;
@@ -812,7 +812,7 @@ namespace Hword.Dlg
         private void InitComponentParagraph()
         {
             // setting the paragraph format
-            TalretecParameterSet paraSet = this.setDlgStyleStatus.GetItemSet(StyleItemParaProp);
+            HncParameterSet paraSet = this.setDlgStyleStatus.GetItemSet(StyleItemParaProp);
 
             this.alignButton[(int)StylePropertiesDlg.Alignment.ALIGNMENTLEFT] = this.Find("IDC_Button_ParaLeft") as Button;
             this.alignButton[(int)StylePropertiesDlg.Alignment.ALIGNMENTCENTER] = this.Find("IDC_Button_ParaCenter") as Button;
@@ -929,7 +929,7 @@ namespace Hword.Dlg
         private void UpdateComponentParagraph()
         {
             // setting the paragraph format
-            TalretecParameterSet paraSet = this.setDlgStyleStatus.GetItemSet(StyleItemParaProp);
+            HncParameterSet paraSet = this.setDlgStyleStatus.GetItemSet(StyleItemParaProp);
 
             foreach (Button theButton in alignButton)
             {
@@ -1012,7 +1012,7 @@ namespace Hword.Dlg
         /// action, overlaid on any items already in the set. The replace flag tells the action
         /// whether the existing items are modifications to keep.
         /// </summary>
-        private void GetStyleStatus(int styleIndex, ref TalretecParameterSet set, bool isModified = false)
+        private void GetStyleStatus(int styleIndex, ref HncParameterSet set, bool isModified = false)
         {
             /* 스타일 설정 초기화 */
             set.SetInt(StyleItemIndex, ItemAttrDefault, styleIndex);
@@ -1028,7 +1028,7 @@ namespace Hword.Dlg
             HwordApp.CommandManager.GetCommand("StyleStatus");
             int hwcBaseAction = 54757;
 
-            TalretecAction action = HwordFrameManager.Instance.ActiveFrame.CreateAction(hwcBaseAction);
+            HncAction action = HwordFrameManager.Instance.ActiveFrame.CreateAction(hwcBaseAction);
             // Without an active action the set keeps only the index and flag written above.
             if (action == null)
             {
@@ -1038,7 +1038,7 @@ namespace Hword.Dlg
             action.Dispose();
         }
 
-        private ColorInfo GetColorInfo(TalretecParameterSet colorSet)
+        private ColorInfo GetColorInfo(HncParameterSet colorSet)
         {
             ColorInfo color = HwordParameterSetUtil.ToColorInfo(colorSet);
 
@@ -1053,7 +1053,7 @@ namespace Hword.Dlg
 
                 if (ui != null)
                 {
-                    TalretecParameterSet colors = ui.GetParameterSet(ParameterType.COLORS, -1, -1);
+                    HncParameterSet colors = ui.GetParameterSet(ParameterType.COLORS, -1, -1);
                     if (colors != null)
                     {
                         ColorScheme scheme = ParameterSetUtil.ToColorScheme(colors);
@@ -1074,8 +1074,8 @@ namespace Hword.Dlg
 
             if (setChangeStyleStatus.ItemExist(StyleItemCharProp))
             {
-                TalretecParameterSet changedCharProp = setChangeStyleStatus.GetItemSet(StyleItemCharProp);
-                TalretecParameterSet originalCharProp = setOriginalStyleStatus.GetItemSet(StyleItemCharProp);
+                HncParameterSet changedCharProp = setChangeStyleStatus.GetItemSet(StyleItemCharProp);
+                HncParameterSet originalCharProp = setOriginalStyleStatus.GetItemSet(StyleItemCharProp);
                 // Only items that differ from the original style are kept in the change set, so
                 // setChangeStyleStatus carries a delta and not a full copy of the properties.
                 changedCharProp.GetDifference(originalCharProp);
@@ -1088,8 +1088,8 @@ namespace Hword.Dlg
 
             if (setChangeStyleStatus.ItemExist(StyleItemParaProp))
             {
-                TalretecParameterSet changedCharProp = setChangeStyleStatus.GetItemSet(StyleItemParaProp);
-                TalretecParameterSet originalCharProp = setOriginalStyleStatus.GetItemSet(StyleItemParaProp);
+                HncParameterSet changedCharProp = setChangeStyleStatus.GetItemSet(StyleItemParaProp);
+                HncParameterSet originalCharProp = setOriginalStyleStatus.GetItemSet(StyleItemParaProp);
                 changedCharProp.GetDifference(originalCharProp);
                 setChangeStyleStatus.SetItemSet(StyleItemParaProp, changedCharProp);
                 originalCharProp.Dispose();
@@ -1099,7 +1099,7 @@ namespace Hword.Dlg
             }
 
             // Generate a preview of the changed style.
-            TalretecParameterSet style_set = new TalretecParameterSet(StyleSetId);
+            HncParameterSet style_set = new HncParameterSet(StyleSetId);
             // The delta is cloned into a fresh style set and then filled in by GetStyleStatus with
             // isModified true, so the preview is drawn from the base or edited style with the
             // changes laid over it.
@@ -1115,19 +1115,19 @@ namespace Hword.Dlg
                 this.GetStyleStatus(setDlgStyleStatus.GetInt(StyleItemBase), ref style_set, true);
             }
 
-            TalretecParameterSet previewDlgSet = this.stylePreview.Set;
+            HncParameterSet previewDlgSet = this.stylePreview.Set;
             if (previewDlgSet == null)
             {
-                previewDlgSet = new TalretecParameterSet(PreviewSetId);
+                previewDlgSet = new HncParameterSet(PreviewSetId);
             }
-            TalretecParameterSet previewStyleSet;
+            HncParameterSet previewStyleSet;
             if (previewDlgSet.ItemExist(PreviewItemChangeInfo))
             {
                 previewStyleSet = previewDlgSet.GetItemSet(PreviewItemChangeInfo);
             }
             else
             {
-                previewStyleSet = new TalretecParameterSet(StyleSetId);
+                previewStyleSet = new HncParameterSet(StyleSetId);
             }
 
             if (editMode)
@@ -1173,7 +1173,7 @@ namespace Hword.Dlg
 
             if (style_set.ItemExist(StyleItemCharProp))
             {
-                TalretecParameterSet charProp = style_set.GetItemSet(StyleItemCharProp);
+                HncParameterSet charProp = style_set.GetItemSet(StyleItemCharProp);
                 previewStyleSet.SetItemSet(StyleItemCharProp, charProp);
                 charProp.Dispose();
                 charProp = null;
@@ -1181,7 +1181,7 @@ namespace Hword.Dlg
 
             if (style_set.ItemExist(StyleItemParaProp))
             {
-                TalretecParameterSet paraProp = style_set.GetItemSet(StyleItemParaProp);
+                HncParameterSet paraProp = style_set.GetItemSet(StyleItemParaProp);
                 previewStyleSet.SetItemSet(StyleItemParaProp, paraProp);
                 paraProp.Dispose();
                 paraProp = null;
@@ -1250,8 +1250,8 @@ namespace Hword.Dlg
                     style_set.GetInt(StyleItemNext));
             }
 
-            TalretecParameterSet charProp2 = style_set.GetItemSet(StyleItemCharProp);
-            TalretecParameterSet paraProp2 = style_set.GetItemSet(StyleItemParaProp);
+            HncParameterSet charProp2 = style_set.GetItemSet(StyleItemCharProp);
+            HncParameterSet paraProp2 = style_set.GetItemSet(StyleItemParaProp);
 
             this.setDlgStyleStatus.SetItemSet(StyleItemCharProp, charProp2);
             this.setDlgStyleStatus.SetItemSet(StyleItemParaProp, paraProp2);
@@ -1365,7 +1365,7 @@ namespace Hword.Dlg
 
         private void FormatLanguageCombo_Commanding(object sender, EventArgs e)
         {
-            TalretecParameterSet fontSet =
+            HncParameterSet fontSet =
                 this.setDlgStyleStatus.GetItemSet(StyleItemCharProp);
 
             int curIdx = -1;
@@ -1406,10 +1406,10 @@ namespace Hword.Dlg
             string fontName =
                 this.fontListCombo.GetItemAt(
                 this.fontListCombo.SelectedIndex).Caption;
-            TalretecParameterSet changedFontSet;
+            HncParameterSet changedFontSet;
             if (!setChangeStyleStatus.ItemExist(StyleItemCharProp))
             {
-                changedFontSet = new TalretecParameterSet(FontSetId);
+                changedFontSet = new HncParameterSet(FontSetId);
             }
             else
             {
@@ -1462,11 +1462,11 @@ namespace Hword.Dlg
             // A "don't care" size is not written, so the style keeps the size it inherits.
             if (fSpinCombo.IsDontCare == false)
             {
-                TalretecParameterSet changedFontSet;
+                HncParameterSet changedFontSet;
 
                 if (!setChangeStyleStatus.ItemExist(StyleItemCharProp))
                 {
-                    changedFontSet = new TalretecParameterSet(FontSetId);
+                    changedFontSet = new HncParameterSet(FontSetId);
                 }
                 else
                 {
@@ -1486,18 +1486,18 @@ namespace Hword.Dlg
 
         private void FontColorChanged(ColorInfo colorInfo)
         {
-            TalretecParameterSet changedFontSet;
+            HncParameterSet changedFontSet;
 
             if (!setChangeStyleStatus.ItemExist(StyleItemCharProp))
             {
-                changedFontSet = new TalretecParameterSet(FontSetId);
+                changedFontSet = new HncParameterSet(FontSetId);
             }
             else
             {
                 changedFontSet = setChangeStyleStatus.GetItemSet(StyleItemCharProp);
             }
 
-            TalretecParameterSet colorSet;
+            HncParameterSet colorSet;
             // A null colour means automatic colour and is stored as the auto-colour set.
             if (colorInfo == null)
             {
@@ -1551,10 +1551,10 @@ namespace Hword.Dlg
         {
             this.boldButton.IsChecked = !this.boldButton.IsChecked;
             bool isBoldValue = this.boldButton.IsChecked == true ? true : false;
-            TalretecParameterSet changedFontSet;
+            HncParameterSet changedFontSet;
             if (!setChangeStyleStatus.ItemExist(StyleItemCharProp))
             {
-                changedFontSet = new TalretecParameterSet(FontSetId);
+                changedFontSet = new HncParameterSet(FontSetId);
             }
             else
             {
@@ -1581,11 +1581,11 @@ namespace Hword.Dlg
             this.italicButton.IsChecked = !this.italicButton.IsChecked;
 
             bool isItalicValue = this.italicButton.IsChecked == true ? true : false;
-            TalretecParameterSet changedFontSet;
+            HncParameterSet changedFontSet;
 
             if (!setChangeStyleStatus.ItemExist(StyleItemCharProp))
             {
-                changedFontSet = new TalretecParameterSet(FontSetId);
+                changedFontSet = new HncParameterSet(FontSetId);
             }
             else
             {
@@ -1612,11 +1612,11 @@ namespace Hword.Dlg
             this.underlineButton.IsChecked = !this.underlineButton.IsChecked;
 
             bool isUnderlineValue = this.underlineButton.IsChecked == true ? true : false;
-            TalretecParameterSet changedFontSet;
+            HncParameterSet changedFontSet;
 
             if (!setChangeStyleStatus.ItemExist(StyleItemCharProp))
             {
-                changedFontSet = new TalretecParameterSet(FontSetId);
+                changedFontSet = new HncParameterSet(FontSetId);
             }
             else
             {
@@ -1640,7 +1640,7 @@ namespace Hword.Dlg
 
         private void AlignButton_Commanding(object sender, EventArgs e)
         {
-            TalretecParameterSet changedParaSet;
+            HncParameterSet changedParaSet;
             int align = 0;
             // Only the clicked button stays checked; its index is the alignment value stored, with
             // left as 0, centre as 1 and right as 2.
@@ -1656,7 +1656,7 @@ namespace Hword.Dlg
 
             if (!setChangeStyleStatus.ItemExist(StyleItemParaProp))
             {
-                changedParaSet = new TalretecParameterSet(ParaSetId);
+                changedParaSet = new HncParameterSet(ParaSetId);
             }
             else
             {
@@ -1676,7 +1676,7 @@ namespace Hword.Dlg
         private void LineButton_Commanding(object sender, EventArgs e)
         {
             float lineSpace = 0.0f;
-            TalretecParameterSet changedParaSet;
+            HncParameterSet changedParaSet;
 
             for (
                 int index = (int)StylePropertiesDlg.Spacing.SPACING_1;
@@ -1696,7 +1696,7 @@ namespace Hword.Dlg
 
             if (!setChangeStyleStatus.ItemExist(StyleItemParaProp))
             {
-                changedParaSet = new TalretecParameterSet(ParaSetId);
+                changedParaSet = new HncParameterSet(ParaSetId);
             }
             else
             {
@@ -1720,7 +1720,7 @@ namespace Hword.Dlg
             bool isIncreaseValue = this.increaseSpacingButton == (sender as Button);
             float preAfterSpacing, nextBeforeSpacing;
             {
-                TalretecParameterSet paraSet = this.setDlgStyleStatus.GetItemSet(StyleItemParaProp);
+                HncParameterSet paraSet = this.setDlgStyleStatus.GetItemSet(StyleItemParaProp);
                 preAfterSpacing = paraSet.GetInt(ParaItemSpacingAfter);
                 nextBeforeSpacing = paraSet.GetInt(ParaItemSpacingBefore);
                 paraSet.Dispose();
@@ -1747,10 +1747,10 @@ namespace Hword.Dlg
             preAfterSpacing = HwordUnitConverter.ConvertPointToTwip(preAfterSpacing);
             nextBeforeSpacing = HwordUnitConverter.ConvertPointToTwip(nextBeforeSpacing);
 
-            TalretecParameterSet changedParaSet;
+            HncParameterSet changedParaSet;
             if (!setChangeStyleStatus.ItemExist(StyleItemParaProp))
             {
-                changedParaSet = new TalretecParameterSet(ParaSetId);
+                changedParaSet = new HncParameterSet(ParaSetId);
             }
             else
             {
@@ -1778,7 +1778,7 @@ namespace Hword.Dlg
             bool isIndentValue = this.indentButton == (sender as Button);
             int leftIndent;
             {
-                TalretecParameterSet paraSet = this.setDlgStyleStatus.GetItemSet(StyleItemParaProp);
+                HncParameterSet paraSet = this.setDlgStyleStatus.GetItemSet(StyleItemParaProp);
                 leftIndent = paraSet.GetInt(ParaItemLeftIndent);
                 paraSet.Dispose();
                 paraSet = null;
@@ -1795,11 +1795,11 @@ namespace Hword.Dlg
                 leftIndent = (leftIndent - 50) > 0 ? leftIndent - 50 : 0;
             }
 
-            TalretecParameterSet changedParaSet;
+            HncParameterSet changedParaSet;
 
             if (!setChangeStyleStatus.ItemExist(StyleItemParaProp))
             {
-                changedParaSet = new TalretecParameterSet(ParaSetId);
+                changedParaSet = new HncParameterSet(ParaSetId);
             }
             else
             {
@@ -1830,14 +1830,14 @@ namespace Hword.Dlg
         private void FormatChar_Commanding(object sender, EventArgs e)
         {
 
-            TalretecParameterSet oldFontSet;
-            TalretecParameterSet newFontSet = new TalretecParameterSet(FontSetId);
+            HncParameterSet oldFontSet;
+            HncParameterSet newFontSet = new HncParameterSet(FontSetId);
 
             oldFontSet = setDlgStyleStatus.GetItemSet(StyleItemCharProp);
             oldFontSet.Clone(newFontSet);
 
             HwordCommand command = (HwordCommand)HwordApp.CommandManager.GetCommand("FontDlg");
-            TalretecParameterSet resultParaSet = HwordParameterSetUtil.ShowDialog(command, newFontSet);
+            HncParameterSet resultParaSet = HwordParameterSetUtil.ShowDialog(command, newFontSet);
 
             // Cannel the dialog
             if (resultParaSet == null)
@@ -1855,10 +1855,10 @@ namespace Hword.Dlg
             // made with the bold, italic or size controls are kept.
             resultParaSet.GetDifference(oldFontSet);
 
-            TalretecParameterSet changedFontSet;
+            HncParameterSet changedFontSet;
             if (!setChangeStyleStatus.ItemExist(StyleItemCharProp))
             {
-                changedFontSet = new TalretecParameterSet(FontSetId);
+                changedFontSet = new HncParameterSet(FontSetId);
             }
             else
             {
@@ -1892,14 +1892,14 @@ namespace Hword.Dlg
 
         private void FormatParagraph_Commanding(object sender, EventArgs e)
         {
-            TalretecParameterSet oldParaSet;
-            TalretecParameterSet newParaSet = new TalretecParameterSet(ParaSetId);
+            HncParameterSet oldParaSet;
+            HncParameterSet newParaSet = new HncParameterSet(ParaSetId);
 
             oldParaSet = setDlgStyleStatus.GetItemSet(StyleItemParaProp);
             oldParaSet.Clone(newParaSet);
 
             HwordCommand command = (HwordCommand)HwordApp.CommandManager.GetCommand("ParaDlg");
-            TalretecParameterSet resultParaSet = HwordParameterSetUtil.ShowDialog(command, newParaSet);
+            HncParameterSet resultParaSet = HwordParameterSetUtil.ShowDialog(command, newParaSet);
 
             if (resultParaSet == null)
             {
@@ -1916,11 +1916,11 @@ namespace Hword.Dlg
             // are merged into the change set.
             resultParaSet.GetDifference(oldParaSet);
 
-            TalretecParameterSet changedParaSet;
+            HncParameterSet changedParaSet;
 
             if (!setChangeStyleStatus.ItemExist(StyleItemParaProp))
             {
-                changedParaSet = new TalretecParameterSet(ParaSetId);
+                changedParaSet = new HncParameterSet(ParaSetId);
             }
             else
             {

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Controls;
 
-using Talretec;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 using Hword.Util;
 
@@ -15,7 +15,7 @@ namespace Hword.Dlg
 	/// Position values are stored in twips; 56.7 twips per millimetre converts them for display,
 	/// and a stored 1 stands for an explicit 0 mm.
 	/// </summary>
-	public class TablePositionDlg : Talretec.Office.Dlg.ParameterSetDlg
+	public class TablePositionDlg : Hnc.Office.Dlg.ParameterSetDlg
 	{
 		public enum ItemId
 		{
@@ -55,7 +55,7 @@ namespace Hword.Dlg
 		private bool verticalPositionTypeInit = true;
 		private bool horizontalPositionTypeInit = true;
 
-		public TablePositionDlg(Talretec.Controls.Engine engine) : base(engine, "hword_table_properties_position_dlg.xml") { }
+		public TablePositionDlg(Hnc.Controls.Engine engine) : base(engine, "hword_table_properties_position_dlg.xml") { }
 
 		public void SetItemStart(int start)
 		{

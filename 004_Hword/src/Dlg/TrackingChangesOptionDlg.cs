@@ -7,7 +7,7 @@ namespace Hword.Dlg
 	/// layout file, and any control that is missing is skipped. Each choice is stored in this.Set
 	/// under the ItemId value that shares the control's name.
 	/// </summary>
-	public class TrackingChangesOptionDlg : Talretec.Office.Dlg.ParameterSetDlg
+	public class TrackingChangesOptionDlg : Hnc.Office.Dlg.ParameterSetDlg
 	{
 		// マクロでは、相対指定する可能性があるので、コンテキストと依存しない
 		public enum SetId
@@ -59,37 +59,37 @@ namespace Hword.Dlg
 			IDC_CHECK_DisplayConnectedLineWithText
 		}
 
-		private Talretec.Controls.Widgets.Combo mInsertColorCombo;
-		private Talretec.Controls.Widgets.ColorButton mInsertColorButton;
-		private Talretec.Controls.Widgets.ColorPicker mInsertColorPicker;
-		private Talretec.Controls.Widgets.ColorInfo mPrevInsertColor;
-		private Talretec.Controls.Widgets.Combo mDeleteColorCombo;
-		private Talretec.Controls.Widgets.ColorButton mDeleteColorButton;
-		private Talretec.Controls.Widgets.ColorPicker mDeleteColorPicker;
-		private Talretec.Controls.Widgets.ColorInfo mPrevDeleteColor;
-		private Talretec.Controls.Widgets.Combo mMemoColorCombo;
-		private Talretec.Controls.Widgets.ColorButton mMemoColorButton;
-		private Talretec.Controls.Widgets.ColorPicker mMemoColorPicker;
-		private Talretec.Controls.Widgets.ColorInfo mPrevMemoColor;
-		private Talretec.Controls.Widgets.Combo mChangedLineColorCombo;
-		private Talretec.Controls.Widgets.ColorButton mChangedLineColorButton;
-		private Talretec.Controls.Widgets.ColorPicker mChangedLineColorPicker;
-		private Talretec.Controls.Widgets.Label mChangedLineLabel;
-		private Talretec.Controls.Widgets.ColorInfo mPrevChangedLineColor;
-		private Talretec.Controls.Widgets.Combo mInsertedCellColorCombo;
-		private Talretec.Controls.Widgets.ColorButton mInsertedCellColorButton;
-		private Talretec.Controls.Widgets.ColorPicker mInsertedCellColorPicker;
-		private Talretec.Controls.Widgets.ColorInfo mPrevInsertedCellColor;
-		private Talretec.Controls.Widgets.Combo mDeletedCellColorCombo;
-		private Talretec.Controls.Widgets.ColorButton mDeletedCellColorButton;
-		private Talretec.Controls.Widgets.ColorPicker mDeletedCellColorPicker;
-		private Talretec.Controls.Widgets.ColorInfo mPrevDeletedCellColor;
-		private Talretec.Controls.Widgets.Combo mFormatColorCombo;
-		private Talretec.Controls.Widgets.ColorButton mFormatColorButton;
-		private Talretec.Controls.Widgets.ColorPicker mFormatColorPicker;
-		private Talretec.Controls.Widgets.ColorInfo mPrevFormatColor;
+		private Hnc.Controls.Widgets.Combo mInsertColorCombo;
+		private Hnc.Controls.Widgets.ColorButton mInsertColorButton;
+		private Hnc.Controls.Widgets.ColorPicker mInsertColorPicker;
+		private Hnc.Controls.Widgets.ColorInfo mPrevInsertColor;
+		private Hnc.Controls.Widgets.Combo mDeleteColorCombo;
+		private Hnc.Controls.Widgets.ColorButton mDeleteColorButton;
+		private Hnc.Controls.Widgets.ColorPicker mDeleteColorPicker;
+		private Hnc.Controls.Widgets.ColorInfo mPrevDeleteColor;
+		private Hnc.Controls.Widgets.Combo mMemoColorCombo;
+		private Hnc.Controls.Widgets.ColorButton mMemoColorButton;
+		private Hnc.Controls.Widgets.ColorPicker mMemoColorPicker;
+		private Hnc.Controls.Widgets.ColorInfo mPrevMemoColor;
+		private Hnc.Controls.Widgets.Combo mChangedLineColorCombo;
+		private Hnc.Controls.Widgets.ColorButton mChangedLineColorButton;
+		private Hnc.Controls.Widgets.ColorPicker mChangedLineColorPicker;
+		private Hnc.Controls.Widgets.Label mChangedLineLabel;
+		private Hnc.Controls.Widgets.ColorInfo mPrevChangedLineColor;
+		private Hnc.Controls.Widgets.Combo mInsertedCellColorCombo;
+		private Hnc.Controls.Widgets.ColorButton mInsertedCellColorButton;
+		private Hnc.Controls.Widgets.ColorPicker mInsertedCellColorPicker;
+		private Hnc.Controls.Widgets.ColorInfo mPrevInsertedCellColor;
+		private Hnc.Controls.Widgets.Combo mDeletedCellColorCombo;
+		private Hnc.Controls.Widgets.ColorButton mDeletedCellColorButton;
+		private Hnc.Controls.Widgets.ColorPicker mDeletedCellColorPicker;
+		private Hnc.Controls.Widgets.ColorInfo mPrevDeletedCellColor;
+		private Hnc.Controls.Widgets.Combo mFormatColorCombo;
+		private Hnc.Controls.Widgets.ColorButton mFormatColorButton;
+		private Hnc.Controls.Widgets.ColorPicker mFormatColorPicker;
+		private Hnc.Controls.Widgets.ColorInfo mPrevFormatColor;
 
-		public TrackingChangesOptionDlg(Talretec.Controls.Engine engine)
+		public TrackingChangesOptionDlg(Hnc.Controls.Engine engine)
 			: base(engine, "hword_change_tracking_option_dlg.xml")
 		{
 		}
@@ -107,44 +107,44 @@ namespace Hword.Dlg
 		private void InitComponent()
 		{
 			// コンボボックスを変更管理にバインドする
-			Talretec.Controls.Widgets.Combo insertionCombo = this.Find("IDC_COMBO_Insertion", true) as Talretec.Controls.Widgets.Combo;
+			Hnc.Controls.Widgets.Combo insertionCombo = this.Find("IDC_COMBO_Insertion", true) as Hnc.Controls.Widgets.Combo;
 
 			if (insertionCombo != null)
 			{
 				// 挿入（挿入されたテキスト・挿入された表）
-				Talretec.Office.Dlg.Binder.BindSelect(insertionCombo, this.Set, (int)ItemId.IDC_COMBO_Insertion, 5);
+				Hnc.Office.Dlg.Binder.BindSelect(insertionCombo, this.Set, (int)ItemId.IDC_COMBO_Insertion, 5);
 			}
 
 			// 挿入にて、使用する色の設定
-			this.mInsertColorCombo = this.Find("IDC_COMBO_InsertionColorList", true) as Talretec.Controls.Widgets.Combo;
-			this.mInsertColorButton = this.Find("IDC_BUTTON_InsertionColor", true) as Talretec.Controls.Widgets.ColorButton;
-			this.mInsertColorPicker = this.Find("IDC_COLORPICKER_InsertionColor", true) as Talretec.Controls.Widgets.ColorPicker;
+			this.mInsertColorCombo = this.Find("IDC_COMBO_InsertionColorList", true) as Hnc.Controls.Widgets.Combo;
+			this.mInsertColorButton = this.Find("IDC_BUTTON_InsertionColor", true) as Hnc.Controls.Widgets.ColorButton;
+			this.mInsertColorPicker = this.Find("IDC_COLORPICKER_InsertionColor", true) as Hnc.Controls.Widgets.ColorPicker;
 			this.InitColorInfo(this.mInsertColorCombo, this.mInsertColorButton, this.mInsertColorPicker, (int)ItemId.IDC_COMBO_InsertionColorList, (int)ItemId.IDC_BUTTON_InsertionColor);
 
 			// 削除
-			Talretec.Controls.Widgets.Combo deleteCombo = this.Find("IDC_COMBO_Delete", true) as Talretec.Controls.Widgets.Combo;
+			Hnc.Controls.Widgets.Combo deleteCombo = this.Find("IDC_COMBO_Delete", true) as Hnc.Controls.Widgets.Combo;
 
 			if (deleteCombo != null)
 			{
 				// 削除（削除されたテキスト・削除された表）
-				Talretec.Office.Dlg.Binder.BindSelect(deleteCombo, this.Set, (int)ItemId.IDC_COMBO_Delete, 5);
+				Hnc.Office.Dlg.Binder.BindSelect(deleteCombo, this.Set, (int)ItemId.IDC_COMBO_Delete, 5);
 			}
 
 			// 削除にて、使用する色の設定
-			this.mDeleteColorCombo = this.Find("IDC_COMBO_DeleteColorList", true) as Talretec.Controls.Widgets.Combo;
-			this.mDeleteColorButton = this.Find("IDC_BUTTON_DeleteColor", true) as Talretec.Controls.Widgets.ColorButton;
-			this.mDeleteColorPicker = this.Find("IDC_COLORPICKER_DeleteColor", true) as Talretec.Controls.Widgets.ColorPicker;
+			this.mDeleteColorCombo = this.Find("IDC_COMBO_DeleteColorList", true) as Hnc.Controls.Widgets.Combo;
+			this.mDeleteColorButton = this.Find("IDC_BUTTON_DeleteColor", true) as Hnc.Controls.Widgets.ColorButton;
+			this.mDeleteColorPicker = this.Find("IDC_COLORPICKER_DeleteColor", true) as Hnc.Controls.Widgets.ColorPicker;
 			this.InitColorInfo(this.mDeleteColorCombo, this.mDeleteColorButton, this.mDeleteColorPicker, (int)ItemId.IDC_COMBO_DeleteColorList, (int)ItemId.IDC_BUTTON_DeleteColor);
 
 			// メモにて、使用する色の設定
-			this.mMemoColorCombo = this.Find("IDC_COMBO_MemoList", true) as Talretec.Controls.Widgets.Combo;
-			this.mMemoColorButton = this.Find("IDC_BUTTON_MemoColor", true) as Talretec.Controls.Widgets.ColorButton;
-			this.mMemoColorPicker = this.Find("IDC_COLORPICKER_MemoColor", true) as Talretec.Controls.Widgets.ColorPicker;
+			this.mMemoColorCombo = this.Find("IDC_COMBO_MemoList", true) as Hnc.Controls.Widgets.Combo;
+			this.mMemoColorButton = this.Find("IDC_BUTTON_MemoColor", true) as Hnc.Controls.Widgets.ColorButton;
+			this.mMemoColorPicker = this.Find("IDC_COLORPICKER_MemoColor", true) as Hnc.Controls.Widgets.ColorPicker;
 			this.InitColorInfo(this.mMemoColorCombo, this.mMemoColorButton, this.mMemoColorPicker, (int)ItemId.IDC_COMBO_MemoList, (int)ItemId.IDC_BUTTON_MemoColor);
 			
 			// 変更行
-			Talretec.Controls.Widgets.Combo changedLineCombo = this.Find("IDC_COMBO_ChangedLine", true) as Talretec.Controls.Widgets.Combo;
-			this.mChangedLineLabel = this.Find("IDC_LABEL_ChangedLine", true) as Talretec.Controls.Widgets.Label;
+			Hnc.Controls.Widgets.Combo changedLineCombo = this.Find("IDC_COMBO_ChangedLine", true) as Hnc.Controls.Widgets.Combo;
+			this.mChangedLineLabel = this.Find("IDC_LABEL_ChangedLine", true) as Hnc.Controls.Widgets.Label;
 			if (changedLineCombo != null)
 			{
 				if (this.mChangedLineLabel != null)
@@ -158,39 +158,39 @@ namespace Hword.Dlg
 				}
 
 				// 変更行
-				Talretec.Office.Dlg.Binder.BindSelect(changedLineCombo, this.Set, (int)ItemId.IDC_COMBO_ChangedLine, 5);
+				Hnc.Office.Dlg.Binder.BindSelect(changedLineCombo, this.Set, (int)ItemId.IDC_COMBO_ChangedLine, 5);
 			}
 
 			// 変更行にて、使用する色の設定
-			this.mChangedLineColorCombo = this.Find("IDC_COMBO_ChangedLineColorList", true) as Talretec.Controls.Widgets.Combo;
-			this.mChangedLineColorButton = this.Find("IDC_BUTTON_ChangedLineColor", true) as Talretec.Controls.Widgets.ColorButton;
-			this.mChangedLineColorPicker = this.Find("IDC_COLORPICKER_ChangedLineColor", true) as Talretec.Controls.Widgets.ColorPicker;
+			this.mChangedLineColorCombo = this.Find("IDC_COMBO_ChangedLineColorList", true) as Hnc.Controls.Widgets.Combo;
+			this.mChangedLineColorButton = this.Find("IDC_BUTTON_ChangedLineColor", true) as Hnc.Controls.Widgets.ColorButton;
+			this.mChangedLineColorPicker = this.Find("IDC_COLORPICKER_ChangedLineColor", true) as Hnc.Controls.Widgets.ColorPicker;
 			this.InitColorInfo(this.mChangedLineColorCombo, this.mChangedLineColorButton, this.mChangedLineColorPicker, (int)ItemId.IDC_COMBO_ChangedLineColorList, (int)ItemId.IDC_BUTTON_ChangedLineColor);
 
 			// セルの挿入
-			this.mInsertedCellColorCombo = this.Find("IDC_COMBO_InsertedCellsList", true) as Talretec.Controls.Widgets.Combo;
-			this.mInsertedCellColorButton = this.Find("IDC_BUTTON_InsertedCellsColor", true) as Talretec.Controls.Widgets.ColorButton;
-			this.mInsertedCellColorPicker = this.Find("IDC_COLORPICKER_InsertedCellsColor", true) as Talretec.Controls.Widgets.ColorPicker;
+			this.mInsertedCellColorCombo = this.Find("IDC_COMBO_InsertedCellsList", true) as Hnc.Controls.Widgets.Combo;
+			this.mInsertedCellColorButton = this.Find("IDC_BUTTON_InsertedCellsColor", true) as Hnc.Controls.Widgets.ColorButton;
+			this.mInsertedCellColorPicker = this.Find("IDC_COLORPICKER_InsertedCellsColor", true) as Hnc.Controls.Widgets.ColorPicker;
 			this.InitColorInfo(this.mInsertedCellColorCombo, this.mInsertedCellColorButton, this.mInsertedCellColorPicker, (int)ItemId.IDC_COMBO_InsertedCellsList, (int)ItemId.IDC_BUTTON_InsertedCellsColor);
 
 			// セルの削除
-			this.mDeletedCellColorCombo = this.Find("IDC_COMBO_DeletedCellsList", true) as Talretec.Controls.Widgets.Combo;
-			this.mDeletedCellColorButton = this.Find("IDC_BUTTON_DeletedCellsColor", true) as Talretec.Controls.Widgets.ColorButton;
-			this.mDeletedCellColorPicker = this.Find("IDC_COLORPICKER_DeletedCellsColor", true) as Talretec.Controls.Widgets.ColorPicker;
+			this.mDeletedCellColorCombo = this.Find("IDC_COMBO_DeletedCellsList", true) as Hnc.Controls.Widgets.Combo;
+			this.mDeletedCellColorButton = this.Find("IDC_BUTTON_DeletedCellsColor", true) as Hnc.Controls.Widgets.ColorButton;
+			this.mDeletedCellColorPicker = this.Find("IDC_COLORPICKER_DeletedCellsColor", true) as Hnc.Controls.Widgets.ColorPicker;
 			this.InitColorInfo(this.mDeletedCellColorCombo, this.mDeletedCellColorButton, this.mDeletedCellColorPicker, (int)ItemId.IDC_COMBO_DeletedCellsList, (int)ItemId.IDC_BUTTON_DeletedCellsColor);
 
 			// テキスト・表の書式変更を表示する。
-			Talretec.Controls.Widgets.Check check = this.Find("IDC_CHECK_TrackFormatting", true) as Talretec.Controls.Widgets.Check;
+			Hnc.Controls.Widgets.Check check = this.Find("IDC_CHECK_TrackFormatting", true) as Hnc.Controls.Widgets.Check;
 
 			if (check != null)
 			{
-				Talretec.Office.Dlg.Binder.BindCheck(check, this.Set, (int)ItemId.IDC_CHECK_TrackFormatting, false);
+				Hnc.Office.Dlg.Binder.BindCheck(check, this.Set, (int)ItemId.IDC_CHECK_TrackFormatting, false);
 			}
 
-			Talretec.Controls.Widgets.Combo formatCombo = this.Find("IDC_COMBO_Format", true) as Talretec.Controls.Widgets.Combo;
-			this.mFormatColorCombo = this.Find("IDC_COMBO_FormatList", true) as Talretec.Controls.Widgets.Combo;
-			this.mFormatColorButton = this.Find("IDC_BUTTON_FormatColor", true) as Talretec.Controls.Widgets.ColorButton;
-			this.mFormatColorPicker = this.Find("IDC_COLORPICKER_FormatColor", true) as Talretec.Controls.Widgets.ColorPicker;
+			Hnc.Controls.Widgets.Combo formatCombo = this.Find("IDC_COMBO_Format", true) as Hnc.Controls.Widgets.Combo;
+			this.mFormatColorCombo = this.Find("IDC_COMBO_FormatList", true) as Hnc.Controls.Widgets.Combo;
+			this.mFormatColorButton = this.Find("IDC_BUTTON_FormatColor", true) as Hnc.Controls.Widgets.ColorButton;
+			this.mFormatColorPicker = this.Find("IDC_COLORPICKER_FormatColor", true) as Hnc.Controls.Widgets.ColorPicker;
 			if (formatCombo != null)
 			{
 				// The format color controls are looked up above, before this handler and
@@ -199,7 +199,7 @@ namespace Hword.Dlg
 				int formatIndex = this.Set.GetInt((int)ItemId.IDC_COMBO_Format);
 				// 初期値よるコントロール状態を作成する
 				this.UpdateForamatColorInfos(formatIndex);
-				Talretec.Office.Dlg.Binder.BindSelect(formatCombo, this.Set, (int)ItemId.IDC_COMBO_Format, 5);
+				Hnc.Office.Dlg.Binder.BindSelect(formatCombo, this.Set, (int)ItemId.IDC_COMBO_Format, 5);
 			}
 
 			// This runs even when the format combo is missing. The format color controls are then
@@ -207,38 +207,38 @@ namespace Hword.Dlg
 			this.InitColorInfo(this.mFormatColorCombo, this.mFormatColorButton, this.mFormatColorPicker, (int)ItemId.IDC_COMBO_FormatList, (int)ItemId.IDC_BUTTON_FormatColor);
 
 			// 吹き出しを使用する
-			Talretec.Controls.Widgets.Combo balloonCombo = this.Find("IDC_COMBO_UseBalloons", true) as Talretec.Controls.Widgets.Combo;
+			Hnc.Controls.Widgets.Combo balloonCombo = this.Find("IDC_COMBO_UseBalloons", true) as Hnc.Controls.Widgets.Combo;
 
 			if (balloonCombo != null)
 			{
-				Talretec.Office.Dlg.Binder.BindSelect(balloonCombo, this.Set, (int)ItemId.IDC_COMBO_UseBalloons, 5);
+				Hnc.Office.Dlg.Binder.BindSelect(balloonCombo, this.Set, (int)ItemId.IDC_COMBO_UseBalloons, 5);
 			}
 
 			// 吹き出しの幅
-			Talretec.Controls.Widgets.Spin spin = this.Find("IDC_SPIN_PreferredWidth", true) as Talretec.Controls.Widgets.Spin;
+			Hnc.Controls.Widgets.Spin spin = this.Find("IDC_SPIN_PreferredWidth", true) as Hnc.Controls.Widgets.Spin;
 
 			if (spin != null)
 			{
 				// The unit is set before binding, so the bound width is shown in points.
-				spin.Unit = Talretec.Controls.Native.UnitType.PT;
+				spin.Unit = Hnc.Controls.Native.UnitType.PT;
 
-				Talretec.Office.Dlg.Binder.BindNumberEdit(spin, this.Set, (int)ItemId.IDC_SPIN_PreferredWidth, 4);
+				Hnc.Office.Dlg.Binder.BindNumberEdit(spin, this.Set, (int)ItemId.IDC_SPIN_PreferredWidth, 4);
 			}
 			
 			// 吹き出しの使用する領域
-			Talretec.Controls.Widgets.Combo marginCombo = this.Find("IDC_COMBO_Margin", true) as Talretec.Controls.Widgets.Combo;
+			Hnc.Controls.Widgets.Combo marginCombo = this.Find("IDC_COMBO_Margin", true) as Hnc.Controls.Widgets.Combo;
 
 			if (marginCombo != null)
 			{
-				Talretec.Office.Dlg.Binder.BindSelect(marginCombo, this.Set, (int)ItemId.IDC_COMBO_Margin, 5);
+				Hnc.Office.Dlg.Binder.BindSelect(marginCombo, this.Set, (int)ItemId.IDC_COMBO_Margin, 5);
 			}
 			
 			// 線で結ぶ
-			Talretec.Controls.Widgets.Check connectedLineCheck = this.Find("IDC_CHECK_DisplayConnectedLineWithText", true) as Talretec.Controls.Widgets.Check;
+			Hnc.Controls.Widgets.Check connectedLineCheck = this.Find("IDC_CHECK_DisplayConnectedLineWithText", true) as Hnc.Controls.Widgets.Check;
 
 			if (connectedLineCheck != null)
 			{
-				Talretec.Office.Dlg.Binder.BindCheck(connectedLineCheck, this.Set, (int)ItemId.IDC_CHECK_DisplayConnectedLineWithText, false);
+				Hnc.Office.Dlg.Binder.BindCheck(connectedLineCheck, this.Set, (int)ItemId.IDC_CHECK_DisplayConnectedLineWithText, false);
 			}
 		}
 
@@ -249,7 +249,7 @@ namespace Hword.Dlg
 		/// </summary>
 		private void InsertColorPicker_CurrentColorChanged(object sender, System.EventArgs e)
 		{
-			Talretec.Controls.Widgets.ColorPicker colorPicker = sender as Talretec.Controls.Widgets.ColorPicker;
+			Hnc.Controls.Widgets.ColorPicker colorPicker = sender as Hnc.Controls.Widgets.ColorPicker;
 
 			if (colorPicker == null)
 			{
@@ -258,11 +258,11 @@ namespace Hword.Dlg
 
 			// TALRETEC_COLORに変更する。
 			uint colorValue = Hword.Util.HwordParameterSetUtil.GetColor(colorPicker.CurrentColor);
-			Talretec.Controls.Widgets.ColorInfo colorInfo = Hword.Util.HwordParameterSetUtil.ToColorInfo(colorValue);
+			Hnc.Controls.Widgets.ColorInfo colorInfo = Hword.Util.HwordParameterSetUtil.ToColorInfo(colorValue);
 
 			// The picker must be one of the seven fields. For any other picker this lookup yields
 			// null.
-			Talretec.Controls.Widgets.ColorButton colorButton = this.GetColorButtonByColorPicker(colorPicker);
+			Hnc.Controls.Widgets.ColorButton colorButton = this.GetColorButtonByColorPicker(colorPicker);
 			colorButton.ColorInfo = colorInfo;
 
 			// パラメータに登録する
@@ -273,7 +273,7 @@ namespace Hword.Dlg
 		/// Picker-to-button mapping. It must stay in step with GetColorButtonItemId and with the
 		/// field assignments in InitComponent.
 		/// </summary>
-		private Talretec.Controls.Widgets.ColorButton GetColorButtonByColorPicker(Talretec.Controls.Widgets.ColorPicker colorPicker)
+		private Hnc.Controls.Widgets.ColorButton GetColorButtonByColorPicker(Hnc.Controls.Widgets.ColorPicker colorPicker)
 		{
 			if (colorPicker == this.mInsertColorPicker)
 			{
@@ -316,7 +316,7 @@ namespace Hword.Dlg
 		/// <summary>
 		/// Picker-to-key mapping. It returns 0 when no field matches.
 		/// </summary>
-		private int GetColorButtonItemId(Talretec.Controls.Widgets.ColorPicker colorPicker)
+		private int GetColorButtonItemId(Hnc.Controls.Widgets.ColorPicker colorPicker)
 		{
 			if (colorPicker == this.mInsertColorPicker)
 			{
@@ -359,7 +359,7 @@ namespace Hword.Dlg
 		/// <summary>
 		/// Combo-to-button mapping, in the same order as the picker version.
 		/// </summary>
-		private Talretec.Controls.Widgets.ColorButton GetColorButtonByColorCombo(Talretec.Controls.Widgets.Combo colorCombo)
+		private Hnc.Controls.Widgets.ColorButton GetColorButtonByColorCombo(Hnc.Controls.Widgets.Combo colorCombo)
 		{
 			if (colorCombo == this.mInsertColorCombo)
 			{
@@ -402,7 +402,7 @@ namespace Hword.Dlg
 		/// <summary>
 		/// Combo-to-color-key mapping. It returns 0 when no field matches.
 		/// </summary>
-		private int GetColorButtonItemId(Talretec.Controls.Widgets.Combo colorCombo)
+		private int GetColorButtonItemId(Hnc.Controls.Widgets.Combo colorCombo)
 		{
 			if (colorCombo == this.mInsertColorCombo)
 			{
@@ -446,7 +446,7 @@ namespace Hword.Dlg
 		/// Combo-to-color-kind-key mapping, used by ColorCombo_Commanding to store the effective
 		/// index.
 		/// </summary>
-		private int GetColorComboItemId(Talretec.Controls.Widgets.Combo colorCombo)
+		private int GetColorComboItemId(Hnc.Controls.Widgets.Combo colorCombo)
 		{
 			if (colorCombo == this.mInsertColorCombo)
 			{
@@ -490,7 +490,7 @@ namespace Hword.Dlg
 		/// Remembers the last user color per combo. Each call overwrites the earlier value for that
 		/// combo.
 		/// </summary>
-		private void InformPreviousColorInfo(Talretec.Controls.Widgets.Combo colorCombo, Talretec.Controls.Widgets.ColorInfo prevColorInfo)
+		private void InformPreviousColorInfo(Hnc.Controls.Widgets.Combo colorCombo, Hnc.Controls.Widgets.ColorInfo prevColorInfo)
 		{
 			if (colorCombo == this.mInsertColorCombo)
 			{
@@ -538,7 +538,7 @@ namespace Hword.Dlg
 		/// <summary>
 		/// Returns null until InformPreviousColorInfo has stored a color for that combo.
 		/// </summary>
-		private Talretec.Controls.Widgets.ColorInfo GetPreviousColorInfo(Talretec.Controls.Widgets.Combo colorCombo)
+		private Hnc.Controls.Widgets.ColorInfo GetPreviousColorInfo(Hnc.Controls.Widgets.Combo colorCombo)
 		{
 			if (colorCombo == this.mInsertColorCombo)
 			{
@@ -583,7 +583,7 @@ namespace Hword.Dlg
 		/// </summary>
 		/// <param name="colorCombo">色種類コンボ</param>
 		/// <returns>ユーザ個別の色ならtrue、ユーザ共通の色ならfalseを返す。</returns>
-		private bool IsPerUserItem(Talretec.Controls.Widgets.Combo colorCombo)
+		private bool IsPerUserItem(Hnc.Controls.Widgets.Combo colorCombo)
 		{
 			// Only the changed-line combo returns false. That single exception is what drives the
 			// index shift in InitColorInfo and ColorCombo_Commanding.
@@ -627,7 +627,7 @@ namespace Hword.Dlg
 
 		private void ChangeLineCombo_Commanding(object sender, System.EventArgs e)
 		{
-			Talretec.Controls.Widgets.Combo combo = sender as Talretec.Controls.Widgets.Combo;
+			Hnc.Controls.Widgets.Combo combo = sender as Hnc.Controls.Widgets.Combo;
             
 			if ((combo == null) || (this.mChangedLineLabel == null))
 			{
@@ -641,7 +641,7 @@ namespace Hword.Dlg
 
 		private void FormatCombo_Commanding(object sender, System.EventArgs e)
 		{
-			Talretec.Controls.Widgets.Combo combo = sender as Talretec.Controls.Widgets.Combo;
+			Hnc.Controls.Widgets.Combo combo = sender as Hnc.Controls.Widgets.Combo;
 
 			// UpdateForamatColorInfos makes the same check, so a layout without the format color
 			// controls leaves the format combo working alone.
@@ -696,19 +696,19 @@ namespace Hword.Dlg
 			case 0:
 			default:
 				this.mChangedLineLabel.Image = this.Engine.ImageManager.GetImage("dlg_trackchange_none.png",
-					Talretec.Controls.Manager.ImageCategory.Layout);
+					Hnc.Controls.Manager.ImageCategory.Layout);
 				break;
 			case 1:
 				this.mChangedLineLabel.Image = this.Engine.ImageManager.GetImage("dlg_trackchange_leftline.png",
-					Talretec.Controls.Manager.ImageCategory.Layout);
+					Hnc.Controls.Manager.ImageCategory.Layout);
 				break;
 			case 2:
 				this.mChangedLineLabel.Image = this.Engine.ImageManager.GetImage("dlg_trackchange_rightline.png",
-					Talretec.Controls.Manager.ImageCategory.Layout);
+					Hnc.Controls.Manager.ImageCategory.Layout);
 				break;
 			case 3:
 				this.mChangedLineLabel.Image = this.Engine.ImageManager.GetImage("dlg_trackchange_outline.png",
-					Talretec.Controls.Manager.ImageCategory.Layout);
+					Hnc.Controls.Manager.ImageCategory.Layout);
 				break;
 			}
 		}
@@ -720,7 +720,7 @@ namespace Hword.Dlg
 		/// </summary>
 		private void ColorCombo_Commanding(object sender, System.EventArgs e)
 		{
-			Talretec.Controls.Widgets.Combo colorCombo = sender as Talretec.Controls.Widgets.Combo;
+			Hnc.Controls.Widgets.Combo colorCombo = sender as Hnc.Controls.Widgets.Combo;
 			if (colorCombo != null)
 			{
 				int effectiveIndex = colorCombo.SelectedIndex;
@@ -729,7 +729,7 @@ namespace Hword.Dlg
 					++effectiveIndex;
 				}
 
-				Talretec.Controls.Widgets.ColorButton colorButton = this.GetColorButtonByColorCombo(colorCombo);
+				Hnc.Controls.Widgets.ColorButton colorButton = this.GetColorButtonByColorCombo(colorCombo);
 
 				// For system color or no color the button is cleared and disabled. Its current
 				// color is kept first, so that switching back to a user color restores it.
@@ -756,7 +756,7 @@ namespace Hword.Dlg
 				else
 				{
 					colorButton.IsEnabled = true;
-					Talretec.Controls.Widgets.ColorInfo prevColor = this.GetPreviousColorInfo(colorCombo);
+					Hnc.Controls.Widgets.ColorInfo prevColor = this.GetPreviousColorInfo(colorCombo);
 
 					// With no remembered color, for example when the dialog opened on system or
 					// none, the button starts from ToColorInfo(0u).
@@ -780,7 +780,7 @@ namespace Hword.Dlg
 		/// does nothing unless all three controls were found, so the lookup helpers below only ever
 		/// see controls that exist.
 		/// </summary>
-		private void InitColorInfo(Talretec.Controls.Widgets.Combo colorCombo, Talretec.Controls.Widgets.ColorButton colorButton, Talretec.Controls.Widgets.ColorPicker colorPicker,
+		private void InitColorInfo(Hnc.Controls.Widgets.Combo colorCombo, Hnc.Controls.Widgets.ColorButton colorButton, Hnc.Controls.Widgets.ColorPicker colorPicker,
 			int colorTypeItemId, int colorItemId)
 		{
 			if (colorCombo != null && colorButton != null && colorPicker != null)
@@ -803,7 +803,7 @@ namespace Hword.Dlg
 				{
 					// Only in the user-color case are the button and picker loaded from the stored
 					// color. In the other cases the picker keeps whatever color it starts with.
-					Talretec.Controls.Widgets.ColorInfo colorInfo = Hword.Util.HwordParameterSetUtil.ToColorInfo((uint)this.Set.GetUInt(colorItemId));
+					Hnc.Controls.Widgets.ColorInfo colorInfo = Hword.Util.HwordParameterSetUtil.ToColorInfo((uint)this.Set.GetUInt(colorItemId));
 					colorButton.ColorInfo = colorInfo;
 					colorPicker.CurrentColor = colorInfo;
 				}

@@ -1,20 +1,20 @@
 using System;
 using System.Text;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
+using HncParameterSetModule;
 using HwordAppModule;
 
 namespace Hword.Updater
 {
     class SBPanePageInfoUpdater : HwordUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
             int flag)
         {
-            Talretec.Controls.Widgets.Button button
-                   = widget as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button button
+                   = widget as Hnc.Controls.Widgets.Button;
 			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
 			if (frame == null) return;
 			
@@ -34,11 +34,11 @@ namespace Hword.Updater
 
     class SBPaneWordCountUpdater : HwordUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
             int flag)
         {
-            Talretec.Controls.Widgets.Button button
-                   = widget as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button button
+                   = widget as Hnc.Controls.Widgets.Button;
 			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
 			if (frame == null) return;
 			
@@ -85,11 +85,11 @@ namespace Hword.Updater
 
     class SBPaneOverUpdater : HwordUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
             int flag)
         {
-            Talretec.Controls.Widgets.Button button
-                = widget as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button button
+                = widget as Hnc.Controls.Widgets.Button;
 
             string str = "";
 
@@ -108,11 +108,11 @@ namespace Hword.Updater
 
     class SBPaneTrackChangeUpdater : HwordUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
             int flag)
         {
-            Talretec.Controls.Widgets.Button button
-                   = widget as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button button
+                   = widget as Hnc.Controls.Widgets.Button;
 			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
 			if (frame == null) return;
 			
@@ -133,17 +133,17 @@ namespace Hword.Updater
 
     class StatusBarSliderUpdater : HwordUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
             int flag)
         {
             //액션, 액션 파라미터 생성(기본 값을 가져오기 위해)
-			TalretecParameterSet param = new TalretecParameterSet(41);
-			TalretecAction action = HwordActionManager.GetInstance().CreateAction(HwordFrameManager.Instance.ActiveFrame.Marker, HwordFrameManager.Instance.ActiveFrame.ActiveView.GetViewProxy()
+			HncParameterSet param = new HncParameterSet(41);
+			HncAction action = HwordActionManager.GetInstance().CreateAction(HwordFrameManager.Instance.ActiveFrame.Marker, HwordFrameManager.Instance.ActiveFrame.ActiveView.GetViewProxy()
 				, HwordFrameManager.Instance.ActiveFrame.Document, 54018);
             action.GetDefault(param);
 
-            Talretec.Controls.Widgets.Slider slider
-                   = widget as Talretec.Controls.Widgets.Slider;
+            Hnc.Controls.Widgets.Slider slider
+                   = widget as Hnc.Controls.Widgets.Slider;
             if (slider != null)
             {
                 // The stored ratio is a fraction, so it is scaled to a percent; e.g. 1.25 becomes
@@ -162,20 +162,20 @@ namespace Hword.Updater
 
     class ZoomDlgUpdater : HwordUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
             int flag)
         {
             //액션, 액션 파라미터 생성(기본 값을 가져오기 위해)
-			TalretecParameterSet param = new TalretecParameterSet(41);
-			TalretecAction action = HwordActionManager.GetInstance().CreateAction(HwordFrameManager.Instance.ActiveFrame.Marker, HwordFrameManager.Instance.ActiveFrame.ActiveView.GetViewProxy()
+			HncParameterSet param = new HncParameterSet(41);
+			HncAction action = HwordActionManager.GetInstance().CreateAction(HwordFrameManager.Instance.ActiveFrame.Marker, HwordFrameManager.Instance.ActiveFrame.ActiveView.GetViewProxy()
 				, HwordFrameManager.Instance.ActiveFrame.Document, 54018);
             action.GetDefault(param);
 
-            Talretec.Controls.Widgets.Button button
-                   = widget as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button button
+                   = widget as Hnc.Controls.Widgets.Button;
             // Only a flat button gets the zoom caption; for any other widget the action is still
             // created and disposed.
-            if (button != null && button.ContainerType == Talretec.Controls.ContainerType.Flat)
+            if (button != null && button.ContainerType == Hnc.Controls.ContainerType.Flat)
             {
                 string zoomString = null;
                 int zoomMode = param.GetUInt(512);
@@ -215,11 +215,11 @@ namespace Hword.Updater
     }
     class PreviewSBPaneInfoUpdater : HwordUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
             int flag)
         {
-            Talretec.Controls.Widgets.Label button
-                   = widget as Talretec.Controls.Widgets.Label;
+            Hnc.Controls.Widgets.Label button
+                   = widget as Hnc.Controls.Widgets.Label;
 
 			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
 			if (frame == null) return;
@@ -240,7 +240,7 @@ namespace Hword.Updater
 			else
 				pagesize = string.Format("{0}/{1} {2}", curPage, totPage, str);
 
-			Talretec.Controls.DataSource ds = HwordApp.DataSourceManager.GetAt("IDD_PaperType");
+			Hnc.Controls.DataSource ds = HwordApp.DataSourceManager.GetAt("IDD_PaperType");
 
 			int width = 0;
 			int height = 0;
@@ -279,7 +279,7 @@ namespace Hword.Updater
 					
 			}
 			
-			Talretec.Controls.Data data = ds.GetAt(resultIndex);
+			Hnc.Controls.Data data = ds.GetAt(resultIndex);
 			string pageSizeMsg = HwordApp.StringManager.GetString("IDS_PaperSize", false) + " : " + data.Caption;
 
             int zoomMode = 0;
@@ -350,19 +350,19 @@ namespace Hword.Updater
     }
 	class StatusBarPageInfoCtxUpdater : HwordUpdater
 	{
-		protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
 			int flag)
 		{
-			Talretec.Controls.Widgets.RightCaptionButton button
-				= widget as Talretec.Controls.Widgets.RightCaptionButton;
+			Hnc.Controls.Widgets.RightCaptionButton button
+				= widget as Hnc.Controls.Widgets.RightCaptionButton;
 			if (button != null)
 			{
-				Talretec.Controls.Views.IView view = HwordApp.FrameManager.CurrentFrame.StatusBarPanel.Find("IDC_StatusBarPageInfo", true);
+				Hnc.Controls.Views.IView view = HwordApp.FrameManager.CurrentFrame.StatusBarPanel.Find("IDC_StatusBarPageInfo", true);
 
-				button.Caption = HwordApp.StringManager.GetFormatString("IDS_Page", Talretec.Controls.ContainerType.Toolbar) ;
+				button.Caption = HwordApp.StringManager.GetFormatString("IDS_Page", Hnc.Controls.ContainerType.Toolbar) ;
 				button.IsChecked = HwordFrameManager.Instance.ActiveFrame.StatusbarManager.GetVisible("PageInfo");
 
-				Talretec.Controls.Widgets.Button pageInfoButton = view as Talretec.Controls.Widgets.Button;
+				Hnc.Controls.Widgets.Button pageInfoButton = view as Hnc.Controls.Widgets.Button;
 				if (pageInfoButton != null)
 				{
 					// The right-hand caption is parsed from the live page-info pane, so it mirrors
@@ -373,7 +373,7 @@ namespace Hword.Updater
 			}
 		}
 
-		protected override void ForcedUpdate(Talretec.Controls.Widgets.Widget widget)
+		protected override void ForcedUpdate(Hnc.Controls.Widgets.Widget widget)
 		{
             OnUpdate(widget, 0);
 		}

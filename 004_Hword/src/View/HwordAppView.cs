@@ -6,9 +6,9 @@ namespace Hword.View
     using System.Windows.Controls.Primitives;
     using HwordAppModule;
     using Hword.Util;
-    using Talretec.Controls;
-    using Talretec.Controls.Native;
-    using Talretec.Resource.Manager;
+    using Hnc.Controls;
+    using Hnc.Controls.Native;
+    using Hnc.Resource.Manager;
 
     /// <summary>
     /// HwordAppView.xaml 的交互逻辑
@@ -51,7 +51,7 @@ namespace Hword.View
         public HwordViewHost ViewHost { get; private set; }
         private HwordAppViewProxy appViewProxy;
 
-        public Talretec.Controls.Views.DocumentTabItem.ViewPos ViewPos { get; set; }
+        public Hnc.Controls.Views.DocumentTabItem.ViewPos ViewPos { get; set; }
 
         public HwordAppViewProxy GetAppViewProxy()
         {

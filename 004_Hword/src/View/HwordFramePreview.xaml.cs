@@ -8,8 +8,8 @@ namespace Hword.View
     using System.Windows.Annotations.Storage;
     using HwordAppModule;
     using Hword.Util;
-    using Talretec.Controls.Native;
-    using Talretec.Controls;
+    using Hnc.Controls.Native;
+    using Hnc.Controls;
 
     /// <summary>
     /// HwordFramePreview.xaml 的交互逻辑

@@ -7,7 +7,7 @@ namespace Hword.View
     using System.Windows.Controls;
     using System.Runtime.InteropServices;
     using Hword.Util;
-    using Talretec.Controls.Native;
+    using Hnc.Controls.Native;
     using HwordAppModule;
 
     /// <summary>
@@ -76,7 +76,7 @@ namespace Hword.View
         {
             if (m_PreviewHandle != IntPtr.Zero && IsNeedUpdate)
             {
-                Talretec.Controls.Native.NativeMethods.InvalidateRect(m_PreviewHandle, IntPtr.Zero, false);
+                Hnc.Controls.Native.NativeMethods.InvalidateRect(m_PreviewHandle, IntPtr.Zero, false);
                 IsNeedUpdate = false;
             }
         }

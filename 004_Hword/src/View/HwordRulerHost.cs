@@ -58,7 +58,7 @@ namespace Hword.View
         {
             if (m_HwordRulerHandle != IntPtr.Zero && IsNeedUpdate)
             {
-                Talretec.Controls.Native.NativeMethods.InvalidateRect(m_HwordRulerHandle, IntPtr.Zero, false);
+                Hnc.Controls.Native.NativeMethods.InvalidateRect(m_HwordRulerHandle, IntPtr.Zero, false);
                 IsNeedUpdate = false;
             }
         }

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
 
 namespace Hword.View
 {

@@ -1,11 +1,11 @@
 using System;
-using Talretec.Resource.Manager;
-using Talretec.Controls.Layout;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Widgets;
-using Talretec.Controls;
-using Talretec.Controls.Native;
-using Talretec.Controls.Views;
+using Hnc.Resource.Manager;
+using Hnc.Controls.Layout;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
 using System.Windows;
 
 namespace Hword.View

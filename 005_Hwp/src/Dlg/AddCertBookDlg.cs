@@ -1,6 +1,6 @@
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
 
 namespace Hwp.Dlg
 {

@@ -1,8 +1,8 @@
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Dlg
 {

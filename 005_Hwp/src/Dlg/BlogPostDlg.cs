@@ -1,7 +1,7 @@
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Views;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Views;
+using HncParameterSetModule;
 
 namespace Hwp.Dlg
 {
@@ -37,7 +37,7 @@ namespace Hwp.Dlg
         /// <summary>
         /// 대화상자에 지정된 사용자 정의 메소드를 실행
         /// </summary>		
-        protected override bool OnUserDefinedMethod(string method, ref TalretecParameterSet args, ref TalretecParameterSet result)
+        protected override bool OnUserDefinedMethod(string method, ref HncParameterSet args, ref HncParameterSet result)
         {
             switch (method)
             {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using HwpEngineWrapper;
-using TalretecParameterSetModule;
-using Talretec.Office.Dlg;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Dlg
 {
@@ -42,13 +42,13 @@ namespace Hwp.Dlg
 		private void ChartDataDlgDelegator_ChangeSeriesValue(List<int> rowIndexes, List<int> colIndexes, 
 		                                                     List<ChartDataDlg.ChangeValueType> valueTypes, List<string> values)
 		{
-			TalretecAction action = HwpActionManager.GetInstance().CreateAction(45815);
+			HncAction action = HwpActionManager.GetInstance().CreateAction(45815);
 			
-			TalretecParameterSet hpsRequest = new TalretecParameterSet(637);
-			TalretecParameterArray hpaRowOrColIdx = new TalretecParameterArray(28683);
-			TalretecParameterArray hpaCharData = new TalretecParameterArray(28682);
-			TalretecParameterArray hpaCharDataValType = new TalretecParameterArray(28685);
-			TalretecParameterArray hpafPiStringDataNameList = new TalretecParameterArray(28681);
+			HncParameterSet hpsRequest = new HncParameterSet(637);
+			HncParameterArray hpaRowOrColIdx = new HncParameterArray(28683);
+			HncParameterArray hpaCharData = new HncParameterArray(28682);
+			HncParameterArray hpaCharDataValType = new HncParameterArray(28685);
+			HncParameterArray hpafPiStringDataNameList = new HncParameterArray(28681);
 			
 			// All four arrays are sized from values.Count; the index and type lists must be at
 			// least as long.
@@ -83,9 +83,9 @@ namespace Hwp.Dlg
         /// </summary>
         private void ChartDataDlgDelegator_ChangeCategory(int targetIndex, string categoryStr, bool isAddCategory)
 		{
-			TalretecAction action = HwpActionManager.GetInstance().CreateAction(45810);
+			HncAction action = HwpActionManager.GetInstance().CreateAction(45810);
 
-            TalretecParameterSet request = new TalretecParameterSet(637);
+            HncParameterSet request = new HncParameterSet(637);
             request.SetInt(28683, 4, targetIndex);
             // 28685 carries 1 to add a category and 0 otherwise; the name in 28684 is sent only
             // when adding.
@@ -104,13 +104,13 @@ namespace Hwp.Dlg
 		/// </summary>
 		private void ChartDataDlgDelegator_DelSeries(int targetIndex, List<string> colLabels)
 		{
-			TalretecAction action = HwpActionManager.GetInstance().CreateAction(45812);
-			TalretecParameterSet request = new TalretecParameterSet(637);
+			HncAction action = HwpActionManager.GetInstance().CreateAction(45812);
+			HncParameterSet request = new HncParameterSet(637);
 
 			// The series index goes under 28682 and the column labels under 28680, the same layout
 			// used when adding a series.
 			request.SetInt(28682, 4, targetIndex);
-            TalretecParameterArray hpa = new TalretecParameterArray(colLabels.Count);
+            HncParameterArray hpa = new HncParameterArray(colLabels.Count);
             for (int i = 0; i < colLabels.Count; i++)
 			{
                 hpa.SetString(i, colLabels[i]);
@@ -128,14 +128,14 @@ namespace Hwp.Dlg
         /// </summary>
         private void ChartDataDlgDelegator_AddSeries(string seriesName, int targetIndex, List<string> colLabels)
 		{
-			TalretecAction action = HwpActionManager.GetInstance().CreateAction(45811);
+			HncAction action = HwpActionManager.GetInstance().CreateAction(45811);
 
-			TalretecParameterSet request = new TalretecParameterSet(637);
+			HncParameterSet request = new HncParameterSet(637);
 
 			request.SetInt(28682, 4, targetIndex);
 			request.SetString(28684, seriesName);
 			
-			TalretecParameterArray hpa = new TalretecParameterArray(colLabels.Count);
+			HncParameterArray hpa = new HncParameterArray(colLabels.Count);
             for (int i = 0; i < colLabels.Count; i++)
             {
                 hpa.SetString(i, colLabels[i]);

@@ -1,5 +1,5 @@
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
 
 namespace Hwp.Dlg
 {

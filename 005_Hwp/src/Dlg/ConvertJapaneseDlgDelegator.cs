@@ -1,5 +1,5 @@
-using TalretecParameterSetModule;
-using Talretec.Office.Dlg;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Dlg
 {

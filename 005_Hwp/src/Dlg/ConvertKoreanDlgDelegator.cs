@@ -1,5 +1,5 @@
-using TalretecParameterSetModule;
-using Talretec.Office.Dlg;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Dlg
 {
@@ -19,7 +19,7 @@ namespace Hwp.Dlg
 			return psc;
 		}
 		
-		public override void OnUpdateDlgSet(TalretecParameterSet dlgSet)
+		public override void OnUpdateDlgSet(HncParameterSet dlgSet)
 		{
 			// Dialog item 2 is set to 1 each time the dialog set is refreshed and has no engine
 			// mapping.

@@ -1,6 +1,6 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 using Hwp.XControl;
 using XControlLib;
 

@@ -1,7 +1,7 @@
 using System.Data;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.UI;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.UI;
 using Hwp.XControl;
 
 namespace Hwp.Dlg {

@@ -1,5 +1,5 @@
-using TalretecParameterSetModule;
-using Talretec.Office.Dlg;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Dlg
 {
@@ -16,11 +16,11 @@ namespace Hwp.Dlg
 			return null;
 		}
 		
-		public virtual void OnUpdateEngineSet(TalretecParameterSet engineSet)
+		public virtual void OnUpdateEngineSet(HncParameterSet engineSet)
 		{
 		}
 
-		public virtual void OnUpdateDlgSet(TalretecParameterSet dlgSet)
+		public virtual void OnUpdateDlgSet(HncParameterSet dlgSet)
 		{
 		}
 		

@@ -1,5 +1,5 @@
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Dlg {
     /// <summary>
@@ -18,7 +18,7 @@ namespace Hwp.Dlg {
         /// <summary>
         /// DocSecurityDlg의 생성자
         /// </summary>
-        public DocSecurityDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_document_security_dlg.xml") {
+        public DocSecurityDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_document_security_dlg.xml") {
         }
 
         /// <summary>
@@ -48,9 +48,9 @@ namespace Hwp.Dlg {
             var radiolevelHigh = Find("IDC_RADIO_LEVEL_HIGH", true) as Radio;
             // IsChecked is a nullable bool, so only an explicit true counts as high.
             if (radiolevelHigh.IsChecked == true) {
-                Set.SetInt(0x7001, TalretecParameterSetModule.TalretecParameterSet.Vt_I4, _DOCUMENT_SECURITY_LEVEL_HIGH); // 보안단계
+                Set.SetInt(0x7001, HncParameterSetModule.HncParameterSet.Vt_I4, _DOCUMENT_SECURITY_LEVEL_HIGH); // 보안단계
             } else {
-                Set.SetInt(0x7001, TalretecParameterSetModule.TalretecParameterSet.Vt_I4, _DOCUMENT_SECURITY_LEVEL_LOW); // 보안단계
+                Set.SetInt(0x7001, HncParameterSetModule.HncParameterSet.Vt_I4, _DOCUMENT_SECURITY_LEVEL_LOW); // 보안단계
             }
 
             // The level is written to the set before the base OK handling.

@@ -1,10 +1,10 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Widgets.Wizard;
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Widgets.Wizard;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
 using XControlLib;
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
 namespace Hwp.Dlg {
     internal sealed class DrawObjectDlg : Hwp.XControl.Dialog {

@@ -1,8 +1,8 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Widgets.Wizard;
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Widgets.Wizard;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
 using XControlLib;
 
 namespace Hwp.Dlg {
@@ -23,7 +23,7 @@ namespace Hwp.Dlg {
             AddGroupButton("IDC_DROPCAP_TEMPLATE4", 1);
         }
 
-        protected override void OnInitControl(Talretec.Controls.Views.View view) {
+        protected override void OnInitControl(Hnc.Controls.Views.View view) {
             if (view.Id == "IDC_DROPCAP_FACENAME") {
                 // 글꼴 아이콘
                 var datasource = new DataSource(Engine);

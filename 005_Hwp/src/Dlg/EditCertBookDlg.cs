@@ -1,5 +1,5 @@
-using Talretec.Controls;
-using Talretec.Controls.Manager;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
 using XControlLib;
 
 namespace Hwp.Dlg {
@@ -11,7 +11,7 @@ namespace Hwp.Dlg {
             : base(engine, "hwp_edit_cert_book_dlg.xml", "EditCertBookDlg") {
         }
 
-        protected override void OnInitControl(Talretec.Controls.Views.View view) {
+        protected override void OnInitControl(Hnc.Controls.Views.View view) {
             // Two images for certificate entries, in this order, so index 0 is the normal
             // certificate and index 1 the expired one.
             if (view.Id == "IDC_LIST_CERT_INFO") {

@@ -1,5 +1,5 @@
-using Talretec.Controls;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Dlg {
     /// <summary>

@@ -9,7 +9,7 @@ namespace Hwp.Dlg
   /// Supplies the word processor's resource paths, skin colours and OLE dialogs, and routes dialog
   /// creation between the factory and the base framework.
   /// </summary>
-  public class HwpDlgOfficeFramework : Talretec.Office.Dlg.OfficeFramework
+  public class HwpDlgOfficeFramework : Hnc.Office.Dlg.OfficeFramework
   {
     private Dictionary<String, String> imageMap = null;
     /// <summary>
@@ -242,7 +242,7 @@ namespace Hwp.Dlg
     /// Only the two OLE dialogs are handled here, and every other key goes to the base framework.
     /// The keys are compared case-sensitively.
     /// </summary>
-    public override Boolean ShowModal(string key, ref TalretecParameterSetModule.TalretecParameterSet engineSet, IntPtr hParent, IntPtr? marker)
+    public override Boolean ShowModal(string key, ref HncParameterSetModule.HncParameterSet engineSet, IntPtr hParent, IntPtr? marker)
     {
       if (key == "InsertOleDlg")
       {
@@ -257,13 +257,13 @@ namespace Hwp.Dlg
         return base.ShowModal(key, ref engineSet, hParent, marker);
       }
     }
-    private delegate bool RunEqEditorDelegate(TalretecOfficeModule.CEqDataSet managedSet, IntPtr hParent);
+    private delegate bool RunEqEditorDelegate(HncOfficeModule.CEqDataSet managedSet, IntPtr hParent);
 
     /// <summary>
     /// The application mode is read at call time, so the editor always starts with the engine's
     /// current mode.
     /// </summary>
-    private Boolean RunEqEditorFunc(TalretecOfficeModule.CEqDataSet managedSet, IntPtr hParent)
+    private Boolean RunEqEditorFunc(HncOfficeModule.CEqDataSet managedSet, IntPtr hParent)
     {
       int appliction_mode = HwpEngineWrapper.HwpEngineSiteCli.GetInstance().GetApplicationMode();
       return EqEditor.EqEditor.Run(managedSet, hParent, appliction_mode);
@@ -273,7 +273,7 @@ namespace Hwp.Dlg
     /// The equation editor must run on the WPF UI thread. Calls from other threads are marshalled
     /// synchronously through the dispatcher and block until it returns.
     /// </summary>
-    public override Boolean RunEqEditor(TalretecOfficeModule.CEqDataSet managedSet, IntPtr hParent)
+    public override Boolean RunEqEditor(HncOfficeModule.CEqDataSet managedSet, IntPtr hParent)
     {
       bool result = false;
       if (System.Windows.Application.Current.Dispatcher.CheckAccess() == true)
@@ -298,9 +298,9 @@ namespace Hwp.Dlg
     /// The dialog is disposed on every exit path. A selected file that the image filter rejects
     /// shows a security error and returns false, and the parameter set is left unchanged.
     /// </summary>
-    private bool ShowInsertOleDlg(IntPtr hParent, ref TalretecParameterSetModule.TalretecParameterSet engineSet)
+    private bool ShowInsertOleDlg(IntPtr hParent, ref HncParameterSetModule.HncParameterSet engineSet)
     {
-      TalretecBaseModule.InsertOLEDlg dlg = new TalretecBaseModule.InsertOLEDlg(hParent);
+      HncBaseModule.InsertOLEDlg dlg = new HncBaseModule.InsertOLEDlg(hParent);
       List<Guid> excludeClsIds = new List<Guid>();
 
       // The class IDs listed in the parameter set are hidden from the dialog's object list.
@@ -311,7 +311,7 @@ namespace Hwp.Dlg
       if (result == true)
       {
         // 파일 이름에 대해 보안설정에 따른 활성화 여부 확인(HWP 전용)
-        if (true != TalretecOfficeModule.DrawUtil.IsImageFilterEnabled(dlg.SelectedOLEInfo.FilePath))
+        if (true != HncOfficeModule.DrawUtil.IsImageFilterEnabled(dlg.SelectedOLEInfo.FilePath))
         {
           Engine.Framework.ErrorMessageUsingKey("IDS_TALRETEC_BASE_ERROR_PREVENT_BY_SECURITY", "");
           dlg.Dispose();
@@ -329,10 +329,10 @@ namespace Hwp.Dlg
     /// Embedded and link entries are always added first, ahead of the formats supplied by the
     /// engine. The caption is replaced only when the string table has a non-empty entry.
     /// </summary>
-    private bool ShowPasteSpecialDlg(IntPtr hParent, ref TalretecParameterSetModule.TalretecParameterSet engineSet)
+    private bool ShowPasteSpecialDlg(IntPtr hParent, ref HncParameterSetModule.HncParameterSet engineSet)
     {
-      TalretecBaseModule.PasteSpecialOLEDlg dlg = new TalretecBaseModule.PasteSpecialOLEDlg(hParent);
-      List<TalretecBaseModule.ClipboardFormat> clipboardFormats = new List<TalretecBaseModule.ClipboardFormat>();
+      HncBaseModule.PasteSpecialOLEDlg dlg = new HncBaseModule.PasteSpecialOLEDlg(hParent);
+      List<HncBaseModule.ClipboardFormat> clipboardFormats = new List<HncBaseModule.ClipboardFormat>();
       
       OnParameterSetToClipboardFormats(engineSet, clipboardFormats);
       
@@ -340,13 +340,13 @@ namespace Hwp.Dlg
 
       // EmbeddedObject -----------------------------------
 
-      dlg.AddFormat(TalretecBaseModule.ClipboardFormat.EmbeddedObject, 8u, "%s", true, true);
+      dlg.AddFormat(HncBaseModule.ClipboardFormat.EmbeddedObject, 8u, "%s", true, true);
 
       // linkObject ---------------------------------------
-      dlg.AddFormat(TalretecBaseModule.ClipboardFormat.LinkSource,     4u, "%s", true, true);
+      dlg.AddFormat(HncBaseModule.ClipboardFormat.LinkSource,     4u, "%s", true, true);
 
       // other format -------------------------------------
-      foreach (TalretecBaseModule.ClipboardFormat clipboardFormat in clipboardFormats)
+      foreach (HncBaseModule.ClipboardFormat clipboardFormat in clipboardFormats)
       {
         dlg.AddFormat(clipboardFormat.ClipboardFormatId, clipboardFormat.tymed, clipboardFormat.description);
       }
@@ -373,9 +373,9 @@ namespace Hwp.Dlg
     /// to the factory. A null key goes to the base. An empty string key throws when its first
     /// character is read.
     /// </summary>
-    protected override Talretec.Office.Dlg.ParameterSetDlg OnCreateDlg(String key, TalretecParameterSetModule.TalretecParameterSet set)
+    protected override Hnc.Office.Dlg.ParameterSetDlg OnCreateDlg(String key, HncParameterSetModule.HncParameterSet set)
     {
-      Talretec.Office.Dlg.ParameterSetDlg dlg = null;
+      Hnc.Office.Dlg.ParameterSetDlg dlg = null;
       String target_key = key;
 
       if (target_key != null && target_key[0] == '@')
@@ -389,7 +389,7 @@ namespace Hwp.Dlg
 
       if (target_key != null)
       {
-        Talretec.Office.Dlg.DlgFactory factory;
+        Hnc.Office.Dlg.DlgFactory factory;
         factory = new HwpDlgFactory(Engine);
         // The factory result is returned as is, even if it is null.
         dlg = factory.Create(target_key);
@@ -404,7 +404,7 @@ namespace Hwp.Dlg
     /// A registered delegator takes over the converter for its key, and otherwise the base
     /// converter is used.
     /// </summary>
-    protected override Talretec.Office.Dlg.IParameterSetConverter OnGetParameterSetConverter(String key)
+    protected override Hnc.Office.Dlg.IParameterSetConverter OnGetParameterSetConverter(String key)
     {
       IDlgDelegator dlgDelegator = DlgDelegateManager.Instance.GetDlgDelegator(key);
       if (dlgDelegator != null)
@@ -414,14 +414,14 @@ namespace Hwp.Dlg
       return base.OnGetParameterSetConverter(key);
     }
 
-    protected override void OnUpdateDlgSet(String key, TalretecParameterSetModule.TalretecParameterSet set)
+    protected override void OnUpdateDlgSet(String key, HncParameterSetModule.HncParameterSet set)
     {
       IDlgDelegator dlgDelegator = DlgDelegateManager.Instance.GetDlgDelegator(key);
       if (dlgDelegator != null)
         dlgDelegator.OnUpdateDlgSet(set);
     }
 
-    protected override void OnUpdateEngineSet(String key, TalretecParameterSetModule.TalretecParameterSet set)
+    protected override void OnUpdateEngineSet(String key, HncParameterSetModule.HncParameterSet set)
     {
       IDlgDelegator dlgDelegator = DlgDelegateManager.Instance.GetDlgDelegator(key);
       if (dlgDelegator != null)
@@ -432,7 +432,7 @@ namespace Hwp.Dlg
     /// Types 1 and 2 both store the file path. Any other type stores the class GUID wrapped in
     /// braces. Icon fields are written only when the draw aspect is 4.
     /// </summary>
-    private void OnOleInfoToParameterSet(TalretecBaseModule.OLEInfo oleInfo, ref TalretecParameterSetModule.TalretecParameterSet set)
+    private void OnOleInfoToParameterSet(HncBaseModule.OLEInfo oleInfo, ref HncParameterSetModule.HncParameterSet set)
     {
       set.SetUInt(16384, 6, oleInfo.SelectedType);
 
@@ -466,28 +466,28 @@ namespace Hwp.Dlg
     /// Uses the same rule as the insert path: icon fields are written only when the draw aspect is
     /// 4. Item ids here sit in a separate range from the insert dialog's ids.
     /// </summary>
-    private void OnOlePasteInfoToParameterSet(TalretecBaseModule.OLEPasteInfo oleInfo, ref TalretecParameterSetModule.TalretecParameterSet set)
+    private void OnOlePasteInfoToParameterSet(HncBaseModule.OLEPasteInfo oleInfo, ref HncParameterSetModule.HncParameterSet set)
     {
-      set.SetUInt(28675, 8, ((TalretecBaseModule.OLEInfo)oleInfo).SelectedType);
+      set.SetUInt(28675, 8, ((HncBaseModule.OLEInfo)oleInfo).SelectedType);
       set.SetUInt(28681, 8, oleInfo.ClipboardFormat);
       set.SetString(28682, oleInfo.FormatName);
-      set.SetUInt(28676, 8, ((TalretecBaseModule.OLEInfo)oleInfo).DrawAspect);
+      set.SetUInt(28676, 8, ((HncBaseModule.OLEInfo)oleInfo).DrawAspect);
 
-      if (((TalretecBaseModule.OLEInfo)oleInfo).DrawAspect == 4)
+      if (((HncBaseModule.OLEInfo)oleInfo).DrawAspect == 4)
       {
-        set.SetString(28677, ((TalretecBaseModule.OLEInfo)oleInfo).IconPath);
-        set.SetInt(28678, 4, ((TalretecBaseModule.OLEInfo)oleInfo).IconMM);
-        set.SetInt(28679, 4, ((TalretecBaseModule.OLEInfo)oleInfo).IconWidth);
-        set.SetInt(28680, 4, ((TalretecBaseModule.OLEInfo)oleInfo).IconHeight);
+        set.SetString(28677, ((HncBaseModule.OLEInfo)oleInfo).IconPath);
+        set.SetInt(28678, 4, ((HncBaseModule.OLEInfo)oleInfo).IconMM);
+        set.SetInt(28679, 4, ((HncBaseModule.OLEInfo)oleInfo).IconWidth);
+        set.SetInt(28680, 4, ((HncBaseModule.OLEInfo)oleInfo).IconHeight);
       }
     }
 
     /// <summary>
     /// Each entry must parse as a Guid, or the constructor throws.
     /// </summary>
-    private void OnGetExcludeClsids(TalretecParameterSetModule.TalretecParameterSet set, List<System.Guid> clsIds)
+    private void OnGetExcludeClsids(HncParameterSetModule.HncParameterSet set, List<System.Guid> clsIds)
     {
-      TalretecParameterSetModule.TalretecParameterArray array = set.GetItemArray(16393);
+      HncParameterSetModule.HncParameterArray array = set.GetItemArray(16393);
       for (int index = 0; index < array.GetCount(); ++index)
       {
         String guid = array.GetString(index);
@@ -499,16 +499,16 @@ namespace Hwp.Dlg
     /// The count comes from the format array alone, so the tymed and description arrays must hold
     /// at least as many entries.
     /// </summary>
-    private void OnParameterSetToClipboardFormats(TalretecParameterSetModule.TalretecParameterSet set, List<TalretecBaseModule.ClipboardFormat> clipboardFormats)
+    private void OnParameterSetToClipboardFormats(HncParameterSetModule.HncParameterSet set, List<HncBaseModule.ClipboardFormat> clipboardFormats)
     {
-      TalretecParameterSetModule.TalretecParameterArray formatArray = set.GetItemArray(28672);
-      TalretecParameterSetModule.TalretecParameterArray tymedArray = set.GetItemArray(28673);
-      TalretecParameterSetModule.TalretecParameterArray descriptArray = set.GetItemArray(28674);
+      HncParameterSetModule.HncParameterArray formatArray = set.GetItemArray(28672);
+      HncParameterSetModule.HncParameterArray tymedArray = set.GetItemArray(28673);
+      HncParameterSetModule.HncParameterArray descriptArray = set.GetItemArray(28674);
       int count = formatArray.GetCount();
 
       for (int index = 0; index < count; ++index)
       {
-        TalretecBaseModule.ClipboardFormat clipboardFormat = new TalretecBaseModule.ClipboardFormat();
+        HncBaseModule.ClipboardFormat clipboardFormat = new HncBaseModule.ClipboardFormat();
 
         clipboardFormat.ClipboardFormatId = (UInt32)formatArray.GetUInt(index);
         clipboardFormat.tymed = (UInt32)tymedArray.GetUInt(index);
@@ -520,7 +520,7 @@ namespace Hwp.Dlg
     /// <summary>
     /// Always reports success, whether or not a delegator exists for the key.
     /// </summary>
-    protected override bool OnInitDlg(String key, Talretec.Office.Dlg.ParameterSetDlg dlg)
+    protected override bool OnInitDlg(String key, Hnc.Office.Dlg.ParameterSetDlg dlg)
     {
       IDlgDelegator dlgDelegator = DlgDelegateManager.Instance.GetDlgDelegator(key);
       if (dlgDelegator != null)
@@ -533,7 +533,7 @@ namespace Hwp.Dlg
   /// The XDialogManager is static, so all engines share a single manager. Creating a new one first
   /// disposes the previous one.
   /// </summary>
-  public class HwpControlEngine : Talretec.Office.Dlg.OfficeDlgControlEngine
+  public class HwpControlEngine : Hnc.Office.Dlg.OfficeDlgControlEngine
   {
     private static XDialogManager s_XDialogManager = null;
     public HwpControlEngine(HwpDlgOfficeFramework officeFramework, bool isActiveXMode = false) : base(officeFramework, false, false, false, isActiveXMode, false)

@@ -1,5 +1,5 @@
 using System;
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hwp.Dlg
 {
@@ -13,7 +13,7 @@ namespace Hwp.Dlg
         /// <summary>
         /// Points help at the replace-private-info page when the dialog is opened in that mode.
         /// </summary>
-        protected override bool OnUserDefinedMethod(String method, ref TalretecParameterSetModule.TalretecParameterSet args, ref TalretecParameterSetModule.TalretecParameterSet result)
+        protected override bool OnUserDefinedMethod(String method, ref HncParameterSetModule.HncParameterSet args, ref HncParameterSetModule.HncParameterSet result)
         {
             if (method == "UDM_ByReplacePrivateInfo")
             {

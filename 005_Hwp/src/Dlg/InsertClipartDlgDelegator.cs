@@ -1,5 +1,5 @@
-using TalretecParameterSetModule;
-using Talretec.Office.Dlg;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Dlg
 {
@@ -51,9 +51,9 @@ namespace Hwp.Dlg
 			    this.engineSetId = engineSetId;
 			}
 			
-			public TalretecParameterSet ToDlgSet(TalretecParameterSet engineSet)
+			public HncParameterSet ToDlgSet(HncParameterSet engineSet)
 			{
-				TalretecParameterSet dlgSet = new TalretecParameterSet(dlgSetId);
+				HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
 				return dlgSet;
 			}
 			
@@ -61,7 +61,7 @@ namespace Hwp.Dlg
 			/// Returns null unless dialog items 0, 1 and 2 all exist and item 0 is an array; the
 			/// engine then gets no set.
 			/// </summary>
-			public TalretecParameterSet ToEngineSet(TalretecParameterSet dlgSet)
+			public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
 			{
 				if (dlgSet == null)
 				{
@@ -77,11 +77,11 @@ namespace Hwp.Dlg
 				    return null;
 				}
 				
-				TalretecParameterSet engineSet = new TalretecParameterSet(engineSetId);
+				HncParameterSet engineSet = new HncParameterSet(engineSetId);
 				
-				TalretecParameterSet hps = new TalretecParameterSet(0x267);
+				HncParameterSet hps = new HncParameterSet(0x267);
 				
-				TalretecParameterArray hpa = dlgSet.GetItemArray(0);
+				HncParameterArray hpa = dlgSet.GetItemArray(0);
 				if (hpa == null)
 				{
 				    return null;

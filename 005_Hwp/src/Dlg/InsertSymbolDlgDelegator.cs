@@ -1,5 +1,5 @@
-using TalretecParameterSetModule;
-using Talretec.Office.Dlg;
+using HncParameterSetModule;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Dlg
 {
@@ -17,7 +17,7 @@ namespace Hwp.Dlg
 			return psc;
 		}
 		
-		public override void OnUpdateEngineSet(TalretecParameterSet engineSet)
+		public override void OnUpdateEngineSet(HncParameterSet engineSet)
 		{
 			// The value read here is discarded.
 			engineSet.GetString(28672);

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Dlg
 {

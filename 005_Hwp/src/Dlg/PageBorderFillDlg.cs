@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Dlg
 {
@@ -103,7 +103,7 @@ namespace Hwp.Dlg
         /// Returns false only for a listed fill widget whose dialog id differs from the id stored
         /// under key 28929; all other widgets are checked.
         /// </summary>
-        public override Boolean IsProcessCompatChecking(String dlgId, Talretec.Controls.Widgets.Widget widget)
+        public override Boolean IsProcessCompatChecking(String dlgId, Hnc.Controls.Widgets.Widget widget)
         {
             // A null or empty dialog id always allows the check.
             if (dlgId == null || dlgId.Length == 0)

@@ -5,7 +5,6 @@ using System.Windows.Controls;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hwp.ARAutomation;
 using HwpEngineWrapper;
 using HncParameterSetModule;
 using Hnc.Office.Dlg;

@@ -1,7 +1,7 @@
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Dlg
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using HncOfficeModule;
 
-using Hwp.Engine;
 
 using Hnc.Controls;
 using Hnc.Controls.Widgets;

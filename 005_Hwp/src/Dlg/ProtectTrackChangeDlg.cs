@@ -1,6 +1,5 @@
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
-using Talretec.Controls.Documents;
 using Hwp.XControl;
 
 
@@ -11,13 +10,13 @@ namespace Hwp.Dlg
   /// </summary>
   internal sealed class ProtectTrackChangeDlg : Hwp.XControl.Dialog
   {
-    public ProtectTrackChangeDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_change_protect_trackchange_dlg.xml", "ProtectTrackChangeDlg")
+    public ProtectTrackChangeDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_change_protect_trackchange_dlg.xml", "ProtectTrackChangeDlg")
     {
     }
   }
   internal sealed class ProtectTrackNewDlg : Hwp.XControl.Dialog
   {
-    public ProtectTrackNewDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_protect_trackchange_dlg.xml", "ProtectTrackNewDlg")
+    public ProtectTrackNewDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_protect_trackchange_dlg.xml", "ProtectTrackNewDlg")
     {
     }
   }

@@ -1,6 +1,6 @@
 using System.Windows.Controls;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
 
 namespace Hwp.Dlg
 {
@@ -51,7 +51,7 @@ namespace Hwp.Dlg
         /// </summary>
         private void enableOkBtn(bool enable)
         {
-            Talretec.Controls.Widgets.Button btn = Find("IDOK", false) as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button btn = Find("IDOK", false) as Hnc.Controls.Widgets.Button;
             btn.IsEnabled = enable;
         }
 

@@ -1,7 +1,7 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Native;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Native;
 using System.Collections.Generic;
 
 namespace Hwp.Dlg
@@ -17,7 +17,7 @@ namespace Hwp.Dlg
         /// Fills the user quick-correction list from args: item 1 is the pair count, item 2 holds
         /// pairs joined by char 1.
         /// </summary>
-        protected override bool OnUserDefinedMethod(String method, ref TalretecParameterSetModule.TalretecParameterSet args, ref TalretecParameterSetModule.TalretecParameterSet result)
+        protected override bool OnUserDefinedMethod(String method, ref HncParameterSetModule.HncParameterSet args, ref HncParameterSetModule.HncParameterSet result)
         {
             if (method == "UDM_InitQCorrectList")
             {

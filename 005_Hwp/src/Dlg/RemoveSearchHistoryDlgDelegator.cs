@@ -1,5 +1,5 @@
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
 
 namespace Hwp.Dlg
 {
@@ -28,25 +28,25 @@ namespace Hwp.Dlg
 			    this.engineSetId = engineSetId;
 			}
 			
-			public TalretecParameterSet ToDlgSet(TalretecParameterSet engineSet)
+			public HncParameterSet ToDlgSet(HncParameterSet engineSet)
 			{
-				TalretecParameterSet dlgSet = new TalretecParameterSet(dlgSetId);
+				HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
 				
 				// The history list is read from engine item 40961 but written back under 40960 in
 				// ToEngineSet.
-				TalretecParameterArray hmalEngineEarList = engineSet.GetItemArray(40961);
+				HncParameterArray hmalEngineEarList = engineSet.GetItemArray(40961);
 				
 				if (hmalEngineEarList != null)
 				{
-					TalretecParameterArray hmalDlgEarList = new TalretecParameterArray(hmalEngineEarList.GetCount());
+					HncParameterArray hmalDlgEarList = new HncParameterArray(hmalEngineEarList.GetCount());
 					
-					TalretecParameterSet hpsEngineHistoryInfoList = null;
+					HncParameterSet hpsEngineHistoryInfoList = null;
 					
 					for (int i = 0; i < hmalEngineEarList.GetCount(); i++)
 					{
 						// Each history entry keeps text in item 2 and its number in item 3; a
 						// missing field is left absent, not defaulted.
-						TalretecParameterSet hpsDlgHistoryInfoList = new TalretecParameterSet(1);
+						HncParameterSet hpsDlgHistoryInfoList = new HncParameterSet(1);
 						
 						hpsEngineHistoryInfoList = hmalEngineEarList.GetItemSet(i);
 						
@@ -76,23 +76,23 @@ namespace Hwp.Dlg
 			/// <summary>
 			/// 대화상자 매개 변수 항목 식별 기호를 엔진 매개 변수 항목 식별 기호로 변환
 			/// </summary>
-			public TalretecParameterSet ToEngineSet(TalretecParameterSet dlgSet)
+			public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
 			{
-				TalretecParameterSet engineSet = new TalretecParameterSet(engineSetId);
+				HncParameterSet engineSet = new HncParameterSet(engineSetId);
 				
 				// The dialog list in item 0 is rebuilt entry by entry, with fields 2 and 3 mapped
 				// back to 40963 and 40964.
-				TalretecParameterArray PkWithMatchTranscription = dlgSet.GetItemArray(0);
+				HncParameterArray PkWithMatchTranscription = dlgSet.GetItemArray(0);
 				
 				if (PkWithMatchTranscription != null)
 				{
-					TalretecParameterArray PiHncmalHistoryEarray = new TalretecParameterArray(PkWithMatchTranscription.GetCount());
+					HncParameterArray PiHncmalHistoryEarray = new HncParameterArray(PkWithMatchTranscription.GetCount());
 					
-					TalretecParameterSet PskHistoryInfoList = null;
+					HncParameterSet PskHistoryInfoList = null;
 					
 					for (int i = 0; i < PkWithMatchTranscription.GetCount(); i++)
 					{
-						TalretecParameterSet PsiHistoryInfoList = new TalretecParameterSet(40962);
+						HncParameterSet PsiHistoryInfoList = new HncParameterSet(40962);
 						
 						PskHistoryInfoList = PkWithMatchTranscription.GetItemSet(i);
 						

@@ -1,6 +1,5 @@
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
-using Talretec.Controls.Documents;
 using Hwp.XControl;
 
 namespace Hwp.Dlg
@@ -10,7 +9,7 @@ namespace Hwp.Dlg
   /// </summary>
   internal sealed class RenameBookmarkDlg : Hwp.XControl.Dialog
   {    
-    public RenameBookmarkDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_renamebookmark_dlg.xml", "RenameBookmarkDlg")
+    public RenameBookmarkDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_renamebookmark_dlg.xml", "RenameBookmarkDlg")
     {
     }
   }

@@ -1,15 +1,14 @@
-using Talretec.Controls.Manager;
-using Talretec.Controls.Documents;
-using Talretec.Controls.Views;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Views;
 
 using Hwp.XControl;
-using Talretec.Controls;
+using Hnc.Controls;
 
 namespace Hwp.Dlg
 {
   internal sealed class RevisionHyperlinkDlg : Hwp.XControl.Dialog
   {
-    public RevisionHyperlinkDlg(Talretec.Controls.Engine engine) :
+    public RevisionHyperlinkDlg(Hnc.Controls.Engine engine) :
       base(engine, "hwp_revision_hyperlink_dlg.xml", "RevisionHyperlinkDlg")
     {
       // Blocks AddString on the category list, so its contents come from the layout alone.
@@ -20,7 +19,7 @@ namespace Hwp.Dlg
     /// The tree's image list follows a fixed order: closed folder, open folder, file. Items refer
     /// to these images by index.
     /// </summary>
-    protected override void OnInitControl(Talretec.Controls.Views.View view)
+    protected override void OnInitControl(Hnc.Controls.Views.View view)
     {
       DataSource dataSource = null;
 
@@ -31,10 +30,10 @@ namespace Hwp.Dlg
 
         if (null != treeView)
         {
-          dataSource = new Talretec.Controls.DataSource(Engine);
-          dataSource.Add(new Talretec.Controls.Data("", Engine.ImageManager.GetImage("dlg_url_folder_close.png",ImageCategory.Application), null));
-          dataSource.Add(new Talretec.Controls.Data("", Engine.ImageManager.GetImage("dlg_url_folder_open.png" ,ImageCategory.Application), null));
-          dataSource.Add(new Talretec.Controls.Data("", Engine.ImageManager.GetImage("dlg_url_file.png"        ,ImageCategory.Application), null));
+          dataSource = new Hnc.Controls.DataSource(Engine);
+          dataSource.Add(new Hnc.Controls.Data("", Engine.ImageManager.GetImage("dlg_url_folder_close.png",ImageCategory.Application), null));
+          dataSource.Add(new Hnc.Controls.Data("", Engine.ImageManager.GetImage("dlg_url_folder_open.png" ,ImageCategory.Application), null));
+          dataSource.Add(new Hnc.Controls.Data("", Engine.ImageManager.GetImage("dlg_url_file.png"        ,ImageCategory.Application), null));
           treeView.DataSource = dataSource;
         }
       }

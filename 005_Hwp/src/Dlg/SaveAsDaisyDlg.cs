@@ -1,6 +1,5 @@
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
-using Talretec.Controls.Documents;
 using Hwp.XControl;
 
 namespace Hwp.Dlg
@@ -10,7 +9,7 @@ namespace Hwp.Dlg
   /// </summary>
   internal sealed class SaveAsDaisyDlg : Hwp.XControl.Dialog
   {
-    public SaveAsDaisyDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_save_as_daisy_dlg.xml", "SaveAsDaisyDlg")
+    public SaveAsDaisyDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_save_as_daisy_dlg.xml", "SaveAsDaisyDlg")
     {
     }
   }

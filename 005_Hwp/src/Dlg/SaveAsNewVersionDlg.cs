@@ -1,7 +1,6 @@
 using System.Text;
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
-using Talretec.Controls.Documents;
 using Hwp.XControl;
 
 namespace Hwp.Dlg
@@ -12,7 +11,7 @@ namespace Hwp.Dlg
     /// Blocks the server combo from being repopulated. Every control is registered for collapse
     /// rather than being hidden.
     /// </summary>
-    public SaveAsNewVersionDlg(Talretec.Controls.Engine engine) : base (engine, "hwp_save_as_new_version_dlg.xml", "SaveAsNewVersionDlg")
+    public SaveAsNewVersionDlg(Hnc.Controls.Engine engine) : base (engine, "hwp_save_as_new_version_dlg.xml", "SaveAsNewVersionDlg")
     {
       AddForbiddenMethod("IDC_SNTP_SERVER_COMBO", "ResetContent");
       AddForbiddenMethod("IDC_SNTP_SERVER_COMBO", "InsertString");

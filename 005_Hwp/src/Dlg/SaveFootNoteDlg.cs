@@ -1,6 +1,5 @@
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
-using Talretec.Controls.Documents;
 using Hwp.XControl;
 
 namespace Hwp.Dlg
@@ -10,7 +9,7 @@ namespace Hwp.Dlg
   /// </summary>
   internal sealed class SaveFootNoteDlg : Hwp.XControl.Dialog
   {
-    public SaveFootNoteDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_save_footnote_dlg.xml", "SaveFootNoteDlg")
+    public SaveFootNoteDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_save_footnote_dlg.xml", "SaveFootNoteDlg")
     {
     }
   }

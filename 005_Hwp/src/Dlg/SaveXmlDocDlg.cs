@@ -1,6 +1,5 @@
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
-using Talretec.Controls.Documents;
 using Hwp.XControl;
 
 namespace Hwp.Dlg
@@ -10,7 +9,7 @@ namespace Hwp.Dlg
   /// </summary>
   internal sealed class SaveXmlDocDlg : Hwp.XControl.Dialog
   {
-    public SaveXmlDocDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_save_xml_doc_dlg.xml", "SaveXmlDocDlg")
+    public SaveXmlDocDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_save_xml_doc_dlg.xml", "SaveXmlDocDlg")
     {
     }
   }

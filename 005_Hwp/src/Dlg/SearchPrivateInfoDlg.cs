@@ -1,6 +1,6 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
 
 namespace Hwp.Dlg
 {
@@ -19,7 +19,7 @@ namespace Hwp.Dlg
             AddCloneControl("IDC_EDIT_PI");
         }
 
-        protected override bool OnUserDefinedMethod(String method, ref TalretecParameterSetModule.TalretecParameterSet args, ref TalretecParameterSetModule.TalretecParameterSet result)
+        protected override bool OnUserDefinedMethod(String method, ref HncParameterSetModule.HncParameterSet args, ref HncParameterSetModule.HncParameterSet result)
         {
             // Swaps the visible etc row from copy #1 to copy #2, so the controls appear to move;
             // all four clones must exist or Find returns null.

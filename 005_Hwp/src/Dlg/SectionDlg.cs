@@ -1,6 +1,5 @@
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
-using Talretec.Controls.Documents;
 using Hwp.XControl;
 
 namespace Hwp.Dlg
@@ -10,7 +9,7 @@ namespace Hwp.Dlg
     /// <summary>
     /// The numbering combos reject AddString, so their item lists are fixed by the layout.
     /// </summary>
-    public SectionDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_section_dlg.xml", "SectionDlg")
+    public SectionDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_section_dlg.xml", "SectionDlg")
     {
       AddForbiddenMethod("IDC_COMBO_STARTPAGE_NUMBER", "AddString");
       AddForbiddenMethod("IDC_COMBO_NUMBER_PICTURE", "AddString");

@@ -1,6 +1,5 @@
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
-using Talretec.Controls.Documents;
 using Hwp.XControl;
 
 
@@ -11,7 +10,7 @@ namespace Hwp.Dlg
   /// </summary>
   internal sealed class SendWebServerDlg : Hwp.XControl.Dialog
   {
-    public SendWebServerDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_ftp_upload_dlg.xml", "SendWebServerDlg")
+    public SendWebServerDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_ftp_upload_dlg.xml", "SendWebServerDlg")
     {
     }
   }

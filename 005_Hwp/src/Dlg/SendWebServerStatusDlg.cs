@@ -1,7 +1,6 @@
 using System;
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
-using Talretec.Controls.Documents;
 using Hwp.XControl;
 
 
@@ -9,7 +8,7 @@ namespace Hwp.Dlg
 {
   internal sealed class SendWebServerStatusDlg : Hwp.XControl.Dialog
   {
-    public SendWebServerStatusDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_ftp_upload_status_dlg.xml", "SendWebServerStatusDlg")
+    public SendWebServerStatusDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_ftp_upload_status_dlg.xml", "SendWebServerStatusDlg")
     {
     }
     /// <summary>

@@ -1,6 +1,5 @@
-using Talretec.Controls.Manager;
+using Hnc.Controls.Manager;
 
-using Talretec.Controls.Documents;
 using Hwp.XControl;
 
 namespace Hwp.Dlg
@@ -10,7 +9,7 @@ namespace Hwp.Dlg
   /// </summary>
   internal sealed class SetLineNumbersDlg : Hwp.XControl.Dialog
   {
-    public SetLineNumbersDlg(Talretec.Controls.Engine engine) : base(engine, "hwp_set_line_numbers_dlg.xml", "SetLineNumbersDlg")
+    public SetLineNumbersDlg(Hnc.Controls.Engine engine) : base(engine, "hwp_set_line_numbers_dlg.xml", "SetLineNumbersDlg")
     {
     }
   }

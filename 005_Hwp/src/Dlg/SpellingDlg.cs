@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
-using Talretec.Controls;
-using Talretec.Controls.AttrType;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Manager;
-using TalretecOfficeModule;
+using Hnc.Controls;
+using Hnc.Controls.AttrType;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Manager;
+using HncOfficeModule;
 using System.Windows.Documents;
 using System.Windows.Markup;
 using System.Text;
@@ -53,7 +53,7 @@ namespace Hwp.Dlg
             spellGuideEdit = (RichEdit)Find("IDC_SpellGuideEdit", true);
         }
 
-        protected override Boolean OnUserDefinedMethod(String method, ref TalretecParameterSetModule.TalretecParameterSet args, ref TalretecParameterSetModule.TalretecParameterSet result)
+        protected override Boolean OnUserDefinedMethod(String method, ref HncParameterSetModule.HncParameterSet args, ref HncParameterSetModule.HncParameterSet result)
         {
             if (method == "UDM_UpdateSignImage")
             {

@@ -1,5 +1,5 @@
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
 
 namespace Hwp.Dlg
 {
@@ -26,24 +26,24 @@ namespace Hwp.Dlg
 			}
 			
 			
-			public TalretecParameterSet ToDlgSet(TalretecParameterSet engineSet)
+			public HncParameterSet ToDlgSet(HncParameterSet engineSet)
 			{
-				TalretecParameterSet dlgSet = new TalretecParameterSet(dlgSetId);
+				HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
 				
 				string szTmp = null;
 				
 				// Each cell's two strings move from engine items 40965 and 40966 to dialog items 2
 				// and 3.
-				TalretecParameterArray hpaTableInputfType = engineSet.GetItemArray(40963);
+				HncParameterArray hpaTableInputfType = engineSet.GetItemArray(40963);
 				
 				if (hpaTableInputfType != null)
 				{
-					TalretecParameterArray hpaCell = new TalretecParameterArray(hpaTableInputfType.GetCount());
+					HncParameterArray hpaCell = new HncParameterArray(hpaTableInputfType.GetCount());
 					
 					for (int i = 0; i < hpaTableInputfType.GetCount(); i++)
 					{
-						TalretecParameterSet hpsCell;
-						TalretecParameterSet hpsCell1 = new TalretecParameterSet(1);
+						HncParameterSet hpsCell;
+						HncParameterSet hpsCell1 = new HncParameterSet(1);
 						
 						hpsCell = hpaTableInputfType.GetItemSet(i);
 						
@@ -71,9 +71,9 @@ namespace Hwp.Dlg
 			/// Only the row and column counts from dialog items 4 and 5 go back to the engine; the
 			/// cell list is not returned.
 			/// </summary>
-			public TalretecParameterSet ToEngineSet(TalretecParameterSet dlgSet)
+			public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
 			{
-				TalretecParameterSet engineSet = new TalretecParameterSet(engineSetId);
+				HncParameterSet engineSet = new HncParameterSet(engineSetId);
 				
 				int nTableRowCnt = dlgSet.GetUInt(4);
 				int nTableColCnt = dlgSet.GetUInt(5);

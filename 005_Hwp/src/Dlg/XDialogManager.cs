@@ -1,6 +1,5 @@
 using System;
-using Talretec.Controls;
-using Hwp.Global;
+using Hnc.Controls;
 using HwpDialogModule;
 using XControl;
 using XControlLib;
@@ -15,7 +14,7 @@ namespace Hwp.Dlg {
 		XControlManager m_XControlManager;
 		Agent m_XControlAgent;
 
-		public XDialogManager(global::Talretec.Controls.Engine engine) {
+		public XDialogManager(global::Hnc.Controls.Engine engine) {
 			m_XControlManager = new HwpXControlManager();
 			m_XControlAgent = new Agent(engine);
 			m_XControlManager.AddAgent(m_XControlAgent);

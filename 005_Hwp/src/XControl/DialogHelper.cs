@@ -1,7 +1,7 @@
 using System.Windows;
-using Talretec.Controls;
-using Talretec.Controls.Views;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+using HncParameterSetModule;
 using Hwp.Dlg;
 using XControl;
 
@@ -32,7 +32,7 @@ namespace Hwp.XControl
 
         #region override InvokeHelper
 
-        public override bool Invoke(string method, ref TalretecParameterSet args, ref TalretecParameterSet result)
+        public override bool Invoke(string method, ref HncParameterSet args, ref HncParameterSet result)
         {
             if (method == "GetControlType")
             {

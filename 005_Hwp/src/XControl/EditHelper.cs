@@ -1,8 +1,8 @@
-using Talretec.Controls.Native;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
-using TalretecParameterSetModule;
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
 
 namespace Hwp.XControl
 {
@@ -25,7 +25,7 @@ namespace Hwp.XControl
             m_ExtendedStyle = 0;
         }
 
-        public override bool Invoke(string method, ref TalretecParameterSet args, ref TalretecParameterSet result)
+        public override bool Invoke(string method, ref HncParameterSet args, ref HncParameterSet result)
         {
             if (method == "GetControlType")
             {
@@ -205,7 +205,7 @@ namespace Hwp.XControl
                 }
 
                 InsertSymbolDlg dlg = new InsertSymbolDlg(m_Edit.Engine);
-                dlg.Set = new TalretecParameterSetModule.TalretecParameterSet(0);
+                dlg.Set = new HncParameterSetModule.HncParameterSet(0);
 
                 dlg.Set.SetString(0, initChar);
 

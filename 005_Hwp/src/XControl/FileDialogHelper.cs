@@ -1,8 +1,8 @@
 using System;
 using System.Windows;
-using Talretec.Controls;
-using TalretecBaseModule;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using HncBaseModule;
+using HncParameterSetModule;
 using Hwp.Dlg;
 
 namespace Hwp.XControl
@@ -38,7 +38,7 @@ namespace Hwp.XControl
             this.Engine = engine;
         }
 
-        private FileDialogInfo CreateFileDialogInfo(TalretecParameterSet set)
+        private FileDialogInfo CreateFileDialogInfo(HncParameterSet set)
         {
             FileDialogInfo info = new FileDialogInfo();
             string strAllFile = Engine.StringManager.GetString("IDS_OPEN_FILTER_DESC_ALLFILES", false);
@@ -87,7 +87,7 @@ namespace Hwp.XControl
             dlg.SetAllowMultiSelect((info.flags & Native.OFN_ALLOWMULTISELECT) != 0);
         }
 
-        private bool ShowDialogAndFillResultSet(HwpFileDialog dlg, FileDialogInfo info, TalretecParameterSet result)
+        private bool ShowDialogAndFillResultSet(HwpFileDialog dlg, FileDialogInfo info, HncParameterSet result)
         {
             bool ret = dlg.ShowDialog(info.parentWnd);
             // The filter index and the success flag are written even when the dialog is cancelled.
@@ -100,7 +100,7 @@ namespace Hwp.XControl
                 // count is then rebuilt from the distinct paths, so duplicate paths are dropped.
                 if (cnt >= 2)
                 {
-                    TalretecParameterSet itemSet = new TalretecParameterSet(2);
+                    HncParameterSet itemSet = new HncParameterSet(2);
                     string paths = "";
                     result.SetItemSet(49, itemSet);
 
@@ -137,7 +137,7 @@ namespace Hwp.XControl
             return ret;
         }
 
-        private bool InvokeFileDialog(ref TalretecParameterSet args, ref TalretecParameterSet result)
+        private bool InvokeFileDialog(ref HncParameterSet args, ref HncParameterSet result)
         {
             FileDialogInfo info = CreateFileDialogInfo(args);
 
@@ -160,7 +160,7 @@ namespace Hwp.XControl
             return true;
         }
 
-        private bool InvokeSecFileDialog(ref TalretecParameterSet args, ref TalretecParameterSet result)
+        private bool InvokeSecFileDialog(ref HncParameterSet args, ref HncParameterSet result)
         {
             FileDialogInfo info = CreateFileDialogInfo(args);
 
@@ -184,7 +184,7 @@ namespace Hwp.XControl
             return true;
         }
 
-        private bool InvokeImageFileDialog(ref TalretecParameterSet args, ref TalretecParameterSet result)
+        private bool InvokeImageFileDialog(ref HncParameterSet args, ref HncParameterSet result)
         {
             FileDialogInfo info = CreateFileDialogInfo(args);
 
@@ -257,7 +257,7 @@ namespace Hwp.XControl
             return true;
         }
 
-        private bool InvokeQCorrectFileDialog(ref TalretecParameterSet args, ref TalretecParameterSet result)
+        private bool InvokeQCorrectFileDialog(ref HncParameterSet args, ref HncParameterSet result)
         {
             FileDialogInfo info = CreateFileDialogInfo(args);
             bool bSaveStyle = (args.GetInt(60) != Ncommon.FALSE);
@@ -291,7 +291,7 @@ namespace Hwp.XControl
             return true;
         }
 
-        private bool InvokeUserInfoFileDialog(ref TalretecParameterSet args, ref TalretecParameterSet result)
+        private bool InvokeUserInfoFileDialog(ref HncParameterSet args, ref HncParameterSet result)
         {
             FileDialogInfo info = CreateFileDialogInfo(args);
             // The save-normal-document option is shown, and written back, only when the caller
@@ -326,7 +326,7 @@ namespace Hwp.XControl
             return true;
         }
 
-        private bool InvokeInsertDocFileDialog(ref TalretecParameterSet args, ref TalretecParameterSet result)
+        private bool InvokeInsertDocFileDialog(ref HncParameterSet args, ref HncParameterSet result)
         {
             FileDialogInfo info = CreateFileDialogInfo(args);
             bool charShape = args.GetInt(64) != 0;
@@ -366,7 +366,7 @@ namespace Hwp.XControl
             return true;
         }
 
-        private bool InvokePrintToImageDialog(ref TalretecParameterSet args, ref TalretecParameterSet result)
+        private bool InvokePrintToImageDialog(ref HncParameterSet args, ref HncParameterSet result)
         {
             FileDialogInfo info = CreateFileDialogInfo(args);
             int defaultDepth = args.GetInt(16);
@@ -399,7 +399,7 @@ namespace Hwp.XControl
 
         #region override InvokeHelper
 
-        public override bool Invoke(string method, ref TalretecParameterSet args, ref TalretecParameterSet result)
+        public override bool Invoke(string method, ref HncParameterSet args, ref HncParameterSet result)
         {
             if (method == "FileDialog")
             {

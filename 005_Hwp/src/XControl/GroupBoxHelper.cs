@@ -1,6 +1,6 @@
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hwp.Dlg;
-using Talretec.Controls.Panels;
+using Hnc.Controls.Panels;
 
 namespace Hwp.XControl
 {
@@ -18,7 +18,7 @@ namespace Hwp.XControl
 
         #region override InvokeHelper
 
-        public override bool Invoke(string method, ref TalretecParameterSet args, ref TalretecParameterSet result)
+        public override bool Invoke(string method, ref HncParameterSet args, ref HncParameterSet result)
         {
             if (method == "GetControlType")
             {

@@ -1,9 +1,9 @@
 using System;
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Controls.Widgets;
+using HncParameterSetModule;
 using XControlLib;
 
 namespace Hwp.XControl {
@@ -24,18 +24,18 @@ namespace Hwp.XControl {
 		/// Each branch handles one method name; anything unrecognised goes to the base helper, and
 		/// true is returned only for handled names.
 		/// </summary>
-		public override bool Invoke(string method, ref TalretecParameterSet args, ref TalretecParameterSet result) {
+		public override bool Invoke(string method, ref HncParameterSet args, ref HncParameterSet result) {
 			if (method == "GetControlType") {
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, (int) XControlType.ieXSearchComboBoxCtrl);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, (int) XControlType.ieXSearchComboBoxCtrl);
 			} else if (method == "GetCount") {
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, m_Combo.ItemsCount);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, m_Combo.ItemsCount);
 			} else if (method == "SetCurSel") {
 				// The value read back, not the requested one, is returned, so the caller sees what
 				// the combo actually accepted.
 				m_Combo.SelectedIndex = args.GetInt(IP.ParamBegin);
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, m_Combo.SelectedIndex);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, m_Combo.SelectedIndex);
 			} else if (method == "GetCurSel") {
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, m_Combo.SelectedIndex);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, m_Combo.SelectedIndex);
 			} else if (method == "ResetContent") {
 				m_Combo.RemoveAll();
 				((ITextEditable)m_Combo).Text = "";
@@ -43,7 +43,7 @@ namespace Hwp.XControl {
 				m_Combo.AddItem(new ItemData(args.GetString(IP.ParamBegin)));
 				// The new item is always appended, so its index is the count minus one; for
 				// example three items after adding gives index 2.
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, m_Combo.ItemsCount - 1);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, m_Combo.ItemsCount - 1);
 			} else if (method == "SetWindowText") {
 				string s = args.GetString(IP.ParamBegin);
 				((ITextEditable)m_Combo).Text = s;
@@ -54,7 +54,7 @@ namespace Hwp.XControl {
 				// Only this branch checks result for null, so SetLimitText may be called without a
 				// result set.
 				if (result != null)
-					result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, 1);
+					result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, 1);
 			} else if (method == "SetSel") {
 				var start = args.GetInt(IP.ParamBegin);
 				var end = args.GetInt(IP.ParamBegin + 1);
@@ -64,16 +64,16 @@ namespace Hwp.XControl {
 					m_Combo.SelectAll();
 				else
 					m_Combo.Select(start, end - start);
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, 1);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, 1);
 			} else if (method == "GetSel") {
 				var start = m_Combo.SelectionStart;
 				var length = m_Combo.SelectionLength;
 
 				// The return value reports success; the selection goes out as start and end in the
 				// next two slots, so start 2 with length 3 is sent as 2 and 5.
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, 1);
-				result.SetInt(IP.ParamBegin + 1, TalretecParameterSet.Vt_I4, start);
-				result.SetInt(IP.ParamBegin + 2, TalretecParameterSet.Vt_I4, start + length);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, 1);
+				result.SetInt(IP.ParamBegin + 1, HncParameterSet.Vt_I4, start);
+				result.SetInt(IP.ParamBegin + 2, HncParameterSet.Vt_I4, start + length);
 			} else if (method == "InsertString") {
 				var index = args.GetInt(IP.ParamBegin);
 				// An empty list, a negative index or one past the end appends instead of
@@ -84,7 +84,7 @@ namespace Hwp.XControl {
 				} else {
 					m_Combo.InsertItem(index, new ItemData(args.GetString(IP.ParamBegin + 1)));
 				}
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, index);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, index);
 			} else if (method == "InsertItem") {
 				var index = args.GetInt(IP.ParamBegin); // index
 				// The caption slot is optional and may be absent, in which case the item gets a
@@ -102,18 +102,18 @@ namespace Hwp.XControl {
 				} else {
 					m_Combo.InsertItem(index, new ItemData(caption, image, data));
 				}
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, index);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, index);
 			} else if (method == "DeleteString") {
 				var index = args.GetInt(IP.ParamBegin);
 
 				m_Combo.RemoveItemAt(index);
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, 1);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, 1);
 			} else if (method == "GetLBTextLen") {
 				var index = args.GetInt(IP.ParamBegin);
 				// Only the upper bound is checked; when the index is too large the return value is
 				// left unset.
 				if (index < m_Combo.ItemsCount) {
-					result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, m_Combo.GetItemAt(index).Caption.Length);
+					result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, m_Combo.GetItemAt(index).Caption.Length);
 				}
 			} else if (method == "GetLBText") {
 				var index = args.GetInt(IP.ParamBegin);
@@ -126,7 +126,7 @@ namespace Hwp.XControl {
 				var startItemIndex = args.GetInt(IP.ParamBegin);
 				var str = args.GetString(IP.ParamBegin + 1);
 				// The result defaults to -1 so a null search string or no match reports not found.
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, -1);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, -1);
 
 				if (str != null) {
 					str = str.ToLower();
@@ -149,13 +149,13 @@ namespace Hwp.XControl {
 						}
 
 						if (res) {
-							result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, i);
+							result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, i);
 							break;
 						}
 					}
 				}
 			} else if (method == "IsFocused") {
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, m_Combo.GetNativeImpl().IsFocused ? 1 : 0);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, m_Combo.GetNativeImpl().IsFocused ? 1 : 0);
 			} else if (method == "SelectString") {
 				// SelectString reuses FindStringExact, then reads the found index from the first
 				// parameter slot and only selects when it is not negative.
@@ -171,9 +171,9 @@ namespace Hwp.XControl {
 				var index = args.GetInt(IP.ParamBegin);
 				// Out-of-range indexes return -1 instead of throwing.
 				if ((index >= 0) && (index < m_Combo.ItemsCount)) {
-					result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, ((ItemData) m_Combo.GetItemAt(index)).m_Data);
+					result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, ((ItemData) m_Combo.GetItemAt(index)).m_Data);
 				} else {
-					result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, -1);
+					result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, -1);
 				}
 			} else if (method == "SetItemData") {
 				var index = args.GetInt(IP.ParamBegin);
@@ -181,9 +181,9 @@ namespace Hwp.XControl {
 
 				if ((index >= 0) && (index < m_Combo.ItemsCount)) {
 					((ItemData) m_Combo.GetItemAt(index)).m_Data = value;
-					result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, 0);
+					result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, 0);
 				} else {
-					result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, -1);
+					result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, -1);
 				}
 			} else if (method == "SortItems") {
 				var sortType = args.GetInt(IP.ParamBegin);

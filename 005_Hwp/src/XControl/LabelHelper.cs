@@ -1,7 +1,7 @@
-using Talretec.Controls.Native;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 
 namespace Hwp.XControl
 {
@@ -18,7 +18,7 @@ namespace Hwp.XControl
             m_Label = label;
         }
 
-        public override bool Invoke(string method, ref TalretecParameterSet args, ref TalretecParameterSet result)
+        public override bool Invoke(string method, ref HncParameterSet args, ref HncParameterSet result)
         {
             if (method == "GetControlType")
             {

@@ -1,6 +1,6 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 using XControlLib;
 
 namespace Hwp.XControl {
@@ -13,9 +13,9 @@ namespace Hwp.XControl {
 			: base(progress) {
 			m_Progress = progress;
 		}
-		public override bool Invoke(string method, ref TalretecParameterSet args, ref TalretecParameterSet result) {
+		public override bool Invoke(string method, ref HncParameterSet args, ref HncParameterSet result) {
 			if (method == "GetControlType") {
-				result.SetInt(IP.ReturnValue, TalretecParameterSet.Vt_I4, (int) XControlType.ieXProgressCtrl);
+				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, (int) XControlType.ieXProgressCtrl);
 			} else if (method == "SetRange") {
 				var min = args.GetInt(IP.ParamBegin);
 				var max = args.GetInt(IP.ParamBegin + 1);

@@ -1,4 +1,4 @@
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 
 namespace Hword.Actor.Format
@@ -8,7 +8,7 @@ namespace Hword.Actor.Format
 		/// <summary>
 		/// Keeps all base flag derivation and changes only item 32 to 1.
 		/// </summary>
-		protected override void OnUpdateDlgSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+		protected override void OnUpdateDlgSet(HncParameterSetModule.HncParameterSet dlgSet)
 		{
 			base.OnUpdateDlgSet(dlgSet);
 

@@ -1,6 +1,6 @@
 using Hword.Dlg;
 using Hword.Dlg.UI;
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 
 namespace Hword.Actor.Format
@@ -76,7 +76,7 @@ namespace Hword.Actor.Format
 		/// Item 32 starts at 0 here; FontDetailsDlgActor runs this and then sets it to 1, so the
 		/// two dialogs differ only in that flag.
 		/// </summary>
-		protected override void OnUpdateDlgSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+		protected override void OnUpdateDlgSet(HncParameterSetModule.HncParameterSet dlgSet)
 		{
 			dlgSet.SetInt(32, 4, 0);
 
@@ -151,7 +151,7 @@ namespace Hword.Actor.Format
 			}
 		}
 
-		protected override void OnUpdateEngineSet(TalretecParameterSetModule.TalretecParameterSet engineSet)
+		protected override void OnUpdateEngineSet(HncParameterSetModule.HncParameterSet engineSet)
 		{
 		}
 
@@ -164,7 +164,7 @@ namespace Hword.Actor.Format
 		/// Lets the engine-side hook run on the dialog set before conversion; returns null when no
 		/// converter was created.
 		/// </summary>
-		private TalretecParameterSetModule.TalretecParameterSet ToEngineSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+		private HncParameterSetModule.HncParameterSet ToEngineSet(HncParameterSetModule.HncParameterSet dlgSet)
 		{
 			OnUpdateEngineSet(dlgSet);
 

@@ -1,4 +1,4 @@
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 
 
 namespace Hword.Actor.Format

@@ -1,9 +1,9 @@
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 using CSDK;
 using Hword.Dlg;
 using Hword.Dlg.UI;
 using HwordDefine;
-using Talretec.Office.Editor;
+using Hnc.Office.Editor;
 
 
 namespace Hword.Actor.Format
@@ -43,7 +43,7 @@ namespace Hword.Actor.Format
 			return ret;
 		}
 
-		private TalretecParameterSetModule.TalretecParameterSet ToEngineSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+		private HncParameterSetModule.HncParameterSet ToEngineSet(HncParameterSetModule.HncParameterSet dlgSet)
 		{
 			return ParameterSetConverter != null ? ParameterSetConverter.ToEngineSet(dlgSet) : null;
 		}
@@ -64,9 +64,9 @@ namespace Hword.Actor.Format
 				this.engineSetId = engineSetId;
 			}
 
-			public TalretecParameterSetModule.TalretecParameterSet ToDlgSet(TalretecParameterSetModule.TalretecParameterSet engineSet)
+			public HncParameterSetModule.HncParameterSet ToDlgSet(HncParameterSetModule.HncParameterSet engineSet)
 			{
-				TalretecParameterSetModule.TalretecParameterSet dlgSet = new TalretecParameterSetModule.TalretecParameterSet(dlgSetId);
+				HncParameterSetModule.HncParameterSet dlgSet = new HncParameterSetModule.HncParameterSet(dlgSetId);
 
 				// The three helpers write disjoint dialog items, so their order does not matter.
 				ToDlgSetParagraph(ref engineSet, ref dlgSet);
@@ -76,9 +76,9 @@ namespace Hword.Actor.Format
 				return dlgSet;
 			}
 
-			public TalretecParameterSetModule.TalretecParameterSet ToEngineSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+			public HncParameterSetModule.HncParameterSet ToEngineSet(HncParameterSetModule.HncParameterSet dlgSet)
 			{
-				TalretecParameterSetModule.TalretecParameterSet engineSet = new TalretecParameterSetModule.TalretecParameterSet(engineSetId);
+				HncParameterSetModule.HncParameterSet engineSet = new HncParameterSetModule.HncParameterSet(engineSetId);
 
 				ToEngineSetParagraph(ref engineSet, ref dlgSet);
 				ToEngineSetParagraphDevide(ref engineSet, ref dlgSet);
@@ -87,7 +87,7 @@ namespace Hword.Actor.Format
 				return engineSet;
 			}
 
-			private void ToDlgSetParagraph(ref TalretecParameterSetModule.TalretecParameterSet engineSet, ref TalretecParameterSetModule.TalretecParameterSet dlgSet)
+			private void ToDlgSetParagraph(ref HncParameterSetModule.HncParameterSet engineSet, ref HncParameterSetModule.HncParameterSet dlgSet)
 			{
 				if (engineSet.ItemExist(512))
 				{
@@ -383,7 +383,7 @@ namespace Hword.Actor.Format
 				}
 			}
 
-			private void ToDlgSetParagraphDevide(ref TalretecParameterSetModule.TalretecParameterSet engineSet, ref TalretecParameterSetModule.TalretecParameterSet dlgSet)
+			private void ToDlgSetParagraphDevide(ref HncParameterSetModule.HncParameterSet engineSet, ref HncParameterSetModule.HncParameterSet dlgSet)
 			{
 				int engValue = 0;
 				if (engineSet.ItemExist(540))
@@ -418,7 +418,7 @@ namespace Hword.Actor.Format
 				}
 			}
 
-			private void ToDlgSetParagraphForbidden(ref TalretecParameterSetModule.TalretecParameterSet engineSet, ref TalretecParameterSetModule.TalretecParameterSet dlgSet)
+			private void ToDlgSetParagraphForbidden(ref HncParameterSetModule.HncParameterSet engineSet, ref HncParameterSetModule.HncParameterSet dlgSet)
 			{
 				int engValue = 0;
 				if (engineSet.ItemExist(547))
@@ -455,7 +455,7 @@ namespace Hword.Actor.Format
 				}
 			}
 
-			private void ToEngineSetParagraph(ref TalretecParameterSetModule.TalretecParameterSet engineSet, ref TalretecParameterSetModule.TalretecParameterSet dlgSet)
+			private void ToEngineSetParagraph(ref HncParameterSetModule.HncParameterSet engineSet, ref HncParameterSetModule.HncParameterSet dlgSet)
 			{
 				if (dlgSet.ItemExist(0))
 				{
@@ -657,7 +657,7 @@ namespace Hword.Actor.Format
 				}
 			}
 
-			private void ToEngineSetParagraphDevide(ref TalretecParameterSetModule.TalretecParameterSet engineSet, ref TalretecParameterSetModule.TalretecParameterSet dlgSet)
+			private void ToEngineSetParagraphDevide(ref HncParameterSetModule.HncParameterSet engineSet, ref HncParameterSetModule.HncParameterSet dlgSet)
 			{
 				int dlgValue = 0;
 				if (dlgSet.ItemExist(23))
@@ -692,7 +692,7 @@ namespace Hword.Actor.Format
 				}
 			}
 
-			private void ToEngineSetParagraphForbidden(ref TalretecParameterSetModule.TalretecParameterSet engineSet, ref TalretecParameterSetModule.TalretecParameterSet dlgSet)
+			private void ToEngineSetParagraphForbidden(ref HncParameterSetModule.HncParameterSet engineSet, ref HncParameterSetModule.HncParameterSet dlgSet)
 			{
 				int dlgValue = 0;
 				if (dlgSet.ItemExist(29))

@@ -1,4 +1,4 @@
-using Talretec.Office.Dlg;
+using Hnc.Office.Dlg;
 using CSDK;
 using Hword.Dlg.UI;
 
@@ -47,9 +47,9 @@ namespace Hword.Actor.Format
 				this.engineSetId = engineSetId;
 			}
 
-			public TalretecParameterSetModule.TalretecParameterSet ToDlgSet(TalretecParameterSetModule.TalretecParameterSet engineSet)
+			public HncParameterSetModule.HncParameterSet ToDlgSet(HncParameterSetModule.HncParameterSet engineSet)
 			{
-				TalretecParameterSetModule.TalretecParameterSet dlgSet = new TalretecParameterSetModule.TalretecParameterSet(dlgSetId);
+				HncParameterSetModule.HncParameterSet dlgSet = new HncParameterSetModule.HncParameterSet(dlgSetId);
 
 				// Items 518 and 513 are read without ItemExist, so they are always copied.
 				int defValue = engineSet.GetInt(518);
@@ -68,17 +68,17 @@ namespace Hword.Actor.Format
 				// dialog gets no item 0.
 				if (defaultTabType > 0)
 				{
-					TalretecParameterSetModule.TalretecParameterArray defTab = engineSet.GetItemArray(512);
+					HncParameterSetModule.HncParameterArray defTab = engineSet.GetItemArray(512);
 
 					if (defTab != null)
 					{
 						int defTabSize = defTab.GetCount();
-						TalretecParameterSetModule.TalretecParameterArray defTabArr = new TalretecParameterSetModule.TalretecParameterArray(defTabSize);
+						HncParameterSetModule.HncParameterArray defTabArr = new HncParameterSetModule.HncParameterArray(defTabSize);
 
 						for (int i = 0; i < defTabSize; i++)
 						{
-							TalretecParameterSetModule.TalretecParameterSet def = defTab.GetItemSet(i);
-							TalretecParameterSetModule.TalretecParameterSet dlg = new TalretecParameterSetModule.TalretecParameterSet(7);
+							HncParameterSetModule.HncParameterSet def = defTab.GetItemSet(i);
+							HncParameterSetModule.HncParameterSet dlg = new HncParameterSetModule.HncParameterSet(7);
 
 							dlg.SetInt(2, 5, def.GetInt(514));
 							dlg.SetInt(3, 5, def.GetInt(515));
@@ -102,9 +102,9 @@ namespace Hword.Actor.Format
 				return dlgSet;
 			}
 
-			public TalretecParameterSetModule.TalretecParameterSet ToEngineSet(TalretecParameterSetModule.TalretecParameterSet dlgSet)
+			public HncParameterSetModule.HncParameterSet ToEngineSet(HncParameterSetModule.HncParameterSet dlgSet)
 			{
-				TalretecParameterSetModule.TalretecParameterSet engineSet = new TalretecParameterSetModule.TalretecParameterSet(engineSetId);
+				HncParameterSetModule.HncParameterSet engineSet = new HncParameterSetModule.HncParameterSet(engineSetId);
 
 				engineSet.SetInt(518, 5, dlgSet.GetInt(6));
 				engineSet.SetInt(517, 5, dlgSet.GetInt(5));
@@ -112,21 +112,21 @@ namespace Hword.Actor.Format
 
 				if (dlgSet.ItemExist(0))
 				{
-					TalretecParameterSetModule.TalretecParameterArray defTabArr = dlgSet.GetItemArray(0);
+					HncParameterSetModule.HncParameterArray defTabArr = dlgSet.GetItemArray(0);
 					if (defTabArr != null)
 					{
 						int defTabSize = defTabArr.GetCount();
-						TalretecParameterSetModule.TalretecParameterArray defTab = new TalretecParameterSetModule.TalretecParameterArray(defTabSize);
+						HncParameterSetModule.HncParameterArray defTab = new HncParameterSetModule.HncParameterArray(defTabSize);
 
 						for (int i = 0; i < defTabSize; i++)
 						{
-							TalretecParameterSetModule.TalretecParameterSet dlg = defTabArr.GetItemSet(i);
+							HncParameterSetModule.HncParameterSet dlg = defTabArr.GetItemSet(i);
 
 							// A null entry leaves that index unset while the array keeps its full
 							// size.
 							if (dlg != null)
 							{
-								TalretecParameterSetModule.TalretecParameterSet def = new TalretecParameterSetModule.TalretecParameterSet(7);
+								HncParameterSetModule.HncParameterSet def = new HncParameterSetModule.HncParameterSet(7);
 
 								int iAlign = dlg.GetInt(2);
 								def.SetInt(514, 5, iAlign);
@@ -152,7 +152,7 @@ namespace Hword.Actor.Format
 				{
 					// With no dialog tab array, an empty array is still written so the engine sees
 					// zero tabs rather than a missing item.
-					engineSet.SetItemArray(512, new TalretecParameterSetModule.TalretecParameterArray(0));
+					engineSet.SetItemArray(512, new HncParameterSetModule.HncParameterArray(0));
 				}
 
 				return engineSet;

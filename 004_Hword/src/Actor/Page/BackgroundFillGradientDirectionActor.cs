@@ -1,9 +1,9 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
 using HwordOEMPropertyModule;
@@ -77,7 +77,7 @@ namespace Hword.Actor.Page
                 default: directionType = HwordCoreDef.GradientType.GRADIENT_LINEAR; direction = HwordCoreDef.GradientDirection.LINEAR_UPPER_LEFT; break;
             }
 
-            TalretecParameterSet parameterSet = new TalretecParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
+            HncParameterSet parameterSet = new HncParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
 
             // C++ OEM에 속성값 저장
             HwordApp.Instance.AppProperty.SetProperty(Default.FrameProperty.PROPERTY_WORKSPACE_FILL_GRADIENT_TYPE, directionType);

@@ -1,8 +1,8 @@
-using Talretec.Controls.Widgets;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls.Widgets;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
 using HwordOEMPropertyModule;
@@ -24,7 +24,7 @@ namespace Hword.Actor.Page
         /// <summary>
         /// Returns null when the current editing state is unavailable.
         /// </summary>
-        protected override TalretecParameterSet OnToParameterSet(ColorInfo colorInfo)
+        protected override HncParameterSet OnToParameterSet(ColorInfo colorInfo)
         {
             var uiHelper = HwordFrame.GetUIHelper();
             if (uiHelper == null)
@@ -38,7 +38,7 @@ namespace Hword.Actor.Page
                 return null;
             }
 
-            var parameterSet = new TalretecParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
+            var parameterSet = new HncParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
             parameterSet.SetInt(HwordActionProp.IDP_LWORKSPACE_SET_PATTERN_VALUE, 2, (int)FillType.PATTERN);
             
             // Keeps the pattern that is in use, or pattern 1 if none is recorded.
@@ -50,7 +50,7 @@ namespace Hword.Actor.Page
             parameterSet.SetUInt(HwordActionProp.IDP_GWORKSPACE_PATTERN_VALUE, (int)HwordParameterSetUnit.PARAM, patternIndex);
 
             // The picked colour is stored as the background subset.
-            TalretecParameterSet pParamSet = Util.HwordParameterSetUtil.ToColorParameterSet(colorInfo);
+            HncParameterSet pParamSet = Util.HwordParameterSetUtil.ToColorParameterSet(colorInfo);
             parameterSet.SetItemSet(HwordActionProp.IDP_GFILL_PATTERN_BACK_COLOR, pParamSet);
             pParamSet.Dispose();
             pParamSet = null;
@@ -58,7 +58,7 @@ namespace Hword.Actor.Page
             // The existing foreground colour is carried over so that it is not lost.
             if (currentParamSet.ItemExist(HwordActionProp.IDP_GFILL_PATTERN_FORE_COLOR))
             {
-                TalretecParameterSet tmp = currentParamSet.GetItemSet(HwordActionProp.IDP_GFILL_PATTERN_FORE_COLOR);
+                HncParameterSet tmp = currentParamSet.GetItemSet(HwordActionProp.IDP_GFILL_PATTERN_FORE_COLOR);
                 parameterSet.SetItemSet(HwordActionProp.IDP_GFILL_PATTERN_FORE_COLOR, tmp);
                 tmp.Dispose();
                 tmp = null;

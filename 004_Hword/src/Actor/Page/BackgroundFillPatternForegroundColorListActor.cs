@@ -1,7 +1,7 @@
-using Talretec.Controls.Widgets;
-using TalretecApplicationModule;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls.Widgets;
+using HncApplicationModule;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
 using HwordOEMPropertyModule;
@@ -24,7 +24,7 @@ namespace Hword.Actor.Page
         /// <summary>
         /// Returns null when the editing state cannot be read, so there is no set to apply.
         /// </summary>
-        protected override TalretecParameterSet OnToParameterSet(ColorInfo colorInfo)
+        protected override HncParameterSet OnToParameterSet(ColorInfo colorInfo)
         {
             var uiHelper = HwordFrame.GetUIHelper();
             if (uiHelper == null)
@@ -38,7 +38,7 @@ namespace Hword.Actor.Page
                 return null;
             }
 
-            var parameterSet = new TalretecParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
+            var parameterSet = new HncParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
             parameterSet.SetInt(HwordActionProp.IDP_LWORKSPACE_SET_PATTERN_VALUE, 2, (int)FillType.PATTERN);
 
             // When the current set has no pattern number, it falls back to pattern 1, the first
@@ -52,7 +52,7 @@ namespace Hword.Actor.Page
 
             // The picked colour becomes the new foreground subset. The temporary set is disposed
             // after it has been stored.
-            TalretecParameterSet pParamSet = Util.HwordParameterSetUtil.ToColorParameterSet(colorInfo);
+            HncParameterSet pParamSet = Util.HwordParameterSetUtil.ToColorParameterSet(colorInfo);
             parameterSet.SetItemSet(HwordActionProp.IDP_GFILL_PATTERN_FORE_COLOR, pParamSet);
             pParamSet.Dispose();
             pParamSet = null;
@@ -60,7 +60,7 @@ namespace Hword.Actor.Page
             // The background colour is carried over only if one exists.
             if (currentParamSet.ItemExist(HwordActionProp.IDP_GFILL_PATTERN_BACK_COLOR))
             {
-                TalretecParameterSet tmp = currentParamSet.GetItemSet(HwordActionProp.IDP_GFILL_PATTERN_BACK_COLOR);
+                HncParameterSet tmp = currentParamSet.GetItemSet(HwordActionProp.IDP_GFILL_PATTERN_BACK_COLOR);
                 parameterSet.SetItemSet(HwordActionProp.IDP_GFILL_PATTERN_BACK_COLOR, tmp);
                 tmp.Dispose();
                 tmp = null;
@@ -72,7 +72,7 @@ namespace Hword.Actor.Page
         /// <summary>
         /// Calls the base behaviour unchanged.
         /// </summary>
-        protected override void OnSaveColorSet(TalretecParameterSet set)
+        protected override void OnSaveColorSet(HncParameterSet set)
         {
             base.OnSaveColorSet(set);
         }

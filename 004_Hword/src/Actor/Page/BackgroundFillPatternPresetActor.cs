@@ -1,9 +1,9 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
 using HwordOEMPropertyModule;
@@ -51,7 +51,7 @@ namespace Hword.Actor.Page
                 return false;
             }
 
-            var parameterSet = new TalretecParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
+            var parameterSet = new HncParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
             // This marks the request as a pattern fill and not a texture or a picture.
             parameterSet.SetInt(HwordActionProp.IDP_LWORKSPACE_SET_PATTERN_VALUE, 2, (int)FillType.PATTERN);
 
@@ -73,7 +73,7 @@ namespace Hword.Actor.Page
             // choosing a new pattern would drop the colours the user picked.
             if (currentParamSet.ItemExist(HwordActionProp.IDP_GFILL_PATTERN_FORE_COLOR))
             {
-                TalretecParameterSet tmp = currentParamSet.GetItemSet(HwordActionProp.IDP_GFILL_PATTERN_FORE_COLOR);
+                HncParameterSet tmp = currentParamSet.GetItemSet(HwordActionProp.IDP_GFILL_PATTERN_FORE_COLOR);
                 parameterSet.SetItemSet(HwordActionProp.IDP_GFILL_PATTERN_FORE_COLOR, tmp);
                 // The copied subset is released once it has been stored in the new set.
                 tmp.Dispose();
@@ -82,7 +82,7 @@ namespace Hword.Actor.Page
 
             if (currentParamSet.ItemExist(HwordActionProp.IDP_GFILL_PATTERN_BACK_COLOR))
             {
-                TalretecParameterSet tmp = currentParamSet.GetItemSet(HwordActionProp.IDP_GFILL_PATTERN_BACK_COLOR);
+                HncParameterSet tmp = currentParamSet.GetItemSet(HwordActionProp.IDP_GFILL_PATTERN_BACK_COLOR);
                 parameterSet.SetItemSet(HwordActionProp.IDP_GFILL_PATTERN_BACK_COLOR, tmp);
                 tmp.Dispose();
                 tmp = null;

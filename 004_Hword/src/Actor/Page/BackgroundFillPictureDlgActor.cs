@@ -1,9 +1,9 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
 using HwordOEMPropertyModule;
@@ -45,7 +45,7 @@ namespace Hword.Actor.Page
             // branch.
             if (openFileDialog.ShowDialog() == true)
             {
-                TalretecParameterSet parameterSet = new TalretecParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
+                HncParameterSet parameterSet = new HncParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
                 parameterSet.SetInt(HwordActionProp.IDP_LWORKSPACE_SET_PATTERN_VALUE, 2, (int)FillType.PICTURE);
 
                 string strImagePath = openFileDialog.FileName;

@@ -1,9 +1,9 @@
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
 using HwordOEMPropertyModule;
@@ -50,7 +50,7 @@ namespace Hword.Actor.Page
                 return false;
             }
 
-            var parameterSet = new TalretecParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
+            var parameterSet = new HncParameterSet(HwordActionProp.IDP_WORKSPACE_PATTERN);
             // This marks the fill type as texture, which uses the same pattern command as the
             // other fills.
             parameterSet.SetInt(HwordActionProp.IDP_LWORKSPACE_SET_PATTERN_VALUE, 2, (int)FillType.TEXTURE);

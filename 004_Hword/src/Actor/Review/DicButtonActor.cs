@@ -1,9 +1,9 @@
-using Talretec.Controls;
-using Talretec.WordCore;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls;
+using Hnc.WordCore;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using System.Windows;
 

@@ -1,7 +1,7 @@
-using Talretec.Controls;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
+using Hnc.Controls;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
 using HwordAppModule;
 using System.Windows;
 

@@ -1,6 +1,6 @@
-using Talretec.Controls;
-using TalretecOfficeModuleProxy;
-using TalretecPropertyModule;
+using Hnc.Controls;
+using HncOfficeModuleProxy;
+using HncPropertyModule;
 using HwordAppModule;
 using System.Windows;
 

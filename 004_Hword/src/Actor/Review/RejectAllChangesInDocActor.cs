@@ -1,8 +1,8 @@
-using Talretec.Controls;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using System.Windows;
 

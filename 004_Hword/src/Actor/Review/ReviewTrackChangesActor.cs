@@ -1,6 +1,6 @@
-using Talretec.Office.Gui;
-using TalretecOfficeModuleExtensions;
-using TalretecApplicationModule;
+using Hnc.Office.Gui;
+using HncOfficeModuleExtensions;
+using HncApplicationModule;
 
 namespace Hword.Actor.Review
 {

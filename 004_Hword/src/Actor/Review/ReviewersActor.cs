@@ -1,10 +1,10 @@
-using Talretec.Controls;
-using Talretec.Controls.Extensibility;
-using Talretec.Controls.Widgets;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls;
+using Hnc.Controls.Extensibility;
+using Hnc.Controls.Widgets;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using System.Resources;
 using System.Windows;
@@ -29,7 +29,7 @@ namespace Hword.Actor.Review
             bool execute = false;
             string author = command.Caption;
 
-            var param = new TalretecParameterSet(HwordActionProp.IDP_WORKSPACE_CHECK_AUTHOR);
+            var param = new HncParameterSet(HwordActionProp.IDP_WORKSPACE_CHECK_AUTHOR);
             param.SetString(HwordActionProp.IDP_LCHECK_AUTHOR_NAME, author);
 
             // This uses the active frame without a null check, so it assumes a document is open.

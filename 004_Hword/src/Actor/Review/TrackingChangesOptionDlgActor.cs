@@ -1,6 +1,6 @@
-using Talretec.Office.Dlg;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
+using Hnc.Office.Dlg;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
 using HwordAppModule;
 using HwordDefine;
 using HwordOEMPropertyModule;
@@ -36,9 +36,9 @@ namespace Hword.Actor.Review
                 this.engineSetId = engineSetId;
             }
 
-            public TalretecParameterSet ToDlgSet(TalretecParameterSet engineSet)
+            public HncParameterSet ToDlgSet(HncParameterSet engineSet)
             {
-                TalretecParameterSet dlgSet = new TalretecParameterSet(dlgSetId);
+                HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
 
                 //대화상자에 맞도록 파라미터셋을 재조정합니다
                 int delColorSelType = 0;
@@ -137,9 +137,9 @@ namespace Hword.Actor.Review
             /// Gives the dialog list a selection: 0 is per author, 1 is automatic and 2 is a user
             /// colour. The per-author entry is used only when the per-author flag is present.
             /// </summary>
-            private void SetDlgColorInfo(TalretecParameterSet engineSet,
+            private void SetDlgColorInfo(HncParameterSet engineSet,
                 int colorPerUserId, int colorId,
-                TalretecParameterSet dlgSet,
+                HncParameterSet dlgSet,
                 int colorListItemId, int colorItemId)
             {
                 int iSel = 0;
@@ -176,9 +176,9 @@ namespace Hword.Actor.Review
                 dlgSet.SetUInt(colorItemId, (int)HwordParameterSetUnit.COLOR, (int)user);
             }
 
-            public TalretecParameterSet ToEngineSet(TalretecParameterSet dlgSet)
+            public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
             {
-                TalretecParameterSet engineSet = new TalretecParameterSet(engineSetId);
+                HncParameterSet engineSet = new HncParameterSet(engineSetId);
 
                 //대화상자에 맞도록 파라미터셋을 재조정합니다
                 int delColorSelType = dlgSet.GetInt(0);
@@ -219,9 +219,9 @@ namespace Hword.Actor.Review
                 return engineSet;
             }
 
-            private void SetEngineColorInfo(TalretecParameterSet dlgSet,
+            private void SetEngineColorInfo(HncParameterSet dlgSet,
                 int colorListItemId, int colorItemId,
-                TalretecParameterSet engineSet,
+                HncParameterSet engineSet,
                 int colorPerUserId, int colorId)
             {
                 // The dialog selection is read before the colour, so that per author can return

@@ -1,5 +1,5 @@
-using TalretecParameterSetModule;
-using Talretec.Controls.Widgets;
+using HncParameterSetModule;
+using Hnc.Controls.Widgets;
 using HwordApp;
 using Hword.Util;
 
@@ -11,9 +11,9 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class WrappingTextActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+			HncParameterSet parameterSet = new HncParameterSet(SetId);
 			parameterSet.SetUInt(538, (uint)Declaration.DataType.UINT, itemIndex);
 			return parameterSet;
 		}
@@ -25,36 +25,36 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class ObjectDistanceLeftActor : HwordNumberEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+			HncParameterSet parameterSet = new HncParameterSet(SetId);
 			parameterSet.SetFloat(539, (uint)Declaration.DataType.FLOAT, HwordUnitConverter.ConvertEmuToTwip((float)value));
 			return parameterSet;
 		}
 	}
 	class ObjectDistanceTopActor : HwordNumberEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+			HncParameterSet parameterSet = new HncParameterSet(SetId);
 			parameterSet.SetFloat(540, (uint)Declaration.DataType.FLOAT, HwordUnitConverter.ConvertEmuToTwip((float)value));
 			return parameterSet;
 		}
 	}
 	class ObjectDistanceRightActor : HwordNumberEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+			HncParameterSet parameterSet = new HncParameterSet(SetId);
 			parameterSet.SetFloat(541, (uint)Declaration.DataType.FLOAT, HwordUnitConverter.ConvertEmuToTwip((float)value));
 			return parameterSet;
 		}
 	}
 	class ObjectDistanceBottomActor : HwordNumberEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet(SetId);
+			HncParameterSet parameterSet = new HncParameterSet(SetId);
 			parameterSet.SetFloat(542, (uint)Declaration.DataType.FLOAT, HwordUnitConverter.ConvertEmuToTwip((float)value));
 			return parameterSet;
 		}

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Text;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 
 namespace Hword.Actor.Shape
@@ -26,7 +26,7 @@ namespace Hword.Actor.Shape
         /// <param name="args"></param>
         protected override bool OnRun(RunEventArgs args)
         {
-            Talretec.Controls.Widgets.Widget widget = null;
+            Hnc.Controls.Widgets.Widget widget = null;
             if (args == null)
             {
                 return false;
@@ -71,7 +71,7 @@ namespace Hword.Actor.Shape
             bool bRet = false;
             if (this.IsMultiInsertMode(groupIndex, itemIndex) == true)
             {
-                TalretecParameterSet parameterSet = new TalretecParameterSet(HwordActionProp.IDP_SHAPE_INSERT);
+                HncParameterSet parameterSet = new HncParameterSet(HwordActionProp.IDP_SHAPE_INSERT);
                 // The action id is the first shape action plus the group start plus the item. For
                 // example, group 2 item 0 gives base+21-2.
                 int shapeItemExecId = HwordActionID.IDA_FMT_AUTO_SHAPE_INLINE_SH_LO + InsertShapeMap.GetGroupStartPos(groupIndex) + itemIndex;
@@ -120,7 +120,7 @@ namespace Hword.Actor.Shape
             return index;
         }
 
-        protected override void OnModifyIndex(Talretec.Controls.Widgets.Widget sender, string id, ref int groupIndex, ref int itemIndex)
+        protected override void OnModifyIndex(Hnc.Controls.Widgets.Widget sender, string id, ref int groupIndex, ref int itemIndex)
         {
             //'최근 사용한 도형', 그룹인 경우
             if (id == "IDC_Recent")

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
-using Talretec.Controls;
-using Talretec.Controls.Extensibility;
-using Talretec.Controls.Widgets;
-using TalretecApplicationModule;
-using TalretecOfficeModuleProxy;
-using TalretecParameterSetModule;
-using TalretecPropertyModule;
+using Hnc.Controls;
+using Hnc.Controls.Extensibility;
+using Hnc.Controls.Widgets;
+using HncApplicationModule;
+using HncOfficeModuleProxy;
+using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 
 namespace Hword.Actor.Shape

@@ -1,7 +1,7 @@
 using System;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HwordAppModule;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using Hword.Util;
 
 namespace Hword.Actor.Shape
@@ -12,9 +12,9 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class HorizontalFitnessRadioActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			parameterSet.SetInt(516, (uint)Declaration.DataType.INT, (int)HwordDefine.HwordCoreDef.HorizontalAlignment.PICTURE_HORIZONTAL_ALIGNMENT_LEFT);
 			parameterSet.SetInt(515, (uint)Declaration.DataType.INT, 0);
@@ -24,9 +24,9 @@ namespace Hword.Actor.Shape
 	}
 	class HorizontalFitnessComboActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			// The combo index is stored as the alignment value without mapping, unlike the
 			// book-layout and vertical combos.
@@ -40,9 +40,9 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class HorizontalFitnessRelativeToActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			HwordDefine.HwordCoreDef.AnchorValue anchor = HwordDefine.HwordCoreDef.AnchorValue.ANCHOR_MARGIN;
 			switch (itemIndex)
@@ -81,9 +81,9 @@ namespace Hword.Actor.Shape
 	}
 	class HorizontalBookLayoutRadioActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			parameterSet.SetInt(516, (uint)Declaration.DataType.INT, (int)HwordDefine.HwordCoreDef.HorizontalAlignment.PICTURE_HORIZONTAL_ALIGNMENT_INSIDE);
 			// Book layout starts at inside alignment with the anchor value 2 (515).
@@ -94,9 +94,9 @@ namespace Hword.Actor.Shape
 	}
 	class HorizontalBookLayoutComboActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			// Only indices 0 and 1 are remapped; any other index is stored as the raw alignment
 			// value.
@@ -119,9 +119,9 @@ namespace Hword.Actor.Shape
 	}
 	class HorizontalBookLayoutRelativeToActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			// Only margin and page are offered; any other index falls back to ANCHOR_MARGIN.
 			HwordDefine.HwordCoreDef.AnchorValue anchor = HwordDefine.HwordCoreDef.AnchorValue.ANCHOR_MARGIN;
@@ -143,9 +143,9 @@ namespace Hword.Actor.Shape
 	}
 	class HorizontalAbsolutePositionRadioActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			parameterSet.SetInt(513, (uint)Declaration.DataType.INT, (int)HwordDefine.HwordCoreDef.PictureCommonPositionMode.POSITION_ABSOLUTE);
 			// An alignment of -1 clears the preset alignment so that the absolute position in item
@@ -157,9 +157,9 @@ namespace Hword.Actor.Shape
 	}
 	class HorizontalAbsolutePositionSpinActor : HwordNumberEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			float val = 0.0f;
 			// A NaN from an empty spin box is sent as position 0, not as NaN.
@@ -178,9 +178,9 @@ namespace Hword.Actor.Shape
 	}
 	class HorizontalAbsolutePositionComboActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			HwordDefine.HwordCoreDef.AnchorValue anchor = HwordDefine.HwordCoreDef.AnchorValue.ANCHOR_MARGIN;
 			switch (itemIndex)
@@ -219,9 +219,9 @@ namespace Hword.Actor.Shape
 	}
 	class HorizontalRelativePositionRadioActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			parameterSet.SetInt(513, (uint)Declaration.DataType.INT, (int)HwordDefine.HwordCoreDef.PictureCommonPositionMode.POSITION_RELATIVE);
 			// Relative mode uses the anchor value 3 in item 515 until the combo below changes it.
@@ -233,9 +233,9 @@ namespace Hword.Actor.Shape
 	}
 	class HorizontalRelativePositionSpinActor : HwordNumberEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			// The percentage is sent as a fraction: 25 becomes 0.25. Unlike the absolute spin, NaN
 			// is not filtered here.
@@ -246,9 +246,9 @@ namespace Hword.Actor.Shape
 	}
 	class HorizontalRelativePositionComboActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			HwordDefine.HwordCoreDef.AnchorValue anchor = HwordDefine.HwordCoreDef.AnchorValue.ANCHOR_MARGIN;
 			// This list leaves out column and text, so its indices do not line up with the
@@ -285,9 +285,9 @@ namespace Hword.Actor.Shape
 
 	class VerticalFitnessRadioActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			parameterSet.SetInt(520, (uint)Declaration.DataType.INT, (int)HwordDefine.HwordCoreDef.VerticalAlignment.PICTURE_VERTICAL_ALIGNMENT_TOP);
 			// Vertical items mirror the horizontal ones: 520 is the alignment and 519 the anchor.
@@ -299,9 +299,9 @@ namespace Hword.Actor.Shape
 	}
 	class VerticalFitnessComboActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			// Indices 0 to 4 map to top, middle, bottom, inside and outside; any other index is
 			// stored raw.
@@ -333,9 +333,9 @@ namespace Hword.Actor.Shape
 	}
 	class VerticalFitnessRelativeToActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet parameterSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
 			HwordDefine.HwordCoreDef.AnchorValue anchor = HwordDefine.HwordCoreDef.AnchorValue.ANCHOR_MARGIN;
 			// Vertical anchors include line, top margin and bottom margin; an index outside 0 to 6

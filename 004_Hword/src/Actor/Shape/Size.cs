@@ -1,8 +1,8 @@
 using System;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using HwordApp;
 using HwordAppModule;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using Hword.Util;
 
 namespace Hword.Actor.Shape
@@ -15,7 +15,7 @@ namespace Hword.Actor.Shape
 	{
 		private const ParameterType PictureLineParameterType = (ParameterType)60;
 
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
 			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
 			HwordMarkerProxy pMarker = frame.Marker;
@@ -27,7 +27,7 @@ namespace Hword.Actor.Shape
 				// A picture takes the full picture parameter set with only this item overwritten,
 				// so its other properties are sent back unchanged.
 				case SelectionType.PICTURE_SELECT:
-					TalretecParameterSet picParamSet = helper.GetParameterSet(PictureLineParameterType);
+					HncParameterSet picParamSet = helper.GetParameterSet(PictureLineParameterType);
 					// Nothing is sent when the helper has no picture parameters to start from.
 					if (picParamSet == null)
 						return null;
@@ -40,7 +40,7 @@ namespace Hword.Actor.Shape
 					{
 						// Other selections get a fresh shape-line set holding only the compound
 						// index in item 513.
-						TalretecParameterSet drawParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_LINE_PARAMETER_SET);
+						HncParameterSet drawParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_LINE_PARAMETER_SET);
 						drawParamSet.SetUInt(513, (uint)Declaration.DataType.UINT, itemIndex);
 						return drawParamSet;
 					}
@@ -73,9 +73,9 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class ArrowStyleStartActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet drawParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_LINE_PARAMETER_SET);
+			HncParameterSet drawParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_LINE_PARAMETER_SET);
 			drawParamSet.SetUInt(513, (uint)Declaration.DataType.UINT, itemIndex);
 			return drawParamSet;
 		}
@@ -86,9 +86,9 @@ namespace Hword.Actor.Shape
 	}
 	class ArrowStyleEndActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet drawParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_LINE_PARAMETER_SET);
+			HncParameterSet drawParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_LINE_PARAMETER_SET);
 			drawParamSet.SetUInt(513, (uint)Declaration.DataType.UINT, itemIndex);
 			return drawParamSet;
 		}
@@ -99,9 +99,9 @@ namespace Hword.Actor.Shape
 	}
 	class ArrowSizeStartActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet drawParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_LINE_PARAMETER_SET);
+			HncParameterSet drawParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_LINE_PARAMETER_SET);
 			drawParamSet.SetUInt(513, (uint)Declaration.DataType.UINT, itemIndex);
 			return drawParamSet;
 		}
@@ -112,9 +112,9 @@ namespace Hword.Actor.Shape
 	}
 	class ArrowSizeEndActor : HwordSelectEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(int groupIndex, int itemIndex)
 		{
-			TalretecParameterSet drawParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_LINE_PARAMETER_SET);
+			HncParameterSet drawParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_LINE_PARAMETER_SET);
 			drawParamSet.SetUInt(513, (uint)Declaration.DataType.UINT, itemIndex);
 			return drawParamSet;
 		}
@@ -128,11 +128,11 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class ObjectWidthRatioActor : HwordNumberEditableActor
 	{
-		protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+		protected override bool OnRun(Hnc.Controls.RunEventArgs args)
 		{
 			// A "previous value" command is ignored here, so the old ratio is not applied a second
 			// time.
-			if (Talretec.Controls.CommandTypeUtil.IsPrevious(args.CommandType))
+			if (Hnc.Controls.CommandTypeUtil.IsPrevious(args.CommandType))
 				return false;
 
 			return base.OnRun(args);
@@ -141,12 +141,12 @@ namespace Hword.Actor.Shape
 		/// Item 536 equal to 1 means the sizes are worked from the scale pair held in item 551, not
 		/// from the current size in item 525.
 		/// </summary>
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
 			float widthRatio = (float)value;
 
 			HwordUIHelper helper = HwordFrame.GetUIHelper();
-			TalretecParameterSet picParamSet = helper.GetParameterSet(ParameterType.PICTURE_PARAMETER_SET);
+			HncParameterSet picParamSet = helper.GetParameterSet(ParameterType.PICTURE_PARAMETER_SET);
 			bool useScale = false;
 			if (picParamSet.ItemExist(536))
 			{
@@ -154,11 +154,11 @@ namespace Hword.Actor.Shape
 				useScale = info == 1 ? true : false;
 			}
 
-			TalretecParameterSet outParamSet = new TalretecParameterSet(SetId);
+			HncParameterSet outParamSet = new HncParameterSet(SetId);
 
 			if (useScale&& picParamSet.ItemExist(551))
 			{
-				TalretecParameterSet scaleInfoSet = picParamSet.GetItemSet(551);
+				HncParameterSet scaleInfoSet = picParamSet.GetItemSet(551);
 				// With no scale set the returned set is empty, so nothing is resized.
 				if (scaleInfoSet == null)
 					return outParamSet;
@@ -208,20 +208,20 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class ObjectHeightRatioActor : HwordNumberEditableActor
 	{
-		protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+		protected override bool OnRun(Hnc.Controls.RunEventArgs args)
 		{
-			if (Talretec.Controls.CommandTypeUtil.IsPrevious(args.CommandType))
+			if (Hnc.Controls.CommandTypeUtil.IsPrevious(args.CommandType))
 				return false;
 
 			return base.OnRun(args);
 		}
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
 			float heightRatio = (float)value;
 
 			HwordUIHelper helper = HwordFrame.GetUIHelper();
 
-			TalretecParameterSet picParamSet = helper.GetParameterSet(ParameterType.PICTURE_PARAMETER_SET);
+			HncParameterSet picParamSet = helper.GetParameterSet(ParameterType.PICTURE_PARAMETER_SET);
 			bool useScale = false;
 			if (picParamSet.ItemExist(536))
 			{
@@ -229,10 +229,10 @@ namespace Hword.Actor.Shape
 				useScale = info == 1 ? true : false;
 			}
 
-			TalretecParameterSet outParamSet = new TalretecParameterSet(SetId);
+			HncParameterSet outParamSet = new HncParameterSet(SetId);
 			if (useScale && picParamSet.ItemExist(551))
 			{
-				TalretecParameterSet scaleInfoSet = picParamSet.GetItemSet(551);
+				HncParameterSet scaleInfoSet = picParamSet.GetItemSet(551);
 				if (scaleInfoSet == null)
 					return outParamSet;
 
@@ -276,7 +276,7 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class PictureSetOriginSizeActor : HwordFrameActor
 	{
-		protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+		protected override bool OnRun(Hnc.Controls.RunEventArgs args)
 		{
 			Button pSender = args.Sender as Button;
 			// Only a Button sender is handled; any other sender makes the run report false.
@@ -288,7 +288,7 @@ namespace Hword.Actor.Shape
 			float sizeX = 0, sizeY = 0, oriSizeX = (float)0.0, oriSizeY = (float)0.0;
 
 			HwordUIHelper helper = HwordFrame.GetUIHelper();
-			TalretecParameterSet picParamSet = helper.GetParameterSet(ParameterType.PICTURE_PARAMETER_SET);
+			HncParameterSet picParamSet = helper.GetParameterSet(ParameterType.PICTURE_PARAMETER_SET);
 			int method = 0;
 			if (picParamSet.ItemExist(536))
 			{
@@ -299,7 +299,7 @@ namespace Hword.Actor.Shape
 			// size. A dimension missing from the source stays 0 after the multiply.
 			if (picParamSet.ItemExist(551) && method == 1)
 			{
-				TalretecParameterSet scaleInfoSet = picParamSet.GetItemSet(551);
+				HncParameterSet scaleInfoSet = picParamSet.GetItemSet(551);
 				if (scaleInfoSet.ItemExist( 512))
 				{
 					oriSizeX = scaleInfoSet.GetFloat(512);
@@ -326,7 +326,7 @@ namespace Hword.Actor.Shape
 				sizeY *= ratio;
 			}
 
-			TalretecParameterSet sizeParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet sizeParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 			sizeParamSet.SetFloat(525, (uint)Declaration.DataType.FLOAT, sizeX);
 			sizeParamSet.SetFloat(530, (uint)Declaration.DataType.FLOAT, sizeY);
 			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;

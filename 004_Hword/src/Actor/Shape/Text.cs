@@ -1,5 +1,5 @@
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 using HwordAppModule;
 using Hword.Util;
 
@@ -26,7 +26,7 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class ShapeTextDirectionActor : HwordFrameActor
 	{
-		protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+		protected override bool OnRun(Hnc.Controls.RunEventArgs args)
 		{
 			ISelectEditable pSender = args.Sender as ISelectEditable;
 			if (pSender == null)
@@ -34,7 +34,7 @@ namespace Hword.Actor.Shape
 
 			// Inner text-box set 0x70 is wrapped in a shape property set under item 0x022A before
 			// it is run.
-			TalretecParameterSet drawParamSet = new TalretecParameterSet( 0x00000070);
+			HncParameterSet drawParamSet = new HncParameterSet( 0x00000070);
 			int val = pSender.SelectedIndex;
 			switch (val)
 			{
@@ -53,7 +53,7 @@ namespace Hword.Actor.Shape
 			}
 			drawParamSet.SetInt( 0x002, (uint)Declaration.DataType.INT, val);
 
-			TalretecParameterSet setParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet setParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 			setParamSet.SetItemSet( 0x022A, drawParamSet);
 			// The inner set is disposed right after SetItemSet, so that call must keep its own
 			// copy of the data.
@@ -77,18 +77,18 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class ShapeTextNoRoationActor : HwordFrameActor
 	{
-		protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+		protected override bool OnRun(Hnc.Controls.RunEventArgs args)
 		{
 			ICheckable pSender = args.Sender as ICheckable;
 			if (pSender == null)
 				return false;
 
-			TalretecParameterSet drawParamSet = new TalretecParameterSet( 0x00000070);
+			HncParameterSet drawParamSet = new HncParameterSet( 0x00000070);
 			// The cast of IsChecked to bool throws if the checkbox is in the indeterminate (null)
 			// state.
 			drawParamSet.SetInt( (uint)Declaration.TextBoxProperty.FLAG, (uint)Declaration.DataType.INT, (bool)pSender.IsChecked ? 1 : 0);
 
-			TalretecParameterSet setParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet setParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 			setParamSet.SetItemSet( 0x022A, drawParamSet);
 			drawParamSet.Dispose(); drawParamSet = null;
 
@@ -106,13 +106,13 @@ namespace Hword.Actor.Shape
 
 	class WrapTextInShapeActor : HwordFrameActor
 	{
-		protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+		protected override bool OnRun(Hnc.Controls.RunEventArgs args)
 		{
 			ICheckable pSender = args.Sender as ICheckable;
 			if (pSender == null)
 				return false;
 
-			TalretecParameterSet drawParamSet = new TalretecParameterSet( 0x00000070);
+			HncParameterSet drawParamSet = new HncParameterSet( 0x00000070);
 			bool check = (bool)pSender.IsChecked;
 			// The overlap flag is written as 0 when checked and 2 when unchecked; 1 is never sent
 			// from here.
@@ -121,7 +121,7 @@ namespace Hword.Actor.Shape
 			else
 				drawParamSet.SetInt((uint)Declaration.TextBoxProperty.OVERLAP_FLAG, (uint)Declaration.DataType.INT, 2);
 
-			TalretecParameterSet setParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet setParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 			setParamSet.SetItemSet((uint)Declaration.ParameterId.TEXTBOX_PROPERTY, drawParamSet);
 			drawParamSet.Dispose(); drawParamSet = null;
 
@@ -139,17 +139,17 @@ namespace Hword.Actor.Shape
 
 	class ShapeTextAutoFitActor : HwordFrameActor
 	{
-		protected override bool OnRun(Talretec.Controls.RunEventArgs args)
+		protected override bool OnRun(Hnc.Controls.RunEventArgs args)
 		{
 			ICheckable pSender = args.Sender as ICheckable;
 			if (pSender == null)
 				return false;
 
-			TalretecParameterSet drawParamSet = new TalretecParameterSet( 0x00000070);
+			HncParameterSet drawParamSet = new HncParameterSet( 0x00000070);
 
 			drawParamSet.SetInt((uint)Declaration.TextBoxProperty.IS_SHRINK_AUTO, (uint)Declaration.DataType.INT, (bool)pSender.IsChecked ? 1 : 0);
 
-			TalretecParameterSet setParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);//34
+			HncParameterSet setParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);//34
 			setParamSet.SetItemSet((uint)Declaration.ParameterId.TEXTBOX_PROPERTY, drawParamSet);
 			drawParamSet.Dispose(); drawParamSet = null;
 
@@ -171,12 +171,12 @@ namespace Hword.Actor.Shape
 	/// </summary>
 	class TextBoxMarginLeftActor : HwordNumberEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
-			TalretecParameterSet drawParamSet = new TalretecParameterSet( 0x00000070);
+			HncParameterSet drawParamSet = new HncParameterSet( 0x00000070);
 			drawParamSet.SetFloat(5, (uint)Declaration.DataType.FLOAT, HwordUnitConverter.ConvertEmuToTwip((float)value));
 
-			TalretecParameterSet setParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet setParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 			setParamSet.SetItemSet((uint)Declaration.ParameterId.TEXTBOX_PROPERTY, drawParamSet);
 			drawParamSet.Dispose(); drawParamSet = null;
 
@@ -186,12 +186,12 @@ namespace Hword.Actor.Shape
 
 	class TextBoxMarginTopActor : HwordNumberEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
-			TalretecParameterSet drawParamSet = new TalretecParameterSet( 0x00000070);
+			HncParameterSet drawParamSet = new HncParameterSet( 0x00000070);
 			drawParamSet.SetFloat(7, (uint)Declaration.DataType.FLOAT, HwordUnitConverter.ConvertEmuToTwip((float)value));
 
-			TalretecParameterSet setParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet setParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 			setParamSet.SetItemSet((uint)Declaration.ParameterId.TEXTBOX_PROPERTY, drawParamSet);
 			drawParamSet.Dispose(); drawParamSet = null;
 
@@ -200,12 +200,12 @@ namespace Hword.Actor.Shape
 	}
 	class TextBoxMarginRightActor : HwordNumberEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
-			TalretecParameterSet drawParamSet = new TalretecParameterSet( 0x00000070);
+			HncParameterSet drawParamSet = new HncParameterSet( 0x00000070);
 			drawParamSet.SetFloat(6, (uint)Declaration.DataType.FLOAT, HwordUnitConverter.ConvertEmuToTwip((float)value));
 
-			TalretecParameterSet setParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet setParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 			setParamSet.SetItemSet((uint)Declaration.ParameterId.TEXTBOX_PROPERTY, drawParamSet);
 			drawParamSet.Dispose(); drawParamSet = null;
 
@@ -214,12 +214,12 @@ namespace Hword.Actor.Shape
 	}
 	class TextBoxMarginBottomActor : HwordNumberEditableActor
 	{
-		protected override TalretecParameterSetModule.TalretecParameterSet OnGetParameterSet(double value)
+		protected override HncParameterSetModule.HncParameterSet OnGetParameterSet(double value)
 		{
-			TalretecParameterSet drawParamSet = new TalretecParameterSet( 0x00000070);
+			HncParameterSet drawParamSet = new HncParameterSet( 0x00000070);
 			drawParamSet.SetFloat(8, (uint)Declaration.DataType.FLOAT, HwordUnitConverter.ConvertEmuToTwip((float)value));
 
-			TalretecParameterSet setParamSet = new TalretecParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
+			HncParameterSet setParamSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 			setParamSet.SetItemSet((uint)Declaration.ParameterId.TEXTBOX_PROPERTY, drawParamSet);
 			drawParamSet.Dispose(); drawParamSet = null;
 

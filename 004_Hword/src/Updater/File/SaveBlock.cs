@@ -2,9 +2,9 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Views;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Views;
 using HwordAppModule;
 using Hword.Util;
 
@@ -34,17 +34,17 @@ namespace Hword.Updater.File
 		/// Visibility is set from IsVisible on every call, so a widget hidden earlier comes back
 		/// once both options are clear.
 		/// </summary>
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			if(IsVisible(widget))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 	}
@@ -69,17 +69,17 @@ namespace Hword.Updater.File
 			return isShow;
 		}
 
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			if(IsVisible(widget))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 	}
@@ -104,17 +104,17 @@ namespace Hword.Updater.File
 			return isShow;
 		}
 
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			if(IsVisible(widget))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 	}
@@ -140,17 +140,17 @@ namespace Hword.Updater.File
 			return isShow;
 		}
 
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			if(IsVisible(widget))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 	}
@@ -161,7 +161,7 @@ namespace Hword.Updater.File
 	/// </summary>
 	class SaveAsDlgUpdater : HwordUpdater
 	{
-		protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
 			int flag)
 		{
 			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
@@ -175,11 +175,11 @@ namespace Hword.Updater.File
 			// 배달 중
 			if (selType == HwordAppModule.SelectionType.kBlockDelivering)
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 		}
 	}
@@ -190,7 +190,7 @@ namespace Hword.Updater.File
 	/// </summary>
 	class SaveBlockDlgUpdater : HwordUpdater
 	{
-		protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
 			int flag)
 		{
 			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
@@ -204,18 +204,18 @@ namespace Hword.Updater.File
 			if (selType == HwordAppModule.SelectionType.kBlockDelivering &&
 			widget.IsEnabled)
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 
 		/// <summary>
 		/// A forced update goes through the same OnUpdate path, passing -1 as the flag.
 		/// </summary>
-		protected override void ForcedUpdate(Talretec.Controls.Widgets.Widget widget)
+		protected override void ForcedUpdate(Hnc.Controls.Widgets.Widget widget)
 		{
 			OnUpdate(widget, -1);
 		}
@@ -223,7 +223,7 @@ namespace Hword.Updater.File
 
 	class PrevPageUpdater : HwordUpdater
 	{
-		protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
 			int flag)
 		{
 		}
@@ -231,7 +231,7 @@ namespace Hword.Updater.File
 
 	class NextPageUpdater : HwordUpdater
 	{
-		protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
 			int flag)
 		{
 		}
@@ -239,28 +239,28 @@ namespace Hword.Updater.File
 
 	class ConvertBrailleButtonUpdater : HwordUpdater
 	{
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			// The inverse of LanguageDlgUpdater: this is hidden exactly when "TFOffice" is set.
-			widget.Visibility = (widget.Engine.Framework.IsOption("TFOffice")) ? Talretec.Controls.AttrType.Visibility.Hide : Talretec.Controls.AttrType.Visibility.Show;
+			widget.Visibility = (widget.Engine.Framework.IsOption("TFOffice")) ? Hnc.Controls.AttrType.Visibility.Hide : Hnc.Controls.AttrType.Visibility.Show;
 		}
 	}
 
 	class DownloadFormsDlgUpdater : HwordUpdater
 	{
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
-			widget.Visibility = (widget.Engine.Framework.IsOption("TFOffice")) ? Talretec.Controls.AttrType.Visibility.Hide : Talretec.Controls.AttrType.Visibility.Show;
+			widget.Visibility = (widget.Engine.Framework.IsOption("TFOffice")) ? Hnc.Controls.AttrType.Visibility.Hide : Hnc.Controls.AttrType.Visibility.Show;
 		}
 	}
 
 	class LanguageDlgUpdater : HwordUpdater
 	{
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
@@ -268,12 +268,12 @@ namespace Hword.Updater.File
 			// be invoked.
 			if (widget.Engine.Framework.IsOption("TFOffice"))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 				widget.IsEnabled = true;
 			}
 			else
 			{				
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 				widget.IsEnabled = false;
 			}
 		}
@@ -282,10 +282,10 @@ namespace Hword.Updater.File
 	class DeleteNonFileUpdater : HwordUpdater
 	{
 
-		protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
 			int flag)
 		{
-			if ((widget == null) && (widget is Talretec.Controls.Widgets.MenuItemBase))
+			if ((widget == null) && (widget is Hnc.Controls.Widgets.MenuItemBase))
 				return;
 
 			// When the frame site uses another app's recent list, a null name is passed; otherwise
@@ -307,11 +307,11 @@ namespace Hword.Updater.File
 
     class DocPasswordDlgUpdater : HwordUpdater
     {
-        protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget,
+        protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget,
             int flag)
         {
-			Talretec.Controls.Widgets.Button button
-				= widget as Talretec.Controls.Widgets.Button;
+			Hnc.Controls.Widgets.Button button
+				= widget as Hnc.Controls.Widgets.Button;
 			if (button == null)
 				return;
 
@@ -353,17 +353,17 @@ namespace Hword.Updater.File
 			return isShow;
 		}
 
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			if(IsVisible(widget))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 	}
@@ -389,17 +389,17 @@ namespace Hword.Updater.File
 			return isShow;
 		}
 
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			if(IsVisible(widget))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 	}
@@ -426,17 +426,17 @@ namespace Hword.Updater.File
 			return isShow;
 		}
 
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			if(IsVisible(widget))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 	}
@@ -463,17 +463,17 @@ namespace Hword.Updater.File
 			return isShow;
 		}
 
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			if(IsVisible(widget))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 
 			// The "IDC_CloudService" separator in the parent is hidden when none of the three
@@ -485,23 +485,23 @@ namespace Hword.Updater.File
 			 && !widget.Engine.Framework.IsOption("EnableGoogleDrive")
 			 && !widget.Engine.Framework.IsOption("EnableYandexDisk")))
 			{
-				Talretec.Controls.Views.IView logInDropboxSep = widget.Parent.Find("IDC_CloudService", false);
+				Hnc.Controls.Views.IView logInDropboxSep = widget.Parent.Find("IDC_CloudService", false);
 				if(logInDropboxSep != null)
-					logInDropboxSep.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+					logInDropboxSep.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 	}
 
 	class LogInDropboxDlgUpdater : HwordUpdater
 	{
-		protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
 		{	
 			base.OnUpdate(widget, flag);
 			
-			Talretec.Controls.Widgets.Button button = widget as Talretec.Controls.Widgets.Button;
+			Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
 			// A proxy is built on every update to check the session; it is disposed at the end of
 			// this method.
-			TalretecOfficeModule.TalretecCloudServiceUtilProxy cloudProxy = new TalretecOfficeModule.TalretecCloudServiceUtilProxy(TalretecOfficeModule.CloudServiceType.CLOUD_TYPE_DROPBOX);
+			HncOfficeModule.HncCloudServiceUtilProxy cloudProxy = new HncOfficeModule.HncCloudServiceUtilProxy(HncOfficeModule.CloudServiceType.CLOUD_TYPE_DROPBOX);
 			
 			// With a live session the caption switches to log-out without an ellipsis; the log-in
 			// caption carries one because it opens a dialog.
@@ -538,17 +538,17 @@ namespace Hword.Updater.File
 			return isShow;
 		}
 
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			if(IsVisible(widget))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 	}
@@ -558,12 +558,12 @@ namespace Hword.Updater.File
 	/// </summary>
 	class LogInGoogleDriveDlgUpdater : HwordUpdater
 	{
-		protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
 		{	
 			base.OnUpdate(widget, flag);
 			
-			Talretec.Controls.Widgets.Button button = widget as Talretec.Controls.Widgets.Button;
-			TalretecOfficeModule.TalretecCloudServiceUtilProxy cloudProxy = new TalretecOfficeModule.TalretecCloudServiceUtilProxy(TalretecOfficeModule.CloudServiceType.CLOUD_TYPE_GOOGLEDRIVE);
+			Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
+			HncOfficeModule.HncCloudServiceUtilProxy cloudProxy = new HncOfficeModule.HncCloudServiceUtilProxy(HncOfficeModule.CloudServiceType.CLOUD_TYPE_GOOGLEDRIVE);
 			
 			if(cloudProxy.FindSession())
 			{
@@ -598,17 +598,17 @@ namespace Hword.Updater.File
 			return isShow;
 		}
 
-		protected override void OnVisible(Talretec.Controls.Widgets.Widget widget)
+		protected override void OnVisible(Hnc.Controls.Widgets.Widget widget)
 		{
 			base.OnVisible(widget);
 
 			if(IsVisible(widget))
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Show;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Show;
 			}
 			else
 			{
-				widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+				widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
 			}
 		}
 	}
@@ -618,12 +618,12 @@ namespace Hword.Updater.File
 	/// </summary>
 	class LogInYandexDiskDlgUpdater : HwordUpdater
 	{
-		protected override void OnUpdate(Talretec.Controls.Widgets.Widget widget, int flag)
+		protected override void OnUpdate(Hnc.Controls.Widgets.Widget widget, int flag)
 		{	
 			base.OnUpdate(widget, flag);
 			
-			Talretec.Controls.Widgets.Button button = widget as Talretec.Controls.Widgets.Button;
-			TalretecOfficeModule.TalretecCloudServiceUtilProxy cloudProxy = new TalretecOfficeModule.TalretecCloudServiceUtilProxy(TalretecOfficeModule.CloudServiceType.CLOUD_TYPE_YANDEXDISK);
+			Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
+			HncOfficeModule.HncCloudServiceUtilProxy cloudProxy = new HncOfficeModule.HncCloudServiceUtilProxy(HncOfficeModule.CloudServiceType.CLOUD_TYPE_YANDEXDISK);
 			
 			if(cloudProxy.FindSession())
 			{

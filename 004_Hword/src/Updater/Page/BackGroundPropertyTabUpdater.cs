@@ -1,17 +1,17 @@
-using Talretec;
-using Talretec.Controls.Command;
-using Talretec.Controls.Input;
-using Talretec.Controls.Updater;
-using Talretec.Controls.Widgets;
-using Talretec.Words.UI;
-using Talretec.Controls.WinForm;
-using HwordDefine = Talretec.Words.UI.HwordDefine;
+using Hnc;
+using Hnc.Controls.Command;
+using Hnc.Controls.Input;
+using Hnc.Controls.Updater;
+using Hnc.Controls.Widgets;
+using Hnc.Words.UI;
+using Hnc.Controls.WinForm;
+using HwordDefine = Hnc.Words.UI.HwordDefine;
 using Hword.Actor.Shape;
 using HwordAppModule;
 using HwordApp;
-using Talretec.Controls.AttrType;
-using Talretec.Graph.Display;
-using TalretecParameterSetModule;
+using Hnc.Controls.AttrType;
+using Hnc.Graph.Display;
+using HncParameterSetModule;
 
 
 namespace Hword.Updater.Page

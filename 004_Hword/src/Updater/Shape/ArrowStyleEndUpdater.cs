@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 
-using Talretec.Controls.Widgets;
-using Talretec.Zdo.Appearance;
+using Hnc.Controls.Widgets;
+using Hnc.Zdo.Appearance;
 using HwordAppModule;
-using Talretec.Foundation.UI.States;
+using Hnc.Foundation.UI.States;
 using Hword.Feature;
-using Talretec.Foundation.UI;
-using TalretecParameterSetModule;
-using Talretec.Office.UI;
+using Hnc.Foundation.UI;
+using HncParameterSetModule;
+using Hnc.Office.UI;
 namespace Hword.Updater.Shape
 {
     /// <summary>
@@ -31,7 +31,7 @@ namespace Hword.Updater.Shape
                 case HwordAppModule.SelectionType.stChart:
                     break;
                 default:
-                    TalretecParameterSet drawParameter = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
+                    HncParameterSet drawParameter = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
                     if (drawParameter.ItemExist(563))
                     {
                         nArrow = drawParameter.GetUInt(563);

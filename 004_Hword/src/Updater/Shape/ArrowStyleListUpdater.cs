@@ -1,16 +1,16 @@
-using Talretec.Controls.Command;
-using Talretec.Controls.Input;
-using Talretec.Controls.Updater;
-using Talretec.Controls.Widgets;
-using Talretec.Words.UI;
+using Hnc.Controls.Command;
+using Hnc.Controls.Input;
+using Hnc.Controls.Updater;
+using Hnc.Controls.Widgets;
+using Hnc.Words.UI;
 using HwordModule;
 using HwordApp;
 using HwordAppModule;
 
-using HwordDefine = Talretec.Words.UI.HwordDefine;
+using HwordDefine = Hnc.Words.UI.HwordDefine;
 using Hword.Actor.Shape;
 
-using Talretec.Graph.Display;
+using Hnc.Graph.Display;
 
 namespace Hword.Updater.Shape
 {
@@ -56,11 +56,11 @@ namespace Hword.Updater.Shape
             switch (type)
             {
                 case SelectionType.seChart:
-                    enableActionID = Talretec.Resource.cmdidx.ExecuteChartArrowFormat;
+                    enableActionID = Hnc.Resource.cmdidx.ExecuteChartArrowFormat;
                     break;
                 default:
                     {
-                        enableActionID = Talretec.Resource.cmdidx.ExecuteGraphArrowFormat;
+                        enableActionID = Hnc.Resource.cmdidx.ExecuteGraphArrowFormat;
                     }
                 
                 break;

@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HwordAppModule;
 using Hword.Feature;
-using Talretec.Foundation.UI.States;
-using Talretec.Foundation.UI;
-using Talretec.Zdo.Appearance;
-using TalretecParameterSetModule;
-using Talretec.Office.UI;
+using Hnc.Foundation.UI.States;
+using Hnc.Foundation.UI;
+using Hnc.Zdo.Appearance;
+using HncParameterSetModule;
+using Hnc.Office.UI;
 
 namespace Hword.Updater.Shape
 {
@@ -32,7 +32,7 @@ namespace Hword.Updater.Shape
                 case HwordAppModule.SelectionType.stChart:
                     break;
                 default:
-                    TalretecParameterSet drawParameter = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
+                    HncParameterSet drawParameter = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
                     if (drawParameter.ItemExist(562))
                     {
                         nArrow = drawParameter.GetUInt(562);                            

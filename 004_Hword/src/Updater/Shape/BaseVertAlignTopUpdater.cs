@@ -1,13 +1,13 @@
 using Hword.Util;
 using Hwrod.Defines;
 using HwordAppModule;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Doc.Manager;
-using TalretecParameterSetModule;
-using Talretec.Controls.Panels;
-using TalretecGalleryModule;
-using Talretec.DataModel.Settings;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Doc.Manager;
+using HncParameterSetModule;
+using Hnc.Controls.Panels;
+using HncGalleryModule;
+using Hnc.DataModel.Settings;
 
 namespace Hword.Updater.Shape
 {
@@ -24,13 +24,13 @@ namespace Hword.Updater.Shape
             if (uiHelper == null)
                 return;
 
-            TalretecParameterSet para = uiHelper.GetParameterSet((ParameterType)ParameterType.PT_Word, -1, -1);
+            HncParameterSet para = uiHelper.GetParameterSet((ParameterType)ParameterType.PT_Word, -1, -1);
             
             // Without a text frame or flow value, the caption and image keep their current values.
             if (!para.ItemExist((int)HwordDefine.Default.Para.TextFrame))
                 return;
 
-            TalretecParameterSet textframe = para.GetItemSet((int)HwordDefine.Default.Para.TextFrame);
+            HncParameterSet textframe = para.GetItemSet((int)HwordDefine.Default.Para.TextFrame);
 
             if (!textframe.ItemExist((int)HwordDefine.Default.Para.VertFlow))
                 return;

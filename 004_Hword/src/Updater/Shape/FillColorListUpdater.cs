@@ -1,13 +1,13 @@
-using Talretec.Controls.Command;
-using Talretec.Controls.Input;
-using Talretec.Controls.Updater;
-using Talretec.Controls.Widgets;
-using Talretec.Words.UI;
+using Hnc.Controls.Command;
+using Hnc.Controls.Input;
+using Hnc.Controls.Updater;
+using Hnc.Controls.Widgets;
+using Hnc.Words.UI;
 using HwordModule;
 using HwordAppModule;
-using Talretec.Graph.Display;
+using Hnc.Graph.Display;
 using HwordApp;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hword.Updater.Shape
 {

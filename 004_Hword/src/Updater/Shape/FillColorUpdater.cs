@@ -1,12 +1,12 @@
-using Talretec.Controls.Command;
-using Talretec.Controls.Input;
-using Talretec.Controls.Updater;
-using Talretec.Controls.Widgets;
-using Talretec.Words.UI;
-using HwordDefine = Talretec.Words.UI.HwordDefine;
+using Hnc.Controls.Command;
+using Hnc.Controls.Input;
+using Hnc.Controls.Updater;
+using Hnc.Controls.Widgets;
+using Hnc.Words.UI;
+using HwordDefine = Hnc.Words.UI.HwordDefine;
 using Hword.Actor.Shape;
 using HwordAppModule;
-using Talretec.Graph.Display;
+using Hnc.Graph.Display;
 using HwordApp;
 
 namespace Hword.Updater.Shape

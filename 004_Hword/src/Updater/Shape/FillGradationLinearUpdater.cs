@@ -1,10 +1,10 @@
 using Hwrod.Defines;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Manager;
-using Talretec.Doc.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Manager;
+using Hnc.Doc.Manager;
 using Hword.Util;
-using Talretec.Controls.Panels;
-using Talretec.Controls.Native;
+using Hnc.Controls.Panels;
+using Hnc.Controls.Native;
 using System.Windows;
 using HwordAppModule;
 
@@ -90,9 +90,9 @@ namespace Hword.Updater.Shape
             bool isDarkVisible = false;
             bool isBrightVisible = false;
 
-            if (darkSeparator.Visibility == Talretec.Controls.AttrType.Visibility.Visible)
+            if (darkSeparator.Visibility == Hnc.Controls.AttrType.Visibility.Visible)
                 isDarkVisible = true;
-            if (brightSeparator.Visibility == Talretec.Controls.AttrType.Visibility.Visible)
+            if (brightSeparator.Visibility == Hnc.Controls.AttrType.Visibility.Visible)
                 isBrightVisible = true;
             
             // One list is shown alone with the generic caption. When both lists were visible, the
@@ -103,7 +103,7 @@ namespace Hword.Updater.Shape
                 {
                     if (isBrightVisible)
                     {
-                        PopupBorder popup = Talretec.Controls.Util.FindParent<PopupBorder>((DependencyObject)linear.GetNativeImpl());
+                        PopupBorder popup = Hnc.Controls.Util.FindParent<PopupBorder>((DependencyObject)linear.GetNativeImpl());
                         if (popup != null)
                         {
                             popup.ResetHeightMeasure();
@@ -113,14 +113,14 @@ namespace Hword.Updater.Shape
 
                 if (isDarkVisible)
                 {
-                    darkSeparator.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
-                    darkList.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+                    darkSeparator.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
+                    darkList.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
                 }
 
                 if (isBrightVisible == false)
                 {
-                    brightSeparator.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-                    brightList.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                    brightSeparator.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+                    brightList.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
                 }
 
                 brightSeparator.Caption = HwordApp.StringManager.GetString("IDS_Gradation", false);
@@ -131,7 +131,7 @@ namespace Hword.Updater.Shape
                 {
                     if (isBrightVisible)
                     {
-                        PopupBorder popup = Talretec.Controls.Util.FindParent<PopupBorder>((DependencyObject)linear.GetNativeImpl());
+                        PopupBorder popup = Hnc.Controls.Util.FindParent<PopupBorder>((DependencyObject)linear.GetNativeImpl());
                         if (popup != null)
                         {
                             popup.ResetHeightMeasure();
@@ -141,14 +141,14 @@ namespace Hword.Updater.Shape
 
                 if (isDarkVisible == false)
                 {
-                    darkSeparator.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-                    darkList.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                    darkSeparator.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+                    darkList.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
                 }
 
                 if (isBrightVisible)
                 {
-                    brightSeparator.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
-                    brightList.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+                    brightSeparator.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
+                    brightList.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
                 }
                 
                 darkSeparator.Caption = HwordApp.StringManager.GetString("IDS_Gradation", false);
@@ -159,7 +159,7 @@ namespace Hword.Updater.Shape
                 // visible, because the layout is about to grow.
                 if ((isDarkVisible && !isBrightVisible) || (!isDarkVisible && isBrightVisible))
                 {
-                    PopupBorder popup = Talretec.Controls.Util.FindParent<PopupBorder>((DependencyObject)linear.GetNativeImpl());
+                    PopupBorder popup = Hnc.Controls.Util.FindParent<PopupBorder>((DependencyObject)linear.GetNativeImpl());
                     if (popup != null)
                     {
                         popup.ResetHeightMeasure();
@@ -168,14 +168,14 @@ namespace Hword.Updater.Shape
 
                 if (isDarkVisible == false)
                 {
-                    darkSeparator.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-                    darkList.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                    darkSeparator.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+                    darkList.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
                 }
 
                 if (isBrightVisible == false)
                 {
-                    brightSeparator.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
-                    brightList.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                    brightSeparator.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+                    brightList.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
                 }
 
                 brightSeparator.Caption = HwordApp.StringManager.GetString("IDS_FillGradationBrightList", false);

@@ -1,11 +1,11 @@
 using System;
 using HwordAppModule;
 using Hwrod.Defines;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Manager;
-using Talretec.Doc.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Manager;
+using Hnc.Doc.Manager;
 using Hword.Util;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 using System.Collections.Generic;
 
 namespace Hword.Updater.Shape
@@ -137,7 +137,7 @@ namespace Hword.Updater.Shape
 
             HwordAppModule.HwordMarkerProxy markerProxy = activeFrame.Marker;
 
-            TalretecParameterSet hwordPara = uiHelper.GetParameterSet((HwordAppModule.ParameterType.PT_Word), -1, -1);
+            HncParameterSet hwordPara = uiHelper.GetParameterSet((HwordAppModule.ParameterType.PT_Word), -1, -1);
             
             if (hwordPara == null)
                 return -1;
@@ -145,7 +145,7 @@ namespace Hword.Updater.Shape
             if (!hwordPara.ItemExist((int)HwordDefine.Default.Para.TempFill))
                 return -1;
 
-            TalretecParameterSet fill = hwordPara.GetItemSet((int)HwordDefine.Default.Para.TempFill);
+            HncParameterSet fill = hwordPara.GetItemSet((int)HwordDefine.Default.Para.TempFill);
 
             if (!fill.ItemExist((int)HwordDefine.Default.Para.FillType))
                 return -1;

@@ -1,10 +1,10 @@
 using Hwrod.Defines;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Manager;
-using Talretec.Doc.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Manager;
+using Hnc.Doc.Manager;
 using Hword.Util;
 using HwordAppModule;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hword.Updater.Shape
 {

@@ -3,13 +3,13 @@ using System;
  
 using HwordAppModule;
 using System.Windows;
-using Talretec.Office.UI;
-using Talretec.Foundation.UI;
-using Talretec.Zdo.Appearance;
-using Talretec.Controls.WpfPresentation;
-using Talretec.Office.Util;
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Office.UI;
+using Hnc.Foundation.UI;
+using Hnc.Zdo.Appearance;
+using Hnc.Controls.WpfPresentation;
+using Hnc.Office.Util;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 using Hword.Util;
 
 
@@ -59,7 +59,7 @@ namespace Hword.Updater.Shape
 
             // Surface settings for a chart come from the 3D surface parameter set; any missing set
             // or widget ends the update early and leaves the controls as they were.
-            TalretecParameterSetModule.TalretecParameterSet parameterSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmt3DSurfaceParameterSet, -1, -1);
+            HncParameterSetModule.HncParameterSet parameterSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmt3DSurfaceParameterSet, -1, -1);
             if (parameterSet == null)
             {
                 return;
@@ -70,12 +70,12 @@ namespace Hword.Updater.Shape
                 //不存在底面
                 return;
             }
-            TalretecParameterSetModule.TalretecParameterSet surfaceParameterSet = parameterSet.GetItemSet(40965);
+            HncParameterSetModule.HncParameterSet surfaceParameterSet = parameterSet.GetItemSet(40965);
             if (surfaceParameterSet == null)
             {
                 return;
             }
-            Talretec.Controls.Widgets.Button btHatchStyle = widget.Find("IDC_HatchStyleButton", true) as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button btHatchStyle = widget.Find("IDC_HatchStyleButton", true) as Hnc.Controls.Widgets.Button;
             if (btHatchStyle == null)
             {
                 return;
@@ -90,7 +90,7 @@ namespace Hword.Updater.Shape
             }
             // A missing foreground button returns before any transparency or background work, so
             // the controls after it stay untouched.
-            Talretec.Controls.Widgets.ColorButton btForeColor = widget.Find("IDC_ForegroundColorButton", true) as Talretec.Controls.Widgets.ColorButton;
+            Hnc.Controls.Widgets.ColorButton btForeColor = widget.Find("IDC_ForegroundColorButton", true) as Hnc.Controls.Widgets.ColorButton;
             if (btForeColor == null)
             {
                 return;
@@ -98,18 +98,18 @@ namespace Hword.Updater.Shape
             //填充前景色
             if (surfaceParameterSet.ItemExist(40962))
             {
-                TalretecParameterSetModule.TalretecParameterSet colorSet = surfaceParameterSet.GetItemSet(40962);
-                Talretec.Controls.Widgets.ColorInfo foreColor = Talretec.Office.Util.ParameterSetUtil.ToColorInfo(colorSet);
+                HncParameterSetModule.HncParameterSet colorSet = surfaceParameterSet.GetItemSet(40962);
+                Hnc.Controls.Widgets.ColorInfo foreColor = Hnc.Office.Util.ParameterSetUtil.ToColorInfo(colorSet);
                 colorSet.Dispose();
                 colorSet = null;
 
                 // The colour is linked to the current scheme so scheme-based colours show
                 // correctly; when no scheme set exists the reference is left null.
-                TalretecParameterSetModule.TalretecParameterSet themeSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtSchemeColor,-1,-1);
-                Talretec.Controls.Widgets.ColorScheme theme = null;
+                HncParameterSetModule.HncParameterSet themeSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtSchemeColor,-1,-1);
+                Hnc.Controls.Widgets.ColorScheme theme = null;
                 if (themeSet != null)
                 {
-                    theme = Talretec.Office.Util.ParameterSetUtil.ToColorScheme(themeSet);
+                    theme = Hnc.Office.Util.ParameterSetUtil.ToColorScheme(themeSet);
                     themeSet.Dispose();
                     themeSet = null;
                 }
@@ -122,12 +122,12 @@ namespace Hword.Updater.Shape
                 // The stored value is a fraction, scaled to the 0 to 100 range of the slider and
                 // spin, e.g. 0.25 becomes 25.
                 float fltForeAlpha = surfaceParameterSet.GetFloat(40964) * 100;
-                Talretec.Controls.Widgets.INumberEditable slForeAlpha = widget.Find("IDC_ForegroundAlphaSlider", true) as Talretec.Controls.Widgets.INumberEditable;
+                Hnc.Controls.Widgets.INumberEditable slForeAlpha = widget.Find("IDC_ForegroundAlphaSlider", true) as Hnc.Controls.Widgets.INumberEditable;
                 if (slForeAlpha != null)
                 {
                     slForeAlpha.Value = fltForeAlpha;
                 }
-                Talretec.Controls.Widgets.INumberEditable spForeAlpha = widget.Find("IDC_ForegroundAlphaSpin", true) as Talretec.Controls.Widgets.INumberEditable;
+                Hnc.Controls.Widgets.INumberEditable spForeAlpha = widget.Find("IDC_ForegroundAlphaSpin", true) as Hnc.Controls.Widgets.INumberEditable;
                 if (spForeAlpha != null)
                 {
                     spForeAlpha.Value = fltForeAlpha;
@@ -136,19 +136,19 @@ namespace Hword.Updater.Shape
 
             // Unlike the foreground button, a missing background button only skips the background
             // colour and does not end the update.
-            Talretec.Controls.Widgets.ColorButton btBkColor = widget.Find("IDC_BackgroundColorButton", true) as Talretec.Controls.Widgets.ColorButton;
+            Hnc.Controls.Widgets.ColorButton btBkColor = widget.Find("IDC_BackgroundColorButton", true) as Hnc.Controls.Widgets.ColorButton;
             //填充背景色
             if (surfaceParameterSet.ItemExist(40963) && btBkColor != null)
             {
-                TalretecParameterSetModule.TalretecParameterSet colorSet = surfaceParameterSet.GetItemSet(40963);
-                Talretec.Controls.Widgets.ColorInfo bkColor = Talretec.Office.Util.ParameterSetUtil.ToColorInfo(colorSet);
+                HncParameterSetModule.HncParameterSet colorSet = surfaceParameterSet.GetItemSet(40963);
+                Hnc.Controls.Widgets.ColorInfo bkColor = Hnc.Office.Util.ParameterSetUtil.ToColorInfo(colorSet);
                 colorSet.Dispose();
                 colorSet = null;
-                TalretecParameterSetModule.TalretecParameterSet themeSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtSchemeColor, -1, -1);
-                Talretec.Controls.Widgets.ColorScheme theme = null;
+                HncParameterSetModule.HncParameterSet themeSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtSchemeColor, -1, -1);
+                Hnc.Controls.Widgets.ColorScheme theme = null;
                 if (themeSet != null)
                 {
-                    theme = Talretec.Office.Util.ParameterSetUtil.ToColorScheme(themeSet);
+                    theme = Hnc.Office.Util.ParameterSetUtil.ToColorScheme(themeSet);
                     themeSet.Dispose();
                     themeSet = null;
                 }
@@ -160,12 +160,12 @@ namespace Hword.Updater.Shape
             if (surfaceParameterSet.ItemExist(40965))
             {
                 float fltBkAlpha = surfaceParameterSet.GetFloat(40965) * 100;
-                Talretec.Controls.Widgets.INumberEditable slBkAlpha = widget.Find("IDC_BackgroundAlphaSlider", true) as Talretec.Controls.Widgets.INumberEditable;
+                Hnc.Controls.Widgets.INumberEditable slBkAlpha = widget.Find("IDC_BackgroundAlphaSlider", true) as Hnc.Controls.Widgets.INumberEditable;
                 if (slBkAlpha != null)
                 {
                     slBkAlpha.Value = fltBkAlpha;
                 }
-                Talretec.Controls.Widgets.INumberEditable spBkAlpha = widget.Find("IDC_BackgroundAlphaSpin", true) as Talretec.Controls.Widgets.INumberEditable;
+                Hnc.Controls.Widgets.INumberEditable spBkAlpha = widget.Find("IDC_BackgroundAlphaSpin", true) as Hnc.Controls.Widgets.INumberEditable;
                 if (spBkAlpha != null)
                 {
                     spBkAlpha.Value = fltBkAlpha;
@@ -195,7 +195,7 @@ namespace Hword.Updater.Shape
             }
             // Shape fill values come from the drawing parameter set, with the surface settings
             // held under item 552.
-            TalretecParameterSetModule.TalretecParameterSet parameterSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
+            HncParameterSetModule.HncParameterSet parameterSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
             if (parameterSet == null)
             {
                 return;
@@ -203,11 +203,11 @@ namespace Hword.Updater.Shape
 
             if (parameterSet.ItemExist(552))
             {
-                TalretecParameterSetModule.TalretecParameterSet surfaceParameterSet = parameterSet.GetItemSet(552);
+                HncParameterSetModule.HncParameterSet surfaceParameterSet = parameterSet.GetItemSet(552);
                 if (surfaceParameterSet.ItemExist(517))
                 {
-                    TalretecParameterSetModule.TalretecParameterSet colorSet = surfaceParameterSet.GetItemSet(517);
-                    Talretec.Controls.Widgets.ColorInfo foreColor = HwordParameterSetUtil.ToColorInfo(colorSet);
+                    HncParameterSetModule.HncParameterSet colorSet = surfaceParameterSet.GetItemSet(517);
+                    Hnc.Controls.Widgets.ColorInfo foreColor = HwordParameterSetUtil.ToColorInfo(colorSet);
                     colorSet.Dispose();
                     colorSet = null;
                     // A foreground colour that cannot be converted ends the whole update, so the
@@ -216,11 +216,11 @@ namespace Hword.Updater.Shape
                     {
                         return;
                     }
-                    TalretecParameterSetModule.TalretecParameterSet themeSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtSchemeColor, -1, -1);
-                    Talretec.Controls.Widgets.ColorScheme theme = null;
+                    HncParameterSetModule.HncParameterSet themeSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtSchemeColor, -1, -1);
+                    Hnc.Controls.Widgets.ColorScheme theme = null;
                     if (themeSet != null)
                     {
-                        theme = Talretec.Office.Util.ParameterSetUtil.ToColorScheme(themeSet);
+                        theme = Hnc.Office.Util.ParameterSetUtil.ToColorScheme(themeSet);
                         themeSet.Dispose();
                         themeSet = null;
                     }
@@ -236,12 +236,12 @@ namespace Hword.Updater.Shape
                         fltForeground = 100 - Math.Round(fltForeground, 1);
 
                     }
-                    Talretec.Controls.Widgets.Slider slForeground = widget.Find("IDC_ForegroundAlphaSlider", true) as Slider;
+                    Hnc.Controls.Widgets.Slider slForeground = widget.Find("IDC_ForegroundAlphaSlider", true) as Slider;
                     if (slForeground != null)
                     {
                         slForeground.Value = fltForeground;                      
                     }
-                    Talretec.Controls.Widgets.Spin spForeground = widget.Find("IDC_ForegroundAlphaSpin", true) as Spin;
+                    Hnc.Controls.Widgets.Spin spForeground = widget.Find("IDC_ForegroundAlphaSpin", true) as Spin;
                     if (spForeground != null)
                     {
                         spForeground.Value = fltForeground;                        
@@ -249,12 +249,12 @@ namespace Hword.Updater.Shape
                     // The colour effect is cleared before the colour is shown on the button and
                     // picker.
                     foreColor.ColorEffect = null;
-                    Talretec.Controls.Widgets.ColorButton btForeGround = widget.Find("IDC_ForegroundColorButton", true) as ColorButton;
+                    Hnc.Controls.Widgets.ColorButton btForeGround = widget.Find("IDC_ForegroundColorButton", true) as ColorButton;
                     if (btForeGround != null)
                     {
                         btForeGround.ColorInfo = foreColor;
                     }
-                    Talretec.Controls.Widgets.ColorPicker cpForeground = widget.Find("IDC_ForegroundColorPicker", true) as ColorPicker;
+                    Hnc.Controls.Widgets.ColorPicker cpForeground = widget.Find("IDC_ForegroundColorPicker", true) as ColorPicker;
                     if (cpForeground != null)
                     {
                         cpForeground.CurrentColor = foreColor;
@@ -262,16 +262,16 @@ namespace Hword.Updater.Shape
                 }
                 if (surfaceParameterSet.ItemExist(518))
                 {
-                    TalretecParameterSetModule.TalretecParameterSet colorSet = surfaceParameterSet.GetItemSet(518);
+                    HncParameterSetModule.HncParameterSet colorSet = surfaceParameterSet.GetItemSet(518);
 
-                    Talretec.Controls.Widgets.ColorInfo bkColor = HwordParameterSetUtil.ToColorInfo(colorSet);
+                    Hnc.Controls.Widgets.ColorInfo bkColor = HwordParameterSetUtil.ToColorInfo(colorSet);
                     colorSet.Dispose();
                     colorSet = null;
-                    TalretecParameterSetModule.TalretecParameterSet themeSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtSchemeColor, -1, -1);
-                    Talretec.Controls.Widgets.ColorScheme theme = null;
+                    HncParameterSetModule.HncParameterSet themeSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtSchemeColor, -1, -1);
+                    Hnc.Controls.Widgets.ColorScheme theme = null;
                     if (themeSet != null)
                     {
-                        theme = Talretec.Office.Util.ParameterSetUtil.ToColorScheme(themeSet);
+                        theme = Hnc.Office.Util.ParameterSetUtil.ToColorScheme(themeSet);
                         themeSet.Dispose();
                         themeSet = null;
                     }
@@ -284,23 +284,23 @@ namespace Hword.Updater.Shape
                         
 
                     }
-                    Talretec.Controls.Widgets.Slider slBkground = widget.Find("IDC_BackgroundAlphaSlider", true) as Slider;
+                    Hnc.Controls.Widgets.Slider slBkground = widget.Find("IDC_BackgroundAlphaSlider", true) as Slider;
                     if (slBkground != null)
                     {
                         slBkground.Value = fltBkground;                        
                     }
-                    Talretec.Controls.Widgets.Spin spBkground = widget.Find("IDC_BackgroundAlphaSpin", true) as Spin;
+                    Hnc.Controls.Widgets.Spin spBkground = widget.Find("IDC_BackgroundAlphaSpin", true) as Spin;
                     if (spBkground != null)
                     {
                         spBkground.Value = fltBkground;
                     }
                     bkColor.ColorEffect = null;
-                    Talretec.Controls.Widgets.ColorButton btBkground = widget.Find("IDC_BackgroundColorButton", true) as ColorButton;
+                    Hnc.Controls.Widgets.ColorButton btBkground = widget.Find("IDC_BackgroundColorButton", true) as ColorButton;
                     if (btBkground != null)
                     {
                         btBkground.ColorInfo = bkColor;
                     }
-                    Talretec.Controls.Widgets.ColorPicker cpBkground = widget.Find("IDC_BackgroundColorPicker", true) as ColorPicker;
+                    Hnc.Controls.Widgets.ColorPicker cpBkground = widget.Find("IDC_BackgroundColorPicker", true) as ColorPicker;
                     if (cpBkground != null)
                     {
                         cpBkground.CurrentColor = bkColor;

@@ -1,17 +1,17 @@
-using Talretec.Controls.Command;
-using Talretec.Controls.Input;
-using Talretec.Controls.Updater;
-using Talretec.Controls.Widgets;
-using Talretec.Words.UI;
+using Hnc.Controls.Command;
+using Hnc.Controls.Input;
+using Hnc.Controls.Updater;
+using Hnc.Controls.Widgets;
+using Hnc.Words.UI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HwordDefine = Talretec.Words.UI.HwordDefine;
+using HwordDefine = Hnc.Words.UI.HwordDefine;
 using Hword.Actor.Shape;
 using HwordAppModule;
 using HwordApp;
-using Talretec.Graph.Display;
-using Talretec.Controls;
+using Hnc.Graph.Display;
+using Hnc.Controls;
 
 namespace Hword.Updater.Shape
 {

@@ -1,13 +1,13 @@
-using Talretec.Controls.Command;
-using Talretec.Controls.Input;
-using Talretec.Controls.Updater;
-using Talretec.Controls.Widgets;
-using Talretec.Words.UI;
+using Hnc.Controls.Command;
+using Hnc.Controls.Input;
+using Hnc.Controls.Updater;
+using Hnc.Controls.Widgets;
+using Hnc.Words.UI;
 
 using HwordAppModule;
 using HwordApp;
 
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hword.Updater.Shape
 {
@@ -57,7 +57,7 @@ namespace Hword.Updater.Shape
             // The base update sets the color first; it is then cleared when the line effect is not
             // 1.
             base.OnUpdate(widget, flag);
-            TalretecParameterSet parameterSet= proxy.GetParameterSet(ParameterType.GraphNodes,-1,-1);
+            HncParameterSet parameterSet= proxy.GetParameterSet(ParameterType.GraphNodes,-1,-1);
             // Item 557 not equal to 1 means the line is not a solid color, so no color is shown as
             // current.
             if (parameterSet.ItemExist(557))

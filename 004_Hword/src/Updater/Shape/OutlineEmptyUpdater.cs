@@ -1,14 +1,14 @@
-using Talretec.Controls.Command;
-using Talretec.Controls.Input;
-using Talretec.Controls.Updater;
-using Talretec.Controls.Widgets;
-using Talretec.Words.UI;
-using HwordDefine = Talretec.Words.UI.HwordDefine;
+using Hnc.Controls.Command;
+using Hnc.Controls.Input;
+using Hnc.Controls.Updater;
+using Hnc.Controls.Widgets;
+using Hnc.Words.UI;
+using HwordDefine = Hnc.Words.UI.HwordDefine;
 using Hword.Actor.Shape;
 using HwordAppModule;
 using HwordApp;
-using Talretec.Graph.Display;
-using TalretecParameterSetModule;
+using Hnc.Graph.Display;
+using HncParameterSetModule;
 
 namespace Hword.Updater.Shape
 {
@@ -53,7 +53,7 @@ namespace Hword.Updater.Shape
             {
                 // For shapes, item 557 equal to 0 means no line; when the item is absent the check
                 // state is left as it was.
-                TalretecParameterSet parameterSet = proxy.GetParameterSet(ParameterType.GraphNodes, -1, -1);
+                HncParameterSet parameterSet = proxy.GetParameterSet(ParameterType.GraphNodes, -1, -1);
                 if (parameterSet.ItemExist(557))
                 {
                     int effect = parameterSet.GetInt(557);

@@ -1,8 +1,8 @@
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HwordAppModule;
-using Talretec.Zdo.Appearance;
-using TalretecParameterSetModule;
-using Talretec.Controls.Views;
+using Hnc.Zdo.Appearance;
+using HncParameterSetModule;
+using Hnc.Controls.Views;
 
 namespace Hword.Updater.Shape
 {
@@ -32,7 +32,7 @@ namespace Hword.Updater.Shape
             {
                 return;
             }
-            TalretecParameterSet drawParameterSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
+            HncParameterSet drawParameterSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
             HwordFrame framework = HwordFrameManager.Instance.ActiveFrame;
             HwordMarkerProxy mark = framework.Marker;
             HwordAppModule.SelectionType enumSelType = mark.GetSelectionType();
@@ -55,12 +55,12 @@ namespace Hword.Updater.Shape
                     {
                         nActiveIndex = drawParameterSet.GetInt(557);
                     }
-                    autoClr.Visibility = Talretec.Controls.AttrType.Visibility.Hide; //图元不显示自动色
+                    autoClr.Visibility = Hnc.Controls.AttrType.Visibility.Hide; //图元不显示自动色
                     break;
             }
             // The index must be within the tab's children; it is made visible before being
             // selected so the selection lands on a shown tab.
-            tab.Children[nActiveIndex].Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+            tab.Children[nActiveIndex].Visibility = Hnc.Controls.AttrType.Visibility.Visible;
             tab.SelectedIndex = nActiveIndex;
             drawParameterSet.Dispose();
             drawParameterSet = null;

@@ -1,6 +1,6 @@
 using HwordAppModule;
-using Talretec.Controls.Widgets;
-using TalretecParameterSetModule;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
 
 namespace Hword.Updater.Shape
 {
@@ -16,7 +16,7 @@ namespace Hword.Updater.Shape
             {
                 return false;
             }
-            TalretecParameterSet parameterSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
+            HncParameterSet parameterSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
             // A fill style of 1 disables the header; any other value, including a missing one,
             // leaves it enabled.
             int iFillStyle = parameterSet.GetInt(614);

@@ -1,7 +1,7 @@
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HwordAppModule;
-using TalretecParameterSetModule;
-using Talretec.Office.UI;
+using HncParameterSetModule;
+using Hnc.Office.UI;
 
 namespace Hword.Updater.Shape
 {
@@ -46,7 +46,7 @@ namespace Hword.Updater.Shape
             switch (emSelType)
             {
                 case HwordAppModule.SelectionType.stChart:
-                    TalretecParameterSet chart3dPenParameter = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmt3DPenParameterSet, -1, -1);
+                    HncParameterSet chart3dPenParameter = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmt3DPenParameterSet, -1, -1);
                     if (chart3dPenParameter == null)
                     {
                         return -1;
@@ -60,7 +60,7 @@ namespace Hword.Updater.Shape
                     chart3dPenParameter = null;
                     break;
                 default:
-                    TalretecParameterSet drawParameter = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
+                    HncParameterSet drawParameter = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
                     if (drawParameter.ItemExist(560))
                     {
                         nCap = drawParameter.GetUInt(560);

@@ -1,15 +1,15 @@
 using System.Collections.Generic;
 
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Widgets;
 using HwordAppModule;
 using HwordEditModule;
 using System.Windows;
 using System.Windows.Controls;
-using Talretec.Foundation.UI;
+using Hnc.Foundation.UI;
 using System.Data;
 using Hword.Util;
-using Talretec.Zdo.Appearance;
-using TalretecParameterSetModule;
+using Hnc.Zdo.Appearance;
+using HncParameterSetModule;
 
 namespace Hword.Updater.Shape
 {
@@ -52,7 +52,7 @@ namespace Hword.Updater.Shape
                     }
                     break;
                 default:
-                    TalretecParameterSet drawParameter = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
+                    HncParameterSet drawParameter = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtDrawParameterSet, -1, -1);
                     if (drawParameter.ItemExist(568))
                     {
                         float fltWidth = drawParameter.GetFloat(568);

@@ -1,10 +1,10 @@
 using Hword.Util;
 using Hwrod.Defines;
 using HwordAppModule;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Doc.Manager;
-using TalretecParameterSetModule;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Doc.Manager;
+using HncParameterSetModule;
 
 namespace Hword.Updater.Shape
 {
@@ -21,7 +21,7 @@ namespace Hword.Updater.Shape
             if (markerProxy.GetSelectionType() == HwordAppModule.SelectionType.ST_Drawing)
             {
                 HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
-                TalretecParameterSet hwordPara = uiHelper.GetParameterSet((ParameterType.PT_Word), -1, -1);
+                HncParameterSet hwordPara = uiHelper.GetParameterSet((ParameterType.PT_Word), -1, -1);
 
                 int pictureType = 0;
                 if (hwordPara.ItemExist((int)ParameterItemType.PI_picturetype))

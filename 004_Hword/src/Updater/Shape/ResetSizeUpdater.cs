@@ -1,11 +1,11 @@
 using Hword.Util;
 using Hwrod.Defines;
 using HwordAppModule;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Doc.Manager;
-using TalretecParameterSetModule;
-using Talretec.Controls.Panels;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Doc.Manager;
+using HncParameterSetModule;
+using Hnc.Controls.Panels;
 
 namespace Hword.Updater.Shape
 {
@@ -38,12 +38,12 @@ namespace Hword.Updater.Shape
             if (isSelectedImage)
             {
                 HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
-                TalretecParameterSet hword = uiHelper.GetParameterSet((ParameterType.PT_Word), -1, -1);
+                HncParameterSet hword = uiHelper.GetParameterSet((ParameterType.PT_Word), -1, -1);
 
                 if (!hword.ItemExist((int)ParameterItemType.PI_orgobjsize))
                     return;
 
-                TalretecParameterSet origin = hword.GetItemSet((int)ParameterItemType.PI_orgobjsize);
+                HncParameterSet origin = hword.GetItemSet((int)ParameterItemType.PI_orgobjsize);
 
                 if (origin == null)
                     return;
@@ -61,7 +61,7 @@ namespace Hword.Updater.Shape
                 
             float tempWidth = 0;
             // The width label wins. The height label is used only when no width label exists.
-            Talretec.Controls.Views.IView findView = linear.Find("IDC_OriginalWidth", true);
+            Hnc.Controls.Views.IView findView = linear.Find("IDC_OriginalWidth", true);
 
             tempWidth = originalWidth;
 
@@ -73,7 +73,7 @@ namespace Hword.Updater.Shape
             if (findView == null)
                 return;
 
-            Talretec.Controls.Widgets.Label originalSize = findView as Talretec.Controls.Widgets.Label;
+            Hnc.Controls.Widgets.Label originalSize = findView as Hnc.Controls.Widgets.Label;
 
             if (originalSize == null)
                 return;

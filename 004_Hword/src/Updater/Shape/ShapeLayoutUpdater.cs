@@ -1,12 +1,12 @@
 using Hword.Util;
 using Hwrod.Defines;
 using HwordAppModule;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Doc.Manager;
-using TalretecParameterSetModule;
-using Talretec.Controls.Panels;
-using TalretecGalleryModule;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Doc.Manager;
+using HncParameterSetModule;
+using Hnc.Controls.Panels;
+using HncGalleryModule;
 using Hwpr.Defines;
 
 
@@ -53,7 +53,7 @@ namespace Hword.Updater.Shape
                 return false;
 
             int pageViewMode = -1;
-            TalretecParameterSet viewMode = uiHelper.GetParameterSet((ParameterType.PT_Word), -1, -1);
+            HncParameterSet viewMode = uiHelper.GetParameterSet((ParameterType.PT_Word), -1, -1);
             // pageViewMode stays -1 when the item is absent, which does not count as draft.
             if (viewMode.ItemExist((int)HwordDefine.Default.Para.PageViewMode))
             {

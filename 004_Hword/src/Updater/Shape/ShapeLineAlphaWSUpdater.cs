@@ -1,9 +1,9 @@
 using System;
 
 using HwordAppModule;
-using Talretec.Controls.Widgets;
-using Talretec.Office.UI;
-using TalretecParameterSetModule;
+using Hnc.Controls.Widgets;
+using Hnc.Office.UI;
+using HncParameterSetModule;
 
 namespace Hword.Updater.Shape
 {
@@ -17,7 +17,7 @@ namespace Hword.Updater.Shape
         /// Returns the chart pen's colour sub-set under 40971 then 40963, or null if either level
         /// is missing; the caller owns and disposes the result.
         /// </summary>
-        protected virtual TalretecParameterSet GetParameterSet()
+        protected virtual HncParameterSet GetParameterSet()
         {
             HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
             if (uiHelper == null)
@@ -25,14 +25,14 @@ namespace Hword.Updater.Shape
                 return null;
             }
 
-            TalretecParameterSet parameterSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmt3DPenParameterSet, -1, -1);
+            HncParameterSet parameterSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmt3DPenParameterSet, -1, -1);
             if (parameterSet == null)
             {
                 return null;
             }
             if (parameterSet.ItemExist(40971))
             {
-                TalretecParameterSet item3dPenParameterSet = parameterSet.GetItemSet(40971);
+                HncParameterSet item3dPenParameterSet = parameterSet.GetItemSet(40971);
                 if (item3dPenParameterSet != null)
                 {
                     if (item3dPenParameterSet.ItemExist(40963))
@@ -67,7 +67,7 @@ namespace Hword.Updater.Shape
             switch (emSelType)
             {
                 case HwordAppModule.SelectionType.stChart:
-                    TalretecParameterSet chart3dPenParameterSet = GetParameterSet();
+                    HncParameterSet chart3dPenParameterSet = GetParameterSet();
                     if (chart3dPenParameterSet == null)
                     {
                         return;

@@ -1,5 +1,5 @@
 using HwordAppModule;
-using Talretec.Office.UI;
+using Hnc.Office.UI;
 
 namespace Hword.Updater.Shape
 {

@@ -1,7 +1,7 @@
 using Hwrod.Defines;
-using Talretec.Controls.Widgets;
-using Talretec.Controls.Manager;
-using Talretec.Doc.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Controls.Manager;
+using Hnc.Doc.Manager;
 using HwordAppModule;
 
 namespace Hword.Updater.Shape
@@ -25,12 +25,12 @@ namespace Hword.Updater.Shape
             {
                 case HwordAppModule.SelectionType.ST_Chart:
                     {
-                        widget.Visibility = Talretec.Controls.AttrType.Visibility.Hide;
+                        widget.Visibility = Hnc.Controls.AttrType.Visibility.Hide;
                     }
                     break;
                 default:
                     {
-                        widget.Visibility = Talretec.Controls.AttrType.Visibility.Visible;
+                        widget.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
                     }
                     break;
             }

@@ -1,15 +1,15 @@
-using Talretec.Controls.Command;
-using Talretec.Controls.Input;
-using Talretec.Controls.Updater;
-using Talretec.Controls.Widgets;
-using Talretec.Words.UI;
+using Hnc.Controls.Command;
+using Hnc.Controls.Input;
+using Hnc.Controls.Updater;
+using Hnc.Controls.Widgets;
+using Hnc.Words.UI;
 using HwordModule;
 using HwordAppModule;
-using HwordDefine = Talretec.Words.UI.HwordDefine;
+using HwordDefine = Hnc.Words.UI.HwordDefine;
 using Hword.Actor.Shape;
-using Talretec.Graph.Display;
+using Hnc.Graph.Display;
 using HwordApp;
-using TalretecParameterSetModule;
+using HncParameterSetModule;
 
 namespace Hword.Updater.Shape
 {
@@ -42,7 +42,7 @@ namespace Hword.Updater.Shape
                     break;
                 default:
 
-                    TalretecParameterSet parameterSet = proxy.GetParameterSet(ParameterType.GraphLineShadow, -1, -1);
+                    HncParameterSet parameterSet = proxy.GetParameterSet(ParameterType.GraphLineShadow, -1, -1);
                     if (null == parameterSet)
                     {
                         return false;

@@ -1,12 +1,12 @@
 using Hword.Util;
 using Hwrod.Defines;
 using HwordAppModule;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Doc.Manager;
-using TalretecParameterSetModule;
-using Talretec.Controls.Panels;
-using TalretecGalleryModule;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Doc.Manager;
+using HncParameterSetModule;
+using Hnc.Controls.Panels;
+using HncGalleryModule;
 using System.Windows;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -30,21 +30,21 @@ namespace Hword.Updater.Shape
             if (uiHelper == null)
                 return null;
 
-            TalretecParameterSet templeteFill = uiHelper.GetParameterSet((ParameterType)ParameterType.TempleteFill, -1, -1);
+            HncParameterSet templeteFill = uiHelper.GetParameterSet((ParameterType)ParameterType.TempleteFill, -1, -1);
             if (templeteFill == null)
                 return null;
 
             if (!templeteFill.ItemExist((int)ParameterItemType.PI_gradientfill))
                 return null;
 
-            TalretecParameterSet gradientFill = templeteFill.GetItemSet((int)ParameterItemType.PI_gradientfill);
+            HncParameterSet gradientFill = templeteFill.GetItemSet((int)ParameterItemType.PI_gradientfill);
             if (gradientFill == null)
                 return null;
 
             if (!gradientFill.ItemExist((int)ParameterItemType.PI_gscalst))
                 return null;
 
-            TalretecParameterArray gscalst = gradientFill.GetItemArray((int)ParameterItemType.PI_gscalst);
+            HncParameterArray gscalst = gradientFill.GetItemArray((int)ParameterItemType.PI_gscalst);
 
             if (gscalst == null)
                 return null;
@@ -54,7 +54,7 @@ namespace Hword.Updater.Shape
 
             for (int index = 0; index < count; ++index)
             {
-                TalretecParameterSet gscalstI = gscalst.GetItemSet(index);
+                HncParameterSet gscalstI = gscalst.GetItemSet(index);
 
                 if (gscalstI == null)
                     return null;
@@ -63,21 +63,21 @@ namespace Hword.Updater.Shape
                 // GradientStopData.
                 float gspos = gscalstI.GetFloat((int)ParameterItemType.PI_gspos);
 
-                TalretecParameterSet colorI = gscalstI.GetItemSet((int)ParameterItemType.PI_SolidFillColor);
+                HncParameterSet colorI = gscalstI.GetItemSet((int)ParameterItemType.PI_SolidFillColor);
 
                 if (colorI == null)
                     return null;
 
-                Talretec.Controls.Widgets.ColorInfo colorInfo = HwordParameterSetUtil.ToColorInfo(colorI);
+                Hnc.Controls.Widgets.ColorInfo colorInfo = HwordParameterSetUtil.ToColorInfo(colorI);
 
                 // apply theme color
-                TalretecParameterSet themeColorScheme = uiHelper.GetParameterSet((ParameterType)ParameterType.ThemeColorScheme, -1, -1);
+                HncParameterSet themeColorScheme = uiHelper.GetParameterSet((ParameterType)ParameterType.ThemeColorScheme, -1, -1);
 
-                Talretec.Controls.Widgets.ColorScheme colorScheme = null;
+                Hnc.Controls.Widgets.ColorScheme colorScheme = null;
 
                 if (themeColorScheme != null)
                 {
-                    colorScheme = Talretec.Office.Util.ParameterSetUtil.ToColorScheme(themeColorScheme);
+                    colorScheme = Hnc.Office.Util.ParameterSetUtil.ToColorScheme(themeColorScheme);
                     themeColorScheme.Dispose();
                 }
 
@@ -125,47 +125,47 @@ namespace Hword.Updater.Shape
             if (uiHelper == null)
                 return null;
 
-            TalretecParameterSet chartAttr = uiHelper.GetParameterSet((ParameterType)ParameterType.ChartAttribute, -1, -1);
+            HncParameterSet chartAttr = uiHelper.GetParameterSet((ParameterType)ParameterType.ChartAttribute, -1, -1);
             if (chartAttr == null)
                 return null;
 
             if (!chartAttr.ItemExist((int)ChartParameterType.PI_chartTextAttr))
                 return null;
 
-            TalretecParameterSet chartTextAttr = chartAttr.GetItemSet((int)ChartParameterType.PI_chartTextAttr);
+            HncParameterSet chartTextAttr = chartAttr.GetItemSet((int)ChartParameterType.PI_chartTextAttr);
             if (chartTextAttr == null)
                 return null;
 
             if (!chartTextAttr.ItemExist((int)ChartParameterType.PI_chartFillAttr))
                 return null;
 
-            TalretecParameterSet chartFillAttr = chartTextAttr.GetItemSet((int)ChartParameterType.PI_chartFillAttr);
+            HncParameterSet chartFillAttr = chartTextAttr.GetItemSet((int)ChartParameterType.PI_chartFillAttr);
             if (chartFillAttr == null)
                 return null;
 
             if (!chartFillAttr.ItemExist((int)ChartParameterType.PI_chartFillGradientAttr))
                 return null;
 
-            TalretecParameterArray gsdArray = chartFillAttr.GetItemArray((int)ChartParameterType.PI_chartFillGradientAttr);
+            HncParameterArray gsdArray = chartFillAttr.GetItemArray((int)ChartParameterType.PI_chartFillGradientAttr);
             int count = gsdArray.GetCount();
             GradientStopData[] brushArray = new GradientStopData[count];
 
             for (int i = 0; i < count; i++)
             {
-                TalretecParameterSet item = gsdArray.GetItemSet(i);
+                HncParameterSet item = gsdArray.GetItemSet(i);
                 float pos = item.GetFloat((int)ChartParameterType.PI_chartGradientStopPosition);
                 float nAlpha = item.GetFloat((int)ChartParameterType.PI_chartGradientAlpha) * 100;
 
-                TalretecParameterSet color = item.GetItemSet((int)ChartParameterType.PI_chartGradientColor);
-                Talretec.Controls.Widgets.ColorInfo colorInfo = Talretec.Office.Util.ParameterSetUtil.ToColorInfo(color);
+                HncParameterSet color = item.GetItemSet((int)ChartParameterType.PI_chartGradientColor);
+                Hnc.Controls.Widgets.ColorInfo colorInfo = Hnc.Office.Util.ParameterSetUtil.ToColorInfo(color);
 
                 // apply theme color
-                TalretecParameterSet themeColorScheme = uiHelper.GetParameterSet((ParameterType)ParameterType.ThemeColorScheme, -1, -1);
+                HncParameterSet themeColorScheme = uiHelper.GetParameterSet((ParameterType)ParameterType.ThemeColorScheme, -1, -1);
 
-                Talretec.Controls.Widgets.ColorScheme colorScheme = null;
+                Hnc.Controls.Widgets.ColorScheme colorScheme = null;
                 if (themeColorScheme != null)
                 {
-                    colorScheme = Talretec.Office.Util.ParameterSetUtil.ToColorScheme(themeColorScheme);
+                    colorScheme = Hnc.Office.Util.ParameterSetUtil.ToColorScheme(themeColorScheme);
                     themeColorScheme.Dispose();
                 }
                 colorInfo.ColorSchemeRef = colorScheme;

@@ -1,13 +1,13 @@
 using Hword.Util;
 using Hwrod.Defines;
 using HwordAppModule;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Doc.Manager;
-using TalretecParameterSetModule;
-using Talretec.Controls.Panels;
-using TalretecGalleryModule;
-using Talretec.Office.Util;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Doc.Manager;
+using HncParameterSetModule;
+using Hnc.Controls.Panels;
+using HncGalleryModule;
+using Hnc.Office.Util;
 
 namespace Hword.Updater.Shape
 {

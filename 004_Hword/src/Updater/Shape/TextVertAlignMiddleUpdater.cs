@@ -1,12 +1,12 @@
 using Hword.Util;
 using Hwrod.Defines;
 using HwordAppModule;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Doc.Manager;
-using TalretecParameterSetModule;
-using Talretec.Controls.Panels;
-using TalretecGalleryModule;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Doc.Manager;
+using HncParameterSetModule;
+using Hnc.Controls.Panels;
+using HncGalleryModule;
 
 namespace Hword.Updater.Shape
 {
@@ -22,7 +22,7 @@ namespace Hword.Updater.Shape
             if (widget == null)
                 return;
 
-            Talretec.Controls.Widgets.ICheckable checkItem = widget as Talretec.Controls.Widgets.ICheckable;
+            Hnc.Controls.Widgets.ICheckable checkItem = widget as Hnc.Controls.Widgets.ICheckable;
             if (checkItem == null)
                 return;
 
@@ -38,7 +38,7 @@ namespace Hword.Updater.Shape
 
         protected override void ChangeAlignString(ref Widget widget, HwordDefine.HwordCoreDef.TextFlow flowIndex)
         {
-            Talretec.Controls.Widgets.Button button = widget as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
 
             if (button == null)
                 return;
@@ -50,7 +50,7 @@ namespace Hword.Updater.Shape
                 default:
                     {
                         button.Caption = HwordApp.StringManager.GetString("IDS_Middle", false);
-                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertalignmiddle.png", Talretec.Controls.Manager.ImageCategory.ICT_Large_24);
+                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertalignmiddle.png", Hnc.Controls.Manager.ImageCategory.ICT_Large_24);
                     }
                     break;
                 case HwordDefine.HwordCoreDef.TextFlow.TB_RL:
@@ -58,7 +58,7 @@ namespace Hword.Updater.Shape
                 case HwordDefine.HwordCoreDef.TextFlow.TB_RL_V:
                     {
                         button.Caption = HwordApp.StringManager.GetString("IDS_Center", false);
-                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertaligncenter.png", Talretec.Controls.Manager.ImageCategory.ICT_Large_24);
+                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertaligncenter.png", Hnc.Controls.Manager.ImageCategory.ICT_Large_24);
                     }
                     break;
 

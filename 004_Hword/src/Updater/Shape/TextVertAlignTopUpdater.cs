@@ -1,12 +1,12 @@
 using Hword.Util;
 using Hwrod.Defines;
 using HwordAppModule;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Widgets;
-using Talretec.Doc.Manager;
-using TalretecParameterSetModule;
-using Talretec.Controls.Panels;
-using TalretecGalleryModule;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Widgets;
+using Hnc.Doc.Manager;
+using HncParameterSetModule;
+using Hnc.Controls.Panels;
+using HncGalleryModule;
 
 namespace Hword.Updater.Shape
 {
@@ -24,7 +24,7 @@ namespace Hword.Updater.Shape
             if (widget == null)
                 return;
 
-            Talretec.Controls.Widgets.ICheckable checkItem = widget as Talretec.Controls.Widgets.ICheckable;
+            Hnc.Controls.Widgets.ICheckable checkItem = widget as Hnc.Controls.Widgets.ICheckable;
             if (checkItem == null)
                 return;
             
@@ -40,7 +40,7 @@ namespace Hword.Updater.Shape
         
         protected override void ChangeAlignString(ref Widget widget, HwordDefine.HwordCoreDef.TextFlow flowIndex)
         {
-            Talretec.Controls.Widgets.Button button = widget as Talretec.Controls.Widgets.Button;
+            Hnc.Controls.Widgets.Button button = widget as Hnc.Controls.Widgets.Button;
 
             if (button == null)
                 return;
@@ -54,7 +54,7 @@ namespace Hword.Updater.Shape
                 default:
                     {
                         button.Caption = HwordApp.StringManager.GetString("IDS_Top", false);
-                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertaligntop.png", Talretec.Controls.Manager.ImageCategory.ICT_Large_24);
+                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertaligntop.png", Hnc.Controls.Manager.ImageCategory.ICT_Large_24);
                     }
                     break;
                 // In top-to-bottom, right-to-left flow, the top edge of the text sits on the
@@ -63,13 +63,13 @@ namespace Hword.Updater.Shape
                 case HwordDefine.HwordCoreDef.TextFlow.TB_RL_V:
                     {
                         button.Caption = HwordApp.StringManager.GetString("IDS_RIGHT", false);
-                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertalignright.png", Talretec.Controls.Manager.ImageCategory.ICT_Large_24);
+                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertalignright.png", Hnc.Controls.Manager.ImageCategory.ICT_Large_24);
                     }
                     break;
                 case HwordDefine.HwordCoreDef.TextFlow.BT_LR:
                     {
                         button.Caption = HwordApp.StringManager.GetString("IDS_Left", false);
-                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertalignleft.png", Talretec.Controls.Manager.ImageCategory.ICT_Large_24);
+                        button.Image = HwordApp.ImageManager.GetImage("sm_textvertalignleft.png", Hnc.Controls.Manager.ImageCategory.ICT_Large_24);
                     }
                     break;
             }

@@ -1,8 +1,8 @@
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Native;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 namespace Hword.Updater.Translate
 {

@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using Talretec.Controls;
-using Talretec.Controls.Manager;
-using Talretec.Controls.Native;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 namespace Hword.Updater.Translate
 {
@@ -108,7 +108,7 @@ namespace Hword.Updater.Translate
 
             string ToolTip = string.Empty;
 
-            TalretecOfficeModule.TalretecTranslatorSessionUIProxy hts = new TalretecOfficeModule.TalretecTranslatorSessionUIProxy();
+            HncOfficeModule.HncTranslatorSessionUIProxy hts = new HncOfficeModule.HncTranslatorSessionUIProxy();
             // Captured only once, before CommandRef is nulled below; otherwise a later update
             // would store null and the login command would be lost.
             if (commandRef == null)
@@ -241,7 +241,7 @@ namespace Hword.Updater.Translate
             if (btn == null) return;
 
             String Name = "";
-            TalretecOfficeModule.TalretecTranslatorSessionUIProxy hts = new TalretecOfficeModule.TalretecTranslatorSessionUIProxy();
+            HncOfficeModule.HncTranslatorSessionUIProxy hts = new HncOfficeModule.HncTranslatorSessionUIProxy();
             hts.UpdateSession();
             if (hts.IsLogined())
                 Name = HwordApp.ControlEngine.StringManager.GetString("IDS_TranslateMore");
@@ -419,7 +419,7 @@ namespace Hword.Updater.Translate
             // off; otherwise it is always shown.
             if (frame.FrameProxy.GetTranslateManager().IsServiceInfoFlags(2, true) && !label.Engine.Framework.IsOption("TFOffice"))
             {
-                TalretecOfficeModule.TalretecTranslatorSessionUIProxy hts = new TalretecOfficeModule.TalretecTranslatorSessionUIProxy();
+                HncOfficeModule.HncTranslatorSessionUIProxy hts = new HncOfficeModule.HncTranslatorSessionUIProxy();
                 hts.UpdateSession();
                 if (!hts.IsLogined())
                     isVisible = false;
@@ -428,7 +428,7 @@ namespace Hword.Updater.Translate
 
             if (isVisible)
             {
-                label.Visibility = Talretec.Controls.AttrType.Visibility_Visible;
+                label.Visibility = Hnc.Controls.AttrType.Visibility_Visible;
                 int TotalAmount = frame.FrameProxy.GetTranslateManager().GetTranslateTotalAmount();
                 int TranslateRemainAmount = frame.FrameProxy.GetTranslateManager().GetTranslateRemainAmount();
 
@@ -452,7 +452,7 @@ namespace Hword.Updater.Translate
             }
             else
             {
-                label.Visibility = Talretec.Controls.AttrType.Visibility_Collapsed;
+                label.Visibility = Hnc.Controls.AttrType.Visibility_Collapsed;
             }
         }
     }
@@ -477,11 +477,11 @@ namespace Hword.Updater.Translate
             // label is collapsed.
             if (!isvisible || label.Engine.Framework.IsOption("TFOffice"))
             {
-                label.Visibility = Talretec.Controls.AttrType.Visibility_Collapsed;
+                label.Visibility = Hnc.Controls.AttrType.Visibility_Collapsed;
             }
             else
             {
-                TalretecOfficeModule.TalretecTranslatorSessionUIProxy hts = new TalretecOfficeModule.TalretecTranslatorSessionUIProxy();
+                HncOfficeModule.HncTranslatorSessionUIProxy hts = new HncOfficeModule.HncTranslatorSessionUIProxy();
                 hts.UpdateSession();
                 // Logged in, the label shows the charged amount. Logged out, it falls back to the
                 // same free-quota text as TranslateWSRemainUpdater.
@@ -492,7 +492,7 @@ namespace Hword.Updater.Translate
                     String str1 = String.Format(" : {0:n0} ", ChargedAmount);
                     String str2 = HwordApp.StringManager.GetString("IDS_TranslateUnit");
                     label.Caption = str0 + str1 + str2;
-                    label.Visibility = Talretec.Controls.AttrType.Visibility_Visible;
+                    label.Visibility = Hnc.Controls.AttrType.Visibility_Visible;
                 }
                 else
                 {
@@ -632,7 +632,7 @@ namespace Hword.Updater.Translate
             if (pgr == null)
                 return;
 
-            Talretec.Controls.Widgets.Label label = FindControl("IDC_Label_TranslateProgress", true) as Talretec.Controls.Widgets.Label;
+            Hnc.Controls.Widgets.Label label = FindControl("IDC_Label_TranslateProgress", true) as Hnc.Controls.Widgets.Label;
             if (label != null)
             {
                 // The cast truncates the fraction, so 42.9 shows as "42%".

@@ -3,10 +3,10 @@ using System;
 using HwordApp;
 using HwordAppModule;
 
-using Talretec.Controls.Manager;
-using Talretec.Controls.Native;
-using Talretec.Controls.Views;
-using Talretec.Controls.Widgets;
+using Hnc.Controls.Manager;
+using Hnc.Controls.Native;
+using Hnc.Controls.Views;
+using Hnc.Controls.Widgets;
 
 namespace Hword.Updater.View
 {

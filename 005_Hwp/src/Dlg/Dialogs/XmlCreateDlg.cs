@@ -8,7 +8,6 @@ using HncBaseModule;
 using HncParameterSetModule;
 using HncParameterSetModule.CommonEnum;
 
-using Hwp.ARAutomation;
 
 using HwpEngineWrapper;
 

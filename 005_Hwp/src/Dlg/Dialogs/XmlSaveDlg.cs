@@ -2,9 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.IO;
-using Talretec.Controls;
-using Talretec.Controls.Widgets;
-using Talretec.Office.Dlg;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
 
 namespace Hwp.Dlg.Dialogs
 {
@@ -113,7 +113,7 @@ namespace Hwp.Dlg.Dialogs
 			string title = Engine.StringManager.GetString("IDS_XML_XMLDOC_SAVE_DLG_STR");
 			string filter = Engine.StringManager.GetString("IDS_OPEN_XML_DOC_FILTERS");
 
-			FileDlg style = new FileDlg(Engine, TalretecBaseModule.ExplorerStyleFileDlg.DIALOG_TYPE.SAVE, title, filter);
+			FileDlg style = new FileDlg(Engine, HncBaseModule.ExplorerStyleFileDlg.DIALOG_TYPE.SAVE, title, filter);
 
 			// Seeds the save dialog with the current folder and name when the folder exists; a
 			// path FileInfo rejects is ignored and the dialog opens with its default folder.
@@ -162,7 +162,7 @@ namespace Hwp.Dlg.Dialogs
 			string title = Engine.StringManager.GetString("IDS_XML_XSL_SAVE_DLG_STR");
 			string filter = Engine.StringManager.GetString("IDS_SAVE_XML_DOC_FILTERS");
 
-			FileDlg style = new FileDlg(Engine, TalretecBaseModule.ExplorerStyleFileDlg.DIALOG_TYPE.SAVE, title, filter);
+			FileDlg style = new FileDlg(Engine, HncBaseModule.ExplorerStyleFileDlg.DIALOG_TYPE.SAVE, title, filter);
 
 			if (!string.IsNullOrEmpty(xslFileName.Text))
 			{
