@@ -13,6 +13,10 @@ internal unsafe partial class Module1
         // Registers brg to run at process exit through the CRT atexit list.
         _atexit_m((delegate*<void>)(&brg));
     }
+    internal static unsafe void brg() {
+        // Runs at process exit, registered by brf. This module keeps no static native object, so
+        // there is nothing to destroy here.
+    }
     internal static unsafe void delete(void* pointer, void* placement) {
     }
     internal static unsafe void brk(std.logic_error* error) {

@@ -938,4 +938,64 @@ internal partial class Module1
         gCHandle.Free();
         *(int*)n = 0;
     }
+
+    /// <summary>
+    /// Same lookup as cla, for IHslShowPreviewSiteCli.
+    /// </summary>
+    [SecuritySafeCritical]
+    internal static unsafe HslAppModule.IHslShowPreviewSiteCli cle(ex* n)
+    {
+        GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
+        return (HslAppModule.IHslShowPreviewSiteCli)gCHandle.Target;
+    }
+
+    /// <summary>
+    /// Same lookup, for the HslViewProxy of a view site (offset 4).
+    /// </summary>
+    [SecuritySafeCritical]
+    internal static unsafe HslAppModule.HslViewProxy clm(ey* n)
+    {
+        GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
+        return (HslAppModule.HslViewProxy)gCHandle.Target;
+    }
+
+    /// <summary>
+    /// Same lookup, for the IHslViewSiteCli of a view site (offset 8).
+    /// </summary>
+    [SecuritySafeCritical]
+    internal static unsafe HslAppModule.IHslViewSiteCli clq(ez* n)
+    {
+        GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
+        return (HslAppModule.IHslViewSiteCli)gCHandle.Target;
+    }
+
+    /// <summary>
+    /// Same lookup, for IHslViewUpdateCli.
+    /// </summary>
+    [SecuritySafeCritical]
+    internal static unsafe HslAppModule.IHslViewUpdateCli clu(fa* n)
+    {
+        GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
+        return (HslAppModule.IHslViewUpdateCli)gCHandle.Target;
+    }
+
+    /// <summary>
+    /// Same lookup, for IHslViewZoomSiteCli.
+    /// </summary>
+    [SecuritySafeCritical]
+    internal static unsafe HslAppModule.IHslViewZoomSiteCli cly(fb* n)
+    {
+        GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
+        return (HslAppModule.IHslViewZoomSiteCli)gCHandle.Target;
+    }
+
+    /// <summary>
+    /// Same lookup, for IHslWorkspaceSite.
+    /// </summary>
+    [SecuritySafeCritical]
+    internal static unsafe HslAppModule.IHslWorkspaceSite cmc(fc* n)
+    {
+        GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
+        return (HslAppModule.IHslWorkspaceSite)gCHandle.Target;
+    }
 }

@@ -141,5 +141,10 @@ namespace HslAppModule
         void UpdateTranslateData(int shapeID);
 
         IntPtr GetWebShowHandle();
+
+        /// <summary>
+        /// Makes the show view the active one; added last to keep the slots before it.
+        /// </summary>
+        void SetActiveShowView();
     }
 }

@@ -1,0 +1,18 @@
+// Stand-in for HncBaseModule.MarshalUtil of the maker's framework (native string marshalling).
+namespace HncBaseModule
+{
+    public static class MarshalUtil
+    {
+        /// <summary>
+        /// The managed copy of a zero-terminated UTF-16 string; null for a null pointer.
+        /// </summary>
+        public static unsafe string ToNetString(ushort* text)
+        {
+            if (text == null)
+            {
+                return null;
+            }
+            return new string((char*)text);
+        }
+    }
+}
