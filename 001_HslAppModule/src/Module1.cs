@@ -14,8 +14,8 @@ internal unsafe partial class Module1
         _atexit_m((delegate*<void>)(&brg));
     }
     internal static unsafe void brg() {
-        // Runs at process exit, registered by brf. This module keeps no static native object, so
-        // there is nothing to destroy here.
+        // Runs at process exit, registered by brf. No static native object of this module is left
+        // to destroy at that point, so it does nothing.
     }
     internal static unsafe void delete(void* pointer, void* placement) {
     }

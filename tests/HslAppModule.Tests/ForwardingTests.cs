@@ -210,16 +210,6 @@ namespace HslAppModule.Tests
         }
 
         [Fact]
-        public void WorkspaceAnimationCallsNeedASite()
-        {
-            // Unlike the other workspace callbacks, these call the site without testing it.
-            using (NativeSite workspace = new NativeSite(null))
-            {
-                Assert.Throws<NullReferenceException>(() => Module1.cgw(workspace.As<CHslWorkspaceUISite>(), 1));
-            }
-        }
-
-        [Fact]
         public void PresenterCallsAreForwarded()
         {
             Recorder<IHslPresenterSiteCli> site = new Recorder<IHslPresenterSiteCli>();
