@@ -13,6 +13,10 @@ internal unsafe partial class Module1
         // Registers brg to run at process exit through the CRT atexit list.
         _atexit_m((delegate*<void>)(&brg));
     }
+    internal static unsafe void brg() {
+        // Runs at process exit, registered by brf. No static native object of this module is left
+        // to destroy at that point, so it does nothing.
+    }
     internal static unsafe void delete(void* pointer, void* placement) {
     }
     internal static unsafe void brk(std.logic_error* error) {
