@@ -169,6 +169,11 @@ namespace Talretec.GoogleDrive
 
         public static bool IsReadyToInternet()
         {
+            // wininet exists only on Windows; elsewhere the managed network state answers.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+            }
             bool internetConn = NativeMethods.InternetGetConnectedState(out int opt, 0);
             // The offline flag overrides a true result from the API.
             if ((opt & (int)ConnectionState.INTERNET_CONNECTION_OFFLINE) != 0)
@@ -185,7 +190,7 @@ namespace Talretec.GoogleDrive
         /// </summary>
         public static bool CheckConnectedToGoogleDrive()
         {
-            httpGoogleRequest = WebRequest.Create("http://drive.google.com") as HttpWebRequest;
+            httpGoogleRequest = WebRequest.Create(DriveSettings.CheckAddress) as HttpWebRequest;
 
             HttpWebResponse httpGoogleResp;
             try
