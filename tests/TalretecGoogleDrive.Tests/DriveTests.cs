@@ -7,11 +7,11 @@ using GoogleDriveStub;
 using Talretec.GoogleDrive;
 using Xunit;
 
-// The wait dialog is a WinForms form: forms must not be created on two threads at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace TalretecGoogleDrive.Tests
 {
+    /// <summary>
+    /// The wait dialog is a WinForms form: forms must not be created on two threads at once.
+    /// </summary>
     [CollectionDefinition("WinForms", DisableParallelization = true)]
     public class WinFormsCollection
     {
