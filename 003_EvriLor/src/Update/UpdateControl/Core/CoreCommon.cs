@@ -74,8 +74,8 @@ namespace EvriLor.Update.UpdateControl.Core
 
             if (!UpdatePage.IsAlreadyAbortCheck)
             {
-                DialogResult userEvent = UpdatePage.MsgDialog(UpdateServerResult.UserAbortCheck);
-                if (userEvent == DialogResult.OK)
+                NoticeMsgBox.ButtonType userEvent = UpdatePage.MsgDialog(UpdateServerResult.UserAbortCheck);
+                if (userEvent == NoticeMsgBox.ButtonType.OK)
                 {
                     UpdateLog.WriteLog("[Abort]", "Abort");
                     UpdatePage.IsAlreadyAbortCheck = true;

@@ -632,7 +632,7 @@ namespace EvriLor.Update.UpdateControl.Protocol.TCP
 
 					case (int)UpdateMain.AuthResult.NORESULT:  //1 Release doNot setting values
 						Microsoft.Win32.Registry.SetValue(regKey.ToString(), @"Auth", "True", RegistryValueKind.String);
-						Microsoft.Win32.Registry.SetValue(regKey.ToString(), @"_Auth_TimeStamp", iSec, RegistryValueKind.DWord);
+						Microsoft.Win32.Registry.SetValue(regKey.ToString(), @"Auth_TimeStamp", iSec, RegistryValueKind.DWord);
 						AuthisTrue = true;
 						break;
 
@@ -645,7 +645,7 @@ namespace EvriLor.Update.UpdateControl.Protocol.TCP
 						{
 							Microsoft.Win32.Registry.SetValue(regKey.ToString(), @"Auth", "False", RegistryValueKind.String);
 						}
-						Microsoft.Win32.Registry.SetValue(regKey.ToString(), @"_Auth_TimeStamp", iSec, RegistryValueKind.DWord);   //리셋
+						Microsoft.Win32.Registry.SetValue(regKey.ToString(), @"Auth_TimeStamp", iSec, RegistryValueKind.DWord);   //리셋
 						break;
 					default:
 						break;

@@ -1,0 +1,25 @@
+using System;
+
+namespace EvriLor.Update.UpdateControl
+{
+    /// <summary>
+    /// The notice pages of an update run.
+    /// </summary>
+    public class UpdateInfo
+    {
+        private String m_frontNotice = String.Empty;
+        private String m_frontNoticeUrl = String.Empty;
+        private String m_selectNoticeUrl = String.Empty;
+        private String m_endNoticeUrl = String.Empty;
+
+        public void SetFrontNotice(String value) { m_frontNotice = value; }
+        public void SetFrontNoticeUrl(String value) { m_frontNoticeUrl = value; }
+        public void SetSelectNoticeUrl(String value) { m_selectNoticeUrl = value; }
+        public void SetEndNoticeUrl(String value) { m_endNoticeUrl = value; }
+
+        public String GetFrontNotice() { return m_frontNotice; }
+        public String GetFrontNoticeUrl() { return m_frontNoticeUrl; }
+        public String GetSelectNoticeUrl() { return m_selectNoticeUrl; }
+        public String GetEndNoticeUrl() { return m_endNoticeUrl; }
+    }
+}
