@@ -1,5 +1,6 @@
 // Stand-in for the update server's data (outside): what the stand-in server answers, given by a test
 // or by a data file on the command line.
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Xml;
@@ -31,7 +32,8 @@ namespace UpdateServerStub
 
     public class ServerData
     {
-        public readonly Dictionary<string, ProductData> Products = new Dictionary<string, ProductData>();
+        // Product names are looked up as the registry keeps them: ignoring case.
+        public readonly Dictionary<string, ProductData> Products = new Dictionary<string, ProductData>(StringComparer.OrdinalIgnoreCase);
 
         // Answer to the plain URL request.
         public bool DownFlag;

@@ -54,10 +54,10 @@ namespace EvriLor.Update.UpdateControl
                 UpdateLog.WriteLog("Unsupported protocol", m_protocolType);
                 return UpdateServerResult.Error_Unknown_Update_Server;
             }
-            m_protocol = new ProtocolTCP();
-
-            UpdateServerResult result = m_protocol.CheckServer(m_protocol.GetRegServerPath());
+            ProtocolBase protocol = new ProtocolTCP();
+            UpdateServerResult result = protocol.CheckServer(protocol.GetRegServerPath());
             if (result != UpdateServerResult.OK) return result;
+            m_protocol = protocol;
 
             String netfficeID = RegistryConfig.GetSharedString("NetfficeID", String.Empty);
             if (netfficeID != String.Empty)
