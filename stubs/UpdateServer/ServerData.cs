@@ -60,7 +60,8 @@ namespace UpdateServerStub
             doc.Load(file);
             XmlElement root = doc.DocumentElement;
             ServerData data = new ServerData();
-            data.FilesRoot = root.GetAttribute("files");
+            // A relative files folder is taken from the data file's folder.
+            data.FilesRoot = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(file)), root.GetAttribute("files"));
             string mode = root.GetAttribute("mode").ToLowerInvariant();
             data.Mode = mode == "stall" ? ServerMode.Stall : mode == "drop" ? ServerMode.Drop : ServerMode.Normal;
             data.Url = root.GetAttribute("url");

@@ -128,6 +128,7 @@ namespace EvriLor.Update.UpdateControl.Core
                 if (filter == null) return UpdateServerResult.Error_Cannot_Create_Update_Engnie;
 
                 String root = installPath ?? package.GetInstallPath();
+                if (String.IsNullOrEmpty(root)) return UpdateServerResult.Error_Cannot_Create_Update_Engnie;
                 foreach (DeltaProductItem item in filter.GetProductList())
                 {
                     if (IsAbortedRun()) return UpdateServerResult.Error_UserAbort;
