@@ -13,6 +13,7 @@ namespace EvriLor.Update
             {
                 case UpdateServerResult.OK:
                 case UpdateServerResult.OK_Delay:
+                case UpdateServerResult.OK_SelfUpdate:
                     return Properties.Resources.UpdatePage_Str_PageMessage_UpdateExist;
                 case UpdateServerResult.Success_No_Update:
                     return Properties.Resources.UpdatePage_Str_PageMessage_NoUpdate;

@@ -16,10 +16,5 @@ namespace EvriLor.Update.UpdateControl
         public void SetFrontNoticeUrl(String value) { m_frontNoticeUrl = value; }
         public void SetSelectNoticeUrl(String value) { m_selectNoticeUrl = value; }
         public void SetEndNoticeUrl(String value) { m_endNoticeUrl = value; }
-
-        public String GetFrontNotice() { return m_frontNotice; }
-        public String GetFrontNoticeUrl() { return m_frontNoticeUrl; }
-        public String GetSelectNoticeUrl() { return m_selectNoticeUrl; }
-        public String GetEndNoticeUrl() { return m_endNoticeUrl; }
     }
 }

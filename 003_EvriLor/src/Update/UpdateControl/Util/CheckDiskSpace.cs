@@ -13,16 +13,11 @@ namespace EvriLor.Update.UpdateControl.Util
 
         public bool IsDefaultSizeSpaceExist(String path)
         {
-            return IsSpaceExist(path, DEFAULT_SIZE);
-        }
-
-        public bool IsSpaceExist(String path, long size)
-        {
             try
             {
                 String root = System.IO.Path.GetPathRoot(System.IO.Path.GetFullPath(path));
                 DriveInfo drive = new DriveInfo(root);
-                return drive.AvailableFreeSpace >= size;
+                return drive.AvailableFreeSpace >= DEFAULT_SIZE;
             }
             catch (Exception ex)
             {
