@@ -37,7 +37,7 @@ namespace EvriLor.Tests
             Data.FilesRoot = Files;
             Server = new StandInUpdateServer(Data);
 
-            Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Talretec", false);
+            DeleteKeys();
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Constants.HKLM_SHARED_UPDATE))
             {
                 key.SetValue("UpdateServer", "127.0.0.1:" + Server.Port);
@@ -68,10 +68,17 @@ namespace EvriLor.Tests
             }
         }
 
+        /// <summary>Only the updater's own keys: other parts may keep keys under Talretec too.</summary>
+        private static void DeleteKeys()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(Constants.HKLM_UPDATE, false);
+            Registry.LocalMachine.DeleteSubKeyTree(Constants.HKLM_SHARED_UPDATE, false);
+        }
+
         public void Dispose()
         {
             Server.Dispose();
-            Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Talretec", false);
+            DeleteKeys();
             try { Directory.Delete(Root, true); } catch (IOException) { }
         }
     }
