@@ -5,14 +5,11 @@ using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Native;
-using Hnc.Util;
 using Hnc.Office.Controls.Widgets;
 using System.Windows.Input;
 using System.Windows;
 using System.Windows.Controls;
 using Hwp.XControl;
-using Hwp.Core.AllCtrl.Widgets;
-using Hwp.ImageControl.Render;
 using Hwp.Dlg;
 
 namespace Hwp.Dlg

@@ -2,7 +2,6 @@ using System.Windows;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Controls.Styles;
 using Hwp.XControl;
 
 namespace Hwp.Dlg

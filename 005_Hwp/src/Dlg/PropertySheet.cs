@@ -8,17 +8,10 @@ using HncOfficeModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Controls.Resources.Extensions;
 using Hnc.Controls.Native;
-using AbstractControl = Hnc.Controls.Aml.Controls.AbstractControl;
-using Hnc.Controls.Aml.Controls.Extensions;
-using Hnc.Controls.Extensions;
 using Hnc.Controls.AttrType;
 
 using HncParameterSetModule;
-using HncArgsController = Hnc.Controls.HncArgsController;
-using HncPresetKnobs = Hnc.Controls.HncPresetKnobs;
-using NativeInvoker = Hnc.Controls.NativeInvoker;
 using HwpEngineWrapper;
 
 namespace Hwp.Dlg

@@ -16,7 +16,6 @@ namespace Hwp.XControl
     using Hnc.Controls.Widgets;
     using Hnc.Office.Controls.Widgets;
     using Hnc.Office.Dlg;
-    using Hnc.Util;
 
     using HncParameterSetModule;
     using global::XControl;

@@ -5,7 +5,6 @@ using Hnc.Controls.Widgets;
 using System.Windows.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
-using Hnc.Foundation;
 using HncParameterSetModule;
 using System.Windows;
 using System.Linq;

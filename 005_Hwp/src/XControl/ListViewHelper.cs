@@ -2,8 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Core;
-using HncAutoModule;
 using HncParameterSetModule;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Core;
-using HncAutoModule;
 using HncParameterSetModule;
 using System.Windows.Controls;
 

@@ -1,5 +1,4 @@
 using Hnc.Controls.Widgets;
-using HncAutoModule;
 using HncParameterSetModule;
 
 namespace Hwp.XControl

@@ -1,11 +1,9 @@
 namespace Hwp.XControl
 {
 	using System.Windows;
-	using Hnc.Collections;
 	using Hnc.Controls;
 	using Hnc.Controls.Widgets;
 	using Hnc.Controls.Native;
-	using Hnc.Controls.Interface;
 
 	/// <summary>
 	/// Exposes a Tab widget to native callers by method name. Native code works in visible-tab

@@ -7,11 +7,8 @@ namespace Hwp.XControl
 	using System.Windows.Controls;
 	using Hnc.Controls;
 	using Hnc.Controls.Widgets;
-	using Hnc.Controls.Advanced;
 	using DataGrid=Hnc.Controls.Widgets.DataGrid;
-	using Hnc.Foundation.Setting;
 	using DataGridRow = Hnc.Controls.Widgets.DataGridRow;
-	using Hnc.Controls.Interface;
 
 	/// <summary>
 	/// Per-control extra state kept alongside a widget: a don't-care flag, three untyped slots, and

@@ -5,7 +5,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using Hnc.Frame;
-using Hnc.Frame.Command;
 using Hnc.Frame.Loader;
 using Hnc.Frame.UxXml;
 

@@ -1,0 +1,35 @@
+using System;
+
+namespace Hwp.Dlg
+{
+	/// <summary>
+	/// Base of the helpers that belong to one page-hosting dialog (controls, control groups, event
+	/// managers, dialog settings). Dispose runs once; derived classes release their own parts in
+	/// Dispose(bool) and then call the base.
+	/// </summary>
+	public abstract class DialogObject : IDisposable
+	{
+		private bool m_Disposed;
+
+		protected DialogObject(Dialog dialog)
+		{
+			Dialog = dialog;
+		}
+
+		public Dialog Dialog { get; private set; }
+
+		public void Dispose()
+		{
+			if (m_Disposed)
+				return;
+			m_Disposed = true;
+			Dispose(true);
+		}
+
+		protected virtual void Dispose(bool disposing)
+		{
+			if (disposing)
+				Dialog = null;
+		}
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.CheckableData of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls
+{
+    public class CheckableData : Data
+    {
+    }
+}

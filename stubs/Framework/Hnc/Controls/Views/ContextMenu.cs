@@ -1,0 +1,12 @@
+// Stand-in for Hnc.Controls.Views.ContextMenu of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls.Views
+{
+    public class ContextMenu : View
+    {
+        public ContextMenu(Engine engine) : base(engine)
+        {
+        }
+    }
+}

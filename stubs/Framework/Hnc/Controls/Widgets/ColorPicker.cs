@@ -1,0 +1,13 @@
+// Stand-in for Hnc.Controls.Widgets.ColorPicker of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls.Views;
+
+namespace Hnc.Controls.Widgets
+{
+    public class ColorPicker : Widget
+    {
+        public ColorPicker(Engine engine) : base(engine)
+        {
+        }
+    }
+}

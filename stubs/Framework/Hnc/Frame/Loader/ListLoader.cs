@@ -1,0 +1,12 @@
+// Stand-in for Hnc.Frame.Loader.ListLoader of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Frame.Loader
+{
+    public class ListLoader : ViewLoader
+    {
+        public ListLoader(Hnc.Frame.FrameEngine frameEngine) : base(frameEngine)
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for Hnc.Office.Dlg.OfficeDlgControlEngine of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls;
+
+namespace Hnc.Office.Dlg
+{
+    public class OfficeDlgControlEngine : Engine
+    {
+        public OfficeDlgControlEngine(OfficeFramework framework, bool arg1, bool arg2, bool arg3, bool isActiveXMode, bool arg5)
+        {
+            Framework = framework;
+        if (framework != null)
+            framework.Engine = this;
+            ActiveXMode = isActiveXMode;
+        }
+    }
+}

@@ -1,0 +1,116 @@
+// Stand-in for HncParameterSetModule.HncParameterArray of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using System.Collections.Generic;
+
+namespace HncParameterSetModule
+{
+    // Working replacement: an indexed array of values or item sets.
+    public class HncParameterArray : IDisposable
+    {
+        private readonly List<object> m_Items = new List<object>();
+
+        public HncParameterArray(int arrayId)
+        {
+            m_ArrayID = arrayId;
+        }
+
+        private int m_ArrayID;
+
+        public int GetArrayID()
+        {
+            return m_ArrayID;
+        }
+
+        public int GetCount()
+        {
+            return m_Items.Count;
+        }
+
+        private object Get(int index)
+        {
+            return (index >= 0 && index < m_Items.Count) ? m_Items[index] : null;
+        }
+
+        private void Put(int index, object value)
+        {
+            while (m_Items.Count <= index)
+                m_Items.Add(null);
+            m_Items[index] = value;
+        }
+
+        public void Add(object value)
+        {
+            m_Items.Add(value);
+        }
+
+        public void SetItemSet(int index, HncParameterSet set)
+        {
+            Put(index, set);
+        }
+
+        public HncParameterSet GetItemSet(int index)
+        {
+            return Get(index) as HncParameterSet;
+        }
+
+        public void SetString(int index, string value)
+        {
+            Put(index, value);
+        }
+
+        public string GetString(int index)
+        {
+            return Get(index) as string;
+        }
+
+        public void SetInt(int index, int value)
+        {
+            Put(index, value);
+        }
+
+        public int GetInt(int index)
+        {
+            object v = Get(index);
+            return v == null ? 0 : (v is uint ? unchecked((int)(uint)v) : Convert.ToInt32(v));
+        }
+
+        public void SetUInt(int index, uint value)
+        {
+            Put(index, value);
+        }
+
+        public uint GetUInt(int index)
+        {
+            object v = Get(index);
+            return v == null ? 0u : (v is int ? unchecked((uint)(int)v) : Convert.ToUInt32(v));
+        }
+
+        public void SetDouble(int index, double value)
+        {
+            Put(index, value);
+        }
+
+        public double GetDouble(int index)
+        {
+            object v = Get(index);
+            return v == null ? 0.0 : Convert.ToDouble(v);
+        }
+
+        public void RemoveAll()
+        {
+            m_Items.Clear();
+        }
+
+        internal HncParameterArray Copy()
+        {
+            HncParameterArray copy = new HncParameterArray(m_ArrayID);
+            foreach (object v in m_Items)
+                copy.m_Items.Add(HncParameterSet.CopyValue(v));
+            return copy;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}

@@ -1,0 +1,178 @@
+// Stand-in for HncParameterSetModule.HncParameterSet of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using System.Collections.Generic;
+
+namespace HncParameterSetModule
+{
+    // Working replacement: typed items by id, nested item sets and arrays, clone, merge, remove.
+    public class HncParameterSet : IDisposable
+    {
+        private readonly Dictionary<int, KeyValuePair<int, object>> m_Items = new Dictionary<int, KeyValuePair<int, object>>();
+
+        public HncParameterSet(int setId)
+        {
+            m_SetID = setId;
+        }
+
+        private int m_SetID;
+
+        public int GetSetID()
+        {
+            return m_SetID;
+        }
+
+        public bool ItemExist(int id)
+        {
+            return m_Items.ContainsKey(id);
+        }
+
+        public int GetItemCount()
+        {
+            return m_Items.Count;
+        }
+
+        public void RemoveItem(int id)
+        {
+            m_Items.Remove(id);
+        }
+
+        public void RemoveAll()
+        {
+            m_Items.Clear();
+        }
+
+        private object Get(int id)
+        {
+            KeyValuePair<int, object> item;
+            return m_Items.TryGetValue(id, out item) ? item.Value : null;
+        }
+
+        private void Put(int id, int type, object value)
+        {
+            m_Items[id] = new KeyValuePair<int, object>(type, value);
+        }
+
+        public int GetItemType(int id)
+        {
+            KeyValuePair<int, object> item;
+            return m_Items.TryGetValue(id, out item) ? item.Key : 0;
+        }
+
+        public void SetInt(int id, int type, int value)
+        {
+            Put(id, type, value);
+        }
+
+        public void SetInt(int id, int value)
+        {
+            Put(id, 5, value);
+        }
+
+        public int GetInt(int id)
+        {
+            object v = Get(id);
+            return v == null ? 0 : Convert.ToInt32(v is uint ? (object)unchecked((int)(uint)v) : v);
+        }
+
+        public void SetUInt(int id, int type, uint value)
+        {
+            Put(id, type, value);
+        }
+
+        public uint GetUInt(int id)
+        {
+            object v = Get(id);
+            return v == null ? 0u : (v is int ? unchecked((uint)(int)v) : Convert.ToUInt32(v));
+        }
+
+        public void SetDouble(int id, int type, double value)
+        {
+            Put(id, type, value);
+        }
+
+        public double GetDouble(int id)
+        {
+            object v = Get(id);
+            return v == null ? 0.0 : Convert.ToDouble(v);
+        }
+
+        public void SetString(int id, string value)
+        {
+            Put(id, 1, value);
+        }
+
+        public string GetString(int id)
+        {
+            return Get(id) as string;
+        }
+
+        public void SetPointer(int id, IntPtr value)
+        {
+            Put(id, 2, value);
+        }
+
+        public IntPtr GetPointer(int id)
+        {
+            object v = Get(id);
+            return v == null ? IntPtr.Zero : (IntPtr)v;
+        }
+
+        public void SetItemSet(int id, HncParameterSet value)
+        {
+            Put(id, 3, value);
+        }
+
+        public HncParameterSet GetItemSet(int id)
+        {
+            return Get(id) as HncParameterSet;
+        }
+
+        public void SetItemArray(int id, HncParameterArray value)
+        {
+            Put(id, 4, value);
+        }
+
+        public HncParameterArray GetItemArray(int id)
+        {
+            return Get(id) as HncParameterArray;
+        }
+
+        public IEnumerable<int> GetItemIds()
+        {
+            return new List<int>(m_Items.Keys);
+        }
+
+        /// <summary>Copies every item into target (item sets and arrays deeply); target keeps items this set lacks.</summary>
+        public void Clone(HncParameterSet target)
+        {
+            foreach (var pair in m_Items)
+                target.m_Items[pair.Key] = new KeyValuePair<int, object>(pair.Value.Key, CopyValue(pair.Value.Value));
+        }
+
+        /// <summary>Copies the items of source into this set, replacing items with the same id.</summary>
+        public void Merge(HncParameterSet source)
+        {
+            if (source != null)
+                source.Clone(this);
+        }
+
+        internal static object CopyValue(object value)
+        {
+            HncParameterSet set = value as HncParameterSet;
+            if (set != null)
+            {
+                HncParameterSet copy = new HncParameterSet(set.m_SetID);
+                set.Clone(copy);
+                return copy;
+            }
+            HncParameterArray array = value as HncParameterArray;
+            if (array != null)
+                return array.Copy();
+            return value;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for HwpDialogModule.DialogNative of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using HncParameterSetModule;
+
+namespace HwpDialogModule
+{
+    // The native counterpart of a managed page dialog, reached by method name (and the paper list and preview view it offers).
+    public class DialogNative
+    {
+        public DialogNative(string dialogName)
+        {
+            DialogName = dialogName;
+        }
+
+        public string DialogName { get; private set; }
+
+        public bool Invoke(string method, HncParameterSet args, HncParameterSet result)
+        {
+            return false;
+        }
+
+        public bool Invoke(string method, ref HncParameterSet args, ref HncParameterSet result)
+        {
+            return false;
+        }
+
+        public int Invoke_int(string method, HncParameterSet args = null, HncParameterSet result = null)
+        {
+            return 0;
+        }
+
+        public string Invoke_string(string method, HncParameterSet args = null, HncParameterSet result = null)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for HwpEngineWrapper.HwpEngineSiteCli of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace HwpEngineWrapper
+{
+    public class HwpEngineSiteCli
+    {
+        private static readonly HwpEngineSiteCli s_Instance = new HwpEngineSiteCli();
+
+        public static HwpEngineSiteCli GetInstance()
+        {
+            return s_Instance;
+        }
+
+        public int GetApplicationMode()
+        {
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,45 @@
+// Stand-in for XControl.XControlManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using System.Collections.Generic;
+
+namespace XControl
+{
+    // Native manager of the XControl dialogs: holds the agents and the dialog id tables the native side registers.
+    public class XControlManager : IDisposable
+    {
+        private readonly List<IAgent> m_Agents = new List<IAgent>();
+
+        private readonly Dictionary<string, DialogIDTable> m_Tables = new Dictionary<string, DialogIDTable>();
+
+        public void AddAgent(IAgent agent)
+        {
+            m_Agents.Add(agent);
+        }
+
+        public IList<IAgent> GetAgents()
+        {
+            return m_Agents;
+        }
+
+        public void AddDialogIdTable(string id, DialogIDTable table)
+        {
+            m_Tables[id] = table;
+        }
+
+        public DialogIDTable GetDialogIdTable(string id)
+        {
+            DialogIDTable table;
+            return (id != null && m_Tables.TryGetValue(id, out table)) ? table : null;
+        }
+
+        public XControlDialogImpl CreateDialogImpl(string id, IDialogUI ui)
+        {
+            return new XControlDialogImpl(id, ui);
+        }
+
+        public void Dispose()
+        {
+            m_Agents.Clear();
+        }
+    }
+}
