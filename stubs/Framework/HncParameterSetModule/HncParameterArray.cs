@@ -74,15 +74,15 @@ namespace HncParameterSetModule
             return v == null ? 0 : (v is uint ? unchecked((int)(uint)v) : Convert.ToInt32(v));
         }
 
-        public void SetUInt(int index, uint value)
+        public void SetUInt(int index, long value)
         {
-            Put(index, value);
+            Put(index, unchecked((uint)value));
         }
 
-        public uint GetUInt(int index)
+        /// <summary>The unsigned element, returned in an int as the native wrapper does.</summary>
+        public int GetUInt(int index)
         {
-            object v = Get(index);
-            return v == null ? 0u : (v is int ? unchecked((uint)(int)v) : Convert.ToUInt32(v));
+            return GetInt(index);
         }
 
         public void SetDouble(int index, double value)
@@ -111,6 +111,19 @@ namespace HncParameterSetModule
 
         public void Dispose()
         {
+        }
+
+        public void SetCount(int count)
+        {
+            while (m_Items.Count < count)
+                m_Items.Add(null);
+            if (m_Items.Count > count)
+                m_Items.RemoveRange(count, m_Items.Count - count);
+        }
+
+        public void SetInt(int index, int type, int value)
+        {
+            Put(index, value);
         }
     }
 }

@@ -74,15 +74,16 @@ namespace HncParameterSetModule
             return v == null ? 0 : Convert.ToInt32(v is uint ? (object)unchecked((int)(uint)v) : v);
         }
 
-        public void SetUInt(int id, int type, uint value)
+        /// <summary>Stores the value as an unsigned 32-bit item (callers pass int or uint).</summary>
+        public void SetUInt(int id, int type, long value)
         {
-            Put(id, type, value);
+            Put(id, type, unchecked((uint)value));
         }
 
-        public uint GetUInt(int id)
+        /// <summary>The unsigned item, returned in an int as the native wrapper does.</summary>
+        public int GetUInt(int id)
         {
-            object v = Get(id);
-            return v == null ? 0u : (v is int ? unchecked((uint)(int)v) : Convert.ToUInt32(v));
+            return GetInt(id);
         }
 
         public void SetDouble(int id, int type, double value)
@@ -173,6 +174,14 @@ namespace HncParameterSetModule
 
         public void Dispose()
         {
+        }
+
+        /// <summary>Copies item id (with the given type) into target under targetId; nothing when the item is missing.</summary>
+        public void CopyItem(int id, HncParameterSet target, int targetId, int targetType)
+        {
+            KeyValuePair<int, object> item;
+            if (m_Items.TryGetValue(id, out item))
+                target.m_Items[targetId] = new KeyValuePair<int, object>(targetType, CopyValue(item.Value));
         }
     }
 }

@@ -5,5 +5,11 @@ namespace Hnc.Office.Util
 {
     public class OfficeRecentManager
     {
+        public OfficeRecentManager()
+        {
+            IniManager = new IniManager();
+        }
+
+        public IniManager IniManager { get; private set; }
     }
 }

@@ -1,0 +1,66 @@
+// Stand-in for Hnc.Office.Dlg.ParameterSetConverter of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using System.Collections.Generic;
+using HncParameterSetModule;
+
+namespace Hnc.Office.Dlg
+{
+    // Working replacement: converts a dialog set to an engine set and back, item by item, by the mappings added to it.
+    public class ParameterSetConverter : IParameterSetConverter
+    {
+        [Flags]
+        public enum ConvertDir
+        {
+            DlgToEngine = 1,
+            EngineToDlg = 2,
+        }
+
+        private sealed class Mapping
+        {
+            public int DlgId;
+            public int DlgType;
+            public int EngineId;
+            public int EngineType;
+            public bool Flag;
+            public ConvertDir Dir;
+        }
+
+        private readonly List<Mapping> m_Mappings = new List<Mapping>();
+
+        public ParameterSetConverter(int dlgSetId, int engineSetId)
+        {
+            DlgSetID = dlgSetId;
+            EngineSetID = engineSetId;
+        }
+
+        public int DlgSetID { get; private set; }
+
+        public int EngineSetID { get; private set; }
+
+        public void Add(int dlgId, int dlgType, int engineId, int engineType, bool flag, ConvertDir dir)
+        {
+            m_Mappings.Add(new Mapping { DlgId = dlgId, DlgType = dlgType, EngineId = engineId, EngineType = engineType, Flag = flag, Dir = dir });
+        }
+
+        /// <summary>Items the source set lacks are left out of the new set.</summary>
+        public HncParameterSet ToDlgSet(HncParameterSet engineSet)
+        {
+            HncParameterSet dlgSet = new HncParameterSet(DlgSetID);
+            if (engineSet != null)
+                foreach (Mapping m in m_Mappings)
+                    if ((m.Dir & ConvertDir.EngineToDlg) != 0)
+                        engineSet.CopyItem(m.EngineId, dlgSet, m.DlgId, m.DlgType);
+            return dlgSet;
+        }
+
+        public HncParameterSet ToEngineSet(HncParameterSet dlgSet)
+        {
+            HncParameterSet engineSet = new HncParameterSet(EngineSetID);
+            if (dlgSet != null)
+                foreach (Mapping m in m_Mappings)
+                    if ((m.Dir & ConvertDir.DlgToEngine) != 0)
+                        dlgSet.CopyItem(m.DlgId, engineSet, m.EngineId, m.EngineType);
+            return engineSet;
+        }
+    }
+}

@@ -1,0 +1,49 @@
+// Stand-in for Hnc.Office.Util.IniManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using System.Collections.Generic;
+
+namespace Hnc.Office.Util
+{
+    // Keeps the entries added to it per application and section; an entry's element name is the name of its XML root.
+    public class IniManager
+    {
+        private readonly Dictionary<string, List<string>> m_Data = new Dictionary<string, List<string>>();
+
+        private List<string> Entries(string appName, string section, string element)
+        {
+            List<string> list;
+            List<string> result = new List<string>();
+            if (m_Data.TryGetValue(appName + "\n" + section, out list))
+                foreach (string xml in list)
+                    if (xml.StartsWith("<" + element + " ") || xml.StartsWith("<" + element + ">") || xml.StartsWith("<" + element + "/"))
+                        result.Add(xml);
+            return result;
+        }
+
+        public void AddData(string appName, string section, string xml, bool flag)
+        {
+            List<string> list;
+            if (!m_Data.TryGetValue(appName + "\n" + section, out list))
+                m_Data[appName + "\n" + section] = list = new List<string>();
+            list.Add(xml);
+        }
+
+        public int GetElementCount(string appName, string section, string element, bool flag)
+        {
+            return Entries(appName, section, element).Count;
+        }
+
+        public string GetElement(string appName, string section, string element, int index, bool flag)
+        {
+            List<string> entries = Entries(appName, section, element);
+            return index >= 0 && index < entries.Count ? entries[index] : null;
+        }
+
+        public void Clear(string appName, string section, string element, bool flag)
+        {
+            List<string> list;
+            if (m_Data.TryGetValue(appName + "\n" + section, out list))
+                list.RemoveAll(xml => Entries(appName, section, element).Contains(xml));
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for HncBaseModule.PasteSpecialOLEDlg of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace HncBaseModule
+{
+    // Stand-in for the native paste-special dialog; it is never confirmed.
+    public class PasteSpecialOLEDlg : IDisposable
+    {
+        public PasteSpecialOLEDlg(IntPtr hParent)
+        {
+            SelectedOLEInfo = new OLEPasteInfo();
+        }
+
+        public OLEPasteInfo SelectedOLEInfo { get; private set; }
+
+        public bool AddFormat(uint format, uint flagTymed, string description, bool resultText = false, bool displayAsIcon = false)
+        {
+            return false;
+        }
+
+        public void SetCaption(string caption)
+        {
+        }
+
+        public bool ShowDialog()
+        {
+            return false;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}

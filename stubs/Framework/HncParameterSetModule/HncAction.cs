@@ -1,0 +1,24 @@
+// Stand-in for HncParameterSetModule.HncAction of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace HncParameterSetModule
+{
+    public class HncAction : IDisposable
+    {
+        public HncAction(int actionId)
+        {
+            ActionID = actionId;
+        }
+
+        public int ActionID { get; private set; }
+
+        public bool Execute(HncParameterSet set)
+        {
+            return false;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}
