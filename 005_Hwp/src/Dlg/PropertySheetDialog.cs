@@ -28,8 +28,7 @@ namespace Hwp.Dlg
 		protected override void OnInitDialog()
 		{
 			// The sheet's pages are the items of the first tab in the layout.
-			if (Sheet.Tab == null)
-				Sheet.Tab = FindFirstTab(this);
+			Sheet.Tab = FindFirstTab(this);
 			base.OnInitDialog();
 		}
 	}

@@ -8,7 +8,7 @@ namespace Hwp.Dlg
 	/// <summary>
 	/// 이미지 옵션 대화 상자
 	/// </summary>
-	public class SaveImageOptionDlg : Dialog
+	public class SaveImageOptionDlg : Hwp.XControl.Dialog
 	{
 		/// <summary>
 		/// 생성자

@@ -5,6 +5,7 @@ using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using System;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.XControl
 {

@@ -7,8 +7,6 @@ namespace Hwp.XControl
 	using System.Windows.Controls;
 	using Hnc.Controls;
 	using Hnc.Controls.Widgets;
-	using DataGrid=Hnc.Controls.Widgets.DataGrid;
-	using DataGridRow = Hnc.Controls.Widgets.DataGridRow;
 
 	/// <summary>
 	/// Per-control extra state kept alongside a widget: a don't-care flag, three untyped slots, and

@@ -637,6 +637,12 @@ namespace Hwp.XControl
         /// </summary>
         public static int GDTR_MAX = 2;
 
+        // Control types the native side reports for spin, scroll bar, slider and rich edit controls.
+        public static int CONTROL_SPIN = (int)XControlType.ControlTypeSpin;
+        public static int CONTROL_SCROLLBAR = (int)XControlType.ControlTypeScrollBar;
+        public static int CONTROL_SLIDER = (int)XControlType.ControlTypeSlider;
+        public static int CONTROL_RICHEDIT = (int)XControlType.ControlTypeRichEdit;
+
         // Window activate param
         public static int WM_ACTIVATE = 0x0006;
         public static int WA_INACTIVE = 0;

@@ -10,6 +10,7 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using Hnc.Frame;
 using Hnc.Frame.Loader;
+using Hnc.Frame.UxXml;
 
 using XControlDialogImpl = global::XControl.XControlDialogImpl;
 

@@ -183,5 +183,32 @@ namespace HncParameterSetModule
             if (m_Items.TryGetValue(id, out item))
                 target.m_Items[targetId] = new KeyValuePair<int, object>(targetType, CopyValue(item.Value));
         }
+
+        public const int Vt_I4 = 5;
+
+        public int GetInt(uint id)
+        {
+            return GetInt((int)id);
+        }
+
+        public void SetInt(uint id, int type, int value)
+        {
+            SetInt((int)id, type, value);
+        }
+
+        public string GetString(uint id)
+        {
+            return GetString((int)id);
+        }
+
+        public void SetString(uint id, string value)
+        {
+            SetString((int)id, value);
+        }
+
+        public bool ItemExist(uint id)
+        {
+            return ItemExist((int)id);
+        }
     }
 }

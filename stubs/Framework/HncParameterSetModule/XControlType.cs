@@ -12,5 +12,9 @@ namespace HncParameterSetModule
         ControlTypeRadioButton,
         ieXProgressCtrl,
         ieXSearchComboBoxCtrl,
+        ControlTypeSpin,
+        ControlTypeScrollBar,
+        ControlTypeSlider,
+        ControlTypeRichEdit,
     }
 }

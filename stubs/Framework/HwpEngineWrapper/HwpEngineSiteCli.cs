@@ -16,5 +16,15 @@ namespace HwpEngineWrapper
         {
             return 0;
         }
+
+        public IntPtr GetActiveFrameWindowHandle()
+        {
+            return IntPtr.Zero;
+        }
+
+        public HwpViewCli GetActiveView()
+        {
+            return new HwpViewCli();
+        }
     }
 }

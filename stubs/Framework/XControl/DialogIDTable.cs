@@ -1,9 +1,47 @@
-// Stand-in for XControl.DialogIDTable of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for XControl.DialogIDTable of the native XControl layer: the control ids the native side registers for one dialog (and its pages as child tables); keeps what is added to it.
 using System;
+using System.Collections.Generic;
 
 namespace XControl
 {
     public class DialogIDTable
     {
+        private readonly List<DialogID> m_IDs = new List<DialogID>();
+        private readonly List<DialogIDTable> m_Children = new List<DialogIDTable>();
+
+        public void Add(DialogID id)
+        {
+            m_IDs.Add(id);
+        }
+
+        public void AddChildTable(DialogIDTable table)
+        {
+            m_Children.Add(table);
+        }
+
+        public int GetCount()
+        {
+            return m_IDs.Count;
+        }
+
+        public DialogID GetID(int index)
+        {
+            return m_IDs[index];
+        }
+
+        /// <summary>The numeric id registered for the string id; 0 when there is none.</summary>
+        public uint GetNumericID(string id)
+        {
+            foreach (DialogID one in m_IDs)
+                if (one.GetStringID() == id)
+                    return one.NumericID;
+            return 0;
+        }
+
+        /// <summary>The child table at index, or null past the last one.</summary>
+        public DialogIDTable GetChildTableByIndex(int index)
+        {
+            return index >= 0 && index < m_Children.Count ? m_Children[index] : null;
+        }
     }
 }

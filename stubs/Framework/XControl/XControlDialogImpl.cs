@@ -25,5 +25,18 @@ namespace XControl
         public void Dispose()
         {
         }
+
+        private int m_EventLockDepth;
+
+        public void PushEventLock(bool eventLock)
+        {
+            m_EventLockDepth++;
+        }
+
+        public void PopEventLock()
+        {
+            if (m_EventLockDepth > 0)
+                m_EventLockDepth--;
+        }
     }
 }

@@ -5,5 +5,15 @@ namespace Hnc.Controls
 {
     public class CheckableData : Data
     {
+
+        public bool IsChecked { get; set; }
+
+        public CheckableData()
+        {
+        }
+
+        public CheckableData(string caption, Image image = null, object tag = null) : base(caption, image, tag)
+        {
+        }
     }
 }

@@ -5,5 +5,21 @@ namespace Hnc.Controls
 {
     public static class CoordinateUtil
     {
+
+        // The stand-in works at 96 dpi, where device-independent units and pixels are the same.
+        public static System.Windows.Point PixelPointToDipPoint(System.Windows.Point point)
+        {
+            return point;
+        }
+
+        public static System.Windows.Point DipPointToPixelPoint(System.Windows.Point point)
+        {
+            return point;
+        }
+
+        public static double DipToPixel(double value, bool horizontal)
+        {
+            return value;
+        }
     }
 }

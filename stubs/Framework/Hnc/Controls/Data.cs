@@ -3,7 +3,34 @@ using System;
 
 namespace Hnc.Controls
 {
-    public class Data
+    public class Data : IDisposable
     {
+        public Data()
+        {
+        }
+
+        public Data(string caption, Image image = null, object tag = null)
+        {
+            Caption = caption;
+            Image = image;
+            Tag = tag;
+        }
+
+        public string Caption { get; set; }
+
+        public Image Image { get; set; }
+
+        public object Tag { get; set; }
+
+        public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+
+        public bool IsEnabled { get; set; } = true;
     }
 }

@@ -5,5 +5,18 @@ namespace Hnc.Controls
 {
     public class DataSourceManager
     {
+
+        private readonly System.Collections.Generic.Dictionary<string, DataSource> m_Sources = new System.Collections.Generic.Dictionary<string, DataSource>();
+
+        public void Add(string id, DataSource source)
+        {
+            m_Sources[id] = source;
+        }
+
+        public DataSource GetAt(string id)
+        {
+            DataSource source;
+            return id != null && m_Sources.TryGetValue(id, out source) ? source : null;
+        }
     }
 }

@@ -8,5 +8,27 @@ namespace Hnc.Controls
         public Framework Framework { get; set; }
 
         public bool ActiveXMode { get; set; }
+
+        public Engine()
+        {
+            StringManager = new StringManager();
+            ImageManager = new ImageManager();
+            PathManager = new PathManager();
+            SkinManager = new SkinManager();
+            DlgManager = new DlgManager();
+            ContextMenuManager = new ContextMenuManager();
+        }
+
+        public StringManager StringManager { get; set; }
+
+        public ImageManager ImageManager { get; set; }
+
+        public PathManager PathManager { get; set; }
+
+        public SkinManager SkinManager { get; set; }
+
+        public DlgManager DlgManager { get; set; }
+
+        public ContextMenuManager ContextMenuManager { get; set; }
     }
 }

@@ -7,5 +7,29 @@ namespace Hnc.Controls
     public class Framework
     {
         public Engine Engine { get; set; }
+
+        public void InfoMessageUsingKey(string key, string titleKey = "")
+        {
+        }
+
+        public void WarningMessageUsingKey(string key, string titleKey = "")
+        {
+        }
+
+        public void ErrorMessageUsingKey(string key, string titleKey = "")
+        {
+        }
+
+        /// <summary>No message box is shown in the stand-in: answers 0 (no button).</summary>
+        public int ShowMessageBoxUsingKey(string key, string titleKey, int type)
+        {
+            return 0;
+        }
+
+        /// <summary>No message box is shown in the stand-in: answers 0 (no button).</summary>
+        public int ShowMessageBox(string text, string caption, int type, IntPtr? owner = null, int flag = 0, string doNotShowMessageID = null)
+        {
+            return 0;
+        }
     }
 }

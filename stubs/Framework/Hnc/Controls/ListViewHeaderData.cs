@@ -5,5 +5,23 @@ namespace Hnc.Controls
 {
     public class ListViewHeaderData : Data
     {
+
+        public ListViewHeaderData(string caption, string binding) : base(caption)
+        {
+            Binding = binding;
+        }
+
+        public ListViewHeaderData(string caption, string binding, ListViewItemStyle style, double width, System.Windows.TextAlignment alignment) : base(caption)
+        {
+            Binding = binding;
+            Style = style;
+            HeaderWidth = width;
+        }
+
+        public string Binding { get; private set; }
+
+        public ListViewItemStyle Style { get; private set; }
+
+        public double HeaderWidth { get; private set; }
     }
 }

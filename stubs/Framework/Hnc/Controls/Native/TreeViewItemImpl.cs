@@ -5,5 +5,17 @@ namespace Hnc.Controls.Native
 {
     public class TreeViewItemImpl : System.Windows.Controls.TreeViewItem
     {
+
+        public string Caption { get; set; }
+
+        public Image Image { get; set; }
+
+        public Image SelectedImage { get; set; }
+
+        public TreeViewItemStyle TreeViewItemStyle { get; set; }
+
+        public void Dispose()
+        {
+        }
     }
 }

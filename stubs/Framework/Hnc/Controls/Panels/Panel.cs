@@ -4,7 +4,7 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Panels
 {
-    public class Panel : View
+    public class Panel : Hnc.Controls.Widgets.Widget
     {
         public Panel(Engine engine) : base(engine)
         {

@@ -9,5 +9,7 @@ namespace Hnc.Controls.Panels
         public Scroll(Engine engine) : base(engine)
         {
         }
+
+        public View Child { get; set; }
     }
 }

@@ -8,5 +8,16 @@ namespace Hnc.Controls.Views
         public ContextMenu(Engine engine) : base(engine)
         {
         }
+
+        public bool IsOpen { get; set; }
+
+        // Handlers are kept as a Delegate so that the view loads where WPF does not.
+        private Delegate m_ClosedHandlers;
+
+        public event System.Windows.RoutedEventHandler Closed
+        {
+            add { m_ClosedHandlers = Delegate.Combine(m_ClosedHandlers, value); }
+            remove { m_ClosedHandlers = Delegate.Remove(m_ClosedHandlers, value); }
+        }
     }
 }

@@ -9,5 +9,22 @@ namespace Hnc.Controls.Widgets
         public AttributeGrid(Engine engine) : base(engine)
         {
         }
+
+        private readonly System.Collections.Generic.List<Hnc.Controls.Native.AttrItem> m_Items = new System.Collections.Generic.List<Hnc.Controls.Native.AttrItem>();
+
+        public System.Collections.Generic.IList<Hnc.Controls.Native.AttrItem> Items
+        {
+            get { return m_Items; }
+        }
+
+        public void AddItem(Hnc.Controls.Native.AttrItem item)
+        {
+            m_Items.Add(item);
+        }
+
+        public void Clear()
+        {
+            m_Items.Clear();
+        }
     }
 }

@@ -4,10 +4,26 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Button : Widget
+    public class Button : Widget, ICheckable
     {
         public Button(Engine engine) : base(engine)
         {
+        }
+
+        public bool? IsChecked { get; set; }
+
+        // Handlers are kept as a Delegate so that the view loads where WPF does not.
+        private Delegate m_SubmenuOpenedHandlers;
+
+        public event System.Windows.RoutedEventHandler SubmenuOpened
+        {
+            add { m_SubmenuOpenedHandlers = Delegate.Combine(m_SubmenuOpenedHandlers, value); }
+            remove { m_SubmenuOpenedHandlers = Delegate.Remove(m_SubmenuOpenedHandlers, value); }
+        }
+
+        public Hnc.Controls.Native.ButtonImpl GetImpl()
+        {
+            return GetNativeImpl() as Hnc.Controls.Native.ButtonImpl;
         }
     }
 }

@@ -4,10 +4,14 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Check : Widget
+    public class Check : Widget, ICheckable
     {
         public Check(Engine engine) : base(engine)
         {
         }
+
+        public bool? IsChecked { get; set; }
+
+        public Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
     }
 }

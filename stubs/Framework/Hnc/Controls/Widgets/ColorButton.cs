@@ -9,5 +9,11 @@ namespace Hnc.Controls.Widgets
         public ColorButton(Engine engine) : base(engine)
         {
         }
+
+        public ColorInfo ColorInfo { get; set; }
+
+        public bool IsColorFill { get; set; }
+
+        public bool IsDontCare { get; set; }
     }
 }

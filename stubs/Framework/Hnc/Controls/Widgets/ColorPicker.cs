@@ -9,5 +9,9 @@ namespace Hnc.Controls.Widgets
         public ColorPicker(Engine engine) : base(engine)
         {
         }
+
+        public ColorInfo CurrentColor { get; set; }
+
+        public event EventHandler CurrentColorChanged;
     }
 }

@@ -4,10 +4,108 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Combo : Widget
+    public class Combo : Widget, ITextEditable, ISelectable
     {
         public Combo(Engine engine) : base(engine)
         {
         }
+
+        private readonly DataSource m_ItemsSource = new DataSource();
+
+        public DataSource ItemsSource
+        {
+            get { return m_ItemsSource; }
+        }
+
+        public int ItemsCount
+        {
+            get { return m_ItemsSource.Count; }
+        }
+
+        public int SelectedIndex { get; set; } = -1;
+
+        public Data SelectedItem
+        {
+            get { return m_ItemsSource.GetAt(SelectedIndex); }
+        }
+
+        public int AddItem(Data data)
+        {
+            m_ItemsSource.Add(data);
+            return m_ItemsSource.Count - 1;
+        }
+
+        public void InsertItem(int index, Data data)
+        {
+            m_ItemsSource.Insert(index, data);
+        }
+
+        public Data GetItemAt(int index)
+        {
+            return m_ItemsSource.GetAt(index);
+        }
+
+        public void RemoveItemAt(int index)
+        {
+            m_ItemsSource.RemoveAt(index);
+        }
+
+        public void RemoveAll()
+        {
+            m_ItemsSource.Clear();
+        }
+
+        public string Text { get; set; }
+
+        public int MaxLength { get; set; }
+
+        public bool IsEditable { get; set; }
+
+        public int SelectionStart { get; set; }
+
+        public int SelectionLength { get; set; }
+
+        public void SelectAll()
+        {
+        }
+
+        public void Select(int start, int length)
+        {
+            SelectionStart = start;
+            SelectionLength = length;
+        }
+
+        // Handlers are kept as a Delegate so that the view loads where WPF does not.
+        private Delegate m_TextChangedHandlers;
+
+        public event System.Windows.Controls.TextChangedEventHandler TextChanged
+        {
+            add { m_TextChangedHandlers = Delegate.Combine(m_TextChangedHandlers, value); }
+            remove { m_TextChangedHandlers = Delegate.Remove(m_TextChangedHandlers, value); }
+        }
+
+
+        public string EditingText { get; set; }
+
+        public void SetNoneEditableText(Data data)
+        {
+        }
+
+        public event EventHandler DropDownOpened;
+
+        public Combo(Engine engine, DataSource source) : this(engine)
+        {
+            DataSource = source;
+        }
+
+        public DataSource DataSource { get; set; }
+
+        public Hnc.Controls.Native.ComboItemStyle Style { get; set; }
+
+        public bool IsMenuStyle { get; set; }
+
+        public bool IsNumeric { get; set; }
+
+        public bool FixedPopupWidth { get; set; }
     }
 }

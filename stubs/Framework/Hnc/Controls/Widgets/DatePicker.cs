@@ -9,5 +9,10 @@ namespace Hnc.Controls.Widgets
         public DatePicker(Engine engine) : base(engine)
         {
         }
+
+        public Hnc.Controls.Native.DatePickerImpl GetImpl()
+        {
+            return GetNativeImpl() as Hnc.Controls.Native.DatePickerImpl;
+        }
     }
 }

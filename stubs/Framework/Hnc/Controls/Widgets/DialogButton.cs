@@ -9,5 +9,7 @@ namespace Hnc.Controls.Widgets
         public DialogButton(Engine engine) : base(engine)
         {
         }
+
+        public bool IsDefault { get; set; }
     }
 }

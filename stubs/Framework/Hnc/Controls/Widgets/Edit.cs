@@ -4,10 +4,42 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Edit : Widget
+    public class Edit : Widget, ITextEditable
     {
         public Edit(Engine engine) : base(engine)
         {
         }
+
+        public string Text { get; set; }
+
+        public int MaxLength { get; set; }
+
+        public bool IsEditable { get; set; }
+
+        public int SelectionStart { get; set; }
+
+        public int SelectionLength { get; set; }
+
+        public void SelectAll()
+        {
+        }
+
+        public void Select(int start, int length)
+        {
+            SelectionStart = start;
+            SelectionLength = length;
+        }
+
+        // Handlers are kept as a Delegate so that the view loads where WPF does not.
+        private Delegate m_TextChangedHandlers;
+
+        public event System.Windows.Controls.TextChangedEventHandler TextChanged
+        {
+            add { m_TextChangedHandlers = Delegate.Combine(m_TextChangedHandlers, value); }
+            remove { m_TextChangedHandlers = Delegate.Remove(m_TextChangedHandlers, value); }
+        }
+
+
+        public string SelectedText { get; set; }
     }
 }

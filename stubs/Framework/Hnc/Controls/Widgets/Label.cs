@@ -9,5 +9,10 @@ namespace Hnc.Controls.Widgets
         public Label(Engine engine) : base(engine)
         {
         }
+
+        public Label(Engine engine, string caption) : this(engine)
+        {
+            Caption = caption;
+        }
     }
 }

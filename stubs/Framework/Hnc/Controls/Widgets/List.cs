@@ -4,10 +4,79 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class List : Widget
+    public class List : Widget, ISelectable
     {
         public List(Engine engine) : base(engine)
         {
         }
+
+        private readonly DataSource m_ItemsSource = new DataSource();
+
+        public DataSource ItemsSource
+        {
+            get { return m_ItemsSource; }
+        }
+
+        public int ItemsCount
+        {
+            get { return m_ItemsSource.Count; }
+        }
+
+        public int SelectedIndex { get; set; } = -1;
+
+        public Data SelectedItem
+        {
+            get { return m_ItemsSource.GetAt(SelectedIndex); }
+        }
+
+        public int AddItem(Data data)
+        {
+            m_ItemsSource.Add(data);
+            return m_ItemsSource.Count - 1;
+        }
+
+        public void InsertItem(int index, Data data)
+        {
+            m_ItemsSource.Insert(index, data);
+        }
+
+        public Data GetItemAt(int index)
+        {
+            return m_ItemsSource.GetAt(index);
+        }
+
+        public void RemoveItemAt(int index)
+        {
+            m_ItemsSource.RemoveAt(index);
+        }
+
+        public void RemoveAll()
+        {
+            m_ItemsSource.Clear();
+        }
+
+        public void SetNoList(string text)
+        {
+        }
+
+        public event IntEventHandler CheckStateChanged;
+
+        public event EventHandler ExecuteContextMenu;
+
+        // Handlers are kept as a Delegate so that the view loads where WPF does not.
+        private Delegate m_ItemDoubleClickHandlers;
+
+        public event System.Windows.Input.MouseButtonEventHandler ItemDoubleClick
+        {
+            add { m_ItemDoubleClickHandlers = Delegate.Combine(m_ItemDoubleClickHandlers, value); }
+            remove { m_ItemDoubleClickHandlers = Delegate.Remove(m_ItemDoubleClickHandlers, value); }
+        }
+
+        public List(Engine engine, DataSource source) : this(engine)
+        {
+            DataSource = source;
+        }
+
+        public DataSource DataSource { get; set; }
     }
 }

@@ -4,10 +4,12 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class MenuItemBase : Widget
+    public class MenuItemBase : Widget, ICheckable
     {
         public MenuItemBase(Engine engine) : base(engine)
         {
         }
+
+        public bool? IsChecked { get; set; }
     }
 }

@@ -4,10 +4,16 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Password : Widget
+    public class Password : Widget, ITextable
     {
         public Password(Engine engine) : base(engine)
         {
         }
+
+        public string Text { get; set; }
+
+        public int MaxLength { get; set; }
+
+        public bool Editable { get; set; }
     }
 }

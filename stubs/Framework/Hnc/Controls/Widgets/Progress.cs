@@ -9,5 +9,11 @@ namespace Hnc.Controls.Widgets
         public Progress(Engine engine) : base(engine)
         {
         }
+
+        public double Min { get; set; }
+
+        public double Max { get; set; }
+
+        public double Cur { get; set; }
     }
 }

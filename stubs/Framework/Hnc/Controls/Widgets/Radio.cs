@@ -4,10 +4,12 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Radio : Widget
+    public class Radio : Widget, ICheckable
     {
         public Radio(Engine engine) : base(engine)
         {
         }
+
+        public bool? IsChecked { get; set; }
     }
 }

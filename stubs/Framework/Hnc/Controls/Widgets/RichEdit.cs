@@ -4,10 +4,56 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class RichEdit : Widget
+    public class RichEdit : Widget, ITextEditable
     {
         public RichEdit(Engine engine) : base(engine)
         {
+        }
+
+        public string Text { get; set; }
+
+        public int MaxLength { get; set; }
+
+        public bool IsEditable { get; set; }
+
+        public int SelectionStart { get; set; }
+
+        public int SelectionLength { get; set; }
+
+        public void SelectAll()
+        {
+        }
+
+        public void Select(int start, int length)
+        {
+            SelectionStart = start;
+            SelectionLength = length;
+        }
+
+        // Handlers are kept as a Delegate so that the view loads where WPF does not.
+        private Delegate m_TextChangedHandlers;
+
+        public event System.Windows.Controls.TextChangedEventHandler TextChanged
+        {
+            add { m_TextChangedHandlers = Delegate.Combine(m_TextChangedHandlers, value); }
+            remove { m_TextChangedHandlers = Delegate.Remove(m_TextChangedHandlers, value); }
+        }
+
+
+        // Held as object so that the view loads where WPF does not.
+        private object m_SelectionColor;
+        private object m_FontFamily;
+
+        public System.Windows.Media.Brush SelectionColor
+        {
+            get { return m_SelectionColor as System.Windows.Media.Brush; }
+            set { m_SelectionColor = value; }
+        }
+
+        public System.Windows.Media.FontFamily FontFamily
+        {
+            get { return m_FontFamily as System.Windows.Media.FontFamily; }
+            set { m_FontFamily = value; }
         }
     }
 }

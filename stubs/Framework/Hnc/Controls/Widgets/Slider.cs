@@ -9,5 +9,13 @@ namespace Hnc.Controls.Widgets
         public Slider(Engine engine) : base(engine)
         {
         }
+
+        public double Min { get; set; }
+
+        public double Max { get; set; }
+
+        public double Cur { get; set; }
+
+        public bool IsDontCare { get; set; }
     }
 }

@@ -4,10 +4,21 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Tab : Widget
+    public class Tab : Widget, ISelectable
     {
         public Tab(Engine engine) : base(engine)
         {
         }
+
+        public int SelectedIndex { get; set; } = -1;
+
+        public bool IsDelayMeasure { get; set; }
+
+        public TabItem SelectedTabItem
+        {
+            get { return SelectedIndex >= 0 && SelectedIndex < Children.Count ? Children[SelectedIndex] as TabItem : null; }
+        }
+
+        public TabItem PrevSelectedTabItem { get; set; }
     }
 }

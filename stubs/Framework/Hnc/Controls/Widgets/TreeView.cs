@@ -9,5 +9,16 @@ namespace Hnc.Controls.Widgets
         public TreeView(Engine engine) : base(engine)
         {
         }
+
+        public Hnc.Controls.Native.TreeViewImpl GetImpl()
+        {
+            return GetNativeImpl() as Hnc.Controls.Native.TreeViewImpl;
+        }
+
+        public TreeAgent TreeAgent { get; set; }
+
+        public void ScrollToSelectedItem()
+        {
+        }
     }
 }

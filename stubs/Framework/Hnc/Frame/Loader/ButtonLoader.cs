@@ -8,5 +8,9 @@ namespace Hnc.Frame.Loader
         public ButtonLoader(Hnc.Frame.FrameEngine frameEngine) : base(frameEngine)
         {
         }
+
+        protected void LoadAttr(Hnc.Controls.Widgets.Button button, ContainerType containerType, System.Xml.XmlNode node)
+        {
+        }
     }
 }

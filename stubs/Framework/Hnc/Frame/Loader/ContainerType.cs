@@ -5,5 +5,6 @@ namespace Hnc.Frame.Loader
 {
     public enum ContainerType
     {
+        Dialog,
     }
 }

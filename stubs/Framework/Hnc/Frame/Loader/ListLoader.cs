@@ -8,5 +8,15 @@ namespace Hnc.Frame.Loader
         public ListLoader(Hnc.Frame.FrameEngine frameEngine) : base(frameEngine)
         {
         }
+
+        protected virtual Hnc.Controls.Widgets.List Create(Hnc.Controls.DataSource ds)
+        {
+            return null;
+        }
+
+        protected virtual bool CheckXmlValidatation(System.Xml.XmlNode node)
+        {
+            return false;
+        }
     }
 }

@@ -18,5 +18,47 @@ namespace Hnc.Frame.Loader
         {
             return null;
         }
+
+        protected string GetCaption(System.Xml.XmlAttribute attr, ContainerType containerType, Hnc.Controls.Command command = null)
+        {
+            return attr == null ? null : attr.Value;
+        }
+
+        protected Hnc.Controls.Image GetImage(System.Xml.XmlAttribute attr, ref bool flag, Hnc.Controls.Command command = null, object arg = null)
+        {
+            return null;
+        }
+
+        protected bool HasChildNodes(System.Xml.XmlNode node)
+        {
+            return node != null && node.HasChildNodes;
+        }
+
+        protected bool IsCommandItem(System.Xml.XmlNode node)
+        {
+            return false;
+        }
+
+        protected bool IsPanel(System.Xml.XmlNode node)
+        {
+            return false;
+        }
+
+        protected bool IsWidget(System.Xml.XmlNode node)
+        {
+            return false;
+        }
+
+        protected void SetWidgetAttrs(View view, System.Xml.XmlNode node)
+        {
+        }
+
+        protected void SetCompatOptions(View view, System.Xml.XmlNode node)
+        {
+        }
+
+        protected void SetHelpToolTip(View view, ContainerType containerType)
+        {
+        }
     }
 }

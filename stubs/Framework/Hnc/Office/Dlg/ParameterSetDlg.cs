@@ -15,5 +15,60 @@ namespace Hnc.Office.Dlg
         public string UxXmlPath { get; private set; }
 
         public HncParameterSet Set { get; set; }
+
+        public bool IsInit { get; protected set; }
+
+        public bool IsCacheable { get; set; }
+
+        protected virtual void OnInitDialog()
+        {
+            IsInit = true;
+        }
+
+        protected virtual void OnInitFocus()
+        {
+        }
+
+        protected virtual bool OnCheckValidateValue()
+        {
+            return true;
+        }
+
+        protected virtual void OnClosing()
+        {
+        }
+
+        protected virtual void OnClosed()
+        {
+        }
+
+        /// <summary>OK: the dialog closes confirmed when the values are valid.</summary>
+        public virtual void OnOK()
+        {
+            if (OnCheckValidateValue())
+                EndDialog(true);
+        }
+
+        public virtual void OnCancel()
+        {
+            EndDialog(false);
+        }
+
+        public virtual bool IsCompat(string compatOption, Hnc.Controls.Widgets.Widget widget)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Runs the dialog modally; true when it was confirmed. Initializes it, then shows its window
+        /// (on Windows) and waits until OK or Cancel ends it.
+        /// </summary>
+        public bool DoModal(IntPtr hParent)
+        {
+            OnInitDialog();
+            OnInitFocus();
+            ShowWindowModal(hParent);
+            return DialogResult == true;
+        }
     }
 }

@@ -1,0 +1,12 @@
+// Stand-in for Hnc.Controls.AttrType.VertAlign of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls.AttrType
+{
+    public enum VertAlign
+    {
+        VertAlignTop,
+        VertAlignCenter,
+        VertAlignBottom,
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Hnc.Controls.ContextMenuManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls.Views;
+
+namespace Hnc.Controls
+{
+    public class ContextMenuManager
+    {
+        public ContextMenu Load(string name, bool flag)
+        {
+            return null;
+        }
+    }
+}

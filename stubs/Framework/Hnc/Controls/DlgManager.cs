@@ -1,0 +1,30 @@
+// Stand-in for Hnc.Controls.DlgManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls.Views;
+
+namespace Hnc.Controls
+{
+    public class DlgManager
+    {
+        private readonly System.Collections.Generic.List<Dialog> m_Modeless = new System.Collections.Generic.List<Dialog>();
+
+        public void RegisterModeless(Dialog dialog)
+        {
+            m_Modeless.Add(dialog);
+        }
+
+        public void UnregisterModeless(Dialog dialog)
+        {
+            m_Modeless.Remove(dialog);
+        }
+
+        public Hnc.Controls.Views.Dialog GetModelessFromHwnd(IntPtr hWnd)
+        {
+            return null;
+        }
+
+        public void BringToTopModeless()
+        {
+        }
+    }
+}

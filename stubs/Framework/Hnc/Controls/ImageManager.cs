@@ -1,0 +1,14 @@
+// Stand-in for Hnc.Controls.ImageManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls.Manager;
+
+namespace Hnc.Controls
+{
+    public class ImageManager
+    {
+        public Image GetImage(string name, ImageCategory category)
+        {
+            return null;
+        }
+    }
+}

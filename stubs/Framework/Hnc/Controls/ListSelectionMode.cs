@@ -1,0 +1,12 @@
+// Stand-in for Hnc.Controls.ListSelectionMode of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls
+{
+    public enum ListSelectionMode
+    {
+        Single,
+        Multiple,
+        Extended,
+    }
+}

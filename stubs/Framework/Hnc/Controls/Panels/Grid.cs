@@ -1,0 +1,26 @@
+// Stand-in for Hnc.Controls.Panels.Grid of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls.Views;
+
+namespace Hnc.Controls.Panels
+{
+    public class Grid : Panel
+    {
+        public Grid(Engine engine) : base(engine)
+        {
+        }
+
+        public void AddCol(double width, bool isStar, double min)
+        {
+        }
+
+        public void AddRow(double height, bool isStar, double min)
+        {
+        }
+
+        public void Add(View view, int row, int col, int rowSpan, int colSpan, int flag)
+        {
+            Children.Add(view);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for Hnc.Controls.SkinManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls
+{
+    public class SkinManager
+    {
+        public SkinManager()
+        {
+            Dic = new System.Collections.Hashtable();
+        }
+
+        public System.Collections.IDictionary Dic { get; private set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Hnc.Controls.StringManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls
+{
+    public class StringManager
+    {
+        /// <summary>No string table is loaded in the stand-in: every key gives null.</summary>
+        public string GetString(string key, bool flag = true)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Hnc.Controls.TreeViewItemStyle of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls
+{
+    public enum TreeViewItemStyle
+    {
+        Normal,
+        Big,
+    }
+}

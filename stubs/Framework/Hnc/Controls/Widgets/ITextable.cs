@@ -1,0 +1,10 @@
+// Stand-in for Hnc.Controls.Widgets.ITextable of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls.Widgets
+{
+    public interface ITextable
+    {
+        string Text { get; set; }
+    }
+}

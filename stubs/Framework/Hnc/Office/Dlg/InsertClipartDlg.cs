@@ -1,0 +1,58 @@
+// Stand-in for Hnc.Office.Dlg.InsertClipartDlg of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls;
+using Hnc.Controls.Views;
+
+namespace Hnc.Office.Dlg
+{
+    // Stand-in for the framework's insert-clipart dialog: the host-specific site loads and inserts the pictures.
+    public class InsertClipartDlg : ParameterSetDlg
+    {
+        public enum TabType
+        {
+            Clipart,
+            DrawArt,
+            Cartoon,
+            Search,
+            ClipartContentDown,
+            DrawArtContentDown,
+        }
+
+        public interface IInsertClipartSite
+        {
+            bool LoadCategoryList(TabType type);
+            bool LoadImageList(TabType type);
+            bool LoadDownloadContentsList();
+            bool InitKeySearch();
+            void InsertClipart();
+            void SetLists(TabType type);
+            Image GetImage(String path);
+            string GetAppDirectory(TabType type, bool isUserData = false);
+            void AddCategory(String sectionName, String categoryName, String fullPath);
+            void DeleteCategory();
+            void DeleteItem();
+            bool IsExistItemName(String itemName);
+            void RenameItem(String newKeywords, String curKeywords);
+            String GetCategoryPath(String categoryName);
+            void ModifyCategory(String modifyCatName, String modifyPathName);
+            void SetSelectMouseMode();
+        }
+
+        public InsertClipartDlg(Engine engine) : base(engine, null)
+        {
+        }
+
+        public IInsertClipartSite Site { get; set; }
+        public string SysSectionName { get; set; }
+        public string UserSectionName { get; set; }
+        public string DownloadSectionName { get; set; }
+        public string DownloadClipartDirectory { get; set; }
+        public string DownloadDrawArtDirectory { get; set; }
+        public View StandardCategoryList { get; set; }
+        public View StandardImageList { get; set; }
+        public View SharedCategoryList { get; set; }
+        public View SharedImageList { get; set; }
+        public View DownloadDrawArtImageList { get; set; }
+        public View DownloadSharedImageList { get; set; }
+    }
+}

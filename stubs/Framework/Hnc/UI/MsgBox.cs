@@ -1,0 +1,15 @@
+// Stand-in for Hnc.UI.MsgBox of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.UI
+{
+    // Message box styles and answers (the Win32 values).
+    public static class MsgBox
+    {
+        public const int MB_OK = 0x00000000;
+        public const int MB_OKCANCEL = 0x00000001;
+        public const int MB_ICONWARNING = 0x00000030;
+        public const int IDOK = 1;
+        public const int IDCANCEL = 2;
+    }
+}

@@ -1,0 +1,159 @@
+// Stand-in for HncBaseModule.ExplorerStyleFileDlg of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using System.Collections.Generic;
+
+namespace HncBaseModule
+{
+    // Stand-in for the native explorer-style file dialog: keeps what is set on it; ShowDialog never confirms.
+    public class ExplorerStyleFileDlg : IDisposable
+    {
+        public enum DIALOG_TYPE
+        {
+            LOAD,
+            TYPE_OPEN,
+            TYPE_SAVE,
+            SAVE,
+            SAVE_DIALOG,
+            DLGTYPE_SAVE,
+            HWP_FILE_OPEN_IMAGE,
+        }
+
+        public enum CTRL_STATE
+        {
+            CTRL_SHOW,
+            CTRL_HIDE,
+            CHECKED,
+            DISABLED,
+        }
+
+        private readonly Dictionary<uint, bool> m_Checks = new Dictionary<uint, bool>();
+        private string m_Folder;
+        private string m_FileName;
+        private int m_FilterIndex;
+
+        public ExplorerStyleFileDlg(DIALOG_TYPE dialogType, IStringSiteCli stringSite)
+        {
+            DialogType = dialogType;
+        }
+
+        public DIALOG_TYPE DialogType { get; private set; }
+
+        public event FileOkClickHandler FileOkClick;
+        public event TypeChangedHandler TypeChanged;
+        public event ButtonClickHandler ButtonClick;
+        public event CheckChangedHandler CheckChanged;
+
+        public void SetAllowMultiSelect(bool allow)
+        {
+        }
+
+        public void SetTitle(string title)
+        {
+        }
+
+        public void SetFilter(string filter)
+        {
+        }
+
+        public void SetFilterIndex(int index)
+        {
+            m_FilterIndex = index;
+        }
+
+        public int GetFilterIndex()
+        {
+            return m_FilterIndex;
+        }
+
+        public void SetDefaultExtension(string ext)
+        {
+        }
+
+        public void SetFileName(string fileName)
+        {
+            m_FileName = fileName;
+        }
+
+        public string GetFileName()
+        {
+            return m_FileName;
+        }
+
+        public void SetFolder(string folder)
+        {
+            m_Folder = folder;
+        }
+
+        public string GetFolder()
+        {
+            return m_Folder;
+        }
+
+        public string GetLastFolder()
+        {
+            return m_Folder;
+        }
+
+        public int GetPathCount()
+        {
+            return 0;
+        }
+
+        public string GetPathName()
+        {
+            return null;
+        }
+
+        public string GetPathName(int index)
+        {
+            return null;
+        }
+
+        public string GetSelectedFileType()
+        {
+            return string.Empty;
+        }
+
+        public void AddCheck(uint id, string label, bool isChecked)
+        {
+            m_Checks[id] = isChecked;
+        }
+
+        public void AddButton(uint id, string label)
+        {
+        }
+
+        public void SetOkButtonLabel(string label)
+        {
+        }
+
+        public void SetCheckButtonState(uint id, bool isChecked)
+        {
+            m_Checks[id] = isChecked;
+        }
+
+        public bool GetCheckButtonState(uint id)
+        {
+            bool value;
+            return m_Checks.TryGetValue(id, out value) && value;
+        }
+
+        public void SetControlState(uint id, CTRL_STATE state)
+        {
+        }
+
+        public virtual bool ShowDialog(IntPtr hWnd)
+        {
+            return false;
+        }
+
+        public virtual bool ShowDialog(IntPtr hWnd, bool showTryAgain)
+        {
+            return false;
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for HncOfficeModule.PathUtil of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace HncOfficeModule
+{
+    public static class PathUtil
+    {
+        public static string PathToAbsolute(string path)
+        {
+            return path;
+        }
+    }
+}

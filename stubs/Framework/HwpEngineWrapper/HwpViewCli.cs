@@ -1,0 +1,12 @@
+// Stand-in for HwpEngineWrapper.HwpViewCli of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace HwpEngineWrapper
+{
+    public class HwpViewCli
+    {
+        public void EnterMouseHandlerMode(object handler)
+        {
+        }
+    }
+}
