@@ -44,6 +44,18 @@ namespace Hwp.Dlg
 
 		public IEnumerable<KeyValuePair<string, int>> GroupButtons => m_GroupButtons;
 
+		/// <summary>The tag OnUpdateUI gets when the page is shown (the dialog opens or its tab is selected).</summary>
+		public const string DialogActivated = "DialogActivated";
+
+		/// <summary>A parameter set that is disposed with the dialog.</summary>
+		protected HncParameterSet CreateManagedParameterSet(int setId)
+		{
+			var set = new HncParameterSet(setId);
+			if (Disposer != null)
+				Disposer.Add(set);
+			return set;
+		}
+
 		public bool IsGroupButton(string id) => id != null && m_GroupButtons.ContainsKey(id);
 
 		protected void AddGroupButton(string id, int group)
@@ -61,6 +73,8 @@ namespace Hwp.Dlg
 				return;
 			IsInit = true;
 
+			if (ControlEventManager != null)
+				ControlEventManager.AddHandler("Loaded", (id, eventName) => OnControlLoaded(id));
 			OnInitControls(ControlEventManager);
 			if (ParameterSetBinder != null)
 				OnBindData(ParameterSetBinder);
@@ -118,7 +132,8 @@ namespace Hwp.Dlg
 		protected virtual bool OnCheckValidateValue() => true;
 		protected virtual void OnFiniPage() { }
 		protected virtual void OnDispose() { }
-		protected virtual void OnControlLoaded() { }
+		/// <summary>A control of the dialog has been loaded (shown for the first time).</summary>
+		protected virtual void OnControlLoaded(string id) { }
 
 		/// <summary>
 		/// OK: the values are checked, then saved into the set. False keeps the dialog open.

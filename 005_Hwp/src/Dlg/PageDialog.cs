@@ -61,7 +61,10 @@ namespace Hwp.Dlg
 			base.OnInitDialog();
 
 			if (Page != null)
+			{
 				Page.InitPage();
+				Page.UpdateUI(DialogPage.DialogActivated);
+			}
 			if (m_DialogSetting != null)
 				m_DialogSetting.Init();
 		}

@@ -129,6 +129,21 @@ namespace Hwp.Dlg
 			m_Bindings.Add(new Binding { Kind = BindKind.Selectable, Control = control, ItemID = itemId });
 		}
 
+		public void BindCheckable(string id, ParameterSetID itemId)
+		{
+			BindCheckable(id, (int)itemId);
+		}
+
+		public void BindCheckable(AbstractControl control, ParameterSetID itemId)
+		{
+			BindCheckable(control, (int)itemId);
+		}
+
+		public void BindSelectable(string id, ParameterSetID itemId)
+		{
+			BindSelectable(id, (int)itemId);
+		}
+
 		/// <summary>
 		/// Radio-like buttons bound as one group: the stored value is the index of the checked id.
 		/// </summary>

@@ -15,7 +15,11 @@ namespace Hwp.Dlg
 		/// <summary>Runs on every initialized page after the sheet's OK has succeeded.</summary>
 		public virtual void OnConfirmed() { }
 
-		public virtual void OnSetActive() { }
+		/// <summary>The page's tab has been selected: the page refreshes as on opening.</summary>
+		public virtual void OnSetActive()
+		{
+			UpdateUI(DialogActivated);
+		}
 
 		/// <summary>The page is left for another tab: its values are kept in the set.</summary>
 		public virtual void OnKillActive()

@@ -1,15 +1,11 @@
 using System;
 
 using Hnc.Controls;
-using Hnc.Controls.Base;
 using Hnc.Controls.Native;
-using Hnc.Controls.Options;
-using Hnc.Controls.Preview;
 using Hnc.Controls.Views;
 
 using HncParameterSetModule;
 
-using Hwp;
 
 
 namespace Hwp.Dlg

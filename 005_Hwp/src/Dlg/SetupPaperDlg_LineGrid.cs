@@ -1,6 +1,7 @@
 using System;
 
 using Hwp.XControl;
+using Hnc.Controls.Native;
 
 namespace Hwp.Dlg
 {
@@ -84,7 +85,7 @@ namespace Hwp.Dlg
         }
 
 
-        protected override void OnBindData(Hnc.Office.Dlg.ParameterSetBinder binder)
+        protected override void OnBindData(ParameterSetBinder binder)
         {
             base.OnBindData(binder);
             binder.BindCheckable(m_WongojiFormat, ParameterSetID.PID_SECTION_DEF_WONGOJI_FORMAT);

@@ -27,7 +27,7 @@ namespace Hwp.Dlg
         /// Binds each checkbox and radio button to its parameter-set item, so values load when the
         /// dialog opens and save when it is confirmed.
         /// </summary>
-        protected override void OnBindData(Hnc.Office.Dlg.ParameterSetBinder binder)
+        protected override void OnBindData(ParameterSetBinder binder)
         {
             base.OnBindData(binder);
 

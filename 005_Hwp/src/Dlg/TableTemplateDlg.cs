@@ -3,7 +3,6 @@ using System.Text;
 using Hnc.Controls;
 using Hwp.XControl;
 using Hnc.Controls.Native;
-using Hnc.Controls.Util;
 using System.Windows;
 using HncOfficeModule;
 

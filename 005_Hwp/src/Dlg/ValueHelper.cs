@@ -19,5 +19,21 @@ namespace Hwp.Dlg
 		{
 			return Math.Max(min, Math.Min(value, max));
 		}
+
+		/// <summary>
+		/// Millimetres in HWP units (1/7200 inch), rounded: 10 mm gives 2835.
+		/// </summary>
+		public static int MILI_TO_HWPUNIT(double mili)
+		{
+			return (int)Math.Round(mili * 7200.0 / 25.4);
+		}
+
+		/// <summary>
+		/// Points in HWP units: a point is 1/72 inch, so 100 units.
+		/// </summary>
+		public static int POINT_TO_HWPUNIT(double point)
+		{
+			return (int)Math.Round(point * 100.0);
+		}
 	}
 }

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 
 using Hnc.Controls;
-using Hnc.Controls.Base;
 using Hnc.Controls.Native;
-using Hnc.Controls.Options;
-using Hnc.Controls.Preview;
 using Hnc.Controls.Views;
 
 using HncParameterSetModule;
 
-using Hwp;
 
 namespace Hwp.Dlg
 {
@@ -169,7 +165,7 @@ namespace Hwp.Dlg
 	// ----------------------------------------------------------------------
 	// SetupPaperAddDlg
 	// ----------------------------------------------------------------------
-	sealed class SetupPaperAddDlg : Hnc.Controls.Views.Dialog
+	sealed class SetupPaperAddDlg : Dialog
 	{
         public SetupPaperAddDlg(Hnc.Controls.Engine engine)
             : base(engine, "hwp_setup_paper_add_dlg.xml", new SetupPaperAddDlg_CommonPage())

@@ -210,5 +210,10 @@ namespace HncParameterSetModule
         {
             return ItemExist((int)id);
         }
+
+        public void SetPointer(int id, int type, IntPtr value)
+        {
+            Put(id, type, value);
+        }
     }
 }

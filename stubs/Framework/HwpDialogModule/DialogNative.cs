@@ -33,5 +33,26 @@ namespace HwpDialogModule
         {
             return null;
         }
+
+        private readonly HwpPaperList m_PaperList = new HwpPaperList();
+
+        public Hnc.Controls.Native.IHwpPaperList IHwpPaperList
+        {
+            get { return m_PaperList; }
+        }
+
+        /// <summary>Creates the engine view that draws a preview; none in the stand-in.</summary>
+        public IntPtr CreateViewCtrl(int width, int height)
+        {
+            return IntPtr.Zero;
+        }
+
+        public void DeleteViewCtrl(IntPtr viewCtrl)
+        {
+        }
+
+        public void ShowTable(HncParameterSet set)
+        {
+        }
     }
 }

@@ -31,5 +31,15 @@ namespace Hnc.Controls
         {
             return 0;
         }
+
+        public string GetCulture()
+        {
+            return null;
+        }
+
+        public bool IsOption(string option)
+        {
+            return false;
+        }
     }
 }
