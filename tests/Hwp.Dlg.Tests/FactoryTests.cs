@@ -1,0 +1,32 @@
+using Hnc.Office.Dlg;
+using Hwp.Dlg;
+using Xunit;
+
+namespace Hwp.Dlg.Tests
+{
+    public class FactoryTests
+    {
+        [Fact]
+        public void Factory_searches_only_the_Hwp_Dlg_assembly()
+        {
+            IDlgAssemblyComparer comparer = new HwpDlgFactory(new HwpControlEngine(null));
+            Assert.Equal(0, comparer.Compare("Hwp.Dlg"));
+            Assert.NotEqual(0, comparer.Compare("Hword"));
+            Assert.NotEqual(0, comparer.Compare("hwp.dlg"));
+        }
+
+        [Fact]
+        public void Factory_creates_a_dialog_by_its_class_name()
+        {
+            var engine = new HwpControlEngine(null);
+            var factory = new HwpDlgFactory(engine);
+
+            var dlg = factory.Create("SplitCellDlg");
+
+            Assert.NotNull(dlg);
+            Assert.Equal("SplitCellDlg", dlg.GetType().Name);
+            Assert.Same(engine, dlg.Engine);
+            Assert.Null(factory.Create("NoSuchDlg"));
+        }
+    }
+}
