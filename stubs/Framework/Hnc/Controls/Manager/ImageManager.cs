@@ -1,8 +1,8 @@
-// Stand-in for Hnc.Controls.ImageManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Controls.Manager.ImageManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
 using System;
 using Hnc.Controls.Manager;
 
-namespace Hnc.Controls
+namespace Hnc.Controls.Manager
 {
     public class ImageManager
     {

@@ -1,7 +1,7 @@
-// Stand-in for Hnc.Controls.StringManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Controls.Manager.StringManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
 using System;
 
-namespace Hnc.Controls
+namespace Hnc.Controls.Manager
 {
     public class StringManager
     {

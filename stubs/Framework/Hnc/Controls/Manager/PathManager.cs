@@ -1,0 +1,10 @@
+// Stand-in for Hnc.Controls.Manager.PathManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls.Manager
+{
+    public class PathManager
+    {
+        public string ResourceDir { get; set; }
+    }
+}
