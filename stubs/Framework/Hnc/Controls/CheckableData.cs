@@ -1,0 +1,19 @@
+// Stand-in for Hnc.Controls.CheckableData of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls
+{
+    public class CheckableData : Data
+    {
+
+        public bool IsChecked { get; set; }
+
+        public CheckableData()
+        {
+        }
+
+        public CheckableData(string caption, Image image = null, object tag = null) : base(caption, image, tag)
+        {
+        }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for Hnc.Controls.CoordinateUtil of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls
+{
+    public static class CoordinateUtil
+    {
+
+        // The stand-in works at 96 dpi, where device-independent units and pixels are the same.
+        public static System.Windows.Point PixelPointToDipPoint(System.Windows.Point point)
+        {
+            return point;
+        }
+
+        public static System.Windows.Point DipPointToPixelPoint(System.Windows.Point point)
+        {
+            return point;
+        }
+
+        public static double DipToPixel(double value, bool horizontal)
+        {
+            return value;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+// Stand-in for Hnc.Controls.Data of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls
+{
+    public class Data : IDisposable
+    {
+        public Data()
+        {
+        }
+
+        public Data(string caption, Image image = null, object tag = null)
+        {
+            Caption = caption;
+            Image = image;
+            Tag = tag;
+        }
+
+        public string Caption { get; set; }
+
+        public Image Image { get; set; }
+
+        public object Tag { get; set; }
+
+        public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+
+        public bool IsEnabled { get; set; } = true;
+    }
+}

@@ -1,0 +1,45 @@
+// Stand-in for Hnc.Controls.Framework of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls
+{
+    // Base of the program-specific framework object that an Engine holds.
+    public class Framework
+    {
+        public Engine Engine { get; set; }
+
+        public void InfoMessageUsingKey(string key, string titleKey = "")
+        {
+        }
+
+        public void WarningMessageUsingKey(string key, string titleKey = "")
+        {
+        }
+
+        public void ErrorMessageUsingKey(string key, string titleKey = "")
+        {
+        }
+
+        /// <summary>No message box is shown in the stand-in: answers 0 (no button).</summary>
+        public int ShowMessageBoxUsingKey(string key, string titleKey, int type)
+        {
+            return 0;
+        }
+
+        /// <summary>No message box is shown in the stand-in: answers 0 (no button).</summary>
+        public int ShowMessageBox(string text, string caption, int type, IntPtr? owner = null, int flag = 0, string doNotShowMessageID = null)
+        {
+            return 0;
+        }
+
+        public string GetCulture()
+        {
+            return null;
+        }
+
+        public bool IsOption(string option)
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for Hnc.Controls.Views.ContextMenu of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls.Views
+{
+    public class ContextMenu : View
+    {
+        public ContextMenu(Engine engine) : base(engine)
+        {
+        }
+
+        public bool IsOpen { get; set; }
+
+        // Handlers are kept as a Delegate so that the view loads where WPF does not.
+        private Delegate m_ClosedHandlers;
+
+        public event System.Windows.RoutedEventHandler Closed
+        {
+            add { m_ClosedHandlers = Delegate.Combine(m_ClosedHandlers, value); }
+            remove { m_ClosedHandlers = Delegate.Remove(m_ClosedHandlers, value); }
+        }
+    }
+}

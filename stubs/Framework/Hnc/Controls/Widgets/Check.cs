@@ -1,0 +1,17 @@
+// Stand-in for Hnc.Controls.Widgets.Check of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls.Views;
+
+namespace Hnc.Controls.Widgets
+{
+    public class Check : Widget, ICheckable
+    {
+        public Check(Engine engine) : base(engine)
+        {
+        }
+
+        public bool? IsChecked { get; set; }
+
+        public Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for Hnc.Controls.Widgets.Tab of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls.Views;
+
+namespace Hnc.Controls.Widgets
+{
+    public class Tab : Widget, ISelectable
+    {
+        public Tab(Engine engine) : base(engine)
+        {
+        }
+
+        public int SelectedIndex { get; set; } = -1;
+
+        public bool IsDelayMeasure { get; set; }
+
+        public TabItem SelectedTabItem
+        {
+            get { return SelectedIndex >= 0 && SelectedIndex < Children.Count ? Children[SelectedIndex] as TabItem : null; }
+        }
+
+        public TabItem PrevSelectedTabItem { get; set; }
+    }
+}
