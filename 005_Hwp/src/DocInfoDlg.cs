@@ -2,7 +2,6 @@ using System;
 using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Widgets.Wizard;
 using HncParameterSetModule;
 using XControlLib;
 using Hnc.Controls.Views;

@@ -11,13 +11,13 @@ namespace Hwp.Dlg.Tests
     /// WPF elements, which do not load here, so the page gets an event manager over an empty
     /// dialog: its rules run from data exchange, not from control events.
     /// </summary>
-    sealed class PageHost : Dialog
+    sealed class PageHost : PageDialog
     {
         public PageHost(Engine engine, DialogPage page) : base(engine, "page_test.xml", page)
         {
         }
 
-        public static T Open<T>(Dialog dlg, HncParameterSet set, params View[] controls) where T : DialogPage
+        public static T Open<T>(PageDialog dlg, HncParameterSet set, params View[] controls) where T : DialogPage
         {
             foreach (var control in controls)
                 dlg.Children.Add(control);

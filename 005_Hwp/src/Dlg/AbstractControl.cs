@@ -24,7 +24,7 @@ namespace Hwp.Dlg
 		/// The view is looked up once here, so a control added to the dialog later is not picked up
 		/// by this wrapper.
 		/// </summary>
-		public AbstractControl(Dialog dialog, string id) : base(dialog)
+		public AbstractControl(PageDialog dialog, string id) : base(dialog)
 		{
 			m_View = Dialog.Find(id, true);
 		}

@@ -11,7 +11,7 @@ namespace Hwp.Dlg
 		private ControlEventManager m_EventManager;
 		private Dictionary<string, AbstractControl> m_Controls = new Dictionary<string, AbstractControl>();
 
-		public AbstractControlGroup(Dialog dialog, ControlEventManager eventManager) : base(dialog)
+		public AbstractControlGroup(PageDialog dialog, ControlEventManager eventManager) : base(dialog)
 		{
 			m_EventManager = eventManager;
 		}

@@ -4,6 +4,7 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Dlg
 {

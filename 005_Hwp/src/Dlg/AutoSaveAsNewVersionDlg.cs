@@ -2,9 +2,7 @@ using Hnc.Controls;
 
 using HncOfficeModule;
 
-using Hwp.Controls;
 using Hwp.XControl;
-using Hwp.XControl.Advanced;
 
 namespace Hwp.Dlg
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using Hnc.Foundation.BaseType;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 

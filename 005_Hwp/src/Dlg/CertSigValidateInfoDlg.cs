@@ -1,6 +1,5 @@
 using System.Text;
 
-using Hnc.Foundation.BaseType;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 

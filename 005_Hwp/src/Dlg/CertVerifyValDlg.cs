@@ -1,4 +1,3 @@
-using Hnc.Foundation.BaseType;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 

@@ -7,9 +7,9 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using HwpEngineWrapper;
 using View = Hnc.Controls.Views.View;
-using HwpEngineWrapper.Defines;
 using HncParameterSetModule;
 using Hnc.Controls.Native;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Dlg
 {

@@ -23,7 +23,7 @@ namespace Hwp.Dlg
 		private List<ControlUpdateUIItem> m_UpdateUIs = new List<ControlUpdateUIItem>();
 		private List<ControlUpdateUIItem> m_Previews = new List<ControlUpdateUIItem>();
 
-		public ControlEventManager(Dialog dialog, DialogPage page)
+		public ControlEventManager(PageDialog dialog, DialogPage page)
 			: base(dialog)
 		{
 			m_DialogPage = page;

@@ -3,7 +3,7 @@ namespace Hwp.Dlg
 {
     public sealed class ControlGroup : AbstractControlGroup
     {
-        public ControlGroup(Dialog dialog, ControlEventManager eventManager) : base(dialog, eventManager)
+        public ControlGroup(PageDialog dialog, ControlEventManager eventManager) : base(dialog, eventManager)
         {
         }
 

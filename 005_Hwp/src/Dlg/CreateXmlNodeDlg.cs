@@ -1,6 +1,5 @@
 using Hwp.Dlg;
 using HwpEngineWrapper;
-using HwpEngineWrapper.Defines;
 using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;

@@ -11,12 +11,12 @@ namespace Hwp.Dlg
 	{
 		private bool m_Disposed;
 
-		protected DialogObject(Dialog dialog)
+		protected DialogObject(PageDialog dialog)
 		{
 			Dialog = dialog;
 		}
 
-		public Dialog Dialog { get; private set; }
+		public PageDialog Dialog { get; private set; }
 
 		public void Dispose()
 		{

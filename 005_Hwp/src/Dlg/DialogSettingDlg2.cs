@@ -143,7 +143,7 @@ namespace Hwp.Dlg {
 		}
 	}
 
-	internal sealed class DialogSettingDlg2 : Dialog {
+	internal sealed class DialogSettingDlg2 : PageDialog {
 		public DialogSettingDlg2(Engine engine)
 			: base(engine, "hwp_dialog_setting_dlg.xml", new DialogSettingDlg2_CommonPage()) {
 

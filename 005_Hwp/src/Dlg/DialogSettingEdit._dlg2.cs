@@ -79,7 +79,7 @@ namespace Hwp.Dlg {
 		}
 	}
 
-	internal sealed class DialogSettingEditDlg2 : Dialog {
+	internal sealed class DialogSettingEditDlg2 : PageDialog {
 		public DialogSettingEditDlg2(Engine engine, bool add)
 			: base(engine, "hwp_dialog_setting_edit_dlg.xml", new DialogSettingEditDlg2_CommonPage(add)) {
 		}

@@ -431,7 +431,7 @@ namespace Hwp.Dlg
     //======================================================================//
     //                     HwpInsertTableRowColumnDlg                       //
     //======================================================================//
-    internal sealed class HwpInsertTableRowColumnDlg : Dialog
+    internal sealed class HwpInsertTableRowColumnDlg : PageDialog
     {
         public HwpInsertTableRowColumnDlg(Hnc.Controls.Engine engine)
             : base(engine, "common_insert_table_row_column_dlg_hwp.xml", new HwpInsertTableRowColumnPage())
@@ -940,7 +940,7 @@ namespace Hwp.Dlg
 	//======================================================================//
 	//                   HwpDeleteTableRowColumnDlg                         //
 	//======================================================================//
-	internal sealed class HwpDeleteTableRowColumnDlg : Dialog
+	internal sealed class HwpDeleteTableRowColumnDlg : PageDialog
 	{
 		public HwpDeleteTableRowColumnDlg(Hnc.Controls.Engine engine)
 			: base(engine, "common_delete_table_row_column_dlg_hwp.xml", new HwpDeleteTableRowColumnPage())

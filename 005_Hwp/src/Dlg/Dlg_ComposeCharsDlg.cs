@@ -6,7 +6,6 @@ using System.Xml;
 
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.BaseType;
 using Hnc.Frame.Loader;
 
 namespace Hwp.Dlg

@@ -1,6 +1,5 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Widgets.Wizard;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using XControlLib;

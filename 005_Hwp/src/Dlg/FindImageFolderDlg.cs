@@ -1,6 +1,4 @@
-using Hwp.Controls;
 using Hwp.XControl;
-using Hwp.XControl.Advanced;
 
 namespace Hwp.Dlg
 {

@@ -4,12 +4,11 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using HncParameterSetModule;
-using HncWin32Module;
 using HwpEngineWrapper;
 
 namespace Hwp.Dlg
 {
-	internal sealed class HtmlPlusExportTypeDlg : Dialog
+	internal sealed class HtmlPlusExportTypeDlg : Hwp.XControl.Dialog
 	{
 
 		public HtmlPlusExportTypeDlg( Hnc.Controls.Engine engine )

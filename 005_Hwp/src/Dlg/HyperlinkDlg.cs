@@ -11,6 +11,7 @@ using Hnc.Controls.Widgets;
 using HncBaseModule;
 using Hnc.Office.Dlg;
 using HwpEngineWrapper;
+using ValueType = HncParameterSetModule.ValueType;
 
 #endregion
 

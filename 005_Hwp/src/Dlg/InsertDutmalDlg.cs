@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Hnc.Controls;
 using Hnc.Controls.Manager;
-using Hnc.Controls.Properties;
 using Hnc.Controls.Widgets;
 using Hwp.XControl;
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Hnc.Controls;
 using Hnc.Controls.Manager;
-using Hnc.Controls.Properties;
 using Hnc.Controls.Widgets;
 using Hwp.XControl;
 
@@ -23,7 +22,7 @@ namespace Hwp.Dlg
 		/// </summary>
 		protected override void OnInitFocus()
 		{
-			Widget wSpin = this.Find("IDC_SPIN_ROW") as Widget;
+			Hnc.Controls.Widgets.Widget wSpin = this.Find("IDC_SPIN_ROW") as Hnc.Controls.Widgets.Widget;
 			if (wSpin != null)
 			{
 				wSpin.Focus();

@@ -69,7 +69,7 @@ namespace Hwp.Dlg
 
 	//	내부적으로 사용할 내부사용 대화상자 Class입니다...
 	//	응용프로그램의 외부로 공개되는 대화상자가 아닙니다.
-	internal sealed class MasterPageDlg : Dialog
+	internal sealed class MasterPageDlg : PageDialog
 	{
 		/// <summary>
 		/// Uses a page object instead of a name, so MasterPagePage carries the control logic.

@@ -9,7 +9,7 @@ namespace Hwp.Dlg
 {
 	//	내부적으로 사용할 내부사용 대화상자 Class입니다...
 	//	응용프로그램의 외부로 공개되는 대화상자가 아닙니다.
-	internal sealed class MasterPageTypeRandomDlg : Dialog
+	internal sealed class MasterPageTypeRandomDlg : PageDialog
 	{
 		public MasterPageTypeRandomDlg(Engine engine)
 			: base(engine, "hwp_masterpage_type_dlg.xml", new MasterPageTypeRandomPage())

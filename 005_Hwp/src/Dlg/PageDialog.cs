@@ -12,14 +12,14 @@ namespace Hwp.Dlg
 	/// binder and native side and forwards init, focus, OK, cancel and disposal to it. The dialog's
 	/// name (its class name) is the name its native side is reached under.
 	/// </summary>
-	public class Dialog : ParameterSetDlg, IDialogPageOwner
+	public class PageDialog : ParameterSetDlg, IDialogPageOwner
 	{
 		private ControlEventManager m_EventManager;
 		private AbstractControlGroup m_ControlGroup;
 		private DialogSetting m_DialogSetting;
 		private bool m_Disposed;
 
-		public Dialog(Engine engine, string uxXmlPath, DialogPage page)
+		public PageDialog(Engine engine, string uxXmlPath, DialogPage page)
 			: base(engine, uxXmlPath)
 		{
 			Page = page;
@@ -77,14 +77,14 @@ namespace Hwp.Dlg
 			base.OnInitFocus();
 		}
 
-		public override void OnOK()
+		protected override void OnOK()
 		{
 			if (Page != null && !Page.OnOk())
 				return;
 			base.OnOK();
 		}
 
-		public override void OnCancel()
+		protected override void OnCancel()
 		{
 			if (Page != null && !Page.OnCancel())
 				return;

@@ -12,7 +12,7 @@ namespace Hwp.Dlg
 	/// Print flags dialog whose controls come entirely from its layout file.
 	/// </summary>
 	internal sealed class PrintFlagsDlg
-		: Dialog
+		: Hwp.XControl.Dialog
 	{
 		public PrintFlagsDlg( Hnc.Controls.Engine engine )
 			: base( engine, "common_print_flags_dlg_hwp.xml", "PrintFlagsDlg" )

@@ -9,7 +9,7 @@ namespace Hwp.Dlg
 	/// Header and footnote print dialog defined entirely by its layout file.
 	/// </summary>
 	internal sealed class PrintHeadNoteFootNoteDlg :
-		Dialog
+		Hwp.XControl.Dialog
 	{
 		public PrintHeadNoteFootNoteDlg( Hnc.Controls.Engine engine )
 			: base( engine, "common_print_headnote_footnote_dlg_hwp.xml", "PrintHeadNoteFootNoteDlg" )

@@ -5,10 +5,8 @@ using System.Windows.Controls;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Framework;
 using Hwp.XControl;
 using HwpEngineWrapper;
-using HncWin32Module;
 
 namespace Hwp.Dlg
 {

@@ -11,7 +11,7 @@ namespace Hwp.Dlg
 	/// Print dialog whose controls come entirely from its layout file.
 	/// </summary>
 	internal sealed class PrintingDlg
-		: Dialog
+		: Hwp.XControl.Dialog
 	{
 		public PrintingDlg(Hnc.Controls.Engine engine)
 			: base(engine, "common_printing_dlg_hwp.xml", "PrintingDlg")

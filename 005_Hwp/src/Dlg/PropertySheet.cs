@@ -342,7 +342,7 @@ namespace Hwp.Dlg
     /// - OnOk, OnTp, OnCancel
     public sealed class DialogSetting : DialogObject
     {
-        public DialogSetting(Dialog dialog, Guid guid) : base(dialog)
+        public DialogSetting(PageDialog dialog, Guid guid) : base(dialog)
         {
             Guid = guid;
         }

@@ -5,7 +5,7 @@ namespace Hwp.Dlg
 	/// <summary>
 	/// A page-hosting dialog whose page is a property sheet: pages are added to Sheet, one per tab.
 	/// </summary>
-	public class PropertySheetDialog : Dialog
+	public class PropertySheetDialog : PageDialog
 	{
 		public PropertySheetDialog(Engine engine, string uxXmlPath)
 			: base(engine, uxXmlPath, new DefaultPropertySheet())

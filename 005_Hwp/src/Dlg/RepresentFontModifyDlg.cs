@@ -2,8 +2,6 @@ using System.Windows;
 
 using HwpEngineWrapper;
 using HncParameterSetModule;
-using HncFrameworkModule;
-using HncWin32Module;
 using Hwp.XControl;
 using Hnc.Controls;
 using Hnc.Controls.Views;
@@ -15,7 +13,7 @@ namespace Hwp.Dlg
 	/// Represent font modify.
 	/// </summary>
 	internal sealed class RepresentFontModifyDlg
-		: Dialog
+		: Hwp.XControl.Dialog
 	{
 
 		/// <summary>

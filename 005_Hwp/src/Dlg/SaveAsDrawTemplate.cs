@@ -2,8 +2,6 @@ using System.Windows;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Framework;
-using Hnc.Framework.ScreenReader;
 using Hwp.XControl;
 using HwpEngineWrapper;
 
@@ -15,7 +13,7 @@ namespace Hwp.Dlg
 	/// Dialog for saving a drawing template; no behaviour beyond its layout file.
 	/// </summary>
 	internal sealed class SaveAsDrawTemplate
-		: Dialog
+		: Hwp.XControl.Dialog
 	{
 		public SaveAsDrawTemplate( Engine engine )
 			: base( engine, "hwp_save_as_draw_template.xml", "SaveAsDrawTemplate" )

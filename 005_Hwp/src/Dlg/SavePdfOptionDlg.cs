@@ -1,6 +1,5 @@
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Framework;
 using Hwp.XControl;
 using HwpEngineWrapper;
 using Microsoft.Win32;
@@ -10,7 +9,7 @@ namespace Hwp.Dlg
 	/// <summary>
 	/// PDF옵션 대화 상자
 	/// </summary>
-	public class SavePdfOptionDlg : Dialog
+	public class SavePdfOptionDlg : Hwp.XControl.Dialog
 	{
 		/// <summary>
 		/// Constructor.

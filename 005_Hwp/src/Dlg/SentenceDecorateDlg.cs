@@ -9,7 +9,7 @@ namespace Hwp.Dlg
 	/// 문장 장식
 	/// </summary>
 	internal sealed class SentenceDecorateDlg
-		: Dialog
+		: PageDialog
 	{
 		/// <summary>
 		/// 생성자

@@ -6,7 +6,7 @@ namespace Hwp.Dlg
     /// <summary>
     /// "기본 쉡 안내선 설정/도형 개체 안내선 설정" Dialog 정보입니다.
     /// </summary>
-    internal sealed class ShapeObjectGuidelineDlg : Dialog
+    internal sealed class ShapeObjectGuidelineDlg : PageDialog
     {
         /// <summary>
         /// Dialog 생성자입니다.

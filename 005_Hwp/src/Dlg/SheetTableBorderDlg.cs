@@ -1,5 +1,6 @@
 using Hnc.Controls;
 using Hwp.XControl;
+using AttrType = Hnc.Controls.AttrType;
 
 namespace Hwp.Dlg
 {

@@ -1,4 +1,3 @@
-using Hnc.Controls.Helpers.Template;
 using Hnc.Controls.Views;
 using Hwp.XControl;
 
@@ -7,7 +6,7 @@ namespace Hwp.Dlg
     /// <summary>
     /// ÀÚ·á Á¤·Ä Å¬·¡½º.
     /// </summary>
-    internal sealed class SortTextDlg : Dialog
+    internal sealed class SortTextDlg : Hwp.XControl.Dialog
     {
         /// <summary>
         /// IDs of controls named in the dialog XML. They must match it exactly.

@@ -9,7 +9,7 @@ using HncOfficeModule;
 namespace Hwp.Dlg
 {
     /// <summary>  Template Table 다이얼로그  </summary>
-    internal sealed class TableTemplateDlg : Dialog
+    internal sealed class TableTemplateDlg : PageDialog
     {
         /// <summary>  Template Table 정보 페이지  </summary>
         public class TableTemplatePage : DialogPage

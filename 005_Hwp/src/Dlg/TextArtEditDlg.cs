@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.Util;
 using Hnc.Controls.Views;
 using Hwp.XControl;
 

@@ -12,7 +12,7 @@ namespace Hwp.Dlg
     /// <summary>
     /// ÅØ½ºÆ® °¡Á®¿À±â Dialog
     /// </summary>
-    internal sealed class TextImportDlg : Dialog
+    internal sealed class TextImportDlg : Hwp.XControl.Dialog
     {
         /// <summary>
         /// Dialog ·Îµù.(XML°ú ¾×¼Ç Å¬·¡½º¸¦ ¿¬°áÇÕ´Ï´Ù.)

@@ -11,7 +11,7 @@ namespace Hwp.Dlg
     /// <summary>
     /// 변경내용 기록 설치 및 내용 Guide Dialog.
     /// </summary>
-    internal sealed class TrackingChangesOptionDlg : Dialog
+    internal sealed class TrackingChangesOptionDlg : Hwp.XControl.Dialog
     {
         /// <summary>
         /// Dialog 로딩.(XML과 액션 클래스를 연결합니다.)

@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Library;
 
 using Hwp.XControl;
 
@@ -11,7 +10,7 @@ namespace Hwp.Dlg
     /// <summary>
     /// 사용자 정보 Dialog.
     /// </summary>
-    internal sealed class UserInfoOptionDlg : Dialog
+    internal sealed class UserInfoOptionDlg : Hwp.XControl.Dialog
     {
         /// <summary>
         /// Dialog 로딩.(XML과 액션 클래스를 연결합니다.)

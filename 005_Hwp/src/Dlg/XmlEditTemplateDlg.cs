@@ -5,7 +5,7 @@ using Hwp.XControl;
 
 namespace Hwp.Dlg
 {
-    internal sealed class XmlEditTemplateDlg : Dialog
+    internal sealed class XmlEditTemplateDlg : Hwp.XControl.Dialog
     {
         /// <summary>
         /// Layout and control ids come from the named XML resource.

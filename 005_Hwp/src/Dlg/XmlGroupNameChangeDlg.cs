@@ -5,7 +5,7 @@ using Hwp.XControl;
 
 namespace Hwp.Dlg
 {
-    internal sealed class XmlGroupNameChangeDlg : Dialog
+    internal sealed class XmlGroupNameChangeDlg : Hwp.XControl.Dialog
     {
         /// <summary>
         /// Layout and control ids come from the named XML resource.

@@ -5,7 +5,7 @@ using Hwp.XControl;
 
 namespace Hwp.Dlg
 {
-    internal sealed class XmlNewGroupNameDlg : Dialog
+    internal sealed class XmlNewGroupNameDlg : Hwp.XControl.Dialog
     {
         /// <summary>
         /// Layout and control ids come from the named XML resource.

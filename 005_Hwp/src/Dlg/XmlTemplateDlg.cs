@@ -5,7 +5,7 @@ using Hwp.XControl;
 
 namespace Hwp.Dlg
 {
-    internal sealed class XmlTemplateDlg : Dialog
+    internal sealed class XmlTemplateDlg : Hwp.XControl.Dialog
     {
         public XmlTemplateDlg(Engine engine)
             : base(engine, "hwp_xml_template_dlg.xml", "XmlTemplateDlg")

@@ -165,7 +165,7 @@ namespace Hwp.Dlg
 	// ----------------------------------------------------------------------
 	// SetupPaperAddDlg
 	// ----------------------------------------------------------------------
-	sealed class SetupPaperAddDlg : Dialog
+	sealed class SetupPaperAddDlg : PageDialog
 	{
         public SetupPaperAddDlg(Hnc.Controls.Engine engine)
             : base(engine, "hwp_setup_paper_add_dlg.xml", new SetupPaperAddDlg_CommonPage())

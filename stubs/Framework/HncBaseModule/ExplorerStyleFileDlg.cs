@@ -11,6 +11,8 @@ namespace HncBaseModule
         {
             LOAD,
             TYPE_OPEN,
+            OPEN,
+            FILE_DIALOG,
             TYPE_SAVE,
             SAVE,
             SAVE_DIALOG,

@@ -20,5 +20,11 @@ namespace HncParameterSetModule
         public void Dispose()
         {
         }
+
+        /// <summary>Shows the action's own dialog; 0 (not confirmed) in the stand-in.</summary>
+        public int PopupDlg(HncParameterSet set)
+        {
+            return 0;
+        }
     }
 }

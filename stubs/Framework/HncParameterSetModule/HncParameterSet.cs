@@ -75,9 +75,9 @@ namespace HncParameterSetModule
         }
 
         /// <summary>Stores the value as an unsigned 32-bit item (callers pass int or uint).</summary>
-        public void SetUInt(int id, int type, long value)
+        public void SetUInt(int id, long type, long value)
         {
-            Put(id, type, unchecked((uint)value));
+            Put(id, (int)type, unchecked((uint)value));
         }
 
         /// <summary>The unsigned item, returned in an int as the native wrapper does.</summary>
@@ -215,5 +215,13 @@ namespace HncParameterSetModule
         {
             Put(id, type, value);
         }
+
+        /// <summary>Empties the set and gives it the set id.</summary>
+        public void RemoveAll(int setId)
+        {
+            m_Items.Clear();
+            m_SetID = setId;
+        }
+
     }
 }

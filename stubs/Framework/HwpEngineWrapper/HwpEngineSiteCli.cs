@@ -26,5 +26,19 @@ namespace HwpEngineWrapper
         {
             return new HwpViewCli();
         }
+
+        public void ResetFontCategoryList()
+        {
+        }
+
+        public bool GetProperty(int id, ref bool value)
+        {
+            return false;
+        }
+
+        public bool SetProperty(int id, uint value)
+        {
+            return false;
+        }
     }
 }

@@ -8,5 +8,10 @@ namespace HwpEngineWrapper
         public void EnterMouseHandlerMode(object handler)
         {
         }
+
+        public HwpMarker GetMarker()
+        {
+            return new HwpMarker();
+        }
     }
 }

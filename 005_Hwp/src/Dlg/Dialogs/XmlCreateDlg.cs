@@ -6,7 +6,6 @@ using System.Windows.Controls;
 
 using HncBaseModule;
 using HncParameterSetModule;
-using HncParameterSetModule.CommonEnum;
 
 
 using HwpEngineWrapper;
@@ -14,7 +13,6 @@ using HwpEngineWrapper;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Framework;
 using Hnc.Office.Dlg;
 
 namespace Hwp.Dlg.Dialogs

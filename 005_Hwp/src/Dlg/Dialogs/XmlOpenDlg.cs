@@ -4,8 +4,6 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using System.Windows.Controls;
 using System.Windows;
-using Hnc.Framework;
-using HncWin32Module;
 using Hwp.XControl;
 using HwpEngineWrapper;
 using HncParameterSetModule;

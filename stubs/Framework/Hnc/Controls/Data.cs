@@ -32,5 +32,7 @@ namespace Hnc.Controls
         }
 
         public bool IsEnabled { get; set; } = true;
+
+        public int DataSourceIndex { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace Hnc.Controls
 {
-    public class DataSource : IDisposable
+    public class DataSource : IDisposable, System.Collections.Generic.IEnumerable<Data>
     {
         public void Dispose()
         {
@@ -64,6 +64,16 @@ namespace Hnc.Controls
 
         public DataSource(Engine engine)
         {
+        }
+
+        public System.Collections.Generic.IEnumerator<Data> GetEnumerator()
+        {
+            return m_Items.GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return m_Items.GetEnumerator();
         }
     }
 }

@@ -31,5 +31,9 @@ namespace Hnc.Controls
         public DlgManager DlgManager { get; set; }
 
         public ContextMenuManager ContextMenuManager { get; set; }
+
+        public FrameSite FrameSite { get; set; } = new FrameSite();
+
+        public Hnc.Office.Util.OfficeRecentManager RecentManager { get; set; }
     }
 }

@@ -12,11 +12,13 @@ namespace Hnc.Controls
         {
         }
 
-        public void WarningMessageUsingKey(string key, string titleKey = "")
+        /// <summary>No message is shown in the stand-in: answers 0 (no button).</summary>
+        public int WarningMessageUsingKey(string key, string titleKey = "", int type = 0)
         {
+            return 0;
         }
 
-        public void ErrorMessageUsingKey(string key, string titleKey = "")
+        public void ErrorMessageUsingKey(string key, string titleKey = "", int type = 0)
         {
         }
 
@@ -40,6 +42,13 @@ namespace Hnc.Controls
         public bool IsOption(string option)
         {
             return false;
+        }
+
+        private readonly System.Collections.Generic.Dictionary<string, int> m_Options = new System.Collections.Generic.Dictionary<string, int>();
+
+        public void SetOption(string option, int value)
+        {
+            m_Options[option] = value;
         }
     }
 }

@@ -23,5 +23,14 @@ namespace Hnc.Controls
         public ListViewItemStyle Style { get; private set; }
 
         public double HeaderWidth { get; private set; }
+
+        // Held as object so that the header loads where WPF does not.
+        private object m_TextAlign;
+
+        public System.Windows.TextAlignment TextAlign
+        {
+            get { return m_TextAlign == null ? default(System.Windows.TextAlignment) : (System.Windows.TextAlignment)m_TextAlign; }
+            set { m_TextAlign = value; }
+        }
     }
 }

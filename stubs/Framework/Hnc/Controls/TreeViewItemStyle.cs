@@ -7,5 +7,6 @@ namespace Hnc.Controls
     {
         Normal,
         Big,
+        DefaultExpandNoMargin,
     }
 }

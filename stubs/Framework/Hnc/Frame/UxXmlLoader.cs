@@ -7,7 +7,7 @@ namespace Hnc.Frame
 {
     public class UxXmlLoader
     {
-        public View LoadView(XmlNode node, Hnc.Frame.Loader.ContainerType containerType)
+        public View LoadView(XmlNode node, Hnc.Controls.ContainerType containerType)
         {
             return null;
         }

@@ -10,5 +10,7 @@ namespace Hnc.Controls.AttrType
         Hidden,
         Collapsed,
         Xaml_Collapsed,
+        Default,
+        COLLAPSE,
     }
 }

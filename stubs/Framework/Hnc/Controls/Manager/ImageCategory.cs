@@ -10,5 +10,8 @@ namespace Hnc.Controls.Manager
         File,
         SYSTEM,
         Symbol,
+        Application,
+        System,
+        Shared,
     }
 }

@@ -10,5 +10,10 @@ namespace Hnc.Controls.Manager
         {
             return null;
         }
+
+        public Image GetImage(string name)
+        {
+            return null;
+        }
     }
 }

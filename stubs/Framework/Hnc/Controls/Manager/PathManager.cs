@@ -6,5 +6,9 @@ namespace Hnc.Controls.Manager
     public class PathManager
     {
         public string ResourceDir { get; set; }
+
+        public string CultureName { get; set; }
+
+        public string AppDataUserAppDir { get; set; }
     }
 }

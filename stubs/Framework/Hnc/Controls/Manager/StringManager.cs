@@ -10,5 +10,10 @@ namespace Hnc.Controls.Manager
         {
             return null;
         }
+
+        public string GetString(string key, Hnc.Controls.ContainerType containerType)
+        {
+            return null;
+        }
     }
 }

@@ -81,5 +81,15 @@ namespace Hnc.Controls.Views
         {
             return EventUtil.GetEventName(e);
         }
+
+        public event System.ComponentModel.CancelEventHandler Closing;
+
+        public void UpdateSize()
+        {
+        }
+
+        public void UpdateHeight()
+        {
+        }
     }
 }

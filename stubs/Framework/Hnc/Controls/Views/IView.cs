@@ -5,5 +5,6 @@ namespace Hnc.Controls.Views
 {
     public interface IView
     {
+        Hnc.Controls.AttrType.Visibility Visibility { get; set; }
     }
 }

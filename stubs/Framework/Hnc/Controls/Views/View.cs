@@ -32,7 +32,7 @@ namespace Hnc.Controls.Views
         }
 
         /// <summary>The view with the id among the children (and their children when recursive).</summary>
-        public View Find(string id, bool recursive)
+        public View Find(string id, bool recursive = true)
         {
             foreach (View child in m_Children)
             {
@@ -99,7 +99,7 @@ namespace Hnc.Controls.Views
 
         public Command CommandRef { get; set; }
 
-        public Hnc.Frame.Loader.ContainerType ContainerType { get; set; }
+        public Hnc.Controls.ContainerType ContainerType { get; set; }
 
         public bool IsFocused { get; set; }
 
@@ -149,6 +149,10 @@ namespace Hnc.Controls.Views
         {
             add { m_LoadedHandlers = Delegate.Combine(m_LoadedHandlers, value); }
             remove { m_LoadedHandlers = Delegate.Remove(m_LoadedHandlers, value); }
+        }
+
+        public void InvalidateVisual()
+        {
         }
     }
 }

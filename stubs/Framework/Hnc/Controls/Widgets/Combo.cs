@@ -107,5 +107,24 @@ namespace Hnc.Controls.Widgets
         public bool IsNumeric { get; set; }
 
         public bool FixedPopupWidth { get; set; }
+
+        public Data GetSelectedItem()
+        {
+            return GetItemAt(SelectedIndex);
+        }
+
+        /// <summary>The index of the item with the caption, or -1.</summary>
+        public int GetItemIndex(string caption)
+        {
+            for (int i = 0; i < ItemsCount; ++i)
+                if (GetItemAt(i) != null && GetItemAt(i).Caption == caption)
+                    return i;
+            return -1;
+        }
+
+        public int FindString(string text)
+        {
+            return GetItemIndex(text);
+        }
     }
 }

@@ -41,5 +41,14 @@ namespace Hnc.Controls.Widgets
 
 
         public string SelectedText { get; set; }
+
+        // Handlers are kept as a Delegate so that the view loads where WPF does not.
+        private Delegate m_InnerTextChangedHandlers;
+
+        public event System.Windows.Controls.TextChangedEventHandler InnerTextChanged
+        {
+            add { m_InnerTextChangedHandlers = Delegate.Combine(m_InnerTextChangedHandlers, value); }
+            remove { m_InnerTextChangedHandlers = Delegate.Remove(m_InnerTextChangedHandlers, value); }
+        }
     }
 }

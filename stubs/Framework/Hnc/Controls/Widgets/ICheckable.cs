@@ -6,5 +6,7 @@ namespace Hnc.Controls.Widgets
     public interface ICheckable
     {
         bool? IsChecked { get; set; }
+
+        event EventHandler Commanding;
     }
 }

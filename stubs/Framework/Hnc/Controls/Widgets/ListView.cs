@@ -10,16 +10,12 @@ namespace Hnc.Controls.Widgets
         {
         }
 
-        private readonly System.Collections.Generic.List<int> m_SelectedIndexes = new System.Collections.Generic.List<int>();
 
         public int RowCount { get; set; }
 
         public int SelectedIndex { get; set; } = -1;
 
-        public System.Collections.Generic.IList<int> SelectedIndexes
-        {
-            get { return m_SelectedIndexes; }
-        }
+        public System.Collections.Generic.List<int> SelectedIndexes { get; set; } = new System.Collections.Generic.List<int>();
 
         public bool IsEventLock { get; set; }
 
@@ -80,5 +76,20 @@ namespace Hnc.Controls.Widgets
         }
 
         public System.Data.DataTable DataTable { get; set; }
+
+        public System.Collections.Generic.List<ListViewHeaderData> Header { get; set; } = new System.Collections.Generic.List<ListViewHeaderData>();
+
+        private readonly System.Collections.Generic.List<object[]> m_Rows = new System.Collections.Generic.List<object[]>();
+
+        public void AddRow(object[] row)
+        {
+            m_Rows.Add(row);
+            RowCount = m_Rows.Count;
+        }
+
+        public object GetItem(int row, int column, bool display)
+        {
+            return row >= 0 && row < m_Rows.Count && column < m_Rows[row].Length ? m_Rows[row][column] : null;
+        }
     }
 }

@@ -33,5 +33,11 @@ namespace Hnc.Controls.Widgets
             add { m_ClickedHandlers = Delegate.Combine(m_ClickedHandlers, value); }
             remove { m_ClickedHandlers = Delegate.Remove(m_ClickedHandlers, value); }
         }
+
+        protected virtual void OnRender(System.Windows.Media.DrawingContext dc)
+        {
+        }
+
+        public System.Windows.Rect Bounds { get; set; }
     }
 }

@@ -93,5 +93,9 @@ namespace Hnc.Controls.Widgets
             add { m_TextChangedHandlers = Delegate.Combine(m_TextChangedHandlers, value); }
             remove { m_TextChangedHandlers = Delegate.Remove(m_TextChangedHandlers, value); }
         }
+
+        public bool IsPopupUnitPoint { get; set; }
+
+        public bool IsEditable { get; set; }
     }
 }

@@ -20,5 +20,25 @@ namespace Hnc.Controls.Widgets
         public void ScrollToSelectedItem()
         {
         }
+
+        private readonly System.Collections.Generic.List<TreeViewItem> m_Items = new System.Collections.Generic.List<TreeViewItem>();
+
+        public System.Collections.Generic.IList<TreeViewItem> Items
+        {
+            get { return m_Items; }
+        }
+
+        public TreeViewItem SelectedItem { get; set; }
+
+        public void AddItem(TreeViewItem item)
+        {
+            m_Items.Add(item);
+        }
+
+        public void RemoveAllItem()
+        {
+            m_Items.Clear();
+            SelectedItem = null;
+        }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for Hnc.Frame.Loader.ButtonLoader of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
 using System;
+using Hnc.Controls;
 
 namespace Hnc.Frame.Loader
 {

@@ -1,5 +1,6 @@
 // Stand-in for Hnc.Frame.Loader.ViewLoader of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
 using System;
+using Hnc.Controls;
 using Hnc.Controls.Views;
 using System.Xml;
 

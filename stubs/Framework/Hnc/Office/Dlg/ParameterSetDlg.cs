@@ -43,13 +43,13 @@ namespace Hnc.Office.Dlg
         }
 
         /// <summary>OK: the dialog closes confirmed when the values are valid.</summary>
-        public virtual void OnOK()
+        protected virtual void OnOK()
         {
             if (OnCheckValidateValue())
                 EndDialog(true);
         }
 
-        public virtual void OnCancel()
+        protected virtual void OnCancel()
         {
             EndDialog(false);
         }
@@ -69,6 +69,15 @@ namespace Hnc.Office.Dlg
             OnInitFocus();
             ShowWindowModal(hParent);
             return DialogResult == true;
+        }
+
+        public virtual bool IsProcessCompatChecking(string dlgId, Hnc.Controls.Widgets.Widget widget)
+        {
+            return false;
+        }
+
+        public virtual void Update(int flag)
+        {
         }
     }
 }

@@ -1,0 +1,16 @@
+// Stand-in for Hnc.Controls.Widgets.Bookmark of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls.Views;
+
+namespace Hnc.Controls.Widgets
+{
+    // Stand-in for the framework's bookmark list widget.
+    public class Bookmark : Widget
+    {
+        public Bookmark(Engine engine) : base(engine)
+        {
+        }
+
+        public object SelectedItem { get; set; }
+    }
+}

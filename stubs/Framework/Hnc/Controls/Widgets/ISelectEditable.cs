@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.Widgets.ISelectEditable of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+
+namespace Hnc.Controls.Widgets
+{
+    public interface ISelectEditable : ISelectable, ITextable
+    {
+    }
+}

@@ -1,0 +1,43 @@
+// Stand-in for Hnc.Controls.Widgets.TreeViewItem of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using System.Collections.Generic;
+using Hnc.Controls.Views;
+
+namespace Hnc.Controls.Widgets
+{
+    public class TreeViewItem : Widget
+    {
+        private readonly List<TreeViewItem> m_Items = new List<TreeViewItem>();
+        private TreeViewItem m_Parent;
+
+        public TreeViewItem(Engine engine) : base(engine)
+        {
+        }
+
+        public object Tag { get; set; }
+
+        public bool IsExpanded { get; set; }
+
+        public bool IsSelected { get; set; }
+
+        public TreeViewItemStyle Style { get; set; }
+
+        public Image SelectedImage { get; set; }
+
+        public IList<TreeViewItem> Items
+        {
+            get { return m_Items; }
+        }
+
+        public void AddItem(TreeViewItem item)
+        {
+            item.m_Parent = this;
+            m_Items.Add(item);
+        }
+
+        public TreeViewItem GetParent()
+        {
+            return m_Parent;
+        }
+    }
+}

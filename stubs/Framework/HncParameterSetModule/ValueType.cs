@@ -1,0 +1,10 @@
+// Stand-in for HncParameterSetModule.ValueType of the native engine wrapper: item value types of the engine's parameter sets.
+using System;
+
+namespace HncParameterSetModule
+{
+    public static class ValueType
+    {
+        public const int Int = 5;
+    }
+}

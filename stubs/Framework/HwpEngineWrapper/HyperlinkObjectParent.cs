@@ -1,0 +1,22 @@
+// Stand-in for HwpEngineWrapper.HyperlinkObjectParent of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using System.Collections.Generic;
+
+namespace HwpEngineWrapper
+{
+    // A group of hyperlink target objects (bookmarks, outlines, tables, ...), as the engine lists it.
+    public class HyperlinkObjectParent
+    {
+        private readonly List<HyperlinkObjectItem> m_Items = new List<HyperlinkObjectItem>();
+
+        public void Add(HyperlinkObjectItem item)
+        {
+            m_Items.Add(item);
+        }
+
+        public List<HyperlinkObjectItem> GetObjectItemList()
+        {
+            return m_Items;
+        }
+    }
+}
