@@ -4,12 +4,16 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Radio : Widget, ICheckable
+    public class Radio : Widget, ICheckable, ISelectEditable
     {
         public Radio(Engine engine) : base(engine)
         {
         }
 
         public bool? IsChecked { get; set; }
+
+        public int SelectedIndex { get; set; }
+
+        public string Text { get; set; }
     }
 }

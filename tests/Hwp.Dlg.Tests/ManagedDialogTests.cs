@@ -1,0 +1,144 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using HncParameterSetModule;
+using Xunit;
+
+namespace Hwp.Dlg.Tests
+{
+    /// <summary>
+    /// Rules of the dialogs that hold their own logic. Their controls come from the layout and
+    /// their handlers are attached in OnInitDialog, which names WPF event types and so cannot run
+    /// here: the tests give the dialog its controls and call the rule directly.
+    /// </summary>
+    public class ManagedDialogTests
+    {
+        static readonly Engine engine = new Engine { Framework = new Framework() };
+
+        static void SetField(object target, string name, object value) =>
+            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+
+        static object Call(object target, string name, params object[] args)
+        {
+            foreach (var method in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (method.Name == name && method.GetParameters().Length == args.Length)
+                    return method.Invoke(target, args);
+            throw new MissingMethodException(name);
+        }
+
+        [Fact]
+        public void Hyperlink_accepts_relative_paths_and_rooted_paths_that_name_a_file()
+        {
+            var dlg = new HyperlinkDlg(engine);
+
+            Assert.False((bool)Call(dlg, "IsValidPath", ""));
+            Assert.True((bool)Call(dlg, "IsValidPath", "doc.hwp"));
+            Assert.True((bool)Call(dlg, "IsValidPath", Path.Combine(Path.GetTempPath(), "doc.hwp")));
+            Assert.False((bool)Call(dlg, "IsValidPath", Path.GetPathRoot(Path.GetTempPath())));
+            Assert.False((bool)Call(dlg, "GetRelativeAbsolutePath", "", ""));
+        }
+
+        [Fact]
+        public void Hyperlink_tells_web_and_ftp_addresses_apart()
+        {
+            var dlg = new HyperlinkDlg(engine);
+
+            Assert.True((bool)Call(dlg, "IsHttpUrl", "see https://example.org"));
+            Assert.True((bool)Call(dlg, "IsHttpUrl", "mms://stream"));
+            Assert.False((bool)Call(dlg, "IsHttpUrl", "ftp://files"));
+            Assert.True((bool)Call(dlg, "IsFtpUrl", "ftp://files"));
+            Assert.True((bool)Call(dlg, "HtmpHelpUrl", "help.chm::/topic.htm"));
+        }
+
+        [Fact]
+        public void Bibliography_suggests_a_free_tag_from_the_source_type()
+        {
+            var dlg = new AddBibliographyDlg(engine);
+            var tag = new Edit(engine);
+            var ok = new DialogButton(engine);
+            SetField(dlg, "bibType", new Combo(engine) { Text = "Book" });
+            SetField(dlg, "Tag", tag);
+            SetField(dlg, "okBtn", ok);
+            var taken = new string[34];
+            for (int i = 1; i < 35; i++)
+                taken[i - 1] = "Book" + (char)(i < 10 ? i + 48 : i + 87);
+            dlg.SetPreTagName(taken);
+
+            Call(dlg, "RecommendTagName");
+
+            Assert.StartsWith("Book", tag.Text);
+            Assert.DoesNotContain(tag.Text, taken);
+            Assert.True(tag.Text.Length > "Book".Length + 1);
+            Assert.True(ok.IsEnabled);
+        }
+
+        [Fact]
+        public void Xml_save_refuses_a_path_without_an_existing_folder()
+        {
+            var dlg = new Dialogs.XmlSaveDlg(engine) { Set = new HncParameterSet(0) };
+            var xml = new Edit(engine) { Text = "bare.xml" };
+            SetField(dlg, "xmlFileName", xml);
+            SetField(dlg, "xslFileName", new Edit(engine) { Text = "" });
+            SetField(dlg, "styleFile", new Check(engine) { IsChecked = false });
+            dlg.EndDialog(true);
+
+            var closing = new CancelEventArgs();
+            Call(dlg, "OnClosing", dlg, closing);
+            Assert.True(closing.Cancel);
+
+            xml.Text = Path.Combine(Path.GetTempPath(), "doc.xml");
+            closing = new CancelEventArgs();
+            Call(dlg, "OnClosing", dlg, closing);
+            Assert.True(closing.Cancel);
+            Assert.False(dlg.Set.ItemExist(28673));
+        }
+
+        [Fact]
+        public void Xml_save_keeps_the_paths_and_appends_each_stylesheet()
+        {
+            var dlg = new Dialogs.XmlSaveDlg(engine) { Set = new HncParameterSet(0) };
+            string xml = Path.Combine(Path.GetTempPath(), "doc.xml");
+            string xsl = Path.Combine(Path.GetTempPath(), "style.xsl");
+            SetField(dlg, "xmlFileName", new Edit(engine) { Text = xml });
+            SetField(dlg, "xslFileName", new Edit(engine) { Text = xsl });
+            SetField(dlg, "styleFile", new Check(engine) { IsChecked = true });
+            dlg.EndDialog(true);
+
+            Call(dlg, "OnClosing", dlg, new CancelEventArgs());
+            Call(dlg, "OnClosing", dlg, new CancelEventArgs());
+
+            Assert.Equal(xml, dlg.Set.GetString(28673));
+            Assert.Equal("StyleSheet:" + xsl + ";StyleSheet:" + xsl, dlg.Set.GetString(28674));
+        }
+
+        [Fact]
+        public void Xml_open_needs_an_existing_file()
+        {
+            var dlg = new Dialogs.XmlOpenDlg(engine);
+            string file = Path.GetTempFileName();
+            try
+            {
+                Assert.True((bool)Call(dlg, "IsExistFile", new Edit(engine) { Text = file }, "IDS_ERR"));
+                Assert.False((bool)Call(dlg, "IsExistFile", new Edit(engine) { Text = file + ".none" }, "IDS_ERR"));
+                Assert.False((bool)Call(dlg, "IsExistFile", new Edit(engine) { Text = "" }, "IDS_ERR"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void Presentation_range_type_is_the_selected_choice_or_the_whole_document()
+        {
+            var dlg = new PresentRangeDlg(engine);
+            Assert.Equal(0, (int)Call(dlg, "GetRangeType"));
+
+            SetField(dlg, "Type", new Radio(engine) { SelectedIndex = 1 });
+            Assert.Equal(1, (int)Call(dlg, "GetRangeType"));
+        }
+    }
+}
