@@ -28,5 +28,20 @@ namespace Hwp.Dlg.Tests
             Assert.Same(engine, dlg.Engine);
             Assert.Null(factory.Create("NoSuchDlg"));
         }
+
+        [Theory]
+        [InlineData("SetupPaperDlg")]
+        [InlineData("HwpInsertTableRowColumnDlg")]
+        [InlineData("HyperlinkDlg")]
+        [InlineData("ManageBibliographyDlg")]
+        [InlineData("XmlOpenDlg")]
+        [InlineData("PresentRangeDlg")]
+        [InlineData("DocSecurityDlg")]
+        [InlineData("ComposeCircleDlg")]
+        public void Dialogs_with_their_own_logic_are_found_by_name(string name)
+        {
+            var factory = new HwpDlgFactory(new Hnc.Controls.Engine());
+            Assert.Equal(name, factory.FindType(name).Name);
+        }
     }
 }

@@ -75,6 +75,46 @@ namespace Hwp.Dlg.Tests
             Assert.True(ok.IsEnabled);
         }
 
+        static HncParameterSet Bibliography(string guid, string tag)
+        {
+            var set = new HncParameterSet(0);
+            set.SetString(16389, guid);
+            set.SetString(16393, tag);
+            return set;
+        }
+
+        [Fact]
+        public void Bibliography_import_skips_a_known_source_and_renames_a_clashing_tag()
+        {
+            var dlg = new ManageBibliographyDlg(engine) { Set = new HncParameterSet(0) };
+            var local = new HncParameterArray(0);
+            local.SetItemSet(0, Bibliography("{A}", "Kim"));
+            dlg.Set.SetItemArray(16384, local);
+
+            Assert.False((bool)Call(dlg, "SearchUniqueItem", Bibliography("{A}", "Other"), 1));
+
+            var clash = Bibliography("{B}", "Kim");
+            Assert.True((bool)Call(dlg, "SearchUniqueItem", clash, 1));
+            Assert.StartsWith("Kim", clash.GetString(16393));
+            Assert.NotEqual("Kim", clash.GetString(16393));
+        }
+
+        [Fact]
+        public void Bibliography_rows_lead_with_the_field_they_are_sorted_by()
+        {
+            var dlg = new ManageBibliographyDlg(engine);
+            var sort = new Combo(engine);
+            dlg.Sort = sort;
+            string tag = (char)1 + "Kim" + (char)2;
+
+            sort.SelectedIndex = 2;
+            Assert.Equal("2020, Title, Author, " + tag, Call(dlg, "complexItem", "Title", "2020", "Author", "Kim"));
+            sort.SelectedIndex = 1;
+            Assert.Equal("Author, 2020, Title, " + tag, Call(dlg, "complexItem", "Title", "2020", "Author", "Kim"));
+            sort.SelectedIndex = 0;
+            Assert.StartsWith("Title", (string)Call(dlg, "complexItem", "Title", "", null, "Kim"));
+        }
+
         [Fact]
         public void Xml_save_refuses_a_path_without_an_existing_folder()
         {
