@@ -29,6 +29,22 @@ namespace Hwp.Dlg.Tests
             Assert.Null(factory.Create("NoSuchDlg"));
         }
 
+        [Fact]
+        public void Host_chain_registers_the_agent_with_the_control_manager_once_per_engine_set()
+        {
+            var engine = new HwpControlEngine(null);
+            HwpControlEngine.CreateXDialogManager(engine);
+            var first = engine.XDialogManager;
+            Assert.Contains(first.GetXControlAgent(), first.GetXControlManager().GetAgents());
+
+            HwpControlEngine.CreateXDialogManager(engine);
+            Assert.NotSame(first, engine.XDialogManager);
+            Assert.Null(first.GetXControlManager());
+
+            HwpControlEngine.ReleaseXDialogManager();
+            Assert.Null(engine.XDialogManager);
+        }
+
         [Theory]
         [InlineData("SetupPaperDlg")]
         [InlineData("HwpInsertTableRowColumnDlg")]
