@@ -4,6 +4,7 @@ using HncParameterSetModule;
 
 namespace Hnc.Office.Dlg
 {
+    // Working replacement of the ShowModal flow (convert, create by name, show, convert back); the rest is plain.
     public class OfficeFramework : Hnc.Controls.Framework
     {
         /// <summary>
