@@ -28,5 +28,36 @@ namespace Hwp.Dlg.Tests
             Assert.Same(engine, dlg.Engine);
             Assert.Null(factory.Create("NoSuchDlg"));
         }
+
+        [Fact]
+        public void Host_chain_registers_the_agent_with_the_control_manager_once_per_engine_set()
+        {
+            var engine = new HwpControlEngine(null);
+            HwpControlEngine.CreateXDialogManager(engine);
+            var first = engine.XDialogManager;
+            Assert.Contains(first.GetXControlAgent(), first.GetXControlManager().GetAgents());
+
+            HwpControlEngine.CreateXDialogManager(engine);
+            Assert.NotSame(first, engine.XDialogManager);
+            Assert.Null(first.GetXControlManager());
+
+            HwpControlEngine.ReleaseXDialogManager();
+            Assert.Null(engine.XDialogManager);
+        }
+
+        [Theory]
+        [InlineData("SetupPaperDlg")]
+        [InlineData("HwpInsertTableRowColumnDlg")]
+        [InlineData("HyperlinkDlg")]
+        [InlineData("ManageBibliographyDlg")]
+        [InlineData("XmlOpenDlg")]
+        [InlineData("PresentRangeDlg")]
+        [InlineData("DocSecurityDlg")]
+        [InlineData("ComposeCircleDlg")]
+        public void Dialogs_with_their_own_logic_are_found_by_name(string name)
+        {
+            var factory = new HwpDlgFactory(new Hnc.Controls.Engine());
+            Assert.Equal(name, factory.FindType(name).Name);
+        }
     }
 }

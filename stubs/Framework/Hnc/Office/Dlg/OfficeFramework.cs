@@ -1,9 +1,10 @@
-// Stand-in for Hnc.Office.Dlg.OfficeFramework of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Office.Dlg.OfficeFramework of the outside framework / native engine wrappers; a working replacement (see the class comment), with only the members Hwp.Dlg calls.
 using System;
 using HncParameterSetModule;
 
 namespace Hnc.Office.Dlg
 {
+    // Working replacement of the ShowModal flow (convert, create by name, show, convert back); the rest is plain.
     public class OfficeFramework : Hnc.Controls.Framework
     {
         /// <summary>
