@@ -72,7 +72,7 @@ namespace Hword
         /// Overwrites every mapping field of a registered command, so omitted arguments reset to
         /// their defaults. An unknown name or non-HwordCommand is ignored.
         /// </summary>
-        static private void Set(string commandName, int actionId = -1, int parameterSetId = 0, string dlgName = null, int updateFlag = -1, State actorFlag = State.None, uint actorFlags = 0, uint actorFlagsEx = 0)
+        private void Set(string commandName, int actionId = -1, int parameterSetId = 0, string dlgName = null, int updateFlag = -1, State actorFlag = State.None, uint actorFlags = 0, uint actorFlagsEx = 0)
         {
             HwordCommand hwordCommand = HwordApp.CommandManager.GetCommand(commandName) as HwordCommand;
             if (hwordCommand != null)
@@ -91,7 +91,7 @@ namespace Hword
         /// set earlier through Set are kept. Commands without a positive ActionId are left
         /// untouched.
         /// </summary>
-        static public void InitActorFlag()
+        public void InitActorFlag()
         {
             uint actorFlags;
             uint actorFlagsEx;

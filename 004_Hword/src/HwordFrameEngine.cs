@@ -13,11 +13,6 @@ using HncFrameModule.DllFrameConstEnum;
 using HncHWPModule;
 using HwordAppModule;
 using Hword.Actor;
-using Hword.Pane.Task;
-using Hword.Tabcommon.Control.ColoringEditLine;
-using Hword.Tabcommon.Control.ShadingControl;
-using Hword.Tabcommon.Control.ListControl;
-using Hword.Table;
 using HncOfficeModule.OfficeDefine;
 using Hword.Dlg;
 

@@ -1,0 +1,19 @@
+// Stand-in for Hnc.Controls.Engine of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class Engine
+    {
+        public global::Hnc.Controls.Manager.StringManager StringManager { get; set; }
+        public global::Hnc.Controls.Manager.PathManager PathManager { get; set; }
+        public object DlgManager { get; set; }
+        public object FrameSite { get; set; }
+        public object LogManager { get; set; }
+        public global::Hnc.Controls.Manager.ActorManager ActorManager { get; set; }
+        public global::Hnc.Office.Util.OfficeRecentManager RecentManager { get; set; }
+        public global::Hnc.Office.Controls.Manager.OfficeFramework Framework { get; set; }
+        public global::Hnc.Controls.Manager.SkinManager SkinManager { get; set; }
+        public global::Hnc.Controls.Manager.ImageManager ImageManager { get; set; }
+        public global::Hnc.Controls.Manager.UpdaterManager UpdaterManager { get; set; }
+        public global::Hnc.Controls.Manager.ContextMenuManager ContextMenuManager { get; set; }
+    }
+}

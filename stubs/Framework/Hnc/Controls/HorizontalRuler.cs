@@ -1,0 +1,11 @@
+// Stand-in for Hnc.Controls.HorizontalRuler of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class HorizontalRuler
+    {
+        public static object Height { get; set; }
+        public static global::System.Windows.Visibility Visibility { get; set; }
+        public static bool IsVisible { get; set; }
+        public static global::System.Windows.Interop.HwndHost Content { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for Hnc.Controls.Manager.ActorManager of the outside UI framework. Working replacement: a
+// command's actor is made by the registered ActorFactory from the command's Actor name, or from its
+// name plus "Actor", and run with the command.
+namespace Hnc.Controls.Manager
+{
+    public class ActorManager
+    {
+        public global::Hnc.Controls.ActorFactory ActorFactory { get; set; }
+
+        public global::Hnc.Controls.IActor Create(global::Hnc.Controls.Command command, object marker)
+        {
+            if (command == null || ActorFactory == null)
+                return null;
+            return ActorFactory.Create(command.Actor ?? command.Name + "Actor");
+        }
+
+        public bool Run(global::Hnc.Controls.Command command, global::System.IntPtr? marker)
+        {
+            global::Hnc.Controls.IActor actor = Create(command, marker);
+            return actor != null && actor.Run(new global::Hnc.Controls.RunEventArgs { Command = command });
+        }
+    }
+}

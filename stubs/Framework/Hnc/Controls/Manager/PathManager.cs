@@ -1,0 +1,15 @@
+// Stand-in for Hnc.Controls.Manager.PathManager of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Manager
+{
+    public class PathManager
+    {
+        public string UxXmlName { get; set; }
+        public string CultureName { get; set; }
+        public string AppName { get; set; }
+        public static object ExeDir { get; set; }
+        public static bool IsRtlCulture(string cultureName) { return default(bool); }
+        public static string DefaultUxXmlName { get; set; }
+        public static string GetRealCultureName(object arg0, global::Hnc.Controls.Manager.ThemeInfo themeInfo, string appName, string versionName) { return default(string); }
+        public object ResourceDir { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Controls.Manager.UpdaterManager of the outside UI framework: holds the registered updater factory.
+namespace Hnc.Controls.Manager
+{
+    public class UpdaterManager
+    {
+        public global::Hnc.Controls.UpdaterFactory UpdaterFactory { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for Hnc.Controls.MessageBox of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class MessageBox
+    {
+        public enum Result
+        {
+            None,
+            Yes,
+            No,
+            OK,
+            Cancel,
+        }
+        public static object Show(global::Hnc.Controls.Engine controlEngine, string msg, object appName, object base_YesNo, object icon_Question) { return default(object); }
+        public static void Show(global::Hnc.Controls.Engine controlEngine, string arg1, string arg2, object button_OK, object notify, object arg5) { }
+        public enum IconStyle
+        {
+            None,
+            Error,
+            Notify,
+            Question,
+            Icon_Question,
+        }
+        public enum ButtonStyle
+        {
+            OK,
+            Button_OK,
+            YesNo,
+            Base_YesNo,
+        }
+    }
+}

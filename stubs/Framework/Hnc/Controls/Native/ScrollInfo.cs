@@ -1,0 +1,11 @@
+// Stand-in for Hnc.Controls.Native.ScrollInfo of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Native
+{
+    public class ScrollInfo
+    {
+        public object nPos { get; set; }
+        public object nMax { get; set; }
+        public object nMin { get; set; }
+        public int nPage { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for Hnc.Controls.Views.DocumentTabItem of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Views
+{
+    public class DocumentTabItem
+    {
+        public object GetView(global::Hnc.Controls.ViewPos viewPos) { return default(object); }
+        public object SplitStateChanged { get; set; }
+        public object Closing { get; set; }
+        public object Caption { get; set; }
+        public DocumentTabItem() { }
+        public DocumentTabItem(global::Hnc.Controls.Engine engine) { }
+        public virtual void RemoveView(global::Hnc.Controls.ViewPos viewPos) { }
+        public virtual void SetView(global::Hnc.Controls.ViewPos viewPos, global::System.Windows.FrameworkElement view) { }
+        protected virtual void Dispose(bool disposing) { }
+    }
+}

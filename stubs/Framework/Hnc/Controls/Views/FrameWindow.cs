@@ -1,0 +1,80 @@
+// Stand-in for Hnc.Controls.Views.FrameWindow of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Views
+{
+    public class FrameWindow
+    {
+        public enum UpdatePriority
+        {
+            None,
+            Low,
+            High,
+        HIGH,
+        UpdatePriorityTask,
+        }
+        public void Minimize() { }
+        public void Maximize() { }
+        public string Title { get; set; }
+        public string AppTitle { get; set; }
+        public object TitleBar { get; set; }
+        public void RestoreCursor() { }
+        public void WaitCursor() { }
+        public global::System.Windows.WindowState GetWindowState() { return default(global::System.Windows.WindowState); }
+        public bool IsVisible() { return default(bool); }
+        public string Id { get; set; }
+        public void ToggleToolArea() { }
+        public bool ToolAreaExpanded { get; set; }
+        public void ShowToolBar(bool arg0) { }
+        public void Show() { }
+        public bool disposed { get; set; }
+        public global::Hnc.Controls.Views.MainMenuItem FindMenuItem(object selectedMenuTabId) { return default(global::Hnc.Controls.Views.MainMenuItem); }
+        public void SelectMenuTab(object picture, bool arg1) { }
+        public void SelectMenuTab(string arg0, bool arg1, bool arg2) { }
+        public void ShowMenuTabs(string[] arg0, bool arg1) { }
+        public string LastMenuTabId { get; set; }
+        public string SelectedMenuTabId { get; set; }
+        public void EnableMainMenuItem(string arg0, bool arg1) { }
+        public void UpdateUsingPriority(int arg0, global::Hnc.Controls.Views.FrameWindow.UpdatePriority priority) { }
+        public object ProcessShortCut(global::System.Windows.Input.KeyEventArgs eKey, global::Hnc.Controls.ShortCutMode key, bool arg2) { return default(object); }
+        public void Update(int arg0) { }
+        public void MoveFocusQuickSearchEdit() { }
+        public object Dispatcher { get; set; }
+        public object GetOleInPlaceUIElement() { return default(object); }
+        public void SetOleInPlaceUIElement(bool active, object currentView) { }
+        public bool IsFullScreen { get; set; }
+        public global::Hnc.Controls.Views.View View { get; set; }
+        public object MenuBar { get; set; }
+        public bool IsUpdateLock { get; set; }
+        public string OleClientAppIconPath { get; set; }
+        public event System.EventHandler<global::System.EventArgs> SizeChanged;
+        public event System.Action<bool> ActiveOleInPlaceChanged;
+        public event System.EventHandler<global::System.EventArgs> LocationChanged;
+        public event System.EventHandler<global::System.EventArgs> IsFullScreenChanged;
+        public event System.EventHandler<global::Hnc.Controls.RequestTargetShortCutModeArgs> RequestTargetShortCutMode;
+        public event System.EventHandler<global::System.EventArgs> UpdateMenuTabRequested;
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> DocumentClosing;
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> FocusedOnEditingView;
+        public event System.Func<global::System.IntPtr, int, global::System.IntPtr, global::System.IntPtr, bool, global::System.IntPtr> WindowMessageProc;
+        public event System.EventHandler<global::Hnc.Controls.Views.MenuTabClosingEventArgs> MenuTabClosed;
+        public event System.EventHandler<string> SearchTextChanged;
+        public event System.EventHandler<global::System.ComponentModel.CancelEventArgs> Closing;
+        public event global::System.Windows.DragEventHandler Drop;
+        public event System.EventHandler<global::System.Windows.Input.KeyEventArgs> KeyDown;
+        public event System.Action<global::Hnc.Controls.Views.FrameWindow> Activated;
+        public event System.Action<global::Hnc.Controls.Views.FrameWindow> Loaded;
+        public object ToolBarPanel { get; set; }
+        public object ToolBoxPanel { get; set; }
+        public object WorkspaceManager { get; set; }
+        public global::Hnc.Controls.Engine Engine { get; set; }
+        public void ShowStatusBar(bool arg0) { }
+        public global::Hnc.Controls.Views.StatusBarPanel StatusBarPanel { get; set; }
+        public object GetNativeImpl() { return default(object); }
+        public object Launcher { get; set; }
+        public void ActivateFrame() { }
+        public global::System.IntPtr GetWindowHandle(bool arg0) { return default(global::System.IntPtr); }
+        public void UpdateLayout() { }
+        public void Close() { }
+        public void Activate() { }
+        public global::System.Windows.WindowState WindowState { get; set; }
+        public void Focus() { }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.Views.View of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Views
+{
+    public class View
+    {
+        public global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+        public void UpdateLayout() { }
+    }
+}

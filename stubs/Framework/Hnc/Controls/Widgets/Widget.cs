@@ -1,0 +1,18 @@
+// Stand-in for Hnc.Controls.Widgets.Widget of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Widgets
+{
+    public class Widget
+    {
+        public object Parent { get; set; }
+        public bool IsEnabled { get; set; }
+        public global::Hnc.Controls.Command CommandRef { get; set; }
+        public int Height { get; set; }
+        public int Width { get; set; }
+        public Widget() { }
+        public Widget(global::Hnc.Controls.Engine controlEngine) { }
+        public virtual void Update(int flag) { }
+        public virtual object Find(string id, bool descendant) { return default(object); }
+        public virtual global::System.Windows.FrameworkElement GetNativeImpl() { return default(global::System.Windows.FrameworkElement); }
+        protected virtual void Dispose(bool disposing) { }
+    }
+}

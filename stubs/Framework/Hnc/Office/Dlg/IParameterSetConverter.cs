@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Office.Dlg.IParameterSetConverter of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Dlg
+{
+    public interface IParameterSetConverter
+    {
+        global::HncParameterSetModule.HncParameterSet ToEngineSet(object set);
+        object ToDlgSet(global::HncParameterSetModule.HncParameterSet engineSet);
+    }
+}

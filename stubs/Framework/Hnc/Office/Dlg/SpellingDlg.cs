@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Office.Dlg.SpellingDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Dlg
+{
+    public class SpellingDlg : global::Hnc.Office.Dlg.ParameterSetDlg
+    {
+        public SpellingDlg() { }
+        public SpellingDlg(global::Hnc.Frame.FrameEngine arg0) { }
+    }
+}

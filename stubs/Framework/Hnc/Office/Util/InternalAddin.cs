@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Office.Util.InternalAddin of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Util
+{
+    public class InternalAddin
+    {
+        public static void HncDownloadInternalAddin(string arg0) { }
+        public static bool HncExistInternalAddin(string arg0) { return default(bool); }
+    }
+}

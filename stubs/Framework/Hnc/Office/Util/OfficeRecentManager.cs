@@ -1,0 +1,12 @@
+// Stand-in for Hnc.Office.Util.OfficeRecentManager of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Util
+{
+    public class OfficeRecentManager
+    {
+        public global::Hnc.Controls.Manager.RecentManager RecentManager { get; set; }
+        public object IniManager { get; set; }
+        public void ClearFramePosition(string arg0) { }
+        public void AddFileTemplateTabIndex(int arg0) { }
+        public int GetFileTemplateTabIndex() { return default(int); }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Office.Util.OfficeUtil of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Util
+{
+    public class OfficeUtil
+    {
+        public static void OpenPdfFile(object controlEngine, string path) { }
+        public static bool OpenOfficeFile(object controlEngine, string filePath, int arg2, bool arg3) { return default(bool); }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for HncOfficeModule.DiagramEngineResSite of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HncOfficeModule
+{
+    public class DiagramEngineResSite
+    {
+        public DiagramEngineResSite() { }
+        public DiagramEngineResSite(global::Hnc.Controls.Engine controlEngine) { }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for HncOfficeModule.HncTranslatorSessionUIProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HncOfficeModule
+{
+    public class HncTranslatorSessionUIProxy
+    {
+        public bool IsLogined() { return default(bool); }
+        public void Logout() { }
+        public bool CheckValidSession() { return default(bool); }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for HncOfficeModule.NetfficeUtilProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HncOfficeModule
+{
+    public class NetfficeUtilProxy
+    {
+        public bool IsFileLocked(string filePath) { return default(bool); }
+        public bool InitProtocolModule() { return default(bool); }
+        public bool IsUsable() { return default(bool); }
+        public void NetfficeLogout() { }
+        public object GetNetfficeDriveUrl() { return default(object); }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for HncOfficeModule.UIEngineResSite of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HncOfficeModule
+{
+    public class UIEngineResSite
+    {
+        public UIEngineResSite() { }
+        public UIEngineResSite(global::Hnc.Controls.Engine controlEngine) { }
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for HwordAppModule.HwordAppProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class HwordAppProxy
+    {
+        public global::HwordAppModule.HwordFrameProxy CreateNewFrame() { return default(global::HwordAppModule.HwordFrameProxy); }
+        public void DestroyFrame(global::HwordAppModule.HwordFrameProxy frameProxy) { }
+        public void RegisterDocObject() { }
+        public void RegisterClassObjects() { }
+        public void ReleaseSDSManager() { }
+        public void SetEmbedded(bool arg0) { }
+        public void RegisterServer(bool arg0) { }
+        public void UnregisterClipboardSite(object arg0) { }
+        public void RegisterClipboardSite(object clipboard) { }
+        public void RegisterDRMModule() { }
+        public void ClearMemory() { }
+        public void Dispose() { }
+        public void ExitInstance() { }
+        public bool PostInitInstance() { return default(bool); }
+        public void InitInstance() { }
+        public void SetAppSite(global::HwordAppModule.IHwordAppSiteProxy arg0) { }
+        public bool IsValidNativeInstance() { return default(bool); }
+        public HwordAppProxy() { }
+        public HwordAppProxy(global::HncOfficeModule.IOfficeFrameworkSiteCli arg0, global::HncOfficeModule.ShapeEngineResSite shapeEngineResSite, global::HncOfficeModule.UIEngineResSite uIEngineResSite, global::HncOfficeModule.EditorResSite editorResSite, global::HncOfficeModule.ChartResSite chartResSite, global::HncOfficeModule.DiagramEngineResSite diagramResSite) { }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for HwordAppModule.HwordAppViewProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class HwordAppViewProxy
+    {
+        public void Dispose() { }
+        public void SetAppViewSiteProxy(global::Hnc.Controls.Views.WorkspaceItem arg0) { }
+    }
+}

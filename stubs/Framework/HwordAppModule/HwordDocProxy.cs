@@ -1,0 +1,34 @@
+// Stand-in for HwordAppModule.HwordDocProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class HwordDocProxy
+    {
+        public bool GetReadOnlyFile() { return default(bool); }
+        public object GetTitle() { return default(object); }
+        public void SetMailMergeType(int nType) { }
+        public string GetMailMergeTable() { return default(string); }
+        public string GetMailMergePath() { return default(string); }
+        public void SetMailMergeSelectedInfo(object arg0) { }
+        public void SetMailMergeTable(object arg0) { }
+        public void SetMailMergePath(string strFile) { }
+        public void RemoveFrame(global::HwordAppModule.HwordFrameProxy frameProxy) { }
+        public void SetReadOnlyMode(bool arg0) { }
+        public void SetTitle(string vfsFile) { }
+        public void SetLocalFilePath(string filePath) { }
+        public void SetIsLocalPath(bool arg0) { }
+        public void SetFilePath(string strPdfPath) { }
+        public void Password(string strRPassword, int arg1) { }
+        public void SetMailMergeDoNotOpenDatabase(bool arg0) { }
+        public int GetMailMergeType() { return default(int); }
+        public string GetMailMergeQuery() { return default(string); }
+        public System.Enum GetDocLastError() { return default(System.Enum); }
+        public bool Open(global::HwordAppModule.HwordFrameProxy frameProxy, string filePath, string strRPassword, int arg3, int lngCodeConvert) { return default(bool); }
+        public void SetDRMAuthority(uint dRMAuthority) { }
+        public void AddFrame(global::HwordAppModule.HwordFrameProxy frameProxy) { }
+        public int GetDocumentType() { return default(int); }
+        public int GetDocStatus() { return default(int); }
+        public string GetFilePath() { return default(string); }
+        public int GetDRMAuthority() { return default(int); }
+        public bool GetReadOnlyMode() { return default(bool); }
+    }
+}

@@ -1,0 +1,53 @@
+// Stand-in for HwordAppModule.HwordFrameProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class HwordFrameProxy
+    {
+        public void SetCultureName(string cultureName) { }
+        public void SetFrameEventLock(bool set) { }
+        public void PrintPdfExFromShell() { }
+        public void PrintDocFromShell(string printerName, bool defaultSetting) { }
+        public void SetTaskView() { }
+        public void SetDocument(global::HwordAppModule.HwordDocProxy doc) { }
+        public bool OpenMailMergeOutLook(global::HwordAppModule.HwordDocProxy doc, ref string strOut) { return default(bool); }
+        public bool OpenMailMergeData(global::HwordAppModule.HwordDocProxy newDocument) { return default(bool); }
+        public bool OpenRepairZip(string filePath, ref string strCrFilePath) { return default(bool); }
+        public void NotifyUnLicenseFont() { }
+        public void RegisterFilePath(string filePath) { }
+        public string OpenVfsFile(string openFilePath) { return default(string); }
+        public void SetForegroundHwordFrame() { }
+        public void EndOleServerMode() { }
+        public void StartOleServerMode() { }
+        public void StartOleInplaceMode() { }
+        public void OnEndPreviewFrameMode() { }
+        public void StartPreviewFrameMode() { }
+        public void MouseClickHandler(int buttonType, float xPos, float yPos) { }
+        public void SetFocusPreviewView() { }
+        public void SetFocusMainView() { }
+        public global::System.IntPtr GetFontListInfo() { return default(global::System.IntPtr); }
+        public string[] GetFontList() { return default(string[]); }
+        public void SetWindowHandle(object arg0) { }
+        public void UpdateToolBox(ref int menuTabToBeShown, ref bool bUpgradeToMenu) { }
+        public void SDSInit() { }
+        public void OnIdle() { }
+        public global::HwordAppModule.HwordUIImageManager GetUIImageManager() { return default(global::HwordAppModule.HwordUIImageManager); }
+        public void OnDropFiles(global::System.IntPtr wParam) { }
+        public void EndOleInplaceMode() { }
+        public bool IsOleviewFrameMode() { return default(bool); }
+        public void CloseActiveOleObject() { }
+        public int GetShortCutMode() { return default(int); }
+        public void OnSkinChange() { }
+        public object GetFindReplace(global::HwordAppModule.HwordMarkerProxy marker) { return default(object); }
+        public void OnSizeChanged() { }
+        public void OnLocationChanged() { }
+        public void SetFrameSite(global::HwordAppModule.IHwordFrameSiteProxy arg0) { }
+        public void Dispose() { }
+        public global::HwordAppModule.HwordUIHelper GetUIHelper() { return default(global::HwordAppModule.HwordUIHelper); }
+        public void LoadAutoSaveFiles() { }
+        public void UpdateAllWindow() { }
+        public string GetServerFileId() { return default(string); }
+        public bool IsActiveView() { return default(bool); }
+        public void SetActiveView(object arg0) { }
+        public object GetTranslateManager() { return default(object); }
+    }
+}

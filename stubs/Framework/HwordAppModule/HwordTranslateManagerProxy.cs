@@ -1,0 +1,19 @@
+// Stand-in for HwordAppModule.HwordTranslateManagerProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class HwordTranslateManagerProxy
+    {
+        public void OnAllApplyOverwrite() { }
+        public void OnTranslateReset() { }
+        public void OnPayNowTranslation() { }
+        public bool IsServiceInfoFlags(int hNC_TRANSLATOR_SERVICE_INFO_FLAG_PAYMENT, bool arg1) { return default(bool); }
+        public void UpdateTranslateRemainAmount() { }
+        public void GetTranslateResource(ref string strMsg) { }
+        public int GetLastError() { return default(int); }
+        public double GetProgressValue() { return default(double); }
+        public void OnTranslateAction() { }
+        public void OnTranslateLanguageStart() { }
+        public int GetTranslateState() { return default(int); }
+        public void OnTranslateShowTooltip(bool arg0) { }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for HwordAppModule.HwordUIHelper of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class HwordUIHelper
+    {
+        public bool StgOpenStorage(string dataSourcePath) { return default(bool); }
+        public void SetUpdateStylePreset(bool arg0, bool arg1) { }
+        public string GetStyleName(int styleIndex, bool arg1, bool arg2) { return default(string); }
+        public bool DBConnectorOpen(string path, string m_table) { return default(bool); }
+    }
+}

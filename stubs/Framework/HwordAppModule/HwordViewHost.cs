@@ -1,0 +1,19 @@
+// Stand-in for HwordAppModule.HwordViewHost of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class HwordViewHost
+    {
+        public void Focus() { }
+        public object ViewHandle { get; set; }
+        public void Dispose() { }
+        public void DestroyView() { }
+        public global::System.IntPtr Handle { get; set; }
+        public void SetFocus() { }
+        public void OnScroll(int bar, int scrollCommand, int pos) { }
+        public bool IsFocuedNativeView { get; set; }
+        public global::HwordAppModule.HwordViewProxy ViewProxy { get; set; }
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> Loaded;
+        public HwordViewHost() { }
+        public HwordViewHost(global::System.Windows.Controls.Grid arg0, global::HwordAppModule.HwordFrame frame, global::HwordAppModule.HwordDocProxy doc) { }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for HwordAppModule.IHwordAppViewSiteProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public interface IHwordAppViewSiteProxy
+    {
+        void FocusViewHost();
+        global::HwordAppModule.HwordMarkerProxy GetMarkerProxy();
+        object GetViewProxy();
+    }
+}
