@@ -18,6 +18,7 @@ using Hnc.Office.Dlg;
 using Talretec.Static;
 using Hnc.Office.Util;
 using Hnc.Util;
+using MessageBox = System.Windows.MessageBox;
 
 namespace Hword
 {

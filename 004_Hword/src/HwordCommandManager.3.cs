@@ -9,6 +9,7 @@ using System.Windows;
 using Hword.Actor;
 using Hword.Updater;
 using State = Hword.Actor.ActorFlag;
+using MessageBox = System.Windows.MessageBox;
 
 namespace Hword
 {

@@ -9,6 +9,7 @@ using HwordAppModule;
 using Hword.Util;
 using Hword.View;
 using Size = System.Windows.Size;
+using ScrollBar = Hnc.Controls.ScrollBar;
 
 namespace Hword
 {

@@ -11,6 +11,7 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 
 using HwordAppModule;
+using Slider = Hnc.Controls.Widgets.Slider;
 
 namespace Hword.Actor
 {

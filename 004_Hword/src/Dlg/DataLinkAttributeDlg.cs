@@ -81,7 +81,7 @@ namespace Hword.Dlg {
 				this.onTestConnection(this, null);
 			}
 
-			HwordAppModule.HwordUIHelper helper = HwordAppModule.HwordFrame.GetUIHelper();
+			HwordAppModule.HwordUIHelper helper = HwordFrame.GetUIHelper();
 			if(helper == null) {
 				return;
 			}

@@ -18,7 +18,6 @@ using Hnc.Frame;
 using Hnc.Frame.Loader;
 using HwordAppModule;
 using HncOfficeModule;
-using HwordApp;
 
 namespace Hword.Dlg
 {

@@ -14,7 +14,6 @@ using Hnc.Controls.Views;
 using System.Windows.Forms;
 using Hnc.Controls.Commands;
 using HncWordApp;
-using HwordApp;
 using HncInternational;
 using Hnc.Controls.Native;
 using HncParameterSetModule;

@@ -1,13 +1,19 @@
-// Stand-in for HncParameterSetModule.HncParameterArray of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncParameterSetModule.HncParameterArray of the native engine wrapper. Working
+// replacement: a fixed number of item sets by index.
+using System;
+
 namespace HncParameterSetModule
 {
-    public class HncParameterArray
+    public class HncParameterArray : IDisposable
     {
-        public void Dispose() { }
-        public void SetItemSet(int i, global::HncParameterSetModule.HncParameterSet tranColor) { }
-        public HncParameterArray() { }
-        public HncParameterArray(int gRadColorCount) { }
-        public global::HncParameterSetModule.HncParameterSet GetItemSet(int i) { return default(global::HncParameterSetModule.HncParameterSet); }
-        public int GetCount() { return default(int); }
+        private HncParameterSet[] sets;
+
+        public HncParameterArray() : this(0) { }
+        public HncParameterArray(int count) { sets = new HncParameterSet[count < 0 ? 0 : count]; }
+
+        public int GetCount() { return sets.Length; }
+        public void SetItemSet(int i, HncParameterSet set) { sets[i] = set; }
+        public HncParameterSet GetItemSet(int i) { return i >= 0 && i < sets.Length ? sets[i] : null; }
+        public void Dispose() { sets = new HncParameterSet[0]; }
     }
 }

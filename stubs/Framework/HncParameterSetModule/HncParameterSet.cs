@@ -1,25 +1,57 @@
-// Stand-in for HncParameterSetModule.HncParameterSet of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncParameterSetModule.HncParameterSet of the native engine wrapper. Working
+// replacement: typed items by item id (numbers, floats, strings, item sets and item arrays), with
+// merge and remove; a missing item reads as 0, 0.0, null.
+using System;
+using System.Collections.Generic;
+
 namespace HncParameterSetModule
 {
-    public class HncParameterSet
+    public class HncParameterSet : IDisposable
     {
-        public int GetInt(int arg0) { return default(int); }
-        public void SetString(int arg0, string e) { }
-        public void Merge(global::HncParameterSetModule.HncParameterSet set) { }
-        public bool ItemExist(object sHAPE_COMMON_PROP_TEXT_OUTLINE) { return default(bool); }
-        public global::HncParameterSetModule.HncParameterSet GetItemSet(object cHAR_FILL_PROP_FORE_COLOR) { return default(global::HncParameterSetModule.HncParameterSet); }
-        public void SetItemArray(object gRADIENTFILL_PROP_GRADIENTSTOPS_ARR, object shapeGradArr) { }
-        public void SetInt(object gRADIENTFILL_PROP_PATHGRADIENT_TYPE, int arg1, int arg2) { }
-        public void SetFloat(object gRADIENTFILL_PROP_LINEARGRADIENT_ANGLE, object aTTR_Float, int arg2) { }
-        public void SetItemSet(int arg0, global::HncParameterSetModule.HncParameterSet tempColorSet) { }
-        public void SetUInt(object xFCOLOR_PROP_MATCH_PALETTE, object aTTR_Enum32, uint arg2) { }
+        private readonly Dictionary<int, object> items = new Dictionary<int, object>();
+        private readonly int setId;
+
         public HncParameterSet() { }
-        public HncParameterSet(int arg0) { }
-        public void Dispose() { }
-        public void RemoveItem(int arg0) { }
-        public float GetFloat(int arg0) { return default(float); }
-        public int GetUInt(int arg0) { return default(int); }
-        public global::HncParameterSetModule.HncParameterArray GetItemArray(int arg0) { return default(global::HncParameterSetModule.HncParameterArray); }
-        public string GetString(int arg0) { return default(string); }
+        public HncParameterSet(int setId) { this.setId = setId; }
+
+        public bool ItemExist(int id) { return items.ContainsKey(id); }
+        public void RemoveItem(int id) { items.Remove(id); }
+
+        public void SetInt(int id, int type, int value) { items[id] = value; }
+        public void SetUInt(int id, int type, int value) { items[id] = value; }
+        public void SetFloat(int id, int type, float value) { items[id] = value; }
+        public void SetString(int id, string value) { items[id] = value; }
+        public void SetItemSet(int id, HncParameterSet set) { items[id] = set; }
+        public void SetItemArray(int id, HncParameterArray array) { items[id] = array; }
+
+        public int GetInt(int id) { return unchecked((int)Number(id)); }
+        /// <summary>An unsigned item comes back in the int's bits, as the engine hands it over.</summary>
+        public int GetUInt(int id) { return unchecked((int)(uint)Number(id)); }
+        public float GetFloat(int id) { object v; return items.TryGetValue(id, out v) && v is float ? (float)v : (float)Number(id); }
+        public string GetString(int id) { object v; return items.TryGetValue(id, out v) ? v as string : null; }
+        public HncParameterSet GetItemSet(int id) { object v; return items.TryGetValue(id, out v) ? v as HncParameterSet : null; }
+        public HncParameterArray GetItemArray(int id) { object v; return items.TryGetValue(id, out v) ? v as HncParameterArray : null; }
+
+        /// <summary>Copies every item of the other set into this one; items of the same id are replaced.</summary>
+        public void Merge(HncParameterSet set)
+        {
+            if (set == null)
+                return;
+            foreach (KeyValuePair<int, object> item in set.items)
+                items[item.Key] = item.Value;
+        }
+
+        public void Dispose() { items.Clear(); }
+
+        private long Number(int id)
+        {
+            object v;
+            if (!items.TryGetValue(id, out v) || v == null)
+                return 0;
+            if (v is int) return (int)v;
+            if (v is uint) return (uint)v;
+            if (v is float) return (long)(float)v;
+            return 0;
+        }
     }
 }

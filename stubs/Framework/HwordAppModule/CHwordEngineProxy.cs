@@ -3,7 +3,7 @@ namespace HwordAppModule
 {
     public class CHwordEngineProxy
     {
-        public bool CheckActionExecute(int actionId) { return default(bool); }
+        public bool CheckActionExecute(string actionId) { return default(bool); }
         public int GetFileType(string filePath) { return default(int); }
         public bool IsLicenseExpired() { return default(bool); }
         public bool CheckActionEnable(int actionId) { return default(bool); }

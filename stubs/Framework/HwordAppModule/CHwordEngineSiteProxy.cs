@@ -10,11 +10,12 @@ namespace HwordAppModule
         public void SetMacroVisibility(int macroVisibility) { }
         public int GetSecurityLevel() { return default(int); }
         public void SetSecurityLevel(int security) { }
-        public void SetProperty(uint styleTypePropertyId, int arg1) { }
+        public void SetProperty(uint styleTypePropertyId, string arg1) { }
         public void Dispose() { }
         public void SaveAppState() { }
         public void LoadAppState() { }
         public void NotifyDocumentOpened(string arg0, object viewHandle) { }
         public void NotifyDocumentPreview(string filePath, object arg1) { }
+        public void SetOnlineAutoSave(bool arg0) { }
     }
 }

@@ -4,7 +4,7 @@ namespace HwordAppModule
     public class HwordDocProxy
     {
         public bool GetReadOnlyFile() { return default(bool); }
-        public object GetTitle() { return default(object); }
+        public string GetTitle() { return default(string); }
         public void SetMailMergeType(int nType) { }
         public string GetMailMergeTable() { return default(string); }
         public string GetMailMergePath() { return default(string); }
@@ -30,5 +30,7 @@ namespace HwordAppModule
         public string GetFilePath() { return default(string); }
         public int GetDRMAuthority() { return default(int); }
         public bool GetReadOnlyMode() { return default(bool); }
+        public global::HwordAppModule.HwordDocProxy CreateDocumentProxy() { return default(global::HwordAppModule.HwordDocProxy); }
+        public void RemoveDocument(global::HwordAppModule.HwordDocProxy docProxy) { }
     }
 }

@@ -3,6 +3,6 @@ namespace HwordAppModule
 {
     public class HwordDocumentManagerProxy
     {
-        public static object GetInst() { return default(object); }
+        public static global::HwordAppModule.HwordDocProxy GetInst() { return default(global::HwordAppModule.HwordDocProxy); }
     }
 }

@@ -37,7 +37,7 @@ namespace HwordAppModule
         public void CloseActiveOleObject() { }
         public int GetShortCutMode() { return default(int); }
         public void OnSkinChange() { }
-        public object GetFindReplace(global::HwordAppModule.HwordMarkerProxy marker) { return default(object); }
+        public global::HwordAppModule.FindReplace GetFindReplace(global::HwordAppModule.HwordMarkerProxy marker) { return default(global::HwordAppModule.FindReplace); }
         public void OnSizeChanged() { }
         public void OnLocationChanged() { }
         public void SetFrameSite(global::HwordAppModule.IHwordFrameSiteProxy arg0) { }
@@ -48,6 +48,6 @@ namespace HwordAppModule
         public string GetServerFileId() { return default(string); }
         public bool IsActiveView() { return default(bool); }
         public void SetActiveView(object arg0) { }
-        public object GetTranslateManager() { return default(object); }
+        public global::HwordAppModule.HwordTranslateManagerProxy GetTranslateManager() { return default(global::HwordAppModule.HwordTranslateManagerProxy); }
     }
 }

@@ -12,7 +12,7 @@ namespace HwordAppModule
         public void RequestDrawingCache() { }
         public void SetFrameTheme(int arg0) { }
         public void ApplyInsertedInputFormat() { }
-        public object GetStatusManagerProxy() { return default(object); }
+        public global::HwordAppModule.HwordStatusManagerProxy GetStatusManagerProxy() { return default(global::HwordAppModule.HwordStatusManagerProxy); }
         public void MakeContentLayout(bool arg0) { }
         public void SetMouseMode(object defaultHandler) { }
         public global::System.IntPtr DrawPreviewStyle(global::HncParameterSetModule.HncParameterSet paraSet, int arg1, int arg2, bool isPreset, string presetText) { return default(global::System.IntPtr); }

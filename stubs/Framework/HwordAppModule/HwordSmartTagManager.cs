@@ -3,6 +3,8 @@ namespace HwordAppModule
 {
     public class HwordSmartTagManager
     {
-        public static object Inst { get; set; }
+        public static global::HwordAppModule.HwordSmartTagManager Inst { get; set; }
+        public void CloseSmartTag(global::System.IntPtr arg0, bool arg1) { }
+        public void UpdateSmartTagPos(global::System.IntPtr arg0, bool arg1) { }
     }
 }

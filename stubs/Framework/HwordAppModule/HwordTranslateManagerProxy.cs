@@ -15,5 +15,7 @@ namespace HwordAppModule
         public void OnTranslateLanguageStart() { }
         public int GetTranslateState() { return default(int); }
         public void OnTranslateShowTooltip(bool arg0) { }
+        public void SetTranslateLanguageCode(int selectedIndex) { }
+        public string[] GetTranslateLanguage(int curDocSelectIndex) { return default(string[]); }
     }
 }

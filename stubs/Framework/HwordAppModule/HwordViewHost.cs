@@ -3,8 +3,8 @@ namespace HwordAppModule
 {
     public class HwordViewHost
     {
-        public void Focus() { }
         public object ViewHandle { get; set; }
+        public void Focus() { }
         public void Dispose() { }
         public void DestroyView() { }
         public global::System.IntPtr Handle { get; set; }
@@ -14,6 +14,6 @@ namespace HwordAppModule
         public global::HwordAppModule.HwordViewProxy ViewProxy { get; set; }
         public event System.EventHandler<global::System.Windows.RoutedEventArgs> Loaded;
         public HwordViewHost() { }
-        public HwordViewHost(global::System.Windows.Controls.Grid arg0, global::HwordAppModule.HwordFrame frame, global::HwordAppModule.HwordDocProxy doc) { }
+        public HwordViewHost(global::System.Windows.Controls.Grid arg0, global::HwordAppModule.IHwordFrameSiteProxy frame, global::HwordAppModule.HwordDocProxy doc) { }
     }
 }

@@ -6,5 +6,6 @@ namespace HwordAppModule
         public void OnCoreEventAtRullerManager(int arg0) { }
         public object GetWindowHandle() { return default(object); }
         public void OnSkinChange() { }
+        public void InitViewLayout() { }
     }
 }

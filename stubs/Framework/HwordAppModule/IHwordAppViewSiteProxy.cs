@@ -5,6 +5,6 @@ namespace HwordAppModule
     {
         void FocusViewHost();
         global::HwordAppModule.HwordMarkerProxy GetMarkerProxy();
-        object GetViewProxy();
+        global::HwordAppModule.HwordViewProxy GetViewProxy();
     }
 }

@@ -3,5 +3,6 @@ namespace HwordAppModule
 {
     public interface IHwordFrameSiteProxy
     {
+        void Start(global::Hnc.Controls.Engine controlEngine, global::Hnc.Office.Controls.Widgets.OfficeEditExtSite arg1);
     }
 }

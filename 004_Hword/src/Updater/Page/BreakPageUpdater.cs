@@ -6,7 +6,6 @@ using Hnc.Words.UI;
 using HwordDefine = Hnc.Words.UI.HwordDefine;
 using Hword.Actor.Shape;
 using HwordAppModule;
-using HwordApp;
 using Hnc.Graph.Display;
 
 namespace Hword.Updater.Page

@@ -9,5 +9,6 @@ namespace Hnc.Controls
         /// <summary>Name of the actor class; null means the command's name plus "Actor".</summary>
         public string Actor { get; set; }
         public virtual bool IsEnabled { get; set; }
+        public int UpdateFlag { get; set; }
     }
 }

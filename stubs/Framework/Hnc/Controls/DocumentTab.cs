@@ -12,24 +12,34 @@ namespace Hnc.Controls
         public void Remove(global::Hnc.Controls.Views.DocumentTabItem tabItem) { }
         public void MergeRow() { }
         public void MergeColumn() { }
-        public object GetHorizScrollBar(int arg0) { return default(object); }
-        public object GetVertScrollBar(int arg0) { return default(object); }
+        public global::Hnc.Controls.HorizScrollBar GetHorizScrollBar(int arg0) { return default(global::Hnc.Controls.HorizScrollBar); }
+        public global::Hnc.Controls.VertScrollBar GetVertScrollBar(int arg0) { return default(global::Hnc.Controls.VertScrollBar); }
         public void SetScrollBarToolTip(string pageInfo) { }
         public global::Hnc.Controls.Views.DocumentTabItem GetAt(int i) { return default(global::Hnc.Controls.Views.DocumentTabItem); }
         public int TabCount { get; set; }
-        public object HorzScrollbar2Scrolling { get; set; }
-        public object HorzScrollbar1Scrolling { get; set; }
-        public object VertScrollbar2Scrolling { get; set; }
-        public object VertScrollbar1Scrolling { get; set; }
-        public object HorzScrollbar2NextButtonDown { get; set; }
-        public object HorzScrollbar1NextButtonDown { get; set; }
-        public object VertScrollbar2MouseLeftButtonDown { get; set; }
-        public object VertScrollbar1MouseLeftButtonDown { get; set; }
-        public object SelectionChanged { get; set; }
-        public object Adding { get; set; }
+        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> HorzScrollbar2Scrolling;
+        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> HorzScrollbar1Scrolling;
+        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> VertScrollbar2Scrolling;
+        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> VertScrollbar1Scrolling;
+        public event global::System.EventHandler HorzScrollbar2NextButtonDown;
+        public event global::System.EventHandler HorzScrollbar1NextButtonDown;
+        public event System.EventHandler<global::System.Windows.Input.MouseButtonEventArgs> VertScrollbar2MouseLeftButtonDown;
+        public event System.EventHandler<global::System.Windows.Input.MouseButtonEventArgs> VertScrollbar1MouseLeftButtonDown;
+        public event System.EventHandler<global::Hnc.Controls.TabSelectionChangedEventArgs> SelectionChanged;
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> Adding;
         public DocumentTab() { }
         public DocumentTab(global::Hnc.Controls.Engine engine) { }
         public virtual void Update(int flag) { }
         protected virtual void Dispose(bool disposing) { }
+        public void SplitColumn(float arg0) { }
+        public void SplitRow(double arg0) { }
+        public global::Hnc.Controls.Views.View GetNativeImpl() { return default(global::Hnc.Controls.Views.View); }
+        public global::System.Windows.Controls.Grid ActiveView { get; set; }
+        public global::System.Windows.Controls.Grid GetPreAppView(global::System.Windows.Controls.Grid arg0) { return default(global::System.Windows.Controls.Grid); }
+        public global::System.Windows.Controls.Grid GetNextAppView(global::System.Windows.Controls.Grid arg0) { return default(global::System.Windows.Controls.Grid); }
+        public void SetScrollInfo(global::System.Windows.Controls.Grid arg0, int bar, global::Hnc.Controls.Native.ScrollInfo scInfo) { }
+        public void GetScrollInfo(int bar, global::Hnc.Controls.Native.ScrollInfo scInfo) { }
+        public bool VisibleVertScrollBar { get; set; }
+        public bool VisibleHorizScrollBar { get; set; }
     }
 }

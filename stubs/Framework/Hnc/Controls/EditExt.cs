@@ -3,6 +3,7 @@ namespace Hnc.Controls
 {
     public class EditExt
     {
-        public static object Instance { get; set; }
+        public static global::Hnc.Controls.EditExt Instance { get; set; } = new global::Hnc.Controls.EditExt();
+        public void Start(global::Hnc.Controls.Engine controlEngine, global::Hnc.Office.Controls.Widgets.OfficeEditExtSite arg1) { }
     }
 }

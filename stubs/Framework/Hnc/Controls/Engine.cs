@@ -3,11 +3,16 @@ namespace Hnc.Controls
 {
     public class Engine
     {
+        public Engine()
+        {
+            ActorManager = new global::Hnc.Controls.Manager.ActorManager();
+            UpdaterManager = new global::Hnc.Controls.Manager.UpdaterManager();
+        }
         public global::Hnc.Controls.Manager.StringManager StringManager { get; set; }
         public global::Hnc.Controls.Manager.PathManager PathManager { get; set; }
-        public object DlgManager { get; set; }
-        public object FrameSite { get; set; }
-        public object LogManager { get; set; }
+        public global::Hnc.Controls.Manager.DlgManager DlgManager { get; set; }
+        public global::Hnc.Controls.FrameSite FrameSite { get; set; }
+        public global::Hnc.Controls.LogManager LogManager { get; set; }
         public global::Hnc.Controls.Manager.ActorManager ActorManager { get; set; }
         public global::Hnc.Office.Util.OfficeRecentManager RecentManager { get; set; }
         public global::Hnc.Office.Controls.Manager.OfficeFramework Framework { get; set; }

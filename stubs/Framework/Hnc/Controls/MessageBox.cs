@@ -11,7 +11,7 @@ namespace Hnc.Controls
             OK,
             Cancel,
         }
-        public static object Show(global::Hnc.Controls.Engine controlEngine, string msg, object appName, object base_YesNo, object icon_Question) { return default(object); }
+        public static global::Hnc.Controls.MessageBox.Result Show(global::Hnc.Controls.Engine controlEngine, string msg, object appName, object base_YesNo, object icon_Question) { return default(global::Hnc.Controls.MessageBox.Result); }
         public static void Show(global::Hnc.Controls.Engine controlEngine, string arg1, string arg2, object button_OK, object notify, object arg5) { }
         public enum IconStyle
         {

@@ -1,12 +1,12 @@
 // Stand-in for Hnc.Controls.RunEventArgs of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls
 {
-    public class RunEventArgs
+    public class RunEventArgs : global::System.EventArgs
     {
         public object CommandType { get; set; }
-        public global::Hnc.Controls.Widgets.Spin Sender { get; set; }
+        public object Sender { get; set; }
         public global::Hnc.Controls.Command Command { get; set; }
         public RunEventArgs() { }
-        public RunEventArgs(object engine, object cmd, global::System.Collections.Generic.Dictionary<string, string> args, object cOMMANDTYPE_UNKNOWN) { }
+        public RunEventArgs(object engine, object cmd, global::System.Collections.Generic.Dictionary<string, string> args, object commandType) { Command = cmd as global::Hnc.Controls.Command; CommandType = commandType; }
     }
 }

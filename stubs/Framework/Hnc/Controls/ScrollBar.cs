@@ -1,9 +1,13 @@
 // Stand-in for Hnc.Controls.ScrollBar of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls
 {
-    public class ScrollBar : global::Hnc.Controls.Widgets.Combo
+    public class ScrollBar : global::Hnc.Controls.Widgets.Widget
     {
-        public object GetNativeImpl() { return default(object); }
+        public double Value { get; set; }
+        public int ViewportSize { get; set; }
+        public double Maximum { get; set; }
+        public double Minimum { get; set; }
         public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> Scroll;
+        public object GetNativeImpl() { return default(object); }
     }
 }

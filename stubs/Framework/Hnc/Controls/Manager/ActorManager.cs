@@ -6,6 +6,8 @@ namespace Hnc.Controls.Manager
     public class ActorManager
     {
         public global::Hnc.Controls.ActorFactory ActorFactory { get; set; }
+        /// <summary>The command table that Run(name) looks names up in; the frame engine sets it.</summary>
+        public global::Hnc.Frame.CommandManager CommandManager { get; set; }
 
         public global::Hnc.Controls.IActor Create(global::Hnc.Controls.Command command, object marker)
         {
@@ -18,6 +20,12 @@ namespace Hnc.Controls.Manager
         {
             global::Hnc.Controls.IActor actor = Create(command, marker);
             return actor != null && actor.Run(new global::Hnc.Controls.RunEventArgs { Command = command });
+        }
+
+        public bool Run(string commandName, object args)
+        {
+            global::Hnc.Controls.Command command = CommandManager == null ? null : CommandManager.GetCommand(commandName);
+            return command != null && Run(command, null);
         }
     }
 }

@@ -3,6 +3,6 @@ namespace Hnc.Controls.Manager
 {
     public class ImageManager
     {
-        public static object GetFullPathImage(string path) { return default(object); }
+        public static global::Hnc.Controls.Image GetFullPathImage(string path) { return default(global::Hnc.Controls.Image); }
     }
 }

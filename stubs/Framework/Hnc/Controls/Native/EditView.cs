@@ -3,7 +3,7 @@ namespace Hnc.Controls.Native
 {
     public class EditView
     {
-        public static object Children { get; set; }
+        public static global::Hnc.Controls.Widgets.Button Children { get; set; }
         public static global::HwordAppModule.HwordViewHost Content { get; set; }
     }
 }

@@ -6,7 +6,7 @@ namespace Hnc.Controls.Native
         public static int SendMessage(object arg0, int uM_SHORTCUTKEY, int arg2, int arg3) { return default(int); }
         public static int ImmGetVirtualKey(object handle) { return default(int); }
         public static void DragAcceptFiles(global::System.IntPtr arg0, bool arg1) { }
-        public static void UpdateWindow(global::System.IntPtr arg0) { }
+        public static void UpdateWindow(object arg0) { }
         public static void PostMessage(global::System.IntPtr remoteHandle, uint uM_FILE_OPEN, global::System.IntPtr zero, global::System.IntPtr arg3) { }
         public static object GetACP() { return default(object); }
         public static void InvalidateRect(global::System.IntPtr oleViewHandle, global::System.IntPtr zero, bool arg2) { }

@@ -3,9 +3,9 @@ namespace Hnc.Controls.Native
 {
     public class ScrollInfo
     {
-        public object nPos { get; set; }
-        public object nMax { get; set; }
-        public object nMin { get; set; }
+        public double nPos { get; set; }
+        public int nMax { get; set; }
+        public double nMin { get; set; }
         public int nPage { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Hnc.Controls.Views.FrameWindow of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls.Views
 {
-    public class FrameWindow
+    public class FrameWindow : global::Hnc.Controls.Views.IView
     {
         public enum UpdatePriority
         {
@@ -15,7 +15,7 @@ namespace Hnc.Controls.Views
         public void Maximize() { }
         public string Title { get; set; }
         public string AppTitle { get; set; }
-        public object TitleBar { get; set; }
+        public global::Hnc.Controls.Views.TitleBar TitleBar { get; set; }
         public void RestoreCursor() { }
         public void WaitCursor() { }
         public global::System.Windows.WindowState GetWindowState() { return default(global::System.Windows.WindowState); }
@@ -42,7 +42,7 @@ namespace Hnc.Controls.Views
         public void SetOleInPlaceUIElement(bool active, object currentView) { }
         public bool IsFullScreen { get; set; }
         public global::Hnc.Controls.Views.View View { get; set; }
-        public object MenuBar { get; set; }
+        public global::Hnc.Controls.Views.MenuBar MenuBar { get; set; }
         public bool IsUpdateLock { get; set; }
         public string OleClientAppIconPath { get; set; }
         public event System.EventHandler<global::System.EventArgs> SizeChanged;
@@ -61,14 +61,14 @@ namespace Hnc.Controls.Views
         public event System.EventHandler<global::System.Windows.Input.KeyEventArgs> KeyDown;
         public event System.Action<global::Hnc.Controls.Views.FrameWindow> Activated;
         public event System.Action<global::Hnc.Controls.Views.FrameWindow> Loaded;
-        public object ToolBarPanel { get; set; }
-        public object ToolBoxPanel { get; set; }
-        public object WorkspaceManager { get; set; }
+        public global::Hnc.Controls.Views.ToolBarPanel ToolBarPanel { get; set; }
+        public global::Hnc.Controls.Views.ToolBoxPanel ToolBoxPanel { get; set; }
+        public global::Hnc.Controls.Views.WorkspaceManager WorkspaceManager { get; set; }
         public global::Hnc.Controls.Engine Engine { get; set; }
         public void ShowStatusBar(bool arg0) { }
         public global::Hnc.Controls.Views.StatusBarPanel StatusBarPanel { get; set; }
-        public object GetNativeImpl() { return default(object); }
-        public object Launcher { get; set; }
+        public global::Hnc.Controls.Views.PopupBorder GetNativeImpl() { return default(global::Hnc.Controls.Views.PopupBorder); }
+        public global::Hnc.Controls.Views.Launcher Launcher { get; set; }
         public void ActivateFrame() { }
         public global::System.IntPtr GetWindowHandle(bool arg0) { return default(global::System.IntPtr); }
         public void UpdateLayout() { }

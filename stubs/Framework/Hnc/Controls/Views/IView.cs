@@ -3,5 +3,7 @@ namespace Hnc.Controls.Views
 {
     public interface IView
     {
+        void Update(int arg0);
+        global::Hnc.Controls.Views.Launcher Launcher { get; set; }
     }
 }

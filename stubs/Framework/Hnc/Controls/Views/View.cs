@@ -5,5 +5,7 @@ namespace Hnc.Controls.Views
     {
         public global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
         public void UpdateLayout() { }
+        public bool IsEnabled { get; set; }
+        public void Focus() { }
     }
 }

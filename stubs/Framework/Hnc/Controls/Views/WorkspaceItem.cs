@@ -1,18 +1,30 @@
 // Stand-in for Hnc.Controls.Views.WorkspaceItem of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls.Views
 {
-    public class WorkspaceItem
+    public class WorkspaceItem : global::Hnc.Controls.Widgets.Widget
     {
         public bool IsDisabled { get; set; }
-        public global::Hnc.Controls.Widgets.Combo Find(string arg0, bool arg1) { return default(global::Hnc.Controls.Widgets.Combo); }
-        public object VisibilityStatus { get; set; }
+        public global::Hnc.Controls.AttrType.Visibility VisibilityStatus { get; set; }
         public global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
         public bool IsEnabled { get; set; }
-        public object ParentChanged { get; set; }
-        public object Initialized { get; set; }
+        public event global::System.EventHandler ParentChanged;
+        public event global::System.EventHandler Initialized;
         public WorkspaceItem() { }
         public WorkspaceItem(global::Hnc.Controls.Engine controlEngine) { }
         public virtual void Update(int flag) { }
         protected virtual void Dispose(bool disposing) { }
+        public void Focus() { }
+        public global::Hnc.Controls.Panels.Grid Panel { get; set; }
+        public global::Hnc.Controls.Engine Engine { get; set; }
+        public event global::System.EventHandler VisibilityChanged;
+        public void OpenSavedWorkspace() { }
+        public void SaveOpeningWorkspacesId() { }
+        public bool IsValid { get; set; }
+        public bool IsFloatingWorkspace(global::System.Windows.Point pt) { return default(bool); }
+        public void CloseAllWorkspaces() { }
+        public event System.EventHandler<global::System.Windows.Input.MouseEventArgs> EdgeDragEnd;
+        public event System.EventHandler<global::System.Windows.Input.MouseEventArgs> EdgeDragStart;
+        public void LoadSerializedWorkspace() { }
+        public void SaveSerializableWorkspaceInfo() { }
     }
 }

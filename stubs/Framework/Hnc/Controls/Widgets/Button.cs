@@ -9,5 +9,6 @@ namespace Hnc.Controls.Widgets
         public void Update(int uPDATE_FLAG_TRANSLATE) { }
         public event global::System.EventHandler SubmenuOpend;
         public event global::System.EventHandler Commanding;
+        public void Add(global::System.Windows.Interop.HwndHost m_ViewHost) { }
     }
 }

@@ -5,7 +5,7 @@ namespace Hnc.Controls.Widgets
     {
         public global::Hnc.Controls.Widgets.ColorEffect ColorEffect { get; set; }
         public int ColorSchemeStyle { get; set; }
-        public object ArgbValue { get; set; }
+        public global::Hnc.Controls.Widgets.ArgbValue ArgbValue { get; set; }
         public int Type { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Controls.Widgets
 {
     public class ColorInfoType
     {
-        public static object ColorScheme { get; set; }
-        public static object Rgb { get; set; }
+        public static int ColorScheme { get; set; }
+        public static int Rgb { get; set; }
     }
 }

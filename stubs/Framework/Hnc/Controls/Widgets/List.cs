@@ -7,7 +7,7 @@ namespace Hnc.Controls.Widgets
         public int ItemsCount { get; set; }
         public int ExecuteIndex { get; set; }
         public int SelectedIndex { get; set; }
-        public object SelectedItem { get; set; }
+        public global::Hnc.Controls.Widgets.TreeViewItem SelectedItem { get; set; }
         public void AddItem(object arg0) { }
         public event global::System.EventHandler ExecuteContextMenu;
         public event global::System.EventHandler Commanding;

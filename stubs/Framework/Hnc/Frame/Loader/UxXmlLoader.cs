@@ -3,7 +3,7 @@ namespace Hnc.Frame.Loader
 {
     public class UxXmlLoader
     {
-        public static object NodeType { get; set; }
+        public static global::Hnc.Frame.Loader.NodeType NodeType { get; set; }
         public void RegisterWorkspaceItemFactory(global::Hnc.Controls.Views.IWorkspaceItemFactory arg0) { }
         public void Register(object dialog, string arg1, global::Hnc.Frame.Loader.ViewLoader arg2) { }
     }

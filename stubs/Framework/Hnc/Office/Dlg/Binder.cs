@@ -3,6 +3,6 @@ namespace Hnc.Office.Dlg
 {
     public class Binder
     {
-        public static void BindEdit(global::Hnc.Controls.Widgets.Edit loadDataSource, global::HncParameterSetModule.HncParameterSet set, int arg2, bool arg3) { }
+        public static void BindEdit(global::Hnc.Controls.Widgets.ITextEditable loadDataSource, global::HncParameterSetModule.HncParameterSet set, int arg2, bool arg3) { }
     }
 }

@@ -5,5 +5,6 @@ namespace Hnc.Office.Dlg
     {
         public ChatBotWS() { }
         public ChatBotWS(global::Hnc.Controls.Engine controlEngine) { }
+        public void ChatBotCommand(global::Hnc.Controls.Engine engine, string commandName, string commandArgs) { }
     }
 }

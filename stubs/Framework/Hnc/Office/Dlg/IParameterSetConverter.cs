@@ -4,6 +4,6 @@ namespace Hnc.Office.Dlg
     public interface IParameterSetConverter
     {
         global::HncParameterSetModule.HncParameterSet ToEngineSet(object set);
-        object ToDlgSet(global::HncParameterSetModule.HncParameterSet engineSet);
+        global::HncParameterSetModule.HncParameterSet ToDlgSet(global::HncParameterSetModule.HncParameterSet engineSet);
     }
 }

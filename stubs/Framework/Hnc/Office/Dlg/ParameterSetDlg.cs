@@ -17,5 +17,9 @@ namespace Hnc.Office.Dlg
         protected virtual void OnOK() { }
         protected virtual void OnInitDialog() { }
         protected virtual void Dispose(bool disposing) { }
+        public void InitComponent() { }
+        public global::Hnc.Controls.Widgets.Widget Find(string id, bool descendant) { return default(global::Hnc.Controls.Widgets.Widget); }
+        public global::Hnc.Controls.Engine Engine { get; set; }
+        public global::Hnc.Controls.Widgets.Widget Find(string id) { return default(global::Hnc.Controls.Widgets.Widget); }
     }
 }

@@ -5,5 +5,6 @@ namespace Hnc.Office.Dlg
     {
         public SpellingDlg() { }
         public SpellingDlg(global::Hnc.Frame.FrameEngine arg0) { }
+        public void ResetSpellingDlg() { }
     }
 }

@@ -4,9 +4,10 @@ namespace Hnc.Office.Util
     public class OfficeRecentManager
     {
         public global::Hnc.Controls.Manager.RecentManager RecentManager { get; set; }
-        public object IniManager { get; set; }
+        public global::Hnc.Office.Util.IniManager IniManager { get; set; }
         public void ClearFramePosition(string arg0) { }
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
+        public bool GetLauncherDontShowAgain(string appName) { return default(bool); }
     }
 }

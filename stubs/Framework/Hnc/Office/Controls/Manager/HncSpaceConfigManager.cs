@@ -7,5 +7,6 @@ namespace Hnc.Office.Controls.Manager
         public virtual void OnRestoreLocalConfigs() { }
         public virtual void OnSaveConfigs() { }
         public virtual void OnApplyConfigs() { }
+        public static global::Hnc.Office.Controls.Manager.HncSpaceConfigManager Instance { get; set; }
     }
 }

@@ -1,0 +1,13 @@
+// Stand-in for Hnc.Controls.Views.Launcher of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Views
+{
+    public class Launcher
+    {
+        public void SetBodyPanel(object expire) { }
+        public void Close() { }
+        public bool IsShow() { return default(bool); }
+        public void Update(int arg0) { }
+        public void Show(object arg0, bool arg1) { }
+        public event System.EventHandler<global::System.EventArgs> Closed;
+    }
+}

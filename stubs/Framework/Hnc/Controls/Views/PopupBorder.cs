@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.Views.PopupBorder of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Views
+{
+    public class PopupBorder
+    {
+        public bool IsMouseOver { get; set; }
+        public object Dispatcher { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for HwordAppModule.FindReplace of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class FindReplace
+    {
+        public bool IsFindItem() { return default(bool); }
+        public bool IsInLastFindItem() { return default(bool); }
+        public bool IsAllFindItemVisited() { return default(bool); }
+    }
+}
