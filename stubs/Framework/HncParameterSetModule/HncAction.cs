@@ -26,5 +26,9 @@ namespace HncParameterSetModule
         {
             return 0;
         }
+        public HncAction() { }
+        private readonly int setId;
+        public int GetSetId() { return setId; }
+        public bool GetDefault(global::HncParameterSetModule.HncParameterSet set) { return default(bool); }
     }
 }

@@ -125,5 +125,8 @@ namespace HncParameterSetModule
         {
             Put(index, value);
         }
+        private HncParameterSet[] sets;
+
+        public HncParameterArray() : this(0) { }
     }
 }

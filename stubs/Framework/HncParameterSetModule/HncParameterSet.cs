@@ -222,6 +222,24 @@ namespace HncParameterSetModule
             m_Items.Clear();
             m_SetID = setId;
         }
+        private readonly Dictionary<int, object> items = new Dictionary<int, object>();
+        private readonly int setId;
+
+        public HncParameterSet() { }
+        public void SetUInt(int id, int type, int value) { items[id] = value; }
+        public void SetFloat(int id, int type, float value) { items[id] = value; }
+        public float GetFloat(int id) { object v; return items.TryGetValue(id, out v) && v is float ? (float)v : (float)Number(id); }
+
+        private long Number(int id)
+        {
+            object v;
+            if (!items.TryGetValue(id, out v) || v == null)
+                return 0;
+            if (v is int) return (int)v;
+            if (v is uint) return (uint)v;
+            if (v is float) return (long)(float)v;
+            return 0;
+        }
 
     }
 }

@@ -6,5 +6,11 @@ namespace Hnc.Controls
     public class Command
     {
         public string Name { get; set; }
+        public Command() { }
+        public Command(string commandName) { Name = commandName; }
+        /// <summary>Name of the actor class; null means the command's name plus "Actor".</summary>
+        public string Actor { get; set; }
+        public virtual bool IsEnabled { get; set; }
+        public int UpdateFlag { get; set; }
     }
 }

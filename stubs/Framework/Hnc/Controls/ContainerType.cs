@@ -8,5 +8,5 @@ namespace Hnc.Controls
         Dialog,
         None,
         Xml000026,
-    }
+        HCIL,        ANY    }
 }

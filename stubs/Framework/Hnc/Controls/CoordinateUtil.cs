@@ -21,5 +21,7 @@ namespace Hnc.Controls
         {
             return value;
         }
+        public static global::System.Windows.Rect GetWorkingRect(global::System.Windows.Rect splashWindowRect) { return default(global::System.Windows.Rect); }
+        public static global::System.Windows.Rect DipRectToPixelRect(global::System.Windows.Rect rectBounds) { return default(global::System.Windows.Rect); }
     }
 }

@@ -35,5 +35,8 @@ namespace Hnc.Controls
         public FrameSite FrameSite { get; set; } = new FrameSite();
 
         public Hnc.Office.Util.OfficeRecentManager RecentManager { get; set; }
+        public global::Hnc.Controls.LogManager LogManager { get; set; }
+        public global::Hnc.Controls.Manager.ActorManager ActorManager { get; set; }
+        public global::Hnc.Controls.Manager.UpdaterManager UpdaterManager { get; set; }
     }
 }

@@ -9,5 +9,10 @@ namespace Hnc.Controls
         public bool IsBallonTip { get; set; }
 
         public bool IsShowToastTip { get; set; }
+        public global::System.IntPtr GetSystemDialogHandle(object currentFrame) { return default(global::System.IntPtr); }
+        public bool CheckDRMExecute(global::Hnc.Controls.Command command, object arg1) { return default(bool); }
+        public global::Hnc.Controls.Views.FrameWindow CurrentFrame { get; set; }
+        public bool CheckDRMExecute(global::Hnc.Controls.Command command) { return default(bool); }
+        public object GetCommand(string arg0) { return default(object); }
     }
 }

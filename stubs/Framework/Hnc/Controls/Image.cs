@@ -55,5 +55,7 @@ namespace Hnc.Controls
         public void Dispose()
         {
         }
+        public int Height { get; set; }
+        public int Width { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace Hnc.Controls
             OkCancel,
             YesNo,
             YesNoCancel,
-        }
+            OK,            Button_OK,            Base_YesNo        }
 
         public enum IconStyle
         {
@@ -21,7 +21,7 @@ namespace Hnc.Controls
             Warning,
             Error,
             Question,
-        }
+            Notify,            Icon_Question        }
 
         public enum Result
         {
@@ -30,11 +30,13 @@ namespace Hnc.Controls
             Cancel,
             Yes,
             No,
-        }
+            OK        }
 
         public static Result Show(Engine engine, string text, string caption, ButtonStyle buttons, IconStyle icon)
         {
             return Result.None;
         }
+        public static global::Hnc.Controls.MessageBox.Result Show(global::Hnc.Controls.Engine controlEngine, string msg, object appName, object base_YesNo, object icon_Question) { return default(global::Hnc.Controls.MessageBox.Result); }
+        public static void Show(global::Hnc.Controls.Engine controlEngine, string arg1, string arg2, object button_OK, object notify, object arg5) { }
     }
 }

@@ -1,6 +1,9 @@
 // Stand-in for Hnc.Frame.CommandManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
 using System;
 using Hnc.Controls;
+// Stand-in for Hnc.Frame.CommandManager of the outside UI framework. Working replacement: the command
+// table by name; a name not yet in the table is made by the registered ICommandFactory.
+using System.Collections.Generic;
 
 namespace Hnc.Frame
 {
@@ -10,5 +13,19 @@ namespace Hnc.Frame
         {
             return null;
         }
+        private readonly Dictionary<string, global::Hnc.Controls.Command> commands = new Dictionary<string, global::Hnc.Controls.Command>();
+        private readonly Dictionary<string, bool> customs = new Dictionary<string, bool>();
+
+        public IDictionary<string, global::Hnc.Controls.Command> Commands { get { return commands; } }
+        public ICommandFactory CommandFactory { get; set; }
+        public IAppCommandManager AppCommandManager { get; set; }
+        public IAppDRMManager AppDRMManager { get; set; }
+
+        public global::Hnc.Controls.Command GetCommand(int actionId)
+        {
+            return AppCommandManager == null ? null : AppCommandManager.GetCommand(actionId);
+        }
+
+        public void SetIsCustom(string commandName, bool isCustom) { customs[commandName] = isCustom; }
     }
 }

@@ -10,5 +10,8 @@ namespace Hnc.Controls.Manager
         {
             return null;
         }
+        public void SetIsEnabled(object toolBoxPanel, bool arg1) { }
+        public void Open(string arg0, global::Hnc.Controls.Widgets.Widget widget, global::Hnc.Controls.Widgets.Widget arg2, bool arg3) { }
+        public void RegisterFactory(global::Hnc.Office.Controls.Manager.ContextMenuFactory arg0) { }
     }
 }

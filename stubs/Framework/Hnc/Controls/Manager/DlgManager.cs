@@ -26,5 +26,8 @@ namespace Hnc.Controls.Manager
         public void BringToTopModeless()
         {
         }
+        public object GetModeless(string arg0) { return default(object); }
+        public void ClearModal() { }
+        public global::Hnc.Office.Dlg.ParameterSetDlg RegisterModeless(global::Hnc.Office.Dlg.ParameterSetDlg dlg) { return default(global::Hnc.Office.Dlg.ParameterSetDlg); }
     }
 }

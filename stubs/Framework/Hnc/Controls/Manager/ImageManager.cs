@@ -15,5 +15,6 @@ namespace Hnc.Controls.Manager
         {
             return null;
         }
+        public static global::Hnc.Controls.Image GetFullPathImage(string path) { return default(global::Hnc.Controls.Image); }
     }
 }

@@ -22,5 +22,8 @@ namespace Hnc.Controls.Panels
         {
             Children.Add(view);
         }
+        public void Detach(global::Hnc.Controls.ScrollBar vertScrollbar) { }
+        public void Add(global::Hnc.Controls.Widgets.Widget trackChangeView, int arg1, int arg2, int arg3, int arg4) { }
+        public void Remove(global::Hnc.Controls.Widgets.Widget trackChangeView) { }
     }
 }

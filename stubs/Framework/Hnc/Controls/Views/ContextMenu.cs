@@ -19,5 +19,6 @@ namespace Hnc.Controls.Views
             add { m_ClosedHandlers = Delegate.Combine(m_ClosedHandlers, value); }
             remove { m_ClosedHandlers = Delegate.Remove(m_ClosedHandlers, value); }
         }
+        public void HideCommandItem(string arg0, bool arg1) { }
     }
 }

@@ -6,5 +6,7 @@ namespace Hnc.Controls.Views
     public interface IView
     {
         Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+        void Update(int arg0);
+        global::Hnc.Controls.Views.Launcher Launcher { get; set; }
     }
 }

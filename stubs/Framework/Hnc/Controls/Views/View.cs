@@ -154,5 +154,6 @@ namespace Hnc.Controls.Views
         public void InvalidateVisual()
         {
         }
+        public void UpdateLayout() { }
     }
 }

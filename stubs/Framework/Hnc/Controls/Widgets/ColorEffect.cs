@@ -5,5 +5,7 @@ namespace Hnc.Controls.Widgets
 {
     public class ColorEffect
     {
+        public void Add(global::Hnc.Controls.Widgets.ColorEffectType arg0, float arg1) { }
+        public int Count { get; set; }
     }
 }

@@ -29,5 +29,9 @@ namespace Hnc.Controls.Widgets
         {
             get { return Color; }
         }
+        public global::Hnc.Controls.Widgets.ColorEffect ColorEffect { get; set; }
+        public int ColorSchemeStyle { get; set; }
+        public global::Hnc.Controls.Widgets.ArgbValue ArgbValue { get; set; }
+        public int Type { get; set; }
     }
 }

@@ -39,5 +39,8 @@ namespace Hnc.Controls.Widgets
         }
 
         public System.Windows.Rect Bounds { get; set; }
+        public OwnerDrawWidget() { }
+        protected virtual void Dispose(bool disposing) { }
+        public void InvalidateVisual() { }
     }
 }

@@ -15,5 +15,7 @@ namespace Hnc.Controls.Widgets
         public double Max { get; set; }
 
         public double Cur { get; set; }
+        public global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+        public event global::System.Windows.RoutedEventHandler ValueChanged;
     }
 }

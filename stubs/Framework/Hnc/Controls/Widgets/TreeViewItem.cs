@@ -39,5 +39,6 @@ namespace Hnc.Controls.Widgets
         {
             return m_Parent;
         }
+        public string Caption { get; set; }
     }
 }

@@ -61,5 +61,9 @@ namespace Hnc.Frame.Loader
         protected void SetHelpToolTip(View view, ContainerType containerType)
         {
         }
+        public bool? ConvertNullableBool(global::System.Xml.XmlAttribute attrBorderVisibility) { return default(bool?); }
+        public void SetWidgetAttrs(global::Hnc.Controls.Widgets.OwnerDrawWidget view, global::System.Xml.XmlNode node) { }
+        public ViewLoader() { }
+        public ViewLoader(object frameEngine) { }
     }
 }

@@ -45,5 +45,8 @@ namespace Hnc.Office.Util
             if (m_Data.TryGetValue(appName + "\n" + section, out list))
                 list.RemoveAll(xml => Entries(appName, section, element).Contains(xml));
         }
+        public string GetValue(string arg0, string arg1, string arg2, string key, bool arg4) { return default(string); }
+        public void SetValue(string arg0, string arg1, string arg2, string key, string arg4, bool arg5) { }
+        public void AddData(string arg0, string section, object arg2, bool arg3) { }
     }
 }

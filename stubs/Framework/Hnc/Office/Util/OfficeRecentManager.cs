@@ -11,5 +11,10 @@ namespace Hnc.Office.Util
         }
 
         public IniManager IniManager { get; private set; }
+        public global::Hnc.Controls.Manager.RecentManager RecentManager { get; set; }
+        public void ClearFramePosition(string arg0) { }
+        public void AddFileTemplateTabIndex(int arg0) { }
+        public int GetFileTemplateTabIndex() { return default(int); }
+        public bool GetLauncherDontShowAgain(string appName) { return default(bool); }
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for HwordAppModule.IHwordFrameSiteProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public interface IHwordFrameSiteProxy
+    {
+        void Start(global::Hnc.Controls.Engine controlEngine, global::Hnc.Office.Controls.Widgets.OfficeEditExtSite arg1);
+    }
+}
