@@ -6,6 +6,7 @@ using Hnc.Controls.Native;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
+using ScrollBar = Hnc.Controls.Widgets.ScrollBar;
 
 namespace Hwp.XControl
 {

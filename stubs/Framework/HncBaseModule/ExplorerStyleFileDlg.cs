@@ -26,7 +26,7 @@ namespace HncBaseModule
             CTRL_HIDE,
             CHECKED,
             DISABLED,
-        }
+            ENABLE = 1,            DISABLE = 2,            STATIC = 4,        NONE        }
 
         private readonly Dictionary<uint, bool> m_Checks = new Dictionary<uint, bool>();
         private string m_Folder;
@@ -157,5 +157,9 @@ namespace HncBaseModule
         public void Dispose()
         {
         }
+        public string GetFileName(int i) { return default(string); }
+        public bool GetOpenAsCopyPref() { return default(bool); }
+        public ExplorerStyleFileDlg() { }
+        public ExplorerStyleFileDlg(object oPEN, global::Hnc.Office.Controls.Manager.OfficeFramework framework) { }
     }
 }

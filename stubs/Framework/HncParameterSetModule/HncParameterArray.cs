@@ -125,8 +125,6 @@ namespace HncParameterSetModule
         {
             Put(index, value);
         }
-        private HncParameterSet[] sets;
-
         public HncParameterArray() : this(0) { }
     }
 }

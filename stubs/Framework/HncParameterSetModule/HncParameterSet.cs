@@ -222,24 +222,22 @@ namespace HncParameterSetModule
             m_Items.Clear();
             m_SetID = setId;
         }
-        private readonly Dictionary<int, object> items = new Dictionary<int, object>();
-        private readonly int setId;
+        public HncParameterSet() : this(0) { }
 
-        public HncParameterSet() { }
-        public void SetUInt(int id, int type, int value) { items[id] = value; }
-        public void SetFloat(int id, int type, float value) { items[id] = value; }
-        public float GetFloat(int id) { object v; return items.TryGetValue(id, out v) && v is float ? (float)v : (float)Number(id); }
-
-        private long Number(int id)
+        public void SetUInt(int id, int type, int value)
         {
-            object v;
-            if (!items.TryGetValue(id, out v) || v == null)
-                return 0;
-            if (v is int) return (int)v;
-            if (v is uint) return (uint)v;
-            if (v is float) return (long)(float)v;
-            return 0;
+            SetUInt(id, (long)type, (long)value);
         }
 
+        public void SetFloat(int id, int type, float value)
+        {
+            Put(id, type, value);
+        }
+
+        public float GetFloat(int id)
+        {
+            object v = Get(id);
+            return v == null ? 0f : Convert.ToSingle(v);
+        }
     }
 }

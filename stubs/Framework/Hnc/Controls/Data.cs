@@ -16,6 +16,12 @@ namespace Hnc.Controls
             Tag = tag;
         }
 
+        public Data(string caption, object tag)
+        {
+            Caption = caption;
+            Tag = tag;
+        }
+
         public string Caption { get; set; }
 
         public Image Image { get; set; }

@@ -17,16 +17,23 @@ namespace Hnc.Controls
         public void SetScrollBarToolTip(string pageInfo) { }
         public global::Hnc.Controls.Views.DocumentTabItem GetAt(int i) { return default(global::Hnc.Controls.Views.DocumentTabItem); }
         public int TabCount { get; set; }
-        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> HorzScrollbar2Scrolling;
-        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> HorzScrollbar1Scrolling;
-        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> VertScrollbar2Scrolling;
-        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> VertScrollbar1Scrolling;
+        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> HorzScrollbar2Scrolling { add { m_HorzScrollbar2ScrollingHandlers = System.Delegate.Combine(m_HorzScrollbar2ScrollingHandlers, value); } remove { m_HorzScrollbar2ScrollingHandlers = System.Delegate.Remove(m_HorzScrollbar2ScrollingHandlers, value); } }
+        private System.Delegate m_HorzScrollbar2ScrollingHandlers;
+        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> HorzScrollbar1Scrolling { add { m_HorzScrollbar1ScrollingHandlers = System.Delegate.Combine(m_HorzScrollbar1ScrollingHandlers, value); } remove { m_HorzScrollbar1ScrollingHandlers = System.Delegate.Remove(m_HorzScrollbar1ScrollingHandlers, value); } }
+        private System.Delegate m_HorzScrollbar1ScrollingHandlers;
+        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> VertScrollbar2Scrolling { add { m_VertScrollbar2ScrollingHandlers = System.Delegate.Combine(m_VertScrollbar2ScrollingHandlers, value); } remove { m_VertScrollbar2ScrollingHandlers = System.Delegate.Remove(m_VertScrollbar2ScrollingHandlers, value); } }
+        private System.Delegate m_VertScrollbar2ScrollingHandlers;
+        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> VertScrollbar1Scrolling { add { m_VertScrollbar1ScrollingHandlers = System.Delegate.Combine(m_VertScrollbar1ScrollingHandlers, value); } remove { m_VertScrollbar1ScrollingHandlers = System.Delegate.Remove(m_VertScrollbar1ScrollingHandlers, value); } }
+        private System.Delegate m_VertScrollbar1ScrollingHandlers;
         public event global::System.EventHandler HorzScrollbar2NextButtonDown;
         public event global::System.EventHandler HorzScrollbar1NextButtonDown;
-        public event System.EventHandler<global::System.Windows.Input.MouseButtonEventArgs> VertScrollbar2MouseLeftButtonDown;
-        public event System.EventHandler<global::System.Windows.Input.MouseButtonEventArgs> VertScrollbar1MouseLeftButtonDown;
+        public event System.EventHandler<global::System.Windows.Input.MouseButtonEventArgs> VertScrollbar2MouseLeftButtonDown { add { m_VertScrollbar2MouseLeftButtonDownHandlers = System.Delegate.Combine(m_VertScrollbar2MouseLeftButtonDownHandlers, value); } remove { m_VertScrollbar2MouseLeftButtonDownHandlers = System.Delegate.Remove(m_VertScrollbar2MouseLeftButtonDownHandlers, value); } }
+        private System.Delegate m_VertScrollbar2MouseLeftButtonDownHandlers;
+        public event System.EventHandler<global::System.Windows.Input.MouseButtonEventArgs> VertScrollbar1MouseLeftButtonDown { add { m_VertScrollbar1MouseLeftButtonDownHandlers = System.Delegate.Combine(m_VertScrollbar1MouseLeftButtonDownHandlers, value); } remove { m_VertScrollbar1MouseLeftButtonDownHandlers = System.Delegate.Remove(m_VertScrollbar1MouseLeftButtonDownHandlers, value); } }
+        private System.Delegate m_VertScrollbar1MouseLeftButtonDownHandlers;
         public event System.EventHandler<global::Hnc.Controls.TabSelectionChangedEventArgs> SelectionChanged;
-        public event System.EventHandler<global::System.Windows.RoutedEventArgs> Adding;
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> Adding { add { m_AddingHandlers = System.Delegate.Combine(m_AddingHandlers, value); } remove { m_AddingHandlers = System.Delegate.Remove(m_AddingHandlers, value); } }
+        private System.Delegate m_AddingHandlers;
         public DocumentTab() { }
         public DocumentTab(global::Hnc.Controls.Engine engine) { }
         public virtual void Update(int flag) { }
@@ -34,7 +41,8 @@ namespace Hnc.Controls
         public void SplitColumn(float arg0) { }
         public void SplitRow(double arg0) { }
         public global::Hnc.Controls.Views.View GetNativeImpl() { return default(global::Hnc.Controls.Views.View); }
-        public global::System.Windows.Controls.Grid ActiveView { get; set; }
+        public global::System.Windows.Controls.Grid ActiveView { get { return m_ActiveViewValue == null ? default(global::System.Windows.Controls.Grid) : (global::System.Windows.Controls.Grid)m_ActiveViewValue; } set { m_ActiveViewValue = value; } }
+        private object m_ActiveViewValue;
         public global::System.Windows.Controls.Grid GetPreAppView(global::System.Windows.Controls.Grid arg0) { return default(global::System.Windows.Controls.Grid); }
         public global::System.Windows.Controls.Grid GetNextAppView(global::System.Windows.Controls.Grid arg0) { return default(global::System.Windows.Controls.Grid); }
         public void SetScrollInfo(global::System.Windows.Controls.Grid arg0, int bar, global::Hnc.Controls.Native.ScrollInfo scInfo) { }

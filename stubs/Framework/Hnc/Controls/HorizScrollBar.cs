@@ -3,6 +3,5 @@ namespace Hnc.Controls
 {
     public class HorizScrollBar : global::Hnc.Controls.ScrollBar
     {
-        public global::System.Windows.Visibility Visibility { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace Hnc.Controls
         public int ViewportSize { get; set; }
         public double Maximum { get; set; }
         public double Minimum { get; set; }
-        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> Scroll;
-        public object GetNativeImpl() { return default(object); }
+        public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> Scroll { add { m_ScrollHandlers = System.Delegate.Combine(m_ScrollHandlers, value); } remove { m_ScrollHandlers = System.Delegate.Remove(m_ScrollHandlers, value); } }
+        private System.Delegate m_ScrollHandlers;
     }
 }

@@ -3,6 +3,5 @@ namespace Hnc.Controls
 {
     public class VertScrollBar : global::Hnc.Controls.ScrollBar
     {
-        public global::System.Windows.Visibility Visibility { get; set; }
     }
 }

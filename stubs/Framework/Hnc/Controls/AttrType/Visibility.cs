@@ -12,5 +12,12 @@ namespace Hnc.Controls.AttrType
         Xaml_Collapsed,
         Default,
         COLLAPSE,
+        Show,
+        Hide,
+        Collapse,
+        Shown,
+        None,
+        VISIBLE,
+        GONE,
     }
 }

@@ -3,6 +3,7 @@ namespace Hnc.Controls.Native
 {
     public class HorzScroll
     {
-        public static event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> Scroll;
+        public static event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> Scroll { add { m_ScrollHandlers = System.Delegate.Combine(m_ScrollHandlers, value); } remove { m_ScrollHandlers = System.Delegate.Remove(m_ScrollHandlers, value); } }
+        private static System.Delegate m_ScrollHandlers;
     }
 }

@@ -1,3 +1,5 @@
+// Stand-in for Hnc.Controls.NativeMethods of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
 // Stand-in for Hnc.Controls.Native.NativeMethods of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls.Native
 {
@@ -11,5 +13,9 @@ namespace Hnc.Controls.Native
         public static object GetACP() { return default(object); }
         public static void InvalidateRect(global::System.IntPtr oleViewHandle, global::System.IntPtr zero, bool arg2) { }
         public static void DeleteObject(object nativeBitmap) { }
+        public static bool EnableWindow(IntPtr hWnd, bool enable)
+        {
+            return false;
+        }
     }
 }

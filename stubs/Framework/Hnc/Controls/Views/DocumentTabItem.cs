@@ -5,7 +5,8 @@ namespace Hnc.Controls.Views
     {
         public object GetView(global::Hnc.Controls.ViewPos viewPos) { return default(object); }
         public event System.EventHandler<bool> SplitStateChanged;
-        public event System.EventHandler<global::System.Windows.RoutedEventArgs> Closing;
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> Closing { add { m_ClosingHandlers = System.Delegate.Combine(m_ClosingHandlers, value); } remove { m_ClosingHandlers = System.Delegate.Remove(m_ClosingHandlers, value); } }
+        private System.Delegate m_ClosingHandlers;
         public object Caption { get; set; }
         public DocumentTabItem() { }
         public DocumentTabItem(global::Hnc.Controls.Engine engine) { }

@@ -3,6 +3,8 @@ namespace Hnc.Controls.Views
 {
     public class FrameWindow : global::Hnc.Controls.Views.IView
     {
+        public Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+
         public enum UpdatePriority
         {
             None,
@@ -51,14 +53,18 @@ namespace Hnc.Controls.Views
         public event System.EventHandler<global::System.EventArgs> IsFullScreenChanged;
         public event System.EventHandler<global::Hnc.Controls.RequestTargetShortCutModeArgs> RequestTargetShortCutMode;
         public event System.EventHandler<global::System.EventArgs> UpdateMenuTabRequested;
-        public event System.EventHandler<global::System.Windows.RoutedEventArgs> DocumentClosing;
-        public event System.EventHandler<global::System.Windows.RoutedEventArgs> FocusedOnEditingView;
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> DocumentClosing { add { m_DocumentClosingHandlers = System.Delegate.Combine(m_DocumentClosingHandlers, value); } remove { m_DocumentClosingHandlers = System.Delegate.Remove(m_DocumentClosingHandlers, value); } }
+        private System.Delegate m_DocumentClosingHandlers;
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> FocusedOnEditingView { add { m_FocusedOnEditingViewHandlers = System.Delegate.Combine(m_FocusedOnEditingViewHandlers, value); } remove { m_FocusedOnEditingViewHandlers = System.Delegate.Remove(m_FocusedOnEditingViewHandlers, value); } }
+        private System.Delegate m_FocusedOnEditingViewHandlers;
         public event System.Func<global::System.IntPtr, int, global::System.IntPtr, global::System.IntPtr, bool, global::System.IntPtr> WindowMessageProc;
         public event System.EventHandler<global::Hnc.Controls.Views.MenuTabClosingEventArgs> MenuTabClosed;
         public event System.EventHandler<string> SearchTextChanged;
         public event System.EventHandler<global::System.ComponentModel.CancelEventArgs> Closing;
-        public event global::System.Windows.DragEventHandler Drop;
-        public event System.EventHandler<global::System.Windows.Input.KeyEventArgs> KeyDown;
+        public event global::System.Windows.DragEventHandler Drop { add { m_DropHandlers = System.Delegate.Combine(m_DropHandlers, value); } remove { m_DropHandlers = System.Delegate.Remove(m_DropHandlers, value); } }
+        private System.Delegate m_DropHandlers;
+        public event System.EventHandler<global::System.Windows.Input.KeyEventArgs> KeyDown { add { m_KeyDownHandlers = System.Delegate.Combine(m_KeyDownHandlers, value); } remove { m_KeyDownHandlers = System.Delegate.Remove(m_KeyDownHandlers, value); } }
+        private System.Delegate m_KeyDownHandlers;
         public event System.Action<global::Hnc.Controls.Views.FrameWindow> Activated;
         public event System.Action<global::Hnc.Controls.Views.FrameWindow> Loaded;
         public global::Hnc.Controls.Views.ToolBarPanel ToolBarPanel { get; set; }
@@ -74,7 +80,8 @@ namespace Hnc.Controls.Views
         public void UpdateLayout() { }
         public void Close() { }
         public void Activate() { }
-        public global::System.Windows.WindowState WindowState { get; set; }
+        public global::System.Windows.WindowState WindowState { get { return m_WindowStateValue == null ? default(global::System.Windows.WindowState) : (global::System.Windows.WindowState)m_WindowStateValue; } set { m_WindowStateValue = value; } }
+        private object m_WindowStateValue;
         public void Focus() { }
     }
 }

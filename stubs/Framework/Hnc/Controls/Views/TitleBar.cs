@@ -3,6 +3,5 @@ namespace Hnc.Controls.Views
 {
     public class TitleBar : global::Hnc.Controls.Widgets.Widget
     {
-        public string Caption { get; set; }
     }
 }

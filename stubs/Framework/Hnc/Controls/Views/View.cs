@@ -155,5 +155,9 @@ namespace Hnc.Controls.Views
         {
         }
         public void UpdateLayout() { }
+
+        public void Update(int arg0) { }
+
+        public Launcher Launcher { get; set; }
     }
 }

@@ -25,11 +25,7 @@ namespace Hnc.Controls.Widgets
         {
             return GetNativeImpl() as Hnc.Controls.Native.ButtonImpl;
         }
-        public bool IsEnabled { get; set; }
-        public object Children { get; set; }
-        public void Update(int uPDATE_FLAG_TRANSLATE) { }
         public event global::System.EventHandler SubmenuOpend;
-        public event global::System.EventHandler Commanding;
         public void Add(global::System.Windows.Interop.HwndHost m_ViewHost) { }
     }
 }

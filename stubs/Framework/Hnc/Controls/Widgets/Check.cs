@@ -13,7 +13,5 @@ namespace Hnc.Controls.Widgets
         public bool? IsChecked { get; set; }
 
         public Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
-        public bool IsEnabled { get; set; }
-        public event System.EventHandler<global::System.EventArgs> Commanding;
     }
 }

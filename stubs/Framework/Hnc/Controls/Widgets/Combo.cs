@@ -127,9 +127,7 @@ namespace Hnc.Controls.Widgets
             return GetItemIndex(text);
         }
         public void InsertItem(int arg0, object arg1) { }
-        public event global::System.EventHandler Commanding;
         public void AddItem(object arg0) { }
-        public bool IsEnabled { get; set; }
         public event global::System.EventHandler BindCommanding;
     }
 }

@@ -5,14 +5,11 @@ using Hnc.Controls.Views;
 namespace Hnc.Controls.Widgets
 {
     public class DialogButton : Button
-,global::Hnc.Controls.Widgets.Widget
     {
         public DialogButton(Engine engine) : base(engine)
         {
         }
 
         public bool IsDefault { get; set; }
-        public event global::System.EventHandler Commanding;
-        public global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
     }
 }

@@ -5,6 +5,5 @@ namespace Hnc.Controls.Widgets
 {
     public interface ITextEditable : ITextable
     {
-        string Text { get; set; }
     }
 }

@@ -14,7 +14,5 @@ namespace Hnc.Controls.Widgets
         {
             Caption = caption;
         }
-        public global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
-        public string Caption { get; set; }
     }
 }

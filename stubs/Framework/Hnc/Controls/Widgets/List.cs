@@ -80,6 +80,5 @@ namespace Hnc.Controls.Widgets
         public DataSource DataSource { get; set; }
         public int ExecuteIndex { get; set; }
         public void AddItem(object arg0) { }
-        public event global::System.EventHandler Commanding;
     }
 }

@@ -40,7 +40,5 @@ namespace Hnc.Controls.Widgets
 
         public System.Windows.Rect Bounds { get; set; }
         public OwnerDrawWidget() { }
-        protected virtual void Dispose(bool disposing) { }
-        public void InvalidateVisual() { }
     }
 }

@@ -15,7 +15,7 @@ namespace Hnc.Controls.Widgets
         public double Max { get; set; }
 
         public double Cur { get; set; }
-        public global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
-        public event global::System.Windows.RoutedEventHandler ValueChanged;
+        public event global::System.Windows.RoutedEventHandler ValueChanged { add { m_ValueChangedHandlers = System.Delegate.Combine(m_ValueChangedHandlers, value); } remove { m_ValueChangedHandlers = System.Delegate.Remove(m_ValueChangedHandlers, value); } }
+        private System.Delegate m_ValueChangedHandlers;
     }
 }

@@ -15,6 +15,5 @@ namespace Hnc.Controls.Widgets
         public int SelectedIndex { get; set; }
 
         public string Text { get; set; }
-        public event global::System.EventHandler Commanding;
     }
 }

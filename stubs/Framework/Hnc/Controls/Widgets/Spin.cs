@@ -81,8 +81,5 @@ namespace Hnc.Controls.Widgets
         public void Select(int start, int length)
         {
         }
-        public global::Hnc.Controls.Widgets.Spin Parent { get; set; }
-        public bool IsEnabled { get; set; }
-        public global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
     }
 }

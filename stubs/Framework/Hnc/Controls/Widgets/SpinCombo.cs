@@ -97,5 +97,6 @@ namespace Hnc.Controls.Widgets
         public bool IsPopupUnitPoint { get; set; }
 
         public bool IsEditable { get; set; }
+        public int SelectedIndex { get; set; }
     }
 }

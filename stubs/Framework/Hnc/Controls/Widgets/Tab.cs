@@ -20,6 +20,5 @@ namespace Hnc.Controls.Widgets
         }
 
         public TabItem PrevSelectedTabItem { get; set; }
-        public event global::System.EventHandler Commanding;
     }
 }

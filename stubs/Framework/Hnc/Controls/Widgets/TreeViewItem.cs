@@ -39,6 +39,5 @@ namespace Hnc.Controls.Widgets
         {
             return m_Parent;
         }
-        public string Caption { get; set; }
     }
 }

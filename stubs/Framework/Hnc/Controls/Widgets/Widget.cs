@@ -10,16 +10,8 @@ namespace Hnc.Controls.Widgets
         {
         }
         public global::Hnc.Controls.Widgets.Widget Parent { get; set; }
-        public bool IsEnabled { get; set; }
-        public global::Hnc.Controls.Command CommandRef { get; set; }
-        public int Height { get; set; }
-        public int Width { get; set; }
-        public Widget() { }
-        public virtual void Update(int flag) { }
-        public virtual global::Hnc.Controls.Widgets.Widget Find(string id, bool descendant) { return default(global::Hnc.Controls.Widgets.Widget); }
-        public virtual global::System.Windows.FrameworkElement GetNativeImpl() { return default(global::System.Windows.FrameworkElement); }
-        protected virtual void Dispose(bool disposing) { }
-        public global::System.Windows.Thickness Margin { get; set; }
-        public global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
+        public Widget() : base(null) { }
+        public global::System.Windows.Thickness Margin { get { return m_MarginValue == null ? default(global::System.Windows.Thickness) : (global::System.Windows.Thickness)m_MarginValue; } set { m_MarginValue = value; } }
+        private object m_MarginValue;
     }
 }

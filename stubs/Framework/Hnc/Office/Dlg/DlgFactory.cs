@@ -59,5 +59,6 @@ namespace Hnc.Office.Dlg
                 return null;
             return (ParameterSetDlg)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { Engine }, null);
         }
+        public DlgFactory() { }
     }
 }

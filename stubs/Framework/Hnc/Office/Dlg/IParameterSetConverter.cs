@@ -8,6 +8,5 @@ namespace Hnc.Office.Dlg
     {
         HncParameterSet ToDlgSet(HncParameterSet engineSet);
         HncParameterSet ToEngineSet(HncParameterSet dlgSet);
-        global::HncParameterSetModule.HncParameterSet ToEngineSet(object set);
     }
 }

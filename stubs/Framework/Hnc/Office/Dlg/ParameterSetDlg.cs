@@ -79,18 +79,10 @@ namespace Hnc.Office.Dlg
         public virtual void Update(int flag)
         {
         }
-        public bool? ShowDialog() { return default(bool?); }
-        public void Show() { }
-        public void Dispose() { }
-        public void Close() { }
         public bool IsModeless { get; set; }
         public bool IsDisposed { get; set; }
-        public global::System.IntPtr GetHandle() { return default(global::System.IntPtr); }
-        public ParameterSetDlg() { }
-        protected virtual void Dispose(bool disposing) { }
+        public ParameterSetDlg() : base(null) { }
         public void InitComponent() { }
-        public global::Hnc.Controls.Widgets.Widget Find(string id, bool descendant) { return default(global::Hnc.Controls.Widgets.Widget); }
-        public global::Hnc.Controls.Engine Engine { get; set; }
         public global::Hnc.Controls.Widgets.Widget Find(string id) { return default(global::Hnc.Controls.Widgets.Widget); }
     }
 }

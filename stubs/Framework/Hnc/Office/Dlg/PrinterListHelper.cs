@@ -21,7 +21,8 @@ namespace Hnc.Office.Dlg
 
         public event EventHandler PrintCommand;
 
-        public event System.Windows.RoutedEventHandler PrintSetting;
+        public event System.Windows.RoutedEventHandler PrintSetting { add { m_PrintSettingHandlers = System.Delegate.Combine(m_PrintSettingHandlers, value); } remove { m_PrintSettingHandlers = System.Delegate.Remove(m_PrintSettingHandlers, value); } }
+        private System.Delegate m_PrintSettingHandlers;
 
         public string GetPrinterNameFromSelectedIndex(bool native)
         {
