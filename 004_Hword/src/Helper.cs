@@ -3,7 +3,6 @@ using System.Text;
 using System.IO;
 using System.Collections.Generic;
 
-using Hnc.Foundation.UI;
 using Hnc.Controls.Widgets;
 using HwordAppModule;
 

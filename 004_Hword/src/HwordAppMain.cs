@@ -17,7 +17,6 @@ using Hnc.Frame;
 using Hnc.Office.Dlg;
 using Talretec.Static;
 using Hnc.Office.Util;
-using Hnc.Util;
 using MessageBox = System.Windows.MessageBox;
 
 namespace Hword

@@ -1,7 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Frame;
-using Hnc.Server;
 using System;
 using System.Collections;
 using System.Collections.Generic;

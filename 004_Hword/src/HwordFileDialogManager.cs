@@ -8,7 +8,6 @@ using Hnc.Controls;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Foundation;
 using Hnc.Office.Controls;
 using HncBaseModule;
 using Hword.Dlg;

@@ -13,7 +13,6 @@ using System.Runtime.InteropServices.ComTypes;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
-using Hnc.Controls.Generics;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
 

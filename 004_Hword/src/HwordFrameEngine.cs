@@ -7,13 +7,8 @@ using Hnc.Controls.Manager;
 using Hnc.Office.Dlg;
 using Hnc.Office.Controls.Manager;
 using Hnc.Frame.Loader;
-using HncEngineModule;
-using HncEditorModule;
-using HncFrameModule.DllFrameConstEnum;
-using HncHWPModule;
 using HwordAppModule;
 using Hword.Actor;
-using HncOfficeModule.OfficeDefine;
 using Hword.Dlg;
 
 namespace Hword

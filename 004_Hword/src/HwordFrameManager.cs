@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Hnc.Controls;
 using Hnc.Controls.Manager;
 using HwordAppModule;
-using HncFrameModule.DllFrameConstEnum;
 using Hnc.Office.Dlg;
 
 namespace Hword
@@ -273,7 +272,7 @@ namespace Hword
             newFrame.Create(HwordDefine.FrameModeFlag.Normal);
             newFrame.LoadState();
             //绑定frame与doc，刷新标题栏Tab
-            newFrame.SetDocument(doc);            
+            newFrame.SetDocument(doc, doc.GetFilePath());            
 
             newFrame.ShowFrame(true);
             // Layout is forced before the ruler update so that it reads the sizes after the frame

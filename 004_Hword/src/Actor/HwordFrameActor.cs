@@ -1,7 +1,6 @@
 using System;
 
 using Hnc.Controls;
-using Hnc.Controls.Paper;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hword.Actor;

@@ -5,12 +5,9 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Interop;
 using System.Xml;
-using Hnc.Foundation;
-using Hnc.Foundation.UI;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Native;
-using Hnc.Log;
 using Hnc.Frame.Loader;
 using HncParameterSetModule;
 

@@ -6,7 +6,6 @@ using Hnc.Office.Controls.Widgets;
 using Hnc.Office.Dlg;
 using Hword.Util;
 using HncParameterSetModule;
-using HncTextModule;
 
 namespace Hword.Dlg
 {
@@ -66,6 +65,7 @@ namespace Hword.Dlg
             ID_InstalledKeyboardCS,
             ID_CSFont_Style,
             ID_ActiveTab,
+            ID_Name,
         }
 
         public enum SetId

@@ -5,16 +5,11 @@ using System.Windows.Media;
 using System.Windows.Interop;
 using System.Windows.Media.Imaging;
 
-using Hnc.Office.UI;
 using System.Drawing;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using HncOfficeModule.CommonHelper;
 using Hnc.Controls.Views;
 using System.Windows.Forms;
-using Hnc.Controls.Commands;
-using HncWordApp;
-using HncInternational;
 using Hnc.Controls.Native;
 using HncParameterSetModule;
 

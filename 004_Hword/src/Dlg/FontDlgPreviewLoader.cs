@@ -4,7 +4,6 @@ using System.Xml;
 using Hnc.Controls;
 using Hnc.Frame;
 using Hnc.Frame.Loader;
-using Hnc.Office.UI;
 
 namespace Hword.Dlg
 {

@@ -490,13 +490,13 @@ namespace Hword.Dlg
 			// ShowDialog returns bool?; only an explicit true stores the three positions.
 			if (result == true && result.HasValue == true)
 			{
-				uint posNumberValue = allOptionDlg.NumberPosition;
+				uint posNumberValue = (uint)allOptionDlg.NumberPosition;
 				// The dialog reports unsigned positions; they are stored as signed ints in the
 				// set.
 				this.Set.SetInt((int)ItemId.IDC_PosNumber, (int)ParameterValueType.Number, (int)posNumberValue);
-				uint posTextValue = allOptionDlg.TextPosition;
+				uint posTextValue = (uint)allOptionDlg.TextPosition;
 				this.Set.SetInt((int)ItemId.IDC_PostText, (int)ParameterValueType.Number, (int)posTextValue);
-				uint posAddedTextValue = allOptionDlg.AddedTextPosition;
+				uint posAddedTextValue = (uint)allOptionDlg.AddedTextPosition;
 				this.Set.SetInt((int)ItemId.IDC_PostAddedText, (int)ParameterValueType.Number, (int)posAddedTextValue);
 
 				var set = this.Set;

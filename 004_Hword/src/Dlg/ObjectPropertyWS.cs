@@ -1,13 +1,9 @@
 using System;
 using System.Windows;
-using Hnc.Controls.Actors;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Controls.AttrType;
-using HncObjectProtocolModule;
-using HncFrameProtocolModule;
+using static Hnc.Controls.AttrType;
 using HncParameterSetModule;
-using HncDraggableModule;
 
 namespace Hword.Dlg
 {

@@ -4,13 +4,9 @@ using System.Xml;
 using Hnc.Frame;
 using Hnc.Frame.UxXml;
 using Hnc.Frame.Loader;
-using Hnc.Frame.Diagnostics;
-using Hnc.Frame.Resources;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Drawing;
-using Hnc.Office.UI;
 
 namespace Hword.Dlg
 {

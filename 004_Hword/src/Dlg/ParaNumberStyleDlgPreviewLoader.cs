@@ -1,6 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.Regulars;
-using Hnc.Controls.Shapes;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 

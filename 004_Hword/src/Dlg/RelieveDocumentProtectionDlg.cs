@@ -3,12 +3,9 @@ using System.Windows.Threading;
 using System.Windows.Controls;
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Controls.Actors;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
-using HncDocProtocolModule;
-using HncDraggableModule;
 using Hnc.Office;
 using Hnc.Office.Dlg;
 

@@ -1,15 +1,10 @@
 using System;
 using System.Text;
 using System.Windows;
-using Hnc.Controls.Actors;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
-using Hnc.Controls.AttrType;
-using HncObjectProtocolModule;
-using HncFrameProtocolModule;
-using HncDraggableModule;
-using HncOfficeModule.Dlg;
+using static Hnc.Controls.AttrType;
 using HncParameterSetModule;
 using Hnc.Office.Dlg;
 

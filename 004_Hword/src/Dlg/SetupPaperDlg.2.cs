@@ -26,7 +26,7 @@ namespace Hword.Dlg
         /// <param name="node">View 에 대한 XML 의 Top 노드</param>
         /// <param name="containerType">생성할 View 의 상위 View Type</param>
         /// <returns>View Object</returns>
-        public override View Load(XmlNode node, ContainerType containerType = ContainerType.ANY, params Object[] args)
+        public override Hnc.Controls.Views.View Load(XmlNode node, ContainerType containerType = ContainerType.ANY, params Object[] args)
         {
             // A null node or any other node name yields null.
             if (node == null || node.Name != "SetupPaperDlgPreview")

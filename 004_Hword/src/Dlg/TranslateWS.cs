@@ -5,7 +5,7 @@ using System.Windows;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Controls.Views.FrameWindow;
+using static Hnc.Controls.Views.FrameWindow;
 using Hnc.Office.Util;
 using HncOfficeModule;
 using HwordAppModule;

@@ -1,12 +1,7 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Dialog;
-using Hnc.Foundation.Document;
 using Hnc.Office.Dlg;
-using Hnc.Office.Wechat.UI;
 using System;
-using Hnc.Foundation.UI;
-using Hnc.Oait.Interop;
 namespace Hword.Dlg
 {
     /// <summary>

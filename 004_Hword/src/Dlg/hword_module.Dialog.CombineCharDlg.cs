@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 
 using Hnc.Controls;
-using Hnc.Controls.Controllers;
 using Hnc.Controls.Widgets;
 
 using HncParameterSetModule;

@@ -1496,5 +1496,17 @@ namespace HwordDefine
             /// </summary>
             EVENT_FONT_DELAY_LOAD_ENDED = 10001
         }
+
+        /// <summary>Shape of a path gradient of a translucent brush.</summary>
+        public enum HncTransBrushPathGradientType
+        {
+            HNC_TRNASBRUSH_PATHGRADIENT_LINEAR = 0,
+        }
+
+        /// <summary>How a translucent brush tiles its fill.</summary>
+        public enum HncTranslucentBrushTileMode
+        {
+            HNC_TRANSLUCENTBRUSH_TILEMODE_DIFAULT = 0,
+        }
     }
 }

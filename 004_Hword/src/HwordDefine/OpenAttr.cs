@@ -20,6 +20,11 @@ namespace HwordDefine
         RECENTFILE_OPEN     = 0x00000100,
         BRAILLEFILE_OPEN    = 0x00000200,
         PRINT_IMMEDIATELY   = 0x00000400,
+        ROAMING_OPEN        = 0x00000800,
+        PRINTFILE_OPEN      = 0x00001000,
+        OLE_OPEN            = 0x00002000,
+        UNVIEWABLE_OPEN     = 0x00004000,
+        ASYNC               = 0x00008000,
     };
 
 }

@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 
-using Hword.Command;
 
 namespace Hword.Updater
 {

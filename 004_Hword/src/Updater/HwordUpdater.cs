@@ -3,7 +3,6 @@ using System.Windows;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Controls.WordProcessor;
 using HwordAppModule;
 
 namespace Hword.Updater

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.UI;
 using Hword.Actor;
 
 namespace Hword.Util

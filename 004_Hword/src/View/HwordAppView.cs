@@ -8,7 +8,6 @@ namespace Hword.View
     using Hword.Util;
     using Hnc.Controls;
     using Hnc.Controls.Native;
-    using Hnc.Resource.Manager;
 
     /// <summary>
     /// HwordAppView.xaml 的交互逻辑

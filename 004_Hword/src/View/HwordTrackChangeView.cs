@@ -8,7 +8,6 @@ using Hnc.Controls.Views;
 namespace Hword.View
 {
     using System.Windows;
-    using Hword.Theme;
     using HwordAppModule;
 
     public sealed class HwordTrackChangeView : Widget

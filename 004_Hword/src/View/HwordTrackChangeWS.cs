@@ -1,6 +1,4 @@
 using System;
-using Hnc.Resource.Manager;
-using Hnc.Controls.Layout;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
@@ -10,7 +8,6 @@ using System.Windows;
 
 namespace Hword.View
 {
-    using Hword.Theme;
     using Hword.Util;
     using HwordAppModule;
 

@@ -15,5 +15,6 @@ namespace HncParameterSetModule
         public void SetItemSet(int i, HncParameterSet set) { sets[i] = set; }
         public HncParameterSet GetItemSet(int i) { return i >= 0 && i < sets.Length ? sets[i] : null; }
         public void Dispose() { sets = new HncParameterSet[0]; }
+        public string GetString(int i) { return default(string); }
     }
 }

@@ -18,7 +18,9 @@ namespace HncParameterSetModule
         public void RemoveItem(int id) { items.Remove(id); }
 
         public void SetInt(int id, int type, int value) { items[id] = value; }
-        public void SetUInt(int id, int type, int value) { items[id] = value; }
+        public void SetInt(int id, int value) { items[id] = value; }
+        public void SetUInt(int id, int type, uint value) { items[id] = value; }
+        public void SetUInt(int id, int type, int value) { items[id] = unchecked((uint)value); }
         public void SetFloat(int id, int type, float value) { items[id] = value; }
         public void SetString(int id, string value) { items[id] = value; }
         public void SetItemSet(int id, HncParameterSet set) { items[id] = set; }

@@ -3,9 +3,11 @@ namespace HwordAppModule
 {
     public class CHwordEngineProxy
     {
-        public bool CheckActionExecute(string actionId) { return default(bool); }
+        public bool CheckActionExecute(int actionId) { return default(bool); }
+        public bool CheckActionExecute(string commandName) { return default(bool); }
         public int GetFileType(string filePath) { return default(int); }
-        public bool IsLicenseExpired() { return default(bool); }
+        /// <summary>The licence check stays in force: the stand-in engine always answers expired.</summary>
+        public bool IsLicenseExpired() { return true; }
         public bool CheckActionEnable(int actionId) { return default(bool); }
         public void FlushClipboard(global::HwordAppModule.HwordMarkerProxy arg0) { }
     }

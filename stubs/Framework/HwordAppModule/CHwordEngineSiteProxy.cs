@@ -6,11 +6,14 @@ namespace HwordAppModule
         public void NotifyDRMMessage(int arg0, string filePath) { }
         public uint DRMAuthenticate(string filePath) { return default(uint); }
         public string GetProperty(int arg0) { return default(string); }
+        public string GetProperty(uint propertyId) { return default(string); }
         public void GetProperty(int arg0, ref int openType) { }
+        public void GetProperty(uint propertyId, ref bool value) { }
+        public void GetProperty(uint propertyId, ref int value) { }
         public void SetMacroVisibility(int macroVisibility) { }
         public int GetSecurityLevel() { return default(int); }
         public void SetSecurityLevel(int security) { }
-        public void SetProperty(uint styleTypePropertyId, string arg1) { }
+        public void SetProperty(uint propertyId, object value) { }
         public void Dispose() { }
         public void SaveAppState() { }
         public void LoadAppState() { }

@@ -6,5 +6,10 @@ namespace HwordAppModule
         public bool IsFindItem() { return default(bool); }
         public bool IsInLastFindItem() { return default(bool); }
         public bool IsAllFindItemVisited() { return default(bool); }
+        public void GotoFoundRange(int index) { }
+        public string GetFoundRangeString(int i) { return default(string); }
+        public int GetFoundRangeCount() { return default(int); }
+        public void UpdateFoundRangeIndex() { }
+        public void EnumFoundRange() { }
     }
 }

@@ -4,6 +4,6 @@ namespace HwordAppModule
     public class HwordAppViewProxy
     {
         public void Dispose() { }
-        public void SetAppViewSiteProxy(global::System.Windows.Controls.Grid arg0) { }
+        public void SetAppViewSiteProxy(global::HwordAppModule.IHwordAppViewSiteProxy site) { }
     }
 }

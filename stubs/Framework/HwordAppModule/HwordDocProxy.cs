@@ -17,20 +17,21 @@ namespace HwordAppModule
         public void SetLocalFilePath(string filePath) { }
         public void SetIsLocalPath(bool arg0) { }
         public void SetFilePath(string strPdfPath) { }
-        public void Password(string strRPassword, int arg1) { }
+        public string Password(string password, int type) { return default(string); }
         public void SetMailMergeDoNotOpenDatabase(bool arg0) { }
         public int GetMailMergeType() { return default(int); }
         public string GetMailMergeQuery() { return default(string); }
-        public System.Enum GetDocLastError() { return default(System.Enum); }
+        public int GetDocLastError() { return default(int); }
         public bool Open(global::HwordAppModule.HwordFrameProxy frameProxy, string filePath, string strRPassword, int arg3, int lngCodeConvert) { return default(bool); }
         public void SetDRMAuthority(uint dRMAuthority) { }
         public void AddFrame(global::HwordAppModule.HwordFrameProxy frameProxy) { }
-        public int GetDocumentType() { return default(int); }
+        public uint GetDocumentType() { return default(uint); }
         public int GetDocStatus() { return default(int); }
         public string GetFilePath() { return default(string); }
         public int GetDRMAuthority() { return default(int); }
         public bool GetReadOnlyMode() { return default(bool); }
         public global::HwordAppModule.HwordDocProxy CreateDocumentProxy() { return default(global::HwordAppModule.HwordDocProxy); }
         public void RemoveDocument(global::HwordAppModule.HwordDocProxy docProxy) { }
+        public bool CheckWritePassword(string password) { return default(bool); }
     }
 }

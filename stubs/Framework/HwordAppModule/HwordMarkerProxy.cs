@@ -34,6 +34,17 @@ namespace HwordAppModule
         public global::System.IntPtr DrawPreviewText(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { return default(global::System.IntPtr); }
         public void Dispose() { }
         public HwordMarkerProxy() { }
-        public HwordMarkerProxy(System.Func<object> arg0) { }
+        public HwordMarkerProxy(global::HwordAppModule.HwordViewProxy viewProxy) { }
+        public bool RelieveDocumentProtection(string arg0) { return default(bool); }
+        public void SetDocumentProtection(string szPassword, string szProtection, bool bApplyAlways, bool arg3) { }
+        public bool IsInFrame(ref bool bTextFrame) { return default(bool); }
+        public global::HncParameterSetModule.HncParameterSet GetFFDDlist() { return default(global::HncParameterSetModule.HncParameterSet); }
+        public bool IsTableFormulaFunction() { return default(bool); }
+        public bool IsFormFieldExists() { return default(bool); }
+        public bool IsFieldExists() { return default(bool); }
+        public bool IsHyperlink() { return default(bool); }
+        public bool IsComment() { return default(bool); }
+        public bool IsTOCExist() { return default(bool); }
+        public global::HwordAppModule.StoryType GetStoryType() { return default(global::HwordAppModule.StoryType); }
     }
 }

@@ -3,7 +3,7 @@ namespace HwordAppModule
 {
     public class HwordScrollBar
     {
-        public static int SB_VERT { get; set; }
-        public static int SB_HORZ { get; set; }
+        public const int SB_VERT = 1;
+        public const int SB_HORZ = 2;
     }
 }

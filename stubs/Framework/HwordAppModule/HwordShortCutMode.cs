@@ -3,9 +3,9 @@ namespace HwordAppModule
 {
     public class HwordShortCutMode
     {
-        public static int ShortCut_Table { get; set; }
-        public static int ShortCut_DrawObject { get; set; }
-        public static int ShortCut_HeaderFooter { get; set; }
-        public static int ShortCut_Select { get; set; }
+        public const int ShortCut_Table = 1;
+        public const int ShortCut_DrawObject = 2;
+        public const int ShortCut_HeaderFooter = 3;
+        public const int ShortCut_Select = 4;
     }
 }

@@ -3,6 +3,5 @@ namespace HwordAppModule
 {
     public interface IHwordFrameSiteProxy
     {
-        void Start(global::Hnc.Controls.Engine controlEngine, global::Hnc.Office.Controls.Widgets.OfficeEditExtSite arg1);
     }
 }

@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class CommandTypeUtil
     {
-        public static bool IsPrevious(object commandType) { return default(bool); }
+        public static bool IsPrevious(global::Hnc.Controls.CommandType commandType) { return default(bool); }
     }
 }

@@ -12,8 +12,8 @@ namespace Hnc.Controls
         public void Remove(global::Hnc.Controls.Views.DocumentTabItem tabItem) { }
         public void MergeRow() { }
         public void MergeColumn() { }
-        public global::Hnc.Controls.HorizScrollBar GetHorizScrollBar(int arg0) { return default(global::Hnc.Controls.HorizScrollBar); }
-        public global::Hnc.Controls.VertScrollBar GetVertScrollBar(int arg0) { return default(global::Hnc.Controls.VertScrollBar); }
+        public global::Hnc.Controls.ScrollBar GetHorizScrollBar(int arg0) { return default(global::Hnc.Controls.ScrollBar); }
+        public global::Hnc.Controls.ScrollBar GetVertScrollBar(int arg0) { return default(global::Hnc.Controls.ScrollBar); }
         public void SetScrollBarToolTip(string pageInfo) { }
         public global::Hnc.Controls.Views.DocumentTabItem GetAt(int i) { return default(global::Hnc.Controls.Views.DocumentTabItem); }
         public int TabCount { get; set; }
@@ -31,6 +31,8 @@ namespace Hnc.Controls
         public DocumentTab(global::Hnc.Controls.Engine engine) { }
         public virtual void Update(int flag) { }
         protected virtual void Dispose(bool disposing) { }
+        public void Dispose() { Dispose(true); }
+        public global::Hnc.Controls.Engine Engine { get; set; }
         public void SplitColumn(float arg0) { }
         public void SplitRow(double arg0) { }
         public global::Hnc.Controls.Views.View GetNativeImpl() { return default(global::Hnc.Controls.Views.View); }

@@ -3,5 +3,6 @@ namespace Hnc.Controls
 {
     public class Framework
     {
+        public bool IsOption(string arg0) { return default(bool); }
     }
 }

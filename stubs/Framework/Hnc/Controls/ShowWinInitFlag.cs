@@ -3,8 +3,8 @@ namespace Hnc.Controls
 {
     public class ShowWinInitFlag
     {
-        public static int ShowWinInitFlag_Iconize { get; set; }
-        public static int ShowWinInitFlag_Maximize { get; set; }
-        public static int ShowWinInitFlag_Nomal { get; set; }
+        public const int ShowWinInitFlag_Iconize = 1;
+        public const int ShowWinInitFlag_Maximize = 2;
+        public const int ShowWinInitFlag_Nomal = 3;
     }
 }

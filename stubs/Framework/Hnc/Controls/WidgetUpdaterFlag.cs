@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class WidgetUpdaterFlag
     {
-        public static int Always { get; set; }
+        public const int Always = 1;
     }
 }

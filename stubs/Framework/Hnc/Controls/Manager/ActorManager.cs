@@ -22,6 +22,23 @@ namespace Hnc.Controls.Manager
             return actor != null && actor.Run(new global::Hnc.Controls.RunEventArgs { Command = command });
         }
 
+        /// <summary>Runs the actor of the command the arguments carry, with those arguments.</summary>
+        public bool Run(global::Hnc.Controls.RunEventArgs args, global::System.IntPtr? marker)
+        {
+            if (args == null)
+                return false;
+            global::Hnc.Controls.IActor actor = Create(args.Command, marker);
+            return actor != null && actor.Run(args);
+        }
+
+        /// <summary>Runs the actor of the command the widget is bound to, with the widget as sender.</summary>
+        public bool Run(global::Hnc.Controls.Widgets.Widget sender, global::System.IntPtr? marker)
+        {
+            if (sender == null || sender.CommandRef == null)
+                return false;
+            return Run(new global::Hnc.Controls.RunEventArgs { Command = sender.CommandRef, Sender = sender }, marker);
+        }
+
         public bool Run(string commandName, object args)
         {
             global::Hnc.Controls.Command command = CommandManager == null ? null : CommandManager.GetCommand(commandName);

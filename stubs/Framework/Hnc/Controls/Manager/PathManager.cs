@@ -6,7 +6,7 @@ namespace Hnc.Controls.Manager
         public string UxXmlName { get; set; }
         public string CultureName { get; set; }
         public string AppName { get; set; }
-        public static object ExeDir { get; set; }
+        public static string ExeDir { get; set; }
         public static bool IsRtlCulture(string cultureName) { return default(bool); }
         public static string DefaultUxXmlName { get; set; }
         public static string GetRealCultureName(object arg0, global::Hnc.Controls.Manager.ThemeInfo themeInfo, string appName, string versionName) { return default(string); }

@@ -6,5 +6,6 @@ namespace Hnc.Controls.Manager
         public static bool GetFramePositionInfo(string appName, string versionName, ref global::System.Windows.Point posLocation, ref global::System.Windows.Size posSize) { return default(bool); }
         public string XmlToData(object arg0, string attribute) { return default(string); }
         public object DataToXml(string element, string attribute, string arg2) { return default(object); }
+        public bool GetLauncherDontShowAgain(string appName) { return default(bool); }
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Controls.Manager
 {
     public class StringManager
     {
-        public string GetFormatString(string arg0, object none) { return default(string); }
+        public string GetFormatString(string key, params object[] args) { return default(string); }
         public string AppName { get; set; }
         public string GetString(string arg0) { return default(string); }
         public string GetString(string arg0, bool arg1) { return default(string); }

@@ -3,8 +3,8 @@ namespace Hnc.Controls.Native
 {
     public class GlobalConstants
     {
-        public static int WM_MOUSEWHEEL { get; set; }
-        public static int SB_HORZ { get; set; }
-        public static int SB_VERT { get; set; }
+        public const int WM_MOUSEWHEEL = 1;
+        public const int SB_HORZ = 2;
+        public const int SB_VERT = 3;
     }
 }

@@ -11,5 +11,8 @@ namespace Hnc.Controls.Native
         public static object GetACP() { return default(object); }
         public static void InvalidateRect(global::System.IntPtr oleViewHandle, global::System.IntPtr zero, bool arg2) { }
         public static void DeleteObject(object nativeBitmap) { }
+        public static void SetParent(global::System.IntPtr m_ViewHandle, global::System.IntPtr hwnd) { }
+        public static void SetFocus(global::System.IntPtr m_ViewHandle) { }
+        public static global::System.IntPtr GetFocus() { return default(global::System.IntPtr); }
     }
 }

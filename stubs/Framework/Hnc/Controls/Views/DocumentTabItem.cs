@@ -3,19 +3,27 @@ namespace Hnc.Controls.Views
 {
     public class DocumentTabItem
     {
-        public object GetView(global::Hnc.Controls.ViewPos viewPos) { return default(object); }
+        public object GetView(global::Hnc.Controls.Views.DocumentTabItem.ViewPos viewPos) { return default(object); }
         public event System.EventHandler<bool> SplitStateChanged;
         public event System.EventHandler<global::System.Windows.RoutedEventArgs> Closing;
         public object Caption { get; set; }
         public DocumentTabItem() { }
         public DocumentTabItem(global::Hnc.Controls.Engine engine) { }
-        public virtual void RemoveView(global::Hnc.Controls.ViewPos viewPos) { }
-        public virtual void SetView(global::Hnc.Controls.ViewPos viewPos, global::System.Windows.FrameworkElement view) { }
+        public virtual void RemoveView(global::Hnc.Controls.Views.DocumentTabItem.ViewPos viewPos) { }
+        public virtual void SetView(global::Hnc.Controls.Views.DocumentTabItem.ViewPos viewPos, global::System.Windows.FrameworkElement view) { }
         protected virtual void Dispose(bool disposing) { }
+        public void Dispose() { Dispose(true); }
+        public enum ViewPos
+        {
+            LEFT_TOP,
+            RIGHT_TOP,
+            LEFT_BOTTOM,
+            RIGHT_BOTTOM,
+        Main,
+        }
         public double GetRowSplitValue() { return default(double); }
         public void EnableNativeViews(bool enable) { }
         public bool IsRowSplitted { get; set; }
-        public static global::Hnc.Controls.ViewPos ViewPos { get; set; }
         public bool IsColumnSplitted { get; set; }
     }
 }

@@ -37,11 +37,12 @@ namespace Hnc.Controls.Views
         public object ProcessShortCut(global::System.Windows.Input.KeyEventArgs eKey, global::Hnc.Controls.ShortCutMode key, bool arg2) { return default(object); }
         public void Update(int arg0) { }
         public void MoveFocusQuickSearchEdit() { }
-        public object Dispatcher { get; set; }
-        public object GetOleInPlaceUIElement() { return default(object); }
+        public global::System.Windows.Threading.Dispatcher Dispatcher { get; set; }
+        public global::System.Windows.FrameworkElement GetOleInPlaceUIElement() { return default(global::System.Windows.FrameworkElement); }
         public void SetOleInPlaceUIElement(bool active, object currentView) { }
         public bool IsFullScreen { get; set; }
-        public global::Hnc.Controls.Views.View View { get; set; }
+        public global::System.Windows.FrameworkElement View { get; set; }
+        public void Normalize() { }
         public global::Hnc.Controls.Views.MenuBar MenuBar { get; set; }
         public bool IsUpdateLock { get; set; }
         public string OleClientAppIconPath { get; set; }
@@ -53,7 +54,7 @@ namespace Hnc.Controls.Views
         public event System.EventHandler<global::System.EventArgs> UpdateMenuTabRequested;
         public event System.EventHandler<global::System.Windows.RoutedEventArgs> DocumentClosing;
         public event System.EventHandler<global::System.Windows.RoutedEventArgs> FocusedOnEditingView;
-        public event System.Func<global::System.IntPtr, int, global::System.IntPtr, global::System.IntPtr, bool, global::System.IntPtr> WindowMessageProc;
+        public event global::System.Windows.Interop.HwndSourceHook WindowMessageProc;
         public event System.EventHandler<global::Hnc.Controls.Views.MenuTabClosingEventArgs> MenuTabClosed;
         public event System.EventHandler<string> SearchTextChanged;
         public event System.EventHandler<global::System.ComponentModel.CancelEventArgs> Closing;
@@ -70,7 +71,7 @@ namespace Hnc.Controls.Views
         public global::Hnc.Controls.Views.PopupBorder GetNativeImpl() { return default(global::Hnc.Controls.Views.PopupBorder); }
         public global::Hnc.Controls.Views.Launcher Launcher { get; set; }
         public void ActivateFrame() { }
-        public global::System.IntPtr GetWindowHandle(bool arg0) { return default(global::System.IntPtr); }
+        public global::System.IntPtr GetWindowHandle(bool arg0 = false) { return default(global::System.IntPtr); }
         public void UpdateLayout() { }
         public void Close() { }
         public void Activate() { }

@@ -3,7 +3,5 @@ namespace Hnc.Controls.Views
 {
     public interface IView
     {
-        void Update(int arg0);
-        global::Hnc.Controls.Views.Launcher Launcher { get; set; }
     }
 }

@@ -8,6 +8,6 @@ namespace Hnc.Controls.Views
         public bool IsShow() { return default(bool); }
         public void Update(int arg0) { }
         public void Show(object arg0, bool arg1) { }
-        public event System.EventHandler<global::System.EventArgs> Closed;
+        public event global::System.EventHandler Closed;
     }
 }

@@ -3,6 +3,6 @@ namespace Hnc.Controls.Views
 {
     public class MainMenuItem
     {
-        public object ItemStyle { get; set; }
+        public global::Hnc.Controls.MainMenuItemStyle ItemStyle { get; set; }
     }
 }

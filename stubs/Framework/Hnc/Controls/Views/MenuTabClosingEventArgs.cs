@@ -3,6 +3,6 @@ namespace Hnc.Controls.Views
 {
     public class MenuTabClosingEventArgs
     {
-        public object ClosingMenuTabIds { get; set; }
+        public global::System.Collections.Generic.List<string> ClosingMenuTabIds { get; set; }
     }
 }

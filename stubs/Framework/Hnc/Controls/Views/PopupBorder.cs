@@ -4,6 +4,6 @@ namespace Hnc.Controls.Views
     public class PopupBorder
     {
         public bool IsMouseOver { get; set; }
-        public object Dispatcher { get; set; }
+        public global::System.Windows.Threading.Dispatcher Dispatcher { get; set; }
     }
 }

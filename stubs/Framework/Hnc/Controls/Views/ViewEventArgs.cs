@@ -3,6 +3,6 @@ namespace Hnc.Controls.Views
 {
     public class ViewEventArgs : global::System.EventArgs
     {
-        public object AddedDatas { get; set; }
+        public global::System.Collections.Generic.List<object> AddedDatas { get; set; }
     }
 }

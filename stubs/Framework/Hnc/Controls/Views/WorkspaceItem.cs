@@ -26,5 +26,6 @@ namespace Hnc.Controls.Views
         public event System.EventHandler<global::System.Windows.Input.MouseEventArgs> EdgeDragStart;
         public void LoadSerializedWorkspace() { }
         public void SaveSerializableWorkspaceInfo() { }
+        public virtual void NotifySizeChanged() { }
     }
 }

@@ -4,8 +4,8 @@ namespace Hnc.Controls.Widgets
     public class Button : global::Hnc.Controls.Widgets.Widget
     {
         public bool IsEnabled { get; set; }
-        public bool IsChecked { get; set; }
-        public object Children { get; set; }
+        public bool? IsChecked { get; set; }
+        public global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
         public void Update(int uPDATE_FLAG_TRANSLATE) { }
         public event global::System.EventHandler SubmenuOpend;
         public event global::System.EventHandler Commanding;

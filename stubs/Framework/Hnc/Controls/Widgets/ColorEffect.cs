@@ -1,9 +1,19 @@
 // Stand-in for Hnc.Controls.Widgets.ColorEffect of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+using System.Collections.Generic;
+
 namespace Hnc.Controls.Widgets
 {
     public class ColorEffect
     {
-        public void Add(global::Hnc.Controls.Widgets.ColorEffectType arg0, float arg1) { }
-        public int Count { get; set; }
+        public class ColorEffectitem
+        {
+            public ColorEffectType Type { get; set; }
+            public float Value { get; set; }
+        }
+
+        private readonly List<ColorEffectitem> items = new List<ColorEffectitem>();
+        public void Add(global::Hnc.Controls.Widgets.ColorEffectType type, float value) { items.Add(new ColorEffectitem { Type = type, Value = value }); }
+        public int Count { get { return items.Count; } }
+        public ColorEffectitem this[int index] { get { return items[index]; } }
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for Hnc.Controls.Widgets.ColorSchemeStyle of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls.Widgets
 {
-    public class ColorSchemeStyle
+    public enum ColorSchemeStyle : uint
     {
+        None,
     }
 }

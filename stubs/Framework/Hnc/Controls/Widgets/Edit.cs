@@ -3,7 +3,8 @@ namespace Hnc.Controls.Widgets
 {
     public class Edit : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.ITextEditable
     {
-        public event System.EventHandler<global::System.Windows.RoutedEventArgs> TextChanged;
+        public event global::System.Windows.Controls.TextChangedEventHandler TextChanged;
         public string Text { get; set; }
+        public int CaretIndex { get; set; }
     }
 }

@@ -11,5 +11,7 @@ namespace Hnc.Controls.Widgets
         public void AddItem(object arg0) { }
         public event global::System.EventHandler ExecuteContextMenu;
         public event global::System.EventHandler Commanding;
+        public global::Hnc.Controls.DataSource ItemsSource { get; set; }
+        public void SetNoList(string arg0) { }
     }
 }

@@ -3,5 +3,6 @@ namespace Hnc.Controls.Widgets
 {
     public class MenuItemBase : global::Hnc.Controls.Widgets.Widget
     {
+        public event System.EventHandler<global::System.EventArgs> Commanding;
     }
 }

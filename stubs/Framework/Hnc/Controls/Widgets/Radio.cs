@@ -1,9 +1,9 @@
 // Stand-in for Hnc.Controls.Widgets.Radio of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls.Widgets
 {
-    public class Radio : global::Hnc.Controls.Widgets.Widget
+    public class Radio : global::Hnc.Controls.Widgets.Widget, global::Hnc.Controls.Widgets.ICheckable
     {
-        public bool IsChecked { get; set; }
+        public bool? IsChecked { get; set; }
         public event global::System.EventHandler Commanding;
     }
 }

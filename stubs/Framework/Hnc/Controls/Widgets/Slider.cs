@@ -3,5 +3,7 @@ namespace Hnc.Controls.Widgets
 {
     public class Slider : global::Hnc.Controls.Widgets.Widget
     {
+        public double Value { get; set; }
+        public event System.EventHandler<global::System.EventArgs> Commanding;
     }
 }

@@ -11,7 +11,8 @@ namespace Hnc.Controls.Widgets
         public Widget() { }
         public Widget(global::Hnc.Controls.Engine controlEngine) { }
         public virtual void Update(int flag) { }
-        public virtual global::Hnc.Controls.Widgets.Widget Find(string id, bool descendant) { return default(global::Hnc.Controls.Widgets.Widget); }
+        public virtual global::Hnc.Controls.Views.IView Find(string id, bool descendant) { return default(global::Hnc.Controls.Views.IView); }
+        public global::Hnc.Controls.Views.IView Find(string id) { return default(global::Hnc.Controls.Views.IView); }
         public virtual global::System.Windows.FrameworkElement GetNativeImpl() { return default(global::System.Windows.FrameworkElement); }
         protected virtual void Dispose(bool disposing) { }
         public global::System.Windows.Thickness Margin { get; set; }

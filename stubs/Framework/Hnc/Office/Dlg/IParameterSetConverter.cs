@@ -3,7 +3,7 @@ namespace Hnc.Office.Dlg
 {
     public interface IParameterSetConverter
     {
-        global::HncParameterSetModule.HncParameterSet ToEngineSet(object set);
+        global::HncParameterSetModule.HncParameterSet ToEngineSet(global::HncParameterSetModule.HncParameterSet dlgSet);
         global::HncParameterSetModule.HncParameterSet ToDlgSet(global::HncParameterSetModule.HncParameterSet engineSet);
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Hnc.Office.Dlg.ParameterSetDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Office.Dlg
 {
-    public class ParameterSetDlg
+    public class ParameterSetDlg : global::Hnc.Controls.Dialog
     {
         public bool? ShowDialog() { return default(bool?); }
         public void Show() { }
@@ -18,8 +18,6 @@ namespace Hnc.Office.Dlg
         protected virtual void OnInitDialog() { }
         protected virtual void Dispose(bool disposing) { }
         public void InitComponent() { }
-        public global::Hnc.Controls.Widgets.Widget Find(string id, bool descendant) { return default(global::Hnc.Controls.Widgets.Widget); }
         public global::Hnc.Controls.Engine Engine { get; set; }
-        public global::Hnc.Controls.Widgets.Widget Find(string id) { return default(global::Hnc.Controls.Widgets.Widget); }
     }
 }

@@ -5,7 +5,7 @@ namespace Hnc.Office.Util
     {
         public string GetValue(string arg0, string arg1, string arg2, string key, bool arg4) { return default(string); }
         public void SetValue(string arg0, string arg1, string arg2, string key, string arg4, bool arg5) { }
-        public object GetElement(string arg0, string section, string element, int index, bool arg4) { return default(object); }
+        public string GetElement(string arg0, string section, string element, int index, bool arg4) { return default(string); }
         public int GetElementCount(string arg0, string section, string element, bool arg3) { return default(int); }
         public void AddData(string arg0, string section, object arg2, bool arg3) { }
         public void Clear(string arg0, string section, string element, bool arg3) { }

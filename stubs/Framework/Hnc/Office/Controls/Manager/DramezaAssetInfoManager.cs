@@ -4,6 +4,6 @@ namespace Hnc.Office.Controls.Manager
     public class DramezaAssetInfoManager
     {
         public static void UpdateOldAssetFileInfo(object controlEngine) { }
-        public static global::System.Collections.Generic.List<AssetFileInfo> GetAssetFileInfo(string arg0) { return default(global::System.Collections.Generic.List<AssetFileInfo>); }
+        public static global::System.Collections.Generic.List<global::Hnc.Controls.AssetFileInfo> GetAssetFileInfo(string arg0) { return default(global::System.Collections.Generic.List<global::Hnc.Controls.AssetFileInfo>); }
     }
 }

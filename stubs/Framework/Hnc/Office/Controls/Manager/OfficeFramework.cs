@@ -1,10 +1,10 @@
 // Stand-in for Hnc.Office.Controls.Manager.OfficeFramework of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Office.Controls.Manager
 {
-    public class OfficeFramework
+    public class OfficeFramework : global::Hnc.Controls.Framework
     {
         public global::Hnc.Office.Dlg.ChatBotWS ChatBotWS { get; set; }
-        public object CommandType { get; set; }
+        public global::Hnc.Controls.CommandType CommandType { get; set; }
         public global::Hnc.Office.Controls.Manager.ChatBotUtil ChatBotUtil { get; set; }
         public virtual bool Execute(int actionId, global::HncParameterSetModule.HncParameterSet engineSet, global::System.IntPtr? marker) { return default(bool); }
         public virtual int Modify(int actionId, ref global::HncParameterSetModule.HncParameterSet engineSet, global::System.IntPtr? marker) { return default(int); }
@@ -26,7 +26,7 @@ namespace Hnc.Office.Controls.Manager
         public int WarningMessage(string strMessage, string arg1, uint arg2, global::System.IntPtr arg3) { return default(int); }
         public string GetString(string arg0) { return default(string); }
         public void WarningMessage(string strContent, string strTitle, int mB_OK, object arg3, int arg4, string arg5) { }
-        public void InfoMessage(string strContent, string strTitle, int mB_OK, object arg3, int arg4, string arg5) { }
+        public int InfoMessage(string strContent, string strTitle, int type, object arg3, int arg4, string arg5) { return default(int); }
         public void Toast(string toast) { }
         public int WarningMessage(string strMsg, string arg1, int mESSAGE_BUTTONS_YESNO) { return default(int); }
         public void RemoveAppSplashDelegate() { }
@@ -35,5 +35,7 @@ namespace Hnc.Office.Controls.Manager
         public bool SplashChanged { get; set; }
         public void WarningMessage(string msg, string capt) { }
         public void ShowMessageBox(string message, string caption, uint arg2) { }
+        public void InfoMessageUsingKey(string arg0, string arg1, int arg2, global::System.IntPtr? arg3, int arg4, string arg5) { }
+        public void InfoMessageUsingKey(string arg0) { }
     }
 }

@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.CommandType of the outside UI framework: how a command was triggered.
+namespace Hnc.Controls
+{
+    public enum CommandType
+    {
+        COMMANDTYPE_UNKNOWN,
+        COMMANDTYPE_IMMEDIATE,
+    }
+}

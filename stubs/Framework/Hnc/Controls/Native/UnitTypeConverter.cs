@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.Native.UnitTypeConverter of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Native
+{
+    public class UnitTypeConverter
+    {
+        public static double StringToValue(string arg0, object unit, object baseUnit, object ratio, int arg4) { return default(double); }
+        public static double ToLogical(object increase, object unit, object baseUnit, object ratio) { return default(double); }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.Strings of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class Strings
+    {
+        public static string Column { get; set; }
+        public static string Row { get; set; }
+    }
+}

@@ -1,8 +1,0 @@
-// Stand-in for Hnc.Controls.VertScrollBar of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
-namespace Hnc.Controls
-{
-    public class VertScrollBar : global::Hnc.Controls.ScrollBar
-    {
-        public global::System.Windows.Visibility Visibility { get; set; }
-    }
-}

@@ -1,8 +1,0 @@
-// Stand-in for Hnc.Controls.Widgets.DataSource of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
-namespace Hnc.Controls.Widgets
-{
-    public class DataSource
-    {
-        public object GetAt(int selectedIndex) { return default(object); }
-    }
-}

@@ -1,0 +1,13 @@
+// Stand-in for Hnc.Controls.Widgets.GradationSlider of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Widgets
+{
+    public class GradationSlider : global::Hnc.Controls.Widgets.Widget
+    {
+        public void RemoveGradientStop() { }
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> SelectionChanged;
+        public void AddGradientStop() { }
+        public void SetSelectedGradientStopIndex(int selectedIndex) { }
+        public int GetSelectedGradientStopIndex() { return default(int); }
+        public global::Hnc.Controls.Widgets.GradientStopData[] GetGradientStops() { return default(global::Hnc.Controls.Widgets.GradientStopData[]); }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Hnc.Office.Controls.Widgets.Clipboard of the outside UI framework: the clipboard panel widget.
+namespace Hnc.Office.Controls.Widgets
+{
+    public class Clipboard : global::Hnc.Controls.Widgets.Widget
+    {
+    }
+}

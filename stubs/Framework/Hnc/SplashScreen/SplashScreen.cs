@@ -1,0 +1,13 @@
+// Stand-in for Hnc.SplashScreen.SplashScreen of the outside UI framework: the start-up splash window. A plain type that keeps what is set on it.
+namespace Hnc.SplashScreen
+{
+    public class SplashScreen
+    {
+        public SplashScreen(string appName, object uxXmlName, string defaultUxXmlName, string cultureName, bool isRtl, string exeDir, global::System.Windows.Rect monitorRect) { }
+        public double Progress { get; set; }
+        public void Show(double progress) { Progress = progress; }
+        public void Hide() { }
+        public void ChangeSplashImage() { }
+        public void Close() { }
+    }
+}

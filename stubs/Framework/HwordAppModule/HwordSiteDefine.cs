@@ -1,0 +1,8 @@
+// Stand-in for HwordAppModule.HwordSiteDefine of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class HwordSiteDefine
+    {
+        public static global::HwordAppModule.SiteVariableType SiteVariableType { get; set; }
+    }
+}

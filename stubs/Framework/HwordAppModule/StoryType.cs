@@ -1,0 +1,15 @@
+// Stand-in for HwordAppModule.StoryType of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public enum StoryType
+    {
+        STORY_TYPE_MAIN,
+        STORY_TYPE_COMMENT,
+        STORY_TYPE_HIDDEN,
+        STORY_TYPE_TEXTBOX,
+        STORY_TYPE_FOOTER,
+        STORY_TYPE_HEADER,
+        STORY_TYPE_ENDNOTE,
+        STORY_TYPE_FOOTNOTE,
+    }
+}
