@@ -11,8 +11,24 @@ namespace Hnc.Controls
         {
             if (string.IsNullOrEmpty(actorName))
                 return null;
-            Type type = GetType().Assembly.GetTypes().FirstOrDefault(t => t.Name == actorName && !t.IsAbstract && typeof(IActor).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null);
+            Type type = LoadableTypes().FirstOrDefault(t => t.Name == actorName && !t.IsAbstract && typeof(IActor).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null);
             return type == null ? null : (IActor)Activator.CreateInstance(type);
+        }
+
+        /// <summary>
+        /// The types of the derived factory's assembly; a type that cannot be loaded is not a
+        /// candidate.
+        /// </summary>
+        private Type[] LoadableTypes()
+        {
+            try
+            {
+                return GetType().Assembly.GetTypes();
+            }
+            catch (System.Reflection.ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(t => t != null).ToArray();
+            }
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Hnc.Controls
         public global::Hnc.Controls.Engine Engine { get; set; }
         public void SplitColumn(float arg0) { }
         public void SplitRow(double arg0) { }
-        public global::Hnc.Controls.Views.View GetNativeImpl() { return default(global::Hnc.Controls.Views.View); }
+        public global::System.Windows.FrameworkElement GetNativeImpl() { return default(global::System.Windows.FrameworkElement); }
         public global::System.Windows.Controls.Grid ActiveView { get; set; }
         public global::System.Windows.Controls.Grid GetPreAppView(global::System.Windows.Controls.Grid arg0) { return default(global::System.Windows.Controls.Grid); }
         public global::System.Windows.Controls.Grid GetNextAppView(global::System.Windows.Controls.Grid arg0) { return default(global::System.Windows.Controls.Grid); }

@@ -11,6 +11,7 @@ namespace Hnc.Frame
         {
             ControlEngine = new global::Hnc.Controls.Engine();
             CommandManager = new global::Hnc.Frame.CommandManager();
+            FrameManager = new global::Hnc.Frame.FrameManager();
             ControlEngine.ActorManager.CommandManager = CommandManager;
         }
         public global::Hnc.Frame.CommandManager CommandManager { get; set; }
