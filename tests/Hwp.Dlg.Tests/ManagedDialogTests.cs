@@ -16,7 +16,7 @@ namespace Hwp.Dlg.Tests
     /// </summary>
     public class ManagedDialogTests
     {
-        static readonly Engine engine = new Engine { Framework = new Framework() };
+        static readonly Engine engine = new Engine { Framework = new Hnc.Office.Dlg.OfficeFramework() };
 
         static void SetField(object target, string name, object value) =>
             target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);

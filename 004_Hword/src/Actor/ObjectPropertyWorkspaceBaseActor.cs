@@ -1,7 +1,7 @@
 using Hnc.Controls.Widgets;
 using String = System.String;
 using System;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using HncParameterSetModule;
 using System.Windows;
 using System.Windows.Media;

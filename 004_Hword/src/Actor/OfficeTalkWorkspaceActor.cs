@@ -3,7 +3,7 @@ using Hnc.Controls;
 using Hnc.Controls.Views;
 using HncParameterSetModule;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 
 namespace Hword.Actor
 {

@@ -1,7 +1,7 @@
 using System;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Views;
 using HwordAppModule;
 using HncParameterSetModule;

@@ -2,7 +2,7 @@ namespace Hword.Dlg
 {
     using System;
     using Hnc.Controls;
-    using Hnc.Controls.AttrType;
+    using static Hnc.Controls.AttrType;
     using Hnc.Controls.Views;
     using Hnc.Controls.Widgets;
     using Hnc.Office.Dlg;

@@ -7,7 +7,7 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls.Native;
 using Hnc.Foundation.UI;
 using HncInputModule;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using RawSet = Hnc.Controls.Native.RawSet;
 using System.ComponentModel;
 using Hnc.Controls.WindowsPresentation.Extensions;

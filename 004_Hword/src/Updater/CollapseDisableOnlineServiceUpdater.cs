@@ -1,6 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 
 
 namespace Hword.Updater

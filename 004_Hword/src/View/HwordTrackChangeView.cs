@@ -8,7 +8,6 @@ using Hnc.Controls.Views;
 namespace Hword.View
 {
     using System.Windows;
-    using Hword.Theme;
     using HwordAppModule;
 
     public sealed class HwordTrackChangeView : Widget
@@ -96,7 +95,7 @@ namespace Hword.View
         /// The host is created lazily on first request and the same instance is reused afterwards,
         /// so the listener and document calls above do nothing before it exists.
         /// </summary>
-        public override FrameworkElement GetNativeImpl()
+        public new FrameworkElement GetNativeImpl()
         {
             return CreateTrackChangeViewHost();
         }

@@ -1,16 +1,14 @@
 using System;
-using Hnc.Resource.Manager;
-using Hnc.Controls.Layout;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using System.Windows;
+using ScrollBar = Hnc.Controls.ScrollBar;
 
 namespace Hword.View
 {
-    using Hword.Theme;
     using Hword.Util;
     using HwordAppModule;
 

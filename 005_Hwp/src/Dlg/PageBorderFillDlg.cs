@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Hnc.Controls;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;

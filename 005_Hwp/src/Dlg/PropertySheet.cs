@@ -9,7 +9,7 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using Hnc.Controls.Native;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 
 using HncParameterSetModule;
 using HwpEngineWrapper;

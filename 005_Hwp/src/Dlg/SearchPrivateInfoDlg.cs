@@ -1,6 +1,6 @@
 using System;
 using Hnc.Controls;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 
 namespace Hwp.Dlg
 {

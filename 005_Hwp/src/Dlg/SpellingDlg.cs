@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using Hnc.Controls;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
 using HncOfficeModule;

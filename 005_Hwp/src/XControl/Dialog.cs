@@ -9,7 +9,7 @@ namespace Hwp.XControl
     using System.Windows.Threading;
 
     using Hnc.Controls;
-    using Hnc.Controls.AttrType;
+    using static Hnc.Controls.AttrType;
     using Hnc.Controls.Native;
     using Hnc.Controls.Panels;
     using Hnc.Controls.Views;

@@ -18,7 +18,7 @@ namespace HncBaseModule
             SAVE_DIALOG,
             DLGTYPE_SAVE,
             HWP_FILE_OPEN_IMAGE,
-        }
+            DIALOG_TYPE_OPEN        }
 
         public enum CTRL_STATE
         {
@@ -26,7 +26,7 @@ namespace HncBaseModule
             CTRL_HIDE,
             CHECKED,
             DISABLED,
-            ENABLE = 1,            DISABLE = 2,            STATIC = 4,        NONE        }
+            NONE = 0,            ENABLE = 1,            DISABLE = 2,            STATIC = 4,            ACTIVE = 8,            SHOW = 16        }
 
         private readonly Dictionary<uint, bool> m_Checks = new Dictionary<uint, bool>();
         private string m_Folder;
@@ -157,9 +157,20 @@ namespace HncBaseModule
         public void Dispose()
         {
         }
+
+        public void SetControlItemState(uint arg0, uint arg1, global::HncBaseModule.ExplorerStyleFileDlg.CTRL_STATE state) { }
+        public int GetFilterIndex(string filter) { return default(int); }
+        public void MakeProminent(uint arg0) { }
+        public event System.Action<object, uint, uint> ItemSelected;
+        public void AddMenu(uint arg0, string toolString) { }
+        public void AddControlItem(uint arg0, uint arg1, string arg2) { }
+        public void EnableOpenDropDown() { }
+        public global::HncBaseModule.ExplorerStyleFileDlg.CTRL_STATE GetControlState(uint arg0) { return default(global::HncBaseModule.ExplorerStyleFileDlg.CTRL_STATE); }
+        public ExplorerStyleFileDlg() { }
+        public ExplorerStyleFileDlg(global::HncBaseModule.ExplorerStyleFileDlg.DIALOG_TYPE type, global::Hnc.Office.Dlg.OfficeFramework framework) { }
+        protected virtual void Dispose(bool disposing) { }
         public string GetFileName(int i) { return default(string); }
         public bool GetOpenAsCopyPref() { return default(bool); }
-        public ExplorerStyleFileDlg() { }
-        public ExplorerStyleFileDlg(object oPEN, global::Hnc.Office.Controls.Manager.OfficeFramework framework) { }
+        public ExplorerStyleFileDlg(object oPEN, global::Hnc.Office.Dlg.OfficeFramework framework) { }
     }
 }

@@ -10,8 +10,8 @@ namespace HwordAppModule
         public void ReleaseSDSManager() { }
         public void SetEmbedded(bool arg0) { }
         public void RegisterServer(bool arg0) { }
-        public void UnregisterClipboardSite(object arg0) { }
-        public void RegisterClipboardSite(object clipboard) { }
+        public void UnregisterClipboardSite(global::Hnc.Office.Controls.Widgets.Clipboard arg0) { }
+        public void RegisterClipboardSite(global::Hnc.Office.Controls.Widgets.Clipboard clipboard) { }
         public void RegisterDRMModule() { }
         public void ClearMemory() { }
         public void Dispose() { }
@@ -21,6 +21,6 @@ namespace HwordAppModule
         public void SetAppSite(global::HwordAppModule.IHwordAppSiteProxy arg0) { }
         public bool IsValidNativeInstance() { return default(bool); }
         public HwordAppProxy() { }
-        public HwordAppProxy(global::HncOfficeModule.IOfficeFrameworkSiteCli arg0, global::HncOfficeModule.ShapeEngineResSite shapeEngineResSite, global::HncOfficeModule.UIEngineResSite uIEngineResSite, global::HncOfficeModule.EditorResSite editorResSite, global::HncOfficeModule.ChartResSite chartResSite, global::HncOfficeModule.DiagramEngineResSite diagramResSite) { }
+        public HwordAppProxy(global::HncOfficeModule.IOfficeFrameworkSiteCli arg0, global::HncOfficeModule.ShapeEngineResSite shapeEngineResSite, global::HncOfficeModule.UIEngineResSite arg2, global::HncOfficeModule.EditorResSite editorResSite, global::HncOfficeModule.ChartResSite chartResSite, global::HncOfficeModule.DiagramEngineResSite diagramResSite) { }
     }
 }

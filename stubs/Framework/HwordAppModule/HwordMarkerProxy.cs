@@ -14,17 +14,17 @@ namespace HwordAppModule
         public void ApplyInsertedInputFormat() { }
         public global::HwordAppModule.HwordStatusManagerProxy GetStatusManagerProxy() { return default(global::HwordAppModule.HwordStatusManagerProxy); }
         public void MakeContentLayout(bool arg0) { }
-        public void SetMouseMode(object defaultHandler) { }
+        public void SetMouseMode(global::HwordAppModule.MouseHandlerType defaultHandler) { }
         public global::System.IntPtr DrawPreviewStyle(global::HncParameterSetModule.HncParameterSet paraSet, int arg1, int arg2, bool isPreset, string presetText) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewCombineChars(global::HncParameterSetModule.HncParameterSet para_set, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewCombineChars(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawPreviewColumn(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewAsianCombine(global::HncParameterSetModule.HncParameterSet para_set, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewAsianCombine(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawPreviewMultistageList(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2, int level) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewAsianVertical(global::HncParameterSetModule.HncParameterSet para_set, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewAsianVertical(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawPreviewBullet(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewShading(global::HncParameterSetModule.HncParameterSet _Set, int arg1, int arg2) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewPageBorder(global::HncParameterSetModule.HncParameterSet _Set, int arg1, int arg2) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewBorders(global::HncParameterSetModule.HncParameterSet _Set, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewShading(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewPageBorder(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewBorders(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawPreviewParagraph(global::HncParameterSetModule.HncParameterSet nativeSet, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawRubyTextPreview(global::HncParameterSetModule.HncParameterSet nativeSet, int arg1, int arg2) { return default(global::System.IntPtr); }
         public System.Collections.Generic.List<int> GetStyleListIndex(bool arg0) { return default(System.Collections.Generic.List<int>); }
@@ -34,6 +34,17 @@ namespace HwordAppModule
         public global::System.IntPtr DrawPreviewText(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { return default(global::System.IntPtr); }
         public void Dispose() { }
         public HwordMarkerProxy() { }
-        public HwordMarkerProxy(System.Func<object> arg0) { }
+        public HwordMarkerProxy(global::HwordAppModule.HwordViewProxy viewProxy) { }
+        public bool RelieveDocumentProtection(string arg0) { return default(bool); }
+        public void SetDocumentProtection(string szPassword, string szProtection, bool bApplyAlways, bool arg3) { }
+        public bool IsInFrame(ref bool bTextFrame) { return default(bool); }
+        public global::HncParameterSetModule.HncParameterSet GetFFDDlist() { return default(global::HncParameterSetModule.HncParameterSet); }
+        public bool IsTableFormulaFunction() { return default(bool); }
+        public bool IsFormFieldExists() { return default(bool); }
+        public bool IsFieldExists() { return default(bool); }
+        public bool IsHyperlink() { return default(bool); }
+        public bool IsComment() { return default(bool); }
+        public bool IsTOCExist() { return default(bool); }
+        public global::HwordAppModule.StoryType GetStoryType() { return default(global::HwordAppModule.StoryType); }
     }
 }

@@ -5,8 +5,6 @@ namespace HwordAppModule
     {
         public void Dispose() { }
         public void Destroy() { }
-        public void OnScroll(int bar, int commandType, int pos) { }
-        public global::System.IntPtr InitNativeView(int arg0, global::System.IntPtr arg1, int arg2, int arg3, global::System.Windows.Interop.HwndHost arg4) { return default(global::System.IntPtr); }
         public HwordOleViewProxy() { }
         public HwordOleViewProxy(global::HwordAppModule.HwordFrameProxy frameProxy, global::HwordAppModule.HwordDocProxy doc) { }
     }

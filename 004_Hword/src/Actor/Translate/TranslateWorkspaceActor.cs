@@ -1,6 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using HwordAppModule;
 using HncOfficeModule;

@@ -1,6 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using HwordAppModule;
 using Hnc.Controls.Widgets.Graphics;
 using HncOfficeModule;

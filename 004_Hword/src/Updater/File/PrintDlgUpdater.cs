@@ -1,5 +1,5 @@
 using Hnc.Controls;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;

@@ -2,7 +2,7 @@ using System.Windows.Media;
 using Hnc.Controls.WordProcessor;
 using Hnc.Office.Util;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 
 namespace Hword.Updater.Frame
 {

@@ -1,5 +1,5 @@
 using Hnc.Controls;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 
 namespace Hword.Updater.Insert

@@ -1,4 +1,4 @@
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 
 namespace Hword.Updater.Launcher

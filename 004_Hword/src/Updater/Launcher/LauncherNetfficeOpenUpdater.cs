@@ -1,4 +1,4 @@
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Util;
 

@@ -3,7 +3,7 @@ using Hnc.Controls.WordProcessor;
 using Hnc.Controls.Widgets;
 using System.Windows;
 using Hnc.Controls.Views;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using HwordAppModule;
 using HwordAppModule.frame;
 

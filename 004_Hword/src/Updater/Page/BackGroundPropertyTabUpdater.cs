@@ -9,7 +9,7 @@ using HwordDefine = Hnc.Words.UI.HwordDefine;
 using Hword.Actor.Shape;
 using HwordAppModule;
 using HwordApp;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Graph.Display;
 using HncParameterSetModule;
 

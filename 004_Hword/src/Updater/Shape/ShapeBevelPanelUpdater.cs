@@ -15,7 +15,7 @@ using Hword.UI;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls;
 using HncParameterSetModule;
 using Hnc.Office.UI;

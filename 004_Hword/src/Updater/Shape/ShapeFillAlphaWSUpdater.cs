@@ -1,5 +1,5 @@
 using System;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using Hwd = HwordAppModule;

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using Hnc.Win32;
 using Hnc.Win32.Helper;
 using Hnc.Office.UI;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;

@@ -5,7 +5,7 @@ using Hnc.Office.UI;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls;
 using HncParameterSetModule;
 

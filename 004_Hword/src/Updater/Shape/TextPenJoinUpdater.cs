@@ -1,5 +1,5 @@
 using Hnc.Controls.Widgets;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hwd = HwordAppModule;
 using Hword;
 using HwordAppModule;

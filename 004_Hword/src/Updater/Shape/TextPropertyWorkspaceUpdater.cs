@@ -3,7 +3,7 @@ using System.Windows.Controls;
 using HncParameterSetModule;
 using Hnc.Win32.Helper;
 using Hnc.Controls;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;

@@ -9,7 +9,7 @@ using HncParameterSetModule;
 using Hnc.Office.Util;
 
 using StringMgr = Hnc.Controls.Resources.StringManager;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls;
 
 namespace Hword.Updater.Table

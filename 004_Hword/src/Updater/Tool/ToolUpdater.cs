@@ -12,7 +12,7 @@ using Hnc.Controls.Resources;
 using Hnc.Controls.Views.Designers;
 using Hnc.Office.Util;
 using HncOfficeModule;
-using Hnc.Controls.AttrType;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Manager;
 
 namespace Hword.Updater.Tool

@@ -16,12 +16,6 @@ namespace Hnc.Controls
             Tag = tag;
         }
 
-        public Data(string caption, object tag)
-        {
-            Caption = caption;
-            Tag = tag;
-        }
-
         public string Caption { get; set; }
 
         public Image Image { get; set; }
@@ -40,5 +34,8 @@ namespace Hnc.Controls
         public bool IsEnabled { get; set; } = true;
 
         public int DataSourceIndex { get; set; }
+        public Data(string caption, object arg1, object arg2) { Caption = caption; }
+        public Data(string caption, object arg1) { Caption = caption; }
+        public Data(string caption) { Caption = caption; }
     }
 }

@@ -6,7 +6,7 @@ namespace Hnc.Controls
 {
     public class Engine
     {
-        public Framework Framework { get; set; }
+        public global::Hnc.Office.Dlg.OfficeFramework Framework { get; set; }
 
         public bool ActiveXMode { get; set; }
 

@@ -29,6 +29,11 @@ namespace Hnc.Controls
         }
 
         /// <summary>No message box is shown in the stand-in: answers 0 (no button).</summary>
+        public int ShowMessageBox(string text, string caption, uint type)
+        {
+            return ShowMessageBox(text, caption, unchecked((int)type));
+        }
+
         public int ShowMessageBox(string text, string caption, int type, IntPtr? owner = null, int flag = 0, string doNotShowMessageID = null)
         {
             return 0;

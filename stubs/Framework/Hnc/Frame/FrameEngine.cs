@@ -11,7 +11,7 @@ namespace Hnc.Frame
             ControlEngine = controlEngine;
             CommandManager = new CommandManager();
             DataSourceManager = new Hnc.Controls.DataSourceManager();
-            UxXmlLoader = new UxXmlLoader();
+            UxXmlLoader = new Hnc.Frame.Loader.UxXmlLoader();
         }
 
         public Hnc.Controls.Engine ControlEngine { get; private set; }
@@ -20,7 +20,7 @@ namespace Hnc.Frame
 
         public Hnc.Controls.DataSourceManager DataSourceManager { get; private set; }
 
-        public UxXmlLoader UxXmlLoader { get; private set; }
+        public Hnc.Frame.Loader.UxXmlLoader UxXmlLoader { get; private set; }
         /// <summary>
         /// The engine and its managers exist from construction on, as the program hands the
         /// control engine to other parts before Init.
@@ -29,6 +29,9 @@ namespace Hnc.Frame
         {
             ControlEngine = new global::Hnc.Controls.Engine();
             CommandManager = new global::Hnc.Frame.CommandManager();
+            FrameManager = new global::Hnc.Frame.FrameManager();
+            UxXmlLoader = new global::Hnc.Frame.Loader.UxXmlLoader();
+            DataSourceManager = new global::Hnc.Controls.DataSourceManager();
             ControlEngine.ActorManager.CommandManager = CommandManager;
         }
         /// <summary>The stand-in has nothing to load, so its start always succeeds.</summary>

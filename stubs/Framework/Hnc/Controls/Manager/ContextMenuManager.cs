@@ -11,7 +11,8 @@ namespace Hnc.Controls.Manager
             return null;
         }
         public void SetIsEnabled(object toolBoxPanel, bool arg1) { }
-        public void Open(string arg0, global::Hnc.Controls.Widgets.Widget widget, global::Hnc.Controls.Widgets.Widget arg2, bool arg3) { }
+        public void Open(string menuId, global::Hnc.Controls.Widgets.Widget widget, global::Hnc.Controls.Widgets.Widget target, bool arg3 = false) { }
+        public void Open(global::Hnc.Controls.Views.ContextMenu arg0, global::Hnc.Controls.Widgets.Widget widget, global::Hnc.Controls.Widgets.Widget arg2, bool arg3 = false) { }
         public void RegisterFactory(global::Hnc.Office.Controls.Manager.ContextMenuFactory arg0) { }
     }
 }

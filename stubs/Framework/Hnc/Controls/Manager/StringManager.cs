@@ -15,8 +15,9 @@ namespace Hnc.Controls.Manager
         {
             return null;
         }
-        public string GetFormatString(string arg0, object none) { return default(string); }
+        public string GetFormatString(string key, params object[] args) { return default(string); }
         public string AppName { get; set; }
         public string GetString(string arg0) { return default(string); }
+        public string GetFormatString(string arg0, object none) { return default(string); }
     }
 }

@@ -20,5 +20,10 @@ namespace Hnc.Controls.Views
             remove { m_ClosedHandlers = Delegate.Remove(m_ClosedHandlers, value); }
         }
         public void HideCommandItem(string arg0, bool arg1) { }
+        public void Add(object arg0, string arg1) { }
+        public void HideMenuItem(string arg0, bool arg1) { }
+        public int FindIndexById(string arg0) { return default(int); }
+        public global::Hnc.Controls.Widgets.MenuItemBase GetAt(int arg0) { return default(global::Hnc.Controls.Widgets.MenuItemBase); }
+        public int FindIndexByCommandName(string arg0) { return default(int); }
     }
 }

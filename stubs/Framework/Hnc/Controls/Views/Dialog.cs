@@ -3,7 +3,7 @@ using System;
 
 namespace Hnc.Controls.Views
 {
-    public class Dialog : View
+    public class Dialog : View,global::System.IDisposable
     {
         public Dialog(Engine engine) : base(engine)
         {
@@ -91,5 +91,9 @@ namespace Hnc.Controls.Views
         public void UpdateHeight()
         {
         }
+        public Dialog() : base(null) { }
+        public Dialog(global::Hnc.Controls.Engine engine, string arg1) : base(engine) { }
+        protected virtual void OnActivated() { }
+        protected virtual void OnInitDialog() { }
     }
 }

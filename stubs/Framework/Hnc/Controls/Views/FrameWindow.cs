@@ -28,8 +28,8 @@ namespace Hnc.Controls.Views
         public void ShowToolBar(bool arg0) { }
         public void Show() { }
         public bool disposed { get; set; }
-        public global::Hnc.Controls.Views.MainMenuItem FindMenuItem(object selectedMenuTabId) { return default(global::Hnc.Controls.Views.MainMenuItem); }
-        public void SelectMenuTab(object picture, bool arg1) { }
+        public global::Hnc.Controls.Views.MainMenuItem FindMenuItem(string selectedMenuTabId) { return default(global::Hnc.Controls.Views.MainMenuItem); }
+        public void SelectMenuTab(global::Hnc.Controls.MainMenuItemStyle picture, bool arg1) { }
         public void SelectMenuTab(string arg0, bool arg1, bool arg2) { }
         public void ShowMenuTabs(string[] arg0, bool arg1) { }
         public string LastMenuTabId { get; set; }
@@ -39,11 +39,13 @@ namespace Hnc.Controls.Views
         public object ProcessShortCut(global::System.Windows.Input.KeyEventArgs eKey, global::Hnc.Controls.ShortCutMode key, bool arg2) { return default(object); }
         public void Update(int arg0) { }
         public void MoveFocusQuickSearchEdit() { }
-        public object Dispatcher { get; set; }
-        public object GetOleInPlaceUIElement() { return default(object); }
+        public global::System.Windows.Threading.Dispatcher Dispatcher { get; set; }
+        public global::System.Windows.FrameworkElement GetOleInPlaceUIElement() { return default(global::System.Windows.FrameworkElement); }
         public void SetOleInPlaceUIElement(bool active, object currentView) { }
         public bool IsFullScreen { get; set; }
-        public global::Hnc.Controls.Views.View View { get; set; }
+        public global::System.Windows.FrameworkElement View { get { return m_ViewValue == null ? default(global::System.Windows.FrameworkElement) : (global::System.Windows.FrameworkElement)m_ViewValue; } set { m_ViewValue = value; } }
+        private object m_ViewValue;
+        public void Normalize() { }
         public global::Hnc.Controls.Views.MenuBar MenuBar { get; set; }
         public bool IsUpdateLock { get; set; }
         public string OleClientAppIconPath { get; set; }
@@ -57,7 +59,8 @@ namespace Hnc.Controls.Views
         private System.Delegate m_DocumentClosingHandlers;
         public event System.EventHandler<global::System.Windows.RoutedEventArgs> FocusedOnEditingView { add { m_FocusedOnEditingViewHandlers = System.Delegate.Combine(m_FocusedOnEditingViewHandlers, value); } remove { m_FocusedOnEditingViewHandlers = System.Delegate.Remove(m_FocusedOnEditingViewHandlers, value); } }
         private System.Delegate m_FocusedOnEditingViewHandlers;
-        public event System.Func<global::System.IntPtr, int, global::System.IntPtr, global::System.IntPtr, bool, global::System.IntPtr> WindowMessageProc;
+        public event global::System.Windows.Interop.HwndSourceHook WindowMessageProc { add { m_WindowMessageProcHandlers = System.Delegate.Combine(m_WindowMessageProcHandlers, value); } remove { m_WindowMessageProcHandlers = System.Delegate.Remove(m_WindowMessageProcHandlers, value); } }
+        private System.Delegate m_WindowMessageProcHandlers;
         public event System.EventHandler<global::Hnc.Controls.Views.MenuTabClosingEventArgs> MenuTabClosed;
         public event System.EventHandler<string> SearchTextChanged;
         public event System.EventHandler<global::System.ComponentModel.CancelEventArgs> Closing;
@@ -76,7 +79,7 @@ namespace Hnc.Controls.Views
         public global::Hnc.Controls.Views.PopupBorder GetNativeImpl() { return default(global::Hnc.Controls.Views.PopupBorder); }
         public global::Hnc.Controls.Views.Launcher Launcher { get; set; }
         public void ActivateFrame() { }
-        public global::System.IntPtr GetWindowHandle(bool arg0) { return default(global::System.IntPtr); }
+        public global::System.IntPtr GetWindowHandle(bool arg0 = false) { return default(global::System.IntPtr); }
         public void UpdateLayout() { }
         public void Close() { }
         public void Activate() { }

@@ -3,11 +3,11 @@ namespace Hnc.Controls.Views
 {
     public class Launcher
     {
-        public void SetBodyPanel(object expire) { }
+        public void SetBodyPanel(global::Hnc.Controls.Native.LauncherBodyType expire) { }
         public void Close() { }
         public bool IsShow() { return default(bool); }
         public void Update(int arg0) { }
         public void Show(object arg0, bool arg1) { }
-        public event System.EventHandler<global::System.EventArgs> Closed;
+        public event global::System.EventHandler Closed;
     }
 }

@@ -32,7 +32,7 @@ namespace Hnc.Controls.Views
         }
 
         /// <summary>The view with the id among the children (and their children when recursive).</summary>
-        public View Find(string id, bool recursive = true)
+        public virtual View Find(string id, bool recursive = true)
         {
             foreach (View child in m_Children)
             {
@@ -156,7 +156,7 @@ namespace Hnc.Controls.Views
         }
         public void UpdateLayout() { }
 
-        public void Update(int arg0) { }
+        public virtual void Update(int flag) { }
 
         public Launcher Launcher { get; set; }
     }

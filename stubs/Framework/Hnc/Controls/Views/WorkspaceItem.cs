@@ -22,5 +22,6 @@ namespace Hnc.Controls.Views
         private System.Delegate m_EdgeDragStartHandlers;
         public void LoadSerializedWorkspace() { }
         public void SaveSerializableWorkspaceInfo() { }
+        public virtual void NotifySizeChanged() { }
     }
 }

@@ -4,7 +4,7 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Button : Widget, ICheckable
+    public class Button : MenuItemBase, ICheckable
     {
         public Button(Engine engine) : base(engine)
         {
@@ -26,6 +26,6 @@ namespace Hnc.Controls.Widgets
             return GetNativeImpl() as Hnc.Controls.Native.ButtonImpl;
         }
         public event global::System.EventHandler SubmenuOpend;
-        public void Add(global::System.Windows.Interop.HwndHost m_ViewHost) { }
+        public void Add(global::System.Windows.Interop.HwndHost arg0) { }
     }
 }

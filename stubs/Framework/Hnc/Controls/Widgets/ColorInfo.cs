@@ -29,9 +29,16 @@ namespace Hnc.Controls.Widgets
         {
             get { return Color; }
         }
+        public ColorInfo(global::System.Windows.Media.Color? direct = null, global::Hnc.Controls.Widgets.ColorSchemeStyle? colorSchemeStyle = null, global::Hnc.Controls.Widgets.ColorEffect effect = null)
+        {
+            if (direct.HasValue) { Type = ColorInfoType.Rgb; ArgbValue = direct.Value; }
+            if (colorSchemeStyle.HasValue) { Type = ColorInfoType.ColorScheme; ColorSchemeStyle = colorSchemeStyle.Value; }
+            ColorEffect = effect;
+        }
         public global::Hnc.Controls.Widgets.ColorEffect ColorEffect { get; set; }
-        public int ColorSchemeStyle { get; set; }
-        public global::Hnc.Controls.Widgets.ArgbValue ArgbValue { get; set; }
-        public int Type { get; set; }
+        public global::Hnc.Controls.Widgets.ColorSchemeStyle ColorSchemeStyle { get; set; }
+        public global::System.Windows.Media.Color ArgbValue { get { return m_ArgbValueValue == null ? default(global::System.Windows.Media.Color) : (global::System.Windows.Media.Color)m_ArgbValueValue; } set { m_ArgbValueValue = value; } }
+        private object m_ArgbValueValue;
+        public global::Hnc.Controls.Widgets.ColorInfoType Type { get; set; }
     }
 }

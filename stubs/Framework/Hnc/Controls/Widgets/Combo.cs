@@ -129,5 +129,10 @@ namespace Hnc.Controls.Widgets
         public void InsertItem(int arg0, object arg1) { }
         public void AddItem(object arg0) { }
         public event global::System.EventHandler BindCommanding;
+        public bool IsEventLock { get; set; }
+        public event global::System.Windows.RoutedEventHandler EditGotFocused { add { m_EditGotFocusedHandlers = System.Delegate.Combine(m_EditGotFocusedHandlers, value); } remove { m_EditGotFocusedHandlers = System.Delegate.Remove(m_EditGotFocusedHandlers, value); } }
+        private System.Delegate m_EditGotFocusedHandlers;
+        public event global::System.Windows.RoutedEventHandler EditLostFocused { add { m_EditLostFocusedHandlers = System.Delegate.Combine(m_EditLostFocusedHandlers, value); } remove { m_EditLostFocusedHandlers = System.Delegate.Remove(m_EditLostFocusedHandlers, value); } }
+        private System.Delegate m_EditLostFocusedHandlers;
     }
 }

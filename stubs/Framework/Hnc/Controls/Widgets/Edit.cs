@@ -50,5 +50,6 @@ namespace Hnc.Controls.Widgets
             add { m_InnerTextChangedHandlers = Delegate.Combine(m_InnerTextChangedHandlers, value); }
             remove { m_InnerTextChangedHandlers = Delegate.Remove(m_InnerTextChangedHandlers, value); }
         }
+        public int CaretIndex { get; set; }
     }
 }

@@ -10,11 +10,12 @@ namespace Hnc.Controls.Widgets
         {
         }
 
-        private readonly DataSource m_ItemsSource = new DataSource();
+        private DataSource m_ItemsSource = new DataSource();
 
         public DataSource ItemsSource
         {
             get { return m_ItemsSource; }
+            set { m_ItemsSource = value ?? new DataSource(); }
         }
 
         public int ItemsCount

@@ -17,5 +17,6 @@ namespace Hnc.Controls.Widgets
         public double Cur { get; set; }
 
         public bool IsDontCare { get; set; }
+        public double Value { get; set; }
     }
 }

@@ -81,5 +81,7 @@ namespace Hnc.Controls.Widgets
         public void Select(int start, int length)
         {
         }
+        public double Value { get; set; }
+        public object Increase { get; set; }
     }
 }

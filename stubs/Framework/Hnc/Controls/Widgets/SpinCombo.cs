@@ -98,5 +98,6 @@ namespace Hnc.Controls.Widgets
 
         public bool IsEditable { get; set; }
         public int SelectedIndex { get; set; }
+        public double Value { get; set; }
     }
 }

@@ -11,6 +11,12 @@ namespace Hnc.Controls.Widgets
         }
         public global::Hnc.Controls.Widgets.Widget Parent { get; set; }
         public Widget() : base(null) { }
+
+        public new virtual IView Find(string id, bool descendant)
+        {
+            return base.Find(id, descendant);
+        }
+        public global::Hnc.Controls.Views.IView Find(string id) { return default(global::Hnc.Controls.Views.IView); }
         public global::System.Windows.Thickness Margin { get { return m_MarginValue == null ? default(global::System.Windows.Thickness) : (global::System.Windows.Thickness)m_MarginValue; } set { m_MarginValue = value; } }
         private object m_MarginValue;
     }

@@ -1,10 +1,21 @@
+// Stand-in for Hnc.Frame.UxXmlLoader of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+using System;
+using Hnc.Controls.Views;
+using System.Xml;
 // Stand-in for Hnc.Frame.Loader.UxXmlLoader of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Frame.Loader
 {
     public class UxXmlLoader
     {
-        public static global::Hnc.Frame.Loader.NodeType NodeType { get; set; }
+        public enum NodeType
+        {
+            Dialog,
+        }
         public void RegisterWorkspaceItemFactory(global::Hnc.Controls.Views.IWorkspaceItemFactory arg0) { }
-        public void Register(object dialog, string arg1, global::Hnc.Frame.Loader.ViewLoader arg2) { }
+        public void Register(global::Hnc.Frame.Loader.UxXmlLoader.NodeType nodeType, string nodeName, global::Hnc.Frame.Loader.ViewLoader loader) { }
+        public View LoadView(XmlNode node, Hnc.Controls.ContainerType containerType)
+        {
+            return null;
+        }
     }
 }

@@ -2,6 +2,8 @@
 using System;
 using System.Reflection;
 using Hnc.Controls;
+using System.Linq;
+using System.Runtime.CompilerServices;
 
 namespace Hnc.Office.Dlg
 {

@@ -5,10 +5,25 @@ using Hnc.Controls;
 namespace Hnc.Office.Dlg
 {
     // Stand-in for the framework's insert-symbol dialog.
-    public class InsertSymbolDlg : ParameterSetDlg
+    public class InsertSymbolDlg : ParameterSetDlg,global::System.IDisposable
     {
         public InsertSymbolDlg(Engine engine) : base(engine, null)
         {
         }
+        public enum SetId : short
+        {
+            Main,
+        }
+        public enum ItemId
+        {
+            ID_Type,
+            ID_SymbolChar,
+            ID_TypeFace,
+        }
+        public enum TypeId : short
+        {
+            Wingdings,
+        }
+        public InsertSymbolDlg() { }
     }
 }

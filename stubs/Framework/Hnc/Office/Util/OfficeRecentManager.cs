@@ -3,7 +3,7 @@ using System;
 
 namespace Hnc.Office.Util
 {
-    public class OfficeRecentManager
+    public class OfficeRecentManager: global::Hnc.Controls.Manager.RecentManager
     {
         public OfficeRecentManager()
         {
@@ -15,6 +15,5 @@ namespace Hnc.Office.Util
         public void ClearFramePosition(string arg0) { }
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
-        public bool GetLauncherDontShowAgain(string appName) { return default(bool); }
     }
 }

@@ -89,5 +89,6 @@ namespace Hnc.Office.Controls.Widgets
         public string EditingText { get; set; }
 
         public event EventHandler DropDownOpened;
+        public int GetItemIndex(string currentFont) { return default(int); }
     }
 }
