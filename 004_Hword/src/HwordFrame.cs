@@ -4033,5 +4033,38 @@ namespace Hword
             if (dlgImpl != null)
                 (dlgImpl as SpellingDlg).ResetSpellingDlg();
         }
+
+        /// <summary>
+        /// Taken over from the second frame version for the file/JSON conversion actor: false
+        /// for an empty path or a file already open in a frame, true otherwise, even when there
+        /// is no document to convert.
+        /// </summary>
+        public bool ConvertBetweenFileAndJson(string filePath)
+        {
+            if (string.IsNullOrEmpty(filePath))
+            {
+                return false;
+            }
+
+            if (IsOpenedDoc(filePath))
+            {
+                return false;
+            }
+
+            HwordDocProxy pDoc = Document;
+            if (pDoc != null)
+            {
+                pDoc.ConvertBetweenFileAndJson(filePath);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The printers the engine knows, as the list string the print actor splits.
+        /// </summary>
+        public string EnumPrinterInfoList()
+        {
+            return FrameProxy.EnumPrinterInfoList();
+        }
     }
 }

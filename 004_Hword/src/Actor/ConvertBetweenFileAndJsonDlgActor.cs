@@ -16,7 +16,7 @@ namespace Hword.Actor
     {
         protected override bool OnRun(RunEventArgs args)
         {
-            HwordDocProxy proxy = HwordEditorFrameManager.Instance.ActiveFrame.Document;
+            HwordDocProxy proxy = HwordFrameManager.Instance.ActiveFrame.Document;
             string initDirectory = string.Empty;
             // An unsaved document has an empty path, so the dialog opens with no initial
             // directory.
@@ -27,7 +27,7 @@ namespace Hword.Actor
             HwordFileDialogManager.HwordFileDialogInfo info = null; //선택된 목록
             // Cancelling returns false. Otherwise each selected file is converted in turn through
             // the active frame, and true is returned even for an empty list.
-            if (HwordFileDialogManager.Instance.OnPopupDialog(HwordFileDialogManager.Type.FileConvertBetweenFileAndJson, initDirectory, "", out info, HwordEditorFrameManager.Instance.ActiveFrame.GetWindowHandle()))
+            if (HwordFileDialogManager.Instance.OnPopupDialog(HwordFileDialogManager.Type.FileConvertBetweenFileAndJson, initDirectory, "", out info, HwordFrameManager.Instance.ActiveFrame.GetWindowHandle()))
             {
                 if (info == null)
                     return false;
@@ -35,7 +35,7 @@ namespace Hword.Actor
                 var fileNames = info.FileNames;//선택된 파일들
                 foreach (var fileName in fileNames)
                 {
-                    HwordEditorFrameManager.Instance.ActiveFrame.ConvertBetweenFileAndJson(fileName);
+                    HwordFrameManager.Instance.ActiveFrame.ConvertBetweenFileAndJson(fileName);
                 }
                 return true;
             }

@@ -59,8 +59,8 @@ namespace Hword.Actor
                 (Dlg as FindDlg_Hword).ExecuteReplace += FindDlgActor_ExecuteReplace;
                 (Dlg as FindDlg_Hword).ExecuteReplaceAll += FindDlgActor_ExecuteReplaceAll;
 
-                bool isReadOnly = HwordEditorFrameManager.Instance.ActiveFrame.Document.GetReadOnlyMode();
-                bool isReadOnlyEditMode = (HwordEditorFrameManager.Instance.ActiveFrame.Document.GetDRMAuthority() & 2) == 2; //편집 권한 있는지 체크
+                bool isReadOnly = HwordFrameManager.Instance.ActiveFrame.Document.GetReadOnlyMode();
+                bool isReadOnlyEditMode = (HwordFrameManager.Instance.ActiveFrame.Document.GetDRMAuthority() & 2) == 2; //편집 권한 있는지 체크
                 if (isReadOnly || !isReadOnlyEditMode)
                     replaceMode = 2; //읽기 상태일 때는 찾기만 허용함
             }
@@ -115,7 +115,7 @@ namespace Hword.Actor
             // The engine set is rebuilt from the dialog's current values on each click, so options
             // changed while the dialog stays open are picked up.
             HncParameterSet engineSet = ParameterSetConverter.ToEngineSet(Dlg.Set);
-            HncAction action = HwordEditorFrameManager.Instance.ActiveFrame.CreateAction((int)DramezaFrame.HWDACTIONCODE.HWDACTION_findandreplace_find);
+            HncAction action = HwordFrameManager.Instance.ActiveFrame.CreateAction((int)DramezaFrame.HWDACTIONCODE.HWDACTION_findandreplace_find);
             action.Execute(engineSet);
             // Each click creates its own action and disposes it after one run.
             action.Dispose();
@@ -126,13 +126,13 @@ namespace Hword.Actor
         {
             // Checked again on each click: the modeless dialog can stay open after OnInit, so the
             // decision made there may no longer hold.
-            bool isReadOnly = HwordEditorFrameManager.Instance.ActiveFrame.Document.GetReadOnlyMode();
-            bool isReadOnlyEditMode = (HwordEditorFrameManager.Instance.ActiveFrame.Document.GetDRMAuthority() & 2) == 2; //편집 권한 있는지 체크
+            bool isReadOnly = HwordFrameManager.Instance.ActiveFrame.Document.GetReadOnlyMode();
+            bool isReadOnlyEditMode = (HwordFrameManager.Instance.ActiveFrame.Document.GetDRMAuthority() & 2) == 2; //편집 권한 있는지 체크
             if (isReadOnly || !isReadOnlyEditMode)
                 return;
 
             HncParameterSet engineSet = ParameterSetConverter.ToEngineSet(Dlg.Set);
-            HncAction action = HwordEditorFrameManager.Instance.ActiveFrame.CreateAction((int)DramezaFrame.HWDACTIONCODE.HWDACTION_findandreplace_replace);
+            HncAction action = HwordFrameManager.Instance.ActiveFrame.CreateAction((int)DramezaFrame.HWDACTIONCODE.HWDACTION_findandreplace_replace);
             // The replace result is reported through e.Handled; the find handler leaves e.Handled
             // untouched.
             e.Handled = action.Execute(engineSet);
@@ -144,13 +144,13 @@ namespace Hword.Actor
         {
             // Same gate as single replace: nothing is replaced in a read-only document or without
             // edit permission.
-            bool isReadOnly = HwordEditorFrameManager.Instance.ActiveFrame.Document.GetReadOnlyMode();
-            bool isReadOnlyEditMode = (HwordEditorFrameManager.Instance.ActiveFrame.Document.GetDRMAuthority() & 2) == 2; //편집 권한 있는지 체크
+            bool isReadOnly = HwordFrameManager.Instance.ActiveFrame.Document.GetReadOnlyMode();
+            bool isReadOnlyEditMode = (HwordFrameManager.Instance.ActiveFrame.Document.GetDRMAuthority() & 2) == 2; //편집 권한 있는지 체크
             if (isReadOnly || !isReadOnlyEditMode)
                 return;
 
             HncParameterSet engineSet = ParameterSetConverter.ToEngineSet(Dlg.Set);
-            HncAction action = HwordEditorFrameManager.Instance.ActiveFrame.CreateAction((int)DramezaFrame.HWDACTIONCODE.HWDACTION_findandreplace_replaceall);
+            HncAction action = HwordFrameManager.Instance.ActiveFrame.CreateAction((int)DramezaFrame.HWDACTIONCODE.HWDACTION_findandreplace_replaceall);
             e.Handled = action.Execute(engineSet);
             action.Dispose();
         }

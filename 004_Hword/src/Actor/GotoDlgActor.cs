@@ -61,7 +61,7 @@ namespace Hword.Actor
             if (dlg != null)
             {
                 // Prev and Next always step by one, using the list index chosen in the dialog.
-                HwordEditorFrameManager.Instance.ActiveFrame.Marker.GotoWhatNumber(dlg.SelectedIndexOfList, 1, (int)GotoOption.Decrease);
+                HwordFrameManager.Instance.ActiveFrame.Marker.GotoWhatNumber(dlg.SelectedIndexOfList, 1, (int)GotoOption.Decrease);
             }
         }
 
@@ -70,7 +70,7 @@ namespace Hword.Actor
             var dlg = sender as GotoDlg;
             if (dlg != null)
             {
-                HwordEditorFrameManager.Instance.ActiveFrame.Marker.GotoWhatNumber(dlg.SelectedIndexOfList, 1, (int)GotoOption.Increase);
+                HwordFrameManager.Instance.ActiveFrame.Marker.GotoWhatNumber(dlg.SelectedIndexOfList, 1, (int)GotoOption.Increase);
             }
         }
 
@@ -83,7 +83,7 @@ namespace Hword.Actor
                 // List index 3 is the bookmark entry, which jumps by name instead of by number.
                 if (selected == 3)
                 {
-                    HwordEditorFrameManager.Instance.ActiveFrame.Marker.GotoBookmark(dlg.SelectedBookmarkName);
+                    HwordFrameManager.Instance.ActiveFrame.Marker.GotoBookmark(dlg.SelectedBookmarkName);
                 }
                 else
                 {
@@ -129,7 +129,7 @@ namespace Hword.Actor
                         option = GotoOption.Default;
                     }
 
-                    HwordEditorFrameManager.Instance.ActiveFrame.Marker.GotoWhatNumber(selected, number, (int)option);
+                    HwordFrameManager.Instance.ActiveFrame.Marker.GotoWhatNumber(selected, number, (int)option);
                 }
             }
         }

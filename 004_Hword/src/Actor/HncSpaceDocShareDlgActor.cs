@@ -48,7 +48,7 @@ namespace Hword.Actor
             {
                 // The share URL opens in its default handler only after the active document
                 // closes. If closing is refused, nothing opens.
-                if (HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.CloseDocument())
+                if (HwordFrameManager.Instance.ActiveFrame.CloseDocument())
                 {
                     Process.Start(sUrl);
                 }

@@ -126,7 +126,7 @@ namespace Hword.Actor
             else
                 engineSet.SetUInt((int)HWD_PARAMETER.HWD_ZOOM_OPTION, 8, 1);
 
-            var rv = HwordEditorFrameManager.Instance.ActiveFrame.ExecuteSetAction((int)DramezaFrame.HWDACTIONCODE.HWDACTION_viewoption_zoom, engineSet);
+            var rv = HwordFrameManager.Instance.ActiveFrame.ExecuteSetAction((int)DramezaFrame.HWDACTIONCODE.HWDACTION_viewoption_zoom, engineSet);
             // The parameter set is disposed right after the action runs.
             engineSet.Dispose();
             engineSet = null;

@@ -11,9 +11,9 @@ namespace Hword.Updater
     {
         protected override void OnVisible(Widget widget)
         {
-            if (HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.Marker == null)
+            if (HwordFrameManager.Instance.ActiveFrame.Marker == null)
                 return;
-            var marker = HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.Marker;
+            var marker = HwordFrameManager.Instance.ActiveFrame.Marker;
 
             // A missing item 515 counts as not protected.
             var paramSet = marker.GetDocumentProtection();
@@ -43,9 +43,9 @@ namespace Hword.Updater
     {
         protected override void OnVisible(Widget widget)
         {
-            if (HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.Marker == null)
+            if (HwordFrameManager.Instance.ActiveFrame.Marker == null)
                 return;
-            var marker = HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.Marker;
+            var marker = HwordFrameManager.Instance.ActiveFrame.Marker;
 
             var paramSet = marker.GetDocumentProtection();
             bool IsDocumentProtect = false;

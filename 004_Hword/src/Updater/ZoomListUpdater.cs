@@ -20,7 +20,7 @@ namespace Hword.Updater
 
             int nZoomState = 0;
             float fZoomScale = 0.0f;
-            HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.ActiveView.GetViewProxy().GetZoomState(ref nZoomState, ref fZoomScale);
+            HwordFrameManager.Instance.ActiveFrame.ActiveView.GetViewProxy().GetZoomState(ref nZoomState, ref fZoomScale);
 
             // Zoom states 1, 2 and 4 map to the fixed entries at index 1, 2 and 0, and the scale
             // is not read for them.

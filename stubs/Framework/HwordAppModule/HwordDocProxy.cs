@@ -33,5 +33,6 @@ namespace HwordAppModule
         public global::HwordAppModule.HwordDocProxy CreateDocumentProxy() { return default(global::HwordAppModule.HwordDocProxy); }
         public void RemoveDocument(global::HwordAppModule.HwordDocProxy docProxy) { }
         public bool CheckWritePassword(string password) { return default(bool); }
+        public void ConvertBetweenFileAndJson(string filePath) { }
     }
 }

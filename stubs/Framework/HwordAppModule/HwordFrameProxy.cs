@@ -49,5 +49,6 @@ namespace HwordAppModule
         public bool IsActiveView() { return default(bool); }
         public void SetActiveView(object arg0) { }
         public global::HwordAppModule.HwordTranslateManagerProxy GetTranslateManager() { return default(global::HwordAppModule.HwordTranslateManagerProxy); }
+        public string EnumPrinterInfoList() { return default(string); }
     }
 }

@@ -5,7 +5,7 @@ namespace Hword.Actor.Edit
         #region 재장의 함수
         public override bool Run(Hnc.Controls.RunEventArgs args)
         {
-            HwordFrame frame = HwordEditorFrame.Instance.ActiveFrame;
+            HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
             if (frame == null)
                 return false;
 

@@ -55,7 +55,7 @@ namespace Hword.Actor.Format
                 HncParameterSet parameterSet = new HncParameterSet(1);
                 parameterSet.SetInt(520, 4, 2);
 
-                ret = HwordEditorFrame.Instance.ActiveFrame.ExecuteSetAction(54554, parameterSet);
+                ret = HwordFrameManager.Instance.ActiveFrame.ExecuteSetAction(54554, parameterSet);
                 parameterSet.Dispose();
                 parameterSet = null;
             }

@@ -14,7 +14,7 @@ namespace Hword.Actor.Review
 
             // The set carries no items, so only this actor's SetId and ActionId decide what runs.
             HncParameterSetModule.HncParameterSet parameterSet = new HncParameterSetModule.HncParameterSet(this.SetId);
-            bool ret = HwordEditorFrame.Instance.ActiveFrame.ExecuteSetAction(this.ActionId, parameterSet);
+            bool ret = HwordFrameManager.Instance.ActiveFrame.ExecuteSetAction(this.ActionId, parameterSet);
             parameterSet.Dispose();
             parameterSet = null;
 

@@ -65,11 +65,11 @@ namespace Hword.Actor.Shape
                 // without settings.
                 if (parameterSet == null)
                 {
-                    ret = HwordEditorFrame.Instance.ActiveFrame.ExecuteAction(actionId);
+                    ret = HwordFrameManager.Instance.ActiveFrame.ExecuteAction(actionId);
                 }
                 else
                 {
-                    ret = HwordEditorFrame.Instance.ActiveFrame.ExecuteSetAction(actionId, parameterSet);
+                    ret = HwordFrameManager.Instance.ActiveFrame.ExecuteSetAction(actionId, parameterSet);
 
                     // The set was obtained here, so it is disposed right after the action uses it.
                     parameterSet.Dispose();

@@ -129,7 +129,7 @@ namespace Hword.Actor.Shape
 
             // Only the items set above are sent; an item missing from the figure set is left out
             // of the action.
-            bool ret = HwordEditorFrame.Instance.ActiveFrame.ExecuteSetAction(55648, parameterSet);
+            bool ret = HwordFrameManager.Instance.ActiveFrame.ExecuteSetAction(55648, parameterSet);
 
             parameterSet.Dispose();
             parameterSet = null;

@@ -10,7 +10,7 @@ namespace Hword.Actor.Shape
         /// </summary>
         public static bool ExcuteAction(HwordAppModule.HwordUIHelper uiHelper, int itemId, int type, float n)
         {
-            HwordAppModule.HwordMarkerProxy marker = HwordEditorFrame.Instance.ActiveFrame.Marker;
+            HwordAppModule.HwordMarkerProxy marker = HwordFrameManager.Instance.ActiveFrame.Marker;
             HwordAppModule.SelectionType marginType = marker.GetSelectionType();
 
             bool bRet = false;
@@ -30,11 +30,11 @@ namespace Hword.Actor.Shape
             // to either one.
             if (marginType == HwordAppModule.SelectionType.ObjectPicture)
             {
-                bRet = HwordEditorFrame.Instance.ActiveFrame.ExecuteSetAction(55123, parameterSet);
+                bRet = HwordFrameManager.Instance.ActiveFrame.ExecuteSetAction(55123, parameterSet);
             }
             else
             {
-                bRet = HwordEditorFrame.Instance.ActiveFrame.ExecuteSetAction(55620, parameterSet);
+                bRet = HwordFrameManager.Instance.ActiveFrame.ExecuteSetAction(55620, parameterSet);
             }
 
             parameterSet.Dispose();

@@ -11,7 +11,7 @@ namespace Hword.Updater.Format
     {
         protected override bool OnIsChecked()
         {
-            var helper = HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.FrameProxy.GetUIHelper();
+            var helper = HwordFrameManager.Instance.ActiveFrame.FrameProxy.GetUIHelper();
             // Without a UI helper, Auto is shown unchecked.
             if (helper == null)
                 return false;

@@ -14,7 +14,7 @@ namespace Hword.Updater.Picture
 		/// </summary>
 		protected override bool OnIsEnabled()
 		{
-			var activeFrame = HwordEditorFrameManager.Instance.ActiveFrame;
+			var activeFrame = HwordFrameManager.Instance.ActiveFrame;
             if (activeFrame.Marker == null)
                 return false;
 

@@ -12,7 +12,7 @@ namespace Hword.Updater.Shape
     {
         protected override void OnUpdate(Widget widget, int flag)
         {
-            var marker = HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.Marker;
+            var marker = HwordFrameManager.Instance.ActiveFrame.Marker;
             if (HwordApp.Marker == null)
                 return;
 

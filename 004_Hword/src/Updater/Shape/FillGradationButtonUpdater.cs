@@ -8,7 +8,7 @@ namespace Hword.Updater.Shape
     {
         protected override bool OnIsEnabled()
         {
-            var marker = HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.Marker;
+            var marker = HwordFrameManager.Instance.ActiveFrame.Marker;
             var selectionType = marker.GetSelectionType();
 
             if (selectionType == SelectionType.SEL_CHART)

@@ -35,7 +35,7 @@ namespace Hword.Updater.Shape
             if (button == null)
                 return;
 
-            var marker = HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.Marker;
+            var marker = HwordFrameManager.Instance.ActiveFrame.Marker;
             var selectionType = marker.GetSelectionType();
 
             GradientType gradientType;

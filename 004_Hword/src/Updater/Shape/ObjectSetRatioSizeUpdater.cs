@@ -13,7 +13,7 @@ namespace Hword.Updater.Shape
     {
         protected override bool OnIsEnabled()
         {
-            var marker = HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.Marker;
+            var marker = HwordFrameManager.Instance.ActiveFrame.Marker;
             var helper = HwordFrame.GetUIHelper();
             var ps = helper.GetParameterSet(ParameterType.TYPE_OBJECT_SETTING_OBJECT2, -1, -1);
 
@@ -46,7 +46,7 @@ namespace Hword.Updater.Shape
             if (combo == null)
                 return;
 
-            var marker = HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.Marker;
+            var marker = HwordFrameManager.Instance.ActiveFrame.Marker;
             var helper = HwordFrame.GetUIHelper();
             var ps = helper.GetParameterSet(ParameterType.TYPE_OBJECT_SETTING_OBJECT2, -1, -1);
 

@@ -16,7 +16,7 @@ namespace Hword.Updater.View
         {
             int nZoomState = 0;
             float fZoomScale = 0.0f;
-            HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.ActiveView.GetViewProxy().GetZoomState(ref nZoomState, ref fZoomScale);
+            HwordFrameManager.Instance.ActiveFrame.ActiveView.GetViewProxy().GetZoomState(ref nZoomState, ref fZoomScale);
 
             Button button = widget as Button;
             // Only buttons in the Zoom container get a caption. Other widgets are left untouched.
