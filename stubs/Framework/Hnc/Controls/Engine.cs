@@ -3,10 +3,19 @@ namespace Hnc.Controls
 {
     public class Engine
     {
+        /// <summary>The managers exist from construction on; the program replaces some of them (context menus).</summary>
         public Engine()
         {
             ActorManager = new global::Hnc.Controls.Manager.ActorManager();
             UpdaterManager = new global::Hnc.Controls.Manager.UpdaterManager();
+            StringManager = new global::Hnc.Controls.Manager.StringManager();
+            PathManager = new global::Hnc.Controls.Manager.PathManager();
+            DlgManager = new global::Hnc.Controls.Manager.DlgManager();
+            FrameSite = new global::Hnc.Controls.FrameSite();
+            LogManager = new global::Hnc.Controls.LogManager();
+            SkinManager = new global::Hnc.Controls.Manager.SkinManager();
+            ImageManager = new global::Hnc.Controls.Manager.ImageManager();
+            ContextMenuManager = new global::Hnc.Controls.Manager.ContextMenuManager();
         }
         public global::Hnc.Controls.Manager.StringManager StringManager { get; set; }
         public global::Hnc.Controls.Manager.PathManager PathManager { get; set; }

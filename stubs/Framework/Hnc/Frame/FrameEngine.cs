@@ -12,6 +12,8 @@ namespace Hnc.Frame
             ControlEngine = new global::Hnc.Controls.Engine();
             CommandManager = new global::Hnc.Frame.CommandManager();
             FrameManager = new global::Hnc.Frame.FrameManager();
+            UxXmlLoader = new global::Hnc.Frame.Loader.UxXmlLoader();
+            DataSourceManager = new global::Hnc.Controls.Manager.DataSourceManager();
             ControlEngine.ActorManager.CommandManager = CommandManager;
         }
         public global::Hnc.Frame.CommandManager CommandManager { get; set; }

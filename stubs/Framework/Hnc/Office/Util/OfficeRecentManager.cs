@@ -4,7 +4,7 @@ namespace Hnc.Office.Util
     public class OfficeRecentManager : global::Hnc.Controls.Manager.RecentManager
     {
         public global::Hnc.Controls.Manager.RecentManager RecentManager { get; set; }
-        public global::Hnc.Office.Util.IniManager IniManager { get; set; }
+        public global::Hnc.Office.Util.IniManager IniManager { get; set; } = new global::Hnc.Office.Util.IniManager();
         public void ClearFramePosition(string arg0) { }
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
