@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class TabSelectionChangedEventArgs
     {
-        public object SelectedTabItem { get; set; }
+        public global::Hnc.Controls.Views.DocumentTabItem SelectedTabItem { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Controls.Manager
 {
     public class ThemeInfo
     {
-        public object UxXmlName { get; set; }
+        public string UxXmlName { get; set; }
         public static global::Hnc.Controls.Manager.ThemeInfo CreateThemeInfo(string appName, string versionName) { return default(global::Hnc.Controls.Manager.ThemeInfo); }
     }
 }

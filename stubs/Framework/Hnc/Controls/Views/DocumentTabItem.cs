@@ -6,7 +6,7 @@ namespace Hnc.Controls.Views
         public object GetView(global::Hnc.Controls.Views.DocumentTabItem.ViewPos viewPos) { return default(object); }
         public event System.EventHandler<bool> SplitStateChanged;
         public event System.EventHandler<global::System.Windows.RoutedEventArgs> Closing;
-        public object Caption { get; set; }
+        public string Caption { get; set; }
         public DocumentTabItem() { }
         public DocumentTabItem(global::Hnc.Controls.Engine engine) { }
         public virtual void RemoveView(global::Hnc.Controls.Views.DocumentTabItem.ViewPos viewPos) { }

@@ -3,8 +3,11 @@ namespace Hnc.Frame.Loader
 {
     public class UxXmlLoader
     {
-        public static global::Hnc.Frame.Loader.NodeType NodeType { get; set; }
+        public enum NodeType
+        {
+            Dialog,
+        }
         public void RegisterWorkspaceItemFactory(global::Hnc.Controls.Views.IWorkspaceItemFactory arg0) { }
-        public void Register(object dialog, string arg1, global::Hnc.Frame.Loader.ViewLoader arg2) { }
+        public void Register(global::Hnc.Frame.Loader.UxXmlLoader.NodeType nodeType, string nodeName, global::Hnc.Frame.Loader.ViewLoader loader) { }
     }
 }
