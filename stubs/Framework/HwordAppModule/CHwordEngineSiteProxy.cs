@@ -17,7 +17,7 @@ namespace HwordAppModule
         public void Dispose() { }
         public void SaveAppState() { }
         public void LoadAppState() { }
-        public void NotifyDocumentOpened(string arg0, object viewHandle) { }
+        public void NotifyDocumentOpened(string arg0, global::System.IntPtr viewHandle) { }
         public void NotifyDocumentPreview(string filePath, object arg1) { }
         public void SetOnlineAutoSave(bool arg0) { }
     }

@@ -10,8 +10,8 @@ namespace HwordAppModule
         public void ReleaseSDSManager() { }
         public void SetEmbedded(bool arg0) { }
         public void RegisterServer(bool arg0) { }
-        public void UnregisterClipboardSite(object arg0) { }
-        public void RegisterClipboardSite(object clipboard) { }
+        public void UnregisterClipboardSite(global::Hnc.Office.Controls.Widgets.Clipboard arg0) { }
+        public void RegisterClipboardSite(global::Hnc.Office.Controls.Widgets.Clipboard clipboard) { }
         public void RegisterDRMModule() { }
         public void ClearMemory() { }
         public void Dispose() { }

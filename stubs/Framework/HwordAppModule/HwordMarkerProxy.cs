@@ -14,7 +14,7 @@ namespace HwordAppModule
         public void ApplyInsertedInputFormat() { }
         public global::HwordAppModule.HwordStatusManagerProxy GetStatusManagerProxy() { return default(global::HwordAppModule.HwordStatusManagerProxy); }
         public void MakeContentLayout(bool arg0) { }
-        public void SetMouseMode(object defaultHandler) { }
+        public void SetMouseMode(global::HwordAppModule.MouseHandlerType defaultHandler) { }
         public global::System.IntPtr DrawPreviewStyle(global::HncParameterSetModule.HncParameterSet paraSet, int arg1, int arg2, bool isPreset, string presetText) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawPreviewCombineChars(global::HncParameterSetModule.HncParameterSet para_set, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawPreviewColumn(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { return default(global::System.IntPtr); }

@@ -8,8 +8,8 @@ namespace HwordAppModule
         public void OnMouseWheel(global::System.IntPtr wParam, global::System.IntPtr lParam) { }
         public void OnScroll(int bar, int commandType, int pos) { }
         public void SetFocus() { }
-        public global::System.IntPtr InitNativeView(int arg0, object arg1, int arg2, int arg3, global::System.Windows.Interop.HwndHost arg4) { return default(global::System.IntPtr); }
+        public global::System.IntPtr InitNativeView(int arg0, global::System.IntPtr arg1, int arg2, int arg3, global::System.Windows.Interop.HwndHost arg4) { return default(global::System.IntPtr); }
         public HwordPreviewProxy() { }
-        public HwordPreviewProxy(object frameProxy, global::HwordAppModule.HwordDocProxy doc) { }
+        public HwordPreviewProxy(global::HwordAppModule.HwordFrameProxy frameProxy, global::HwordAppModule.HwordDocProxy doc) { }
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Controls
 {
     public class FrameSite
     {
-        public global::System.IntPtr GetSystemDialogHandle(object currentFrame) { return default(global::System.IntPtr); }
+        public global::System.IntPtr GetSystemDialogHandle(global::Hnc.Controls.Views.FrameWindow currentFrame) { return default(global::System.IntPtr); }
         public bool CheckDRMExecute(global::Hnc.Controls.Command command, object arg1) { return default(bool); }
         public global::Hnc.Controls.Views.FrameWindow CurrentFrame { get; set; }
         public bool CheckDRMExecute(global::Hnc.Controls.Command command) { return default(bool); }

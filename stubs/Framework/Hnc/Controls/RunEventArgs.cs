@@ -8,6 +8,6 @@ namespace Hnc.Controls
         public global::Hnc.Controls.Command Command { get; set; }
         public RunEventArgs() { }
         public RunEventArgs(object engine, global::Hnc.Controls.Command cmd, global::Hnc.Controls.CommandType commandType, object args) { Command = cmd; CommandType = commandType; }
-        public RunEventArgs(object engine, object cmd, global::System.Collections.Generic.Dictionary<string, string> args, global::Hnc.Controls.CommandType commandType) { Command = cmd as global::Hnc.Controls.Command; CommandType = commandType; }
+        public RunEventArgs(global::Hnc.Controls.Engine engine, object cmd, global::System.Collections.Generic.Dictionary<string, string> args, global::Hnc.Controls.CommandType commandType) { Command = cmd as global::Hnc.Controls.Command; CommandType = commandType; }
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.SplashScreen
 {
     public class SplashScreen
     {
-        public SplashScreen(string appName, object uxXmlName, string defaultUxXmlName, string cultureName, bool isRtl, string exeDir, global::System.Windows.Rect monitorRect) { }
+        public SplashScreen(string appName, string uxXmlName, string defaultUxXmlName, string cultureName, bool isRtl, string exeDir, global::System.Windows.Rect monitorRect) { }
         public double Progress { get; set; }
         public void Show(double progress) { Progress = progress; }
         public void Hide() { }

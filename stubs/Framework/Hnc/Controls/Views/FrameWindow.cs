@@ -26,8 +26,8 @@ namespace Hnc.Controls.Views
         public void ShowToolBar(bool arg0) { }
         public void Show() { }
         public bool disposed { get; set; }
-        public global::Hnc.Controls.Views.MainMenuItem FindMenuItem(object selectedMenuTabId) { return default(global::Hnc.Controls.Views.MainMenuItem); }
-        public void SelectMenuTab(object picture, bool arg1) { }
+        public global::Hnc.Controls.Views.MainMenuItem FindMenuItem(string selectedMenuTabId) { return default(global::Hnc.Controls.Views.MainMenuItem); }
+        public void SelectMenuTab(global::Hnc.Controls.MainMenuItemStyle picture, bool arg1) { }
         public void SelectMenuTab(string arg0, bool arg1, bool arg2) { }
         public void ShowMenuTabs(string[] arg0, bool arg1) { }
         public string LastMenuTabId { get; set; }

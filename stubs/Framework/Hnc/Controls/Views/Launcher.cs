@@ -3,7 +3,7 @@ namespace Hnc.Controls.Views
 {
     public class Launcher
     {
-        public void SetBodyPanel(object expire) { }
+        public void SetBodyPanel(global::Hnc.Controls.Native.LauncherBodyType expire) { }
         public void Close() { }
         public bool IsShow() { return default(bool); }
         public void Update(int arg0) { }

@@ -4,6 +4,6 @@ namespace Hnc.Office.Controls.Widgets
     public class OfficeEditExtSite
     {
         public OfficeEditExtSite() { }
-        public OfficeEditExtSite(object controlEngine) { }
+        public OfficeEditExtSite(global::Hnc.Controls.Engine controlEngine) { }
     }
 }
