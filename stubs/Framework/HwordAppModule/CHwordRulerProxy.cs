@@ -4,7 +4,7 @@ namespace HwordAppModule
     public class CHwordRulerProxy
     {
         public void Dispose() { }
-        public global::System.IntPtr InitNativeRuler(global::HwordAppModule.HwordViewProxy arg0, int m_RulerStyle, global::System.IntPtr handle, int arg3, int arg4) { return default(global::System.IntPtr); }
+        public global::System.IntPtr InitNativeRuler(global::HwordAppModule.HwordViewProxy arg0, int arg1, global::System.IntPtr handle, int arg3, int arg4) { return default(global::System.IntPtr); }
         public CHwordRulerProxy() { }
         public CHwordRulerProxy(global::HwordAppModule.HwordFrameProxy frame) { }
     }

@@ -21,6 +21,6 @@ namespace HwordAppModule
         public void SetAppSite(global::HwordAppModule.IHwordAppSiteProxy arg0) { }
         public bool IsValidNativeInstance() { return default(bool); }
         public HwordAppProxy() { }
-        public HwordAppProxy(global::HncOfficeModule.IOfficeFrameworkSiteCli arg0, global::HncOfficeModule.ShapeEngineResSite shapeEngineResSite, global::HncOfficeModule.UIEngineResSite uIEngineResSite, global::HncOfficeModule.EditorResSite editorResSite, global::HncOfficeModule.ChartResSite chartResSite, global::HncOfficeModule.DiagramEngineResSite diagramResSite) { }
+        public HwordAppProxy(global::HncOfficeModule.IOfficeFrameworkSiteCli arg0, global::HncOfficeModule.ShapeEngineResSite shapeEngineResSite, global::HncOfficeModule.UIEngineResSite arg2, global::HncOfficeModule.EditorResSite editorResSite, global::HncOfficeModule.ChartResSite chartResSite, global::HncOfficeModule.DiagramEngineResSite diagramResSite) { }
     }
 }

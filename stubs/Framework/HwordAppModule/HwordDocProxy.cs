@@ -23,7 +23,7 @@ namespace HwordAppModule
         public string GetMailMergeQuery() { return default(string); }
         public int GetDocLastError() { return default(int); }
         public bool Open(global::HwordAppModule.HwordFrameProxy frameProxy, string filePath, string strRPassword, int arg3, int lngCodeConvert) { return default(bool); }
-        public void SetDRMAuthority(uint dRMAuthority) { }
+        public void SetDRMAuthority(uint arg0) { }
         public void AddFrame(global::HwordAppModule.HwordFrameProxy frameProxy) { }
         public uint GetDocumentType() { return default(uint); }
         public int GetDocStatus() { return default(int); }

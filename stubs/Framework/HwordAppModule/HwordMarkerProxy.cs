@@ -16,15 +16,15 @@ namespace HwordAppModule
         public void MakeContentLayout(bool arg0) { }
         public void SetMouseMode(global::HwordAppModule.MouseHandlerType defaultHandler) { }
         public global::System.IntPtr DrawPreviewStyle(global::HncParameterSetModule.HncParameterSet paraSet, int arg1, int arg2, bool isPreset, string presetText) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewCombineChars(global::HncParameterSetModule.HncParameterSet para_set, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewCombineChars(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawPreviewColumn(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewAsianCombine(global::HncParameterSetModule.HncParameterSet para_set, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewAsianCombine(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawPreviewMultistageList(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2, int level) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewAsianVertical(global::HncParameterSetModule.HncParameterSet para_set, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewAsianVertical(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawPreviewBullet(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewShading(global::HncParameterSetModule.HncParameterSet _Set, int arg1, int arg2) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewPageBorder(global::HncParameterSetModule.HncParameterSet _Set, int arg1, int arg2) { return default(global::System.IntPtr); }
-        public global::System.IntPtr DrawPreviewBorders(global::HncParameterSetModule.HncParameterSet _Set, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewShading(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewPageBorder(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
+        public global::System.IntPtr DrawPreviewBorders(global::HncParameterSetModule.HncParameterSet arg0, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawPreviewParagraph(global::HncParameterSetModule.HncParameterSet nativeSet, int arg1, int arg2) { return default(global::System.IntPtr); }
         public global::System.IntPtr DrawRubyTextPreview(global::HncParameterSetModule.HncParameterSet nativeSet, int arg1, int arg2) { return default(global::System.IntPtr); }
         public System.Collections.Generic.List<int> GetStyleListIndex(bool arg0) { return default(System.Collections.Generic.List<int>); }

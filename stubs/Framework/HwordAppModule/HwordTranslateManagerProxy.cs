@@ -6,7 +6,7 @@ namespace HwordAppModule
         public void OnAllApplyOverwrite() { }
         public void OnTranslateReset() { }
         public void OnPayNowTranslation() { }
-        public bool IsServiceInfoFlags(int hNC_TRANSLATOR_SERVICE_INFO_FLAG_PAYMENT, bool arg1) { return default(bool); }
+        public bool IsServiceInfoFlags(int arg0, bool arg1) { return default(bool); }
         public void UpdateTranslateRemainAmount() { }
         public void GetTranslateResource(ref string strMsg) { }
         public int GetLastError() { return default(int); }

@@ -6,6 +6,6 @@ namespace HwordAppModule
         public bool StgOpenStorage(string dataSourcePath) { return default(bool); }
         public void SetUpdateStylePreset(bool arg0, bool arg1) { }
         public string GetStyleName(int styleIndex, bool arg1, bool arg2) { return default(string); }
-        public bool DBConnectorOpen(string path, string m_table) { return default(bool); }
+        public bool DBConnectorOpen(string path, string arg1) { return default(bool); }
     }
 }

@@ -11,8 +11,8 @@ namespace Hnc.Controls
             OK,
             Cancel,
         }
-        public static global::Hnc.Controls.MessageBox.Result Show(global::Hnc.Controls.Engine controlEngine, string msg, string appName, global::Hnc.Controls.MessageBox.ButtonStyle base_YesNo, global::Hnc.Controls.MessageBox.IconStyle icon_Question) { return default(global::Hnc.Controls.MessageBox.Result); }
-        public static void Show(global::Hnc.Controls.Engine controlEngine, string arg1, string arg2, global::Hnc.Controls.MessageBox.ButtonStyle button_OK, global::Hnc.Controls.MessageBox.IconStyle notify, object arg5) { }
+        public static global::Hnc.Controls.MessageBox.Result Show(global::Hnc.Controls.Engine controlEngine, string msg, string appName, global::Hnc.Controls.MessageBox.ButtonStyle arg3, global::Hnc.Controls.MessageBox.IconStyle arg4) { return default(global::Hnc.Controls.MessageBox.Result); }
+        public static void Show(global::Hnc.Controls.Engine controlEngine, string arg1, string arg2, global::Hnc.Controls.MessageBox.ButtonStyle arg3, global::Hnc.Controls.MessageBox.IconStyle notify, object arg5) { }
         public enum IconStyle
         {
             None,

@@ -10,7 +10,7 @@ namespace Hnc.Frame
         public global::Hnc.Controls.Views.FrameWindow CurrentFrame { get; set; }
         public bool ActivateSubModalFrame() { return default(bool); }
         public static global::System.IntPtr FindFirstFrameWindowImplHandle(global::System.Diagnostics.Process remote, string appName) { return default(global::System.IntPtr); }
-        public void RegisterEventHandler(string arg0, string arg1, System.EventHandler<global::System.EventArgs> clipboard_Initialized) { }
+        public void RegisterEventHandler(string arg0, string arg1, System.EventHandler<global::System.EventArgs> arg2) { }
         public void EnableAllFrames() { }
         public void DisableAllFrames() { }
         public event System.EventHandler<global::System.EventArgs> AllFrameClosed;

@@ -3,16 +3,16 @@ namespace Hnc.Controls.Native
 {
     public class NativeMethods
     {
-        public static int SendMessage(object arg0, int uM_SHORTCUTKEY, int arg2, int arg3) { return default(int); }
+        public static int SendMessage(object arg0, int arg1, int arg2, int arg3) { return default(int); }
         public static int ImmGetVirtualKey(global::System.IntPtr handle) { return default(int); }
         public static void DragAcceptFiles(global::System.IntPtr arg0, bool arg1) { }
         public static void UpdateWindow(object arg0) { }
-        public static void PostMessage(global::System.IntPtr remoteHandle, uint uM_FILE_OPEN, global::System.IntPtr zero, global::System.IntPtr arg3) { }
+        public static void PostMessage(global::System.IntPtr remoteHandle, uint arg1, global::System.IntPtr zero, global::System.IntPtr arg3) { }
         public static object GetACP() { return default(object); }
         public static void InvalidateRect(global::System.IntPtr oleViewHandle, global::System.IntPtr zero, bool arg2) { }
         public static void DeleteObject(global::System.IntPtr nativeBitmap) { }
-        public static void SetParent(global::System.IntPtr m_ViewHandle, global::System.IntPtr hwnd) { }
-        public static void SetFocus(global::System.IntPtr m_ViewHandle) { }
+        public static void SetParent(global::System.IntPtr arg0, global::System.IntPtr hwnd) { }
+        public static void SetFocus(global::System.IntPtr arg0) { }
         public static global::System.IntPtr GetFocus() { return default(global::System.IntPtr); }
     }
 }

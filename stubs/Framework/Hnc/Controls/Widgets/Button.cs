@@ -6,9 +6,9 @@ namespace Hnc.Controls.Widgets
         public bool IsEnabled { get; set; }
         public bool? IsChecked { get; set; }
         public global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> Children { get; set; }
-        public void Update(int uPDATE_FLAG_TRANSLATE) { }
+        public void Update(int arg0) { }
         public event global::System.EventHandler SubmenuOpend;
         public event global::System.EventHandler Commanding;
-        public void Add(global::System.Windows.Interop.HwndHost m_ViewHost) { }
+        public void Add(global::System.Windows.Interop.HwndHost arg0) { }
     }
 }

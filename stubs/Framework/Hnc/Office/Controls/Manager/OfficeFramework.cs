@@ -17,18 +17,18 @@ namespace Hnc.Office.Controls.Manager
         public bool IsOption(string arg0) { return default(bool); }
         public string GetCulture() { return default(string); }
         public void HideToolTip() { }
-        public void ErrorMessage(string str, string caption, int mB_OK, object arg3, int arg4, string arg5) { }
-        public void ErrorMessageUsingKey(string arg0, string arg1, int mB_OK, object arg3, int arg4, string arg5) { }
-        public void WarningMessageUsingKey(string arg0, string arg1, int mB_OK, object arg3, int arg4, string arg5) { }
-        public int ShowMessageBox(string text, string caption, int mB_ICONEXCLAMATION, object arg3, int arg4, string arg5) { return default(int); }
+        public void ErrorMessage(string str, string caption, int arg2, object arg3, int arg4, string arg5) { }
+        public void ErrorMessageUsingKey(string arg0, string arg1, int arg2, object arg3, int arg4, string arg5) { }
+        public void WarningMessageUsingKey(string arg0, string arg1, int arg2, object arg3, int arg4, string arg5) { }
+        public int ShowMessageBox(string text, string caption, int arg2, object arg3, int arg4, string arg5) { return default(int); }
         public void PopupMenu(int arg0, int arg1, int arg2, int arg3, object arg4) { }
         public void WarningMessage(string str) { }
         public int WarningMessage(string strMessage, string arg1, uint arg2, global::System.IntPtr arg3) { return default(int); }
         public string GetString(string arg0) { return default(string); }
-        public void WarningMessage(string strContent, string strTitle, int mB_OK, object arg3, int arg4, string arg5) { }
+        public void WarningMessage(string strContent, string strTitle, int arg2, object arg3, int arg4, string arg5) { }
         public int InfoMessage(string strContent, string strTitle, int type, object arg3, int arg4, string arg5) { return default(int); }
         public void Toast(string toast) { }
-        public int WarningMessage(string strMsg, string arg1, int mESSAGE_BUTTONS_YESNO) { return default(int); }
+        public int WarningMessage(string strMsg, string arg1, int arg2) { return default(int); }
         public void RemoveAppSplashDelegate() { }
         public void ErrorMessageUsingKey(string arg0) { }
         public global::Hnc.Controls.Engine Engine { get; set; }
