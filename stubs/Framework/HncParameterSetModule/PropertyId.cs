@@ -11,7 +11,7 @@ namespace HncParameterSetModule
         public const int CHAR_FILL_PROP_FORE_COLOR = 6;
         public const int GRADIENTFILL_PROP_GRADIENTSTOPS_ARR = 7;
         public const int TRANSLUCENTBRUSH_PROP_ALPHARATIO = 8;
-        public static int TRANSLUCENTBRUSH_PROP_COLOR { get; set; }
+        public const int TRANSLUCENTBRUSH_PROP_COLOR = 13;
         public const int TRANSLUCENTBRUSH_PROP_UNIT = 9;
         public const int GRADIENTFILL_PROP_TILE_MODE = 10;
         public const int GRADIENTFILL_PROP_PATHGRADIENT_TYPE = 11;

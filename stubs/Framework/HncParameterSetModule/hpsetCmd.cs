@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class hpsetCmd
     {
-        public static int dcmdFind { get; set; }
+        public const int dcmdFind = 1;
     }
 }

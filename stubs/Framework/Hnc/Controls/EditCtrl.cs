@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class EditCtrl
     {
-        public static int ecmdFind { get; set; }
+        public const int ecmdFind = 1;
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Controls
 {
     public class ParameterValueType
     {
-        public static int NumAlign { get; set; }
-        public static int Number { get; set; }
+        public const int NumAlign = 1;
+        public const int Number = 2;
     }
 }

@@ -3,21 +3,21 @@ namespace Hnc.Controls.Native
 {
     public class NumberFormat
     {
-        public static int eHangulKorean { get; set; }
-        public static int eCircleOpenHanja { get; set; }
-        public static int eCircleOpenKorean { get; set; }
-        public static int eCircleFilledHanja { get; set; }
-        public static int eCircleFilledKorean { get; set; }
-        public static int eChosunKoreanNumber { get; set; }
-        public static int eNumber { get; set; }
-        public static int eRomanSmall { get; set; }
-        public static int eRomanCapital { get; set; }
-        public static int eEnglishSmall { get; set; }
-        public static int eEnglishCapital { get; set; }
-        public static int eIpgwalpaKorean { get; set; }
-        public static int eGanadaKorean { get; set; }
-        public static int eGaljaKorean { get; set; }
-        public static int eNone { get; set; }
-        public static int eBullet { get; set; }
+        public const int eHangulKorean = 1;
+        public const int eCircleOpenHanja = 2;
+        public const int eCircleOpenKorean = 3;
+        public const int eCircleFilledHanja = 4;
+        public const int eCircleFilledKorean = 5;
+        public const int eChosunKoreanNumber = 6;
+        public const int eNumber = 7;
+        public const int eRomanSmall = 8;
+        public const int eRomanCapital = 9;
+        public const int eEnglishSmall = 10;
+        public const int eEnglishCapital = 11;
+        public const int eIpgwalpaKorean = 12;
+        public const int eGanadaKorean = 13;
+        public const int eGaljaKorean = 14;
+        public const int eNone = 15;
+        public const int eBullet = 16;
     }
 }

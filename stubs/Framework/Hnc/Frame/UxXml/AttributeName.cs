@@ -1,8 +1,8 @@
-// Stand-in for Hnc.Frame.UxXml.AttributeName of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Frame.UxXml.AttributeName of the outside UI framework: the attribute names of UX XML nodes.
 namespace Hnc.Frame.UxXml
 {
     public class AttributeName
     {
-        public static int HasBorder { get; set; }
+        public const string HasBorder = "HasBorder";
     }
 }
