@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using Hnc.Office.Controls.Manager;
 using Talretec.Static;
 
@@ -8,8 +9,8 @@ namespace Hword
 		/// <summary>
 		/// Starts everything once per process: the frame engine, the managers the native side calls
 		/// back into, the native instance and its engine, the command table, then the factories and
-		/// the remaining managers. Later calls (a second instance handing over its command line)
-		/// return true at once.
+		/// the remaining managers, and last the background asset check. Later calls (a second
+		/// instance handing over its command line) return true at once.
 		/// </summary>
 		private bool InitApp(CommandParser commandParser)
 		{
@@ -30,6 +31,9 @@ namespace Hword
 				return false;
 			}
 
+			// The engine asks the framework site, for example, to change the file-open folder.
+			HwordApp.Instance.AppProxy.SetFrameworkSite(HwordFramework.Instance);
+
 			// Register, unregister and embedded act before the engine starts.
 			HwordApp.Instance.PreProcessShellCommand(commandParser);
 			HwordApp.Instance.InitAppEngine();
@@ -45,6 +49,12 @@ namespace Hword
 				return false;
 			}
 			UpdateSplashProgress(70);
+
+			// The downloaded asset list is brought up to date in the background, so it does not
+			// hold up the first frame.
+			BackgroundWorker assetWorker = new BackgroundWorker();
+			assetWorker.DoWork += HncAssetFileChecking;
+			assetWorker.RunWorkerAsync();
 
 			isInitApp = true;
 			return true;

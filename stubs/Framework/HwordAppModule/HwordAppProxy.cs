@@ -22,5 +22,6 @@ namespace HwordAppModule
         public bool IsValidNativeInstance() { return default(bool); }
         public HwordAppProxy() { }
         public HwordAppProxy(global::HncOfficeModule.IOfficeFrameworkSiteCli arg0, global::HncOfficeModule.ShapeEngineResSite shapeEngineResSite, global::HncOfficeModule.UIEngineResSite arg2, global::HncOfficeModule.EditorResSite editorResSite, global::HncOfficeModule.ChartResSite chartResSite, global::HncOfficeModule.DiagramEngineResSite diagramResSite) { }
+        public void SetFrameworkSite(global::HwordAppModule.IHwordFrameworkSiteProxy site) { }
     }
 }
