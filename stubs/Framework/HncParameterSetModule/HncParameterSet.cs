@@ -222,6 +222,7 @@ namespace HncParameterSetModule
             m_Items.Clear();
             m_SetID = setId;
         }
+
         public HncParameterSet() : this(0) { }
 
         public void SetUInt(int id, int type, int value)
