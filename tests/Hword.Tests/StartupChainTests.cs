@@ -8,12 +8,37 @@ using Xunit;
 namespace Hword.Tests
 {
     /// <summary>
-    /// The factories that InitApp hands to the framework, and the actor steps, as far as they run
-    /// without HwordApp: HwordApp holds HwordAppMain, whose WPF Application field cannot load under
-    /// Mono, so the command table itself is not reachable here.
+    /// The command table, the factories that InitApp hands to the framework, and the actor steps.
+    /// HwordAppMain cannot load under Mono (its WPF Application field), so the command table is set
+    /// up here with the same steps as HwordAppMain.InitCommandTable and InitFactoriesAndManagers.
     /// </summary>
     public class StartupChainTests
     {
+        [Fact]
+        public void CommandTableGivesEachNameItsActionDialogAndFlags()
+        {
+            HwordApp.CommandManager.CommandFactory = new HwordCommandFactory();
+            HwordCommandManager commandManager = new HwordCommandManager();
+            HwordApp.CommandManager.AppCommandManager = commandManager;
+            HwordApp.CommandManager.AppDRMManager = commandManager;
+            commandManager.InitCommands();
+            commandManager.InitDelayCommands();
+            HwordApp.UpdaterManager.UpdaterFactory = new HwordUpdaterFactory();
+
+            HwordCommand copy = (HwordCommand)HwordApp.CommandManager.GetCommand("Copy");
+            Assert.Equal(0xD203, copy.ActionId);
+            HwordCommand sort = (HwordCommand)HwordApp.CommandManager.GetCommand("SortTextDlg");
+            Assert.Equal(0x74, sort.ParameterSetId);
+            Assert.Equal("SortTextDlg", sort.DlgName);
+            HwordCommand cut = (HwordCommand)HwordApp.CommandManager.GetCommand("Cut");
+            Assert.Equal(ActorFlag.ProhibitUpdate, cut.ActorFlag);
+            // Registered twice: the later entry wins.
+            HwordCommand launcher = (HwordCommand)HwordApp.CommandManager.GetCommand("LauncherNewDocument");
+            Assert.Equal(-1, launcher.ActionId);
+            Assert.Equal(0x20000040u, launcher.ActorFlagsEx);
+            Assert.IsType<BreakPageUpdater>(HwordApp.UpdaterManager.UpdaterFactory.Create("BreakPage" + "Updater"));
+        }
+
         [Fact]
         public void CommandFactoryMakesHwordCommandsByName()
         {

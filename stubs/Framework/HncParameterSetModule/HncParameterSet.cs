@@ -225,6 +225,11 @@ namespace HncParameterSetModule
 
         public HncParameterSet() : this(0) { }
 
+        public void SetUInt(int id, int type, uint value)
+        {
+            SetUInt(id, (long)type, (long)value);
+        }
+
         public void SetUInt(int id, int type, int value)
         {
             SetUInt(id, (long)type, (long)value);

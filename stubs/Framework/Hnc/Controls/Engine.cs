@@ -18,6 +18,9 @@ namespace Hnc.Controls
             SkinManager = new SkinManager();
             DlgManager = new DlgManager();
             ContextMenuManager = new ContextMenuManager();
+            ActorManager = new ActorManager();
+            UpdaterManager = new UpdaterManager();
+            LogManager = new LogManager();
         }
 
         public StringManager StringManager { get; set; }

@@ -9,9 +9,18 @@ namespace Hnc.Frame
 {
     public class CommandManager
     {
-        public Command GetCommand(string name)
+        public global::Hnc.Controls.Command GetCommand(string commandName)
         {
-            return null;
+            if (commandName == null)
+                return null;
+            global::Hnc.Controls.Command command;
+            if (!commands.TryGetValue(commandName, out command) && CommandFactory != null)
+            {
+                command = CommandFactory.Create(commandName);
+                if (command != null)
+                    commands[commandName] = command;
+            }
+            return command;
         }
         private readonly Dictionary<string, global::Hnc.Controls.Command> commands = new Dictionary<string, global::Hnc.Controls.Command>();
         private readonly Dictionary<string, bool> customs = new Dictionary<string, bool>();
