@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Attributes;
 using Hnc.Office;
 using Hnc.Office.Dlg;
-using Hnc.Office.UI;
 
 namespace Hword.Dlg
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Hnc.Controls;
-using Hnc.Controls.Attributes;
 using Hnc.Controls.Widgets;
 using Office = Hnc.Office;
 using Hnc.Office.Dlg;

@@ -4,7 +4,6 @@ using HncParameterSetModule;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using Hnc.Office.Dlg;
-using Framework = Hnc.Office.Framework;
 using System.Windows.Controls;
 namespace Hword.Dlg
 {

@@ -9,9 +9,6 @@ using System.Windows.Controls.Primitives;
 using Hnc.Controls;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
-using Hnc.Foundation.AccObj;
-using Hnc.Foundation.CoreService;
-using Hnc.Foundation.Services;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using Hnc.Foundation.AccObj;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Services;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 

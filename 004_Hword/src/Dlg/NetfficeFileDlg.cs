@@ -3,7 +3,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using static Hnc.Controls.AttrType;
-using Hnc.Controls.Actors;
 
 namespace Hword.Dlg
 {

@@ -2,19 +2,12 @@ using System;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Office.Dlg;
-using NativeMethod = Hnc.Controls.Native.NativeMethod;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Native;
-using Hnc.Foundation.UI;
-using HncInputModule;
 using static Hnc.Controls.AttrType;
-using RawSet = Hnc.Controls.Native.RawSet;
 using System.ComponentModel;
-using Hnc.Controls.WindowsPresentation.Extensions;
 using System.Windows.Input;
-using Hnc.Controls.WindowsPresentation.UIStructures;
 using System.Windows.Threading;
-using Hnc.Controls.UseCase;
 using HncParameterSetModule;
 
 namespace Hword.Dlg

@@ -1,10 +1,8 @@
 using System;
 
 using Hnc.Controls;
-using Hnc.Controls.Input;
 using Hnc.Controls.Widgets;
 
-using Hnc.Foundation;
 
 using Hnc.Office.Dlg;
 

@@ -5,7 +5,6 @@ using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
-using Hnc.Frame.Diagnostics;
 using Hnc.Office.Dlg;
 using HncOfficeModule;
 using HncParameterSetModule;

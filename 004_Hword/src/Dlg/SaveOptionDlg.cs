@@ -2,14 +2,12 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using Hnc.Office.Data;
-using Hnc.Office.Module;
-using Hnc.Office.Module.Host;
 using Hnc.Office.Dlg;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 
 using HwordAppModule;
+using Button = Hnc.Controls.Widgets.Button;
 
 namespace Hword.Dlg
 {
@@ -187,7 +185,7 @@ namespace Hword.Dlg
             FolderBrowserDialog fbDlg = new FolderBrowserDialog();
 
             DialogResult result = fbDlg.ShowDialog();
-            if (result == DialogResult.OK)
+            if (result == System.Windows.Forms.DialogResult.OK)
             {
                 Edit editBackupCopyPath = Find("IDC_EDIT_BackupCopyPath") as Edit;
                 if (editBackupCopyPath != null)
@@ -285,7 +283,7 @@ namespace Hword.Dlg
             FolderBrowserDialog fbDlg = new FolderBrowserDialog();
 
             DialogResult result = fbDlg.ShowDialog();
-            if (result == DialogResult.OK)
+            if (result == System.Windows.Forms.DialogResult.OK)
             {
                 Edit editAutoSavePath = Find("IDC_EDIT_AutoSavePath") as Edit;
                 if (editAutoSavePath != null)

@@ -1,9 +1,6 @@
 using System;
 using System.Text;
 
-using Hnc.Office.Data;
-using Hnc.Office.Module;
-using Hnc.Office.Module.Host;
 using Hnc.Office.Dlg;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;

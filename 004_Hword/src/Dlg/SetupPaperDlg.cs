@@ -9,6 +9,7 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hword.Util;
+using HwordAppModule;
 using Widgets = Hnc.Controls.Widgets;
 
 namespace Hword.Dlg

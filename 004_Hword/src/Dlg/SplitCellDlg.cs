@@ -2,6 +2,7 @@ using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using Hword.Util;
+using HwordAppModule;
 
 namespace Hword.Dlg
 {

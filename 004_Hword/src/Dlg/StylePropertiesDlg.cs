@@ -7,6 +7,7 @@ using Hnc.Office.Dlg;
 using Hword.Util;
 using Hnc.Office.Util;
 using Hnc.Controls.Views;
+using HwordAppModule;
 
 namespace Hword.Dlg
 {
@@ -346,7 +347,7 @@ namespace Hword.Dlg
         protected override void OnOK()
         {
             string name = styleNameEdit.Text;
-            name = StyleDlgUtil.CheckStyleName(this.editStyleIndex, name);
+            name = StyleDlgUtil.CheckStyleName(this.editStyleIndex, name, false);
 
             if ((name == null) || (name.Length == 0))
             {
@@ -470,7 +471,7 @@ namespace Hword.Dlg
 
             /* 3. put the style list to house list box */
             //   : combo 박스에 이미 정의된 스타일 리스트로 초기화한다.
-            ValueType[] styleList = mkr.GetNextStyleListIndex(styleTypeCombo.SelectedIndex);
+            System.ValueType[] styleList = mkr.GetNextStyleListIndex(styleTypeCombo.SelectedIndex);
 
             /* 4. setting a standard style */ // 기반 스타일 설정
             this.styleStandardCombo = this.Find("IDC_Combo_Style_Standard") as Combo;
@@ -635,7 +636,7 @@ namespace Hword.Dlg
             }
 
             /* 3. setting the standard style */
-            ValueType[] styleList = mkr.GetNextStyleListIndex(this.styleTypeCombo.SelectedIndex);
+            System.ValueType[] styleList = mkr.GetNextStyleListIndex(this.styleTypeCombo.SelectedIndex);
 
             /* 4. setting a standard style */
             if (this.styleStandardCombo != null)

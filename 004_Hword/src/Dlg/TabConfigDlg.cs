@@ -298,7 +298,7 @@ namespace Hword.Dlg
                     CTabstatus status = new CTabstatus(position, align, leader);
                     mListTabStatus.Add(status);
 
-                    Hnc.Controls.Native.UnitType? curUnitType = HwordApp.RecentManager.GetDefaultUnit();
+                    Hnc.Controls.UnitType? curUnitType = HwordApp.RecentManager.GetDefaultUnit();
                     string strNum;
                     if (curUnitType == UnitType.UT_CH || saveVersion == 1)
                     {
@@ -369,7 +369,7 @@ namespace Hword.Dlg
                     // Documents with a positive save version measure the default interval in
                     // characters.
                     if (saveVersion > 0)
-                        mSpinDefaultTab.Unit = Hnc.Controls.Native.UnitType.UT_CH;
+                        mSpinDefaultTab.Unit = Hnc.Controls.UnitType.UT_CH;
                 }
 
             }
@@ -602,13 +602,13 @@ namespace Hword.Dlg
             //표시만 할(cm) 상황 고려
             if (mSpinDefaultTab != null && strRemain.Length == 0)
             {
-                if(mSpinDefaultTab.Unit == Hnc.Controls.Native.UnitType.UT_MM)
+                if(mSpinDefaultTab.Unit == Hnc.Controls.UnitType.UT_MM)
                     position = ConvertMilliToTwip(position);
-                else if(mSpinDefaultTab.Unit == Hnc.Controls.Native.UnitType.UT_CM)
+                else if(mSpinDefaultTab.Unit == Hnc.Controls.UnitType.UT_CM)
                     position = ConvertCmtoTwip(position);
-                else if(mSpinDefaultTab.Unit == Hnc.Controls.Native.UnitType.UT_INCH)
+                else if(mSpinDefaultTab.Unit == Hnc.Controls.UnitType.UT_INCH)
                     position = ConvertInchToTwip(position);
-                else if (mSpinDefaultTab.Unit == Hnc.Controls.Native.UnitType.UT_CH)
+                else if (mSpinDefaultTab.Unit == Hnc.Controls.UnitType.UT_CH)
                     position = ConvertChToTwip(position);
                 else
                     position = ConvertMilliToTwip(position);
@@ -801,7 +801,7 @@ namespace Hword.Dlg
                     int max_position = 31680;
                     HwordApp.Instance.EngineSiteProxy.GetProperty(PROPERTY_SAVE_VERSION, ref saveVersion);
                     string strMiniNum;
-                    Hnc.Controls.Native.UnitType? curUnitType = HwordApp.RecentManager.GetDefaultUnit();
+                    Hnc.Controls.UnitType? curUnitType = HwordApp.RecentManager.GetDefaultUnit();
                     if (curUnitType == UnitType.UT_CH || saveVersion == 1)
                     {
                         strMiniNum = Twip2Char(max_position);

@@ -5,6 +5,7 @@ using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
+using Binder = Hnc.Office.Dlg.Binder;
 
 namespace Hword.Dlg
 {

@@ -8,6 +8,7 @@ using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
 
 using Hword.Util;
+using HwordAppModule;
 
 namespace Hword.Dlg
 {

@@ -220,7 +220,7 @@ namespace Hword.Dlg
 			if (spin != null)
 			{
 				// The unit is set before binding, so the bound width is shown in points.
-				spin.Unit = Hnc.Controls.Native.UnitType.PT;
+				spin.Unit = Hnc.Controls.UnitType.PT;
 
 				Hnc.Office.Dlg.Binder.BindNumberEdit(spin, this.Set, (int)ItemId.IDC_SPIN_PreferredWidth, 4);
 			}

@@ -1,10 +1,7 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Dialog;
 using Hnc.Office.Dlg;
 using System;
-using Hnc.Foundation.UI;
-using Hnc.Oait.Interop;
 
 namespace Hword.Dlg
 {

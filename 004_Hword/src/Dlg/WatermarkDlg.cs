@@ -8,9 +8,7 @@ namespace Hword.Dlg
 
     using Hnc.Controls;
     using Hnc.Controls.Widgets;
-    using Hnc.Controls.Types;
     using Hnc.Office.Dlg;
-    using Hnc.Office.Fonts;
 
     using HwordDefine;
 

@@ -1,7 +1,7 @@
 using Hnc.Controls;
+using Hnc.Foundation.Interface;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Interface;
 using Hnc.Office.Dlg;
 
 namespace Hword.Dlg

@@ -1,7 +1,6 @@
 using System;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Office.UI;
 using Hnc.Office.Dlg;
 using HncOfficeModule;
 using Hword;

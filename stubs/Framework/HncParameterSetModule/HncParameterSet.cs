@@ -240,5 +240,41 @@ namespace HncParameterSetModule
             object v = Get(id);
             return v == null ? 0f : Convert.ToSingle(v);
         }
+        public global::Hnc.Controls.Widgets.ColorInfo ToColorInfo() { return default(global::Hnc.Controls.Widgets.ColorInfo); }
+        /// <summary>Keeps only the items that differ from the other set (nested sets item by item).</summary>
+        public void GetDifference(global::HncParameterSetModule.HncParameterSet other)
+        {
+            if (other == null) return;
+            foreach (int id in new List<int>(m_Items.Keys))
+            {
+                if (!other.m_Items.ContainsKey(id)) continue;
+                object mine = Get(id), theirs = other.Get(id);
+                HncParameterSet mineSet = mine as HncParameterSet, theirSet = theirs as HncParameterSet;
+                if (mineSet != null && theirSet != null)
+                {
+                    mineSet.GetDifference(theirSet);
+                    if (mineSet.GetItemCount() == 0) m_Items.Remove(id);
+                }
+                else if (Equals(mine, theirs))
+                {
+                    m_Items.Remove(id);
+                }
+            }
+        }
+
+        public float GetFloat(uint id)
+        {
+            return GetFloat((int)id);
+        }
+
+        public void SetInt(uint id, uint type, int value)
+        {
+            SetInt((int)id, (int)type, value);
+        }
+
+        public void SetInt(int id, uint type, int value)
+        {
+            SetInt(id, (int)type, value);
+        }
     }
 }

@@ -46,5 +46,21 @@ namespace HwordAppModule
         public bool IsComment() { return default(bool); }
         public bool IsTOCExist() { return default(bool); }
         public global::HwordAppModule.StoryType GetStoryType() { return default(global::HwordAppModule.StoryType); }
+        public global::HncParameterSetModule.HncParameterSet GetDefaultPaper(global::HncParameterSetModule.HncParameterSet talretecParaSet, string tempDefaultFilePath, string tempDefaultFileFolderPath) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public void SetCustomPaper(global::HncParameterSetModule.HncParameterSet talretecParaSet, string tempDefaultFilePath, string tempDefaultFileFolderPath, string tempFilePath) { }
+        public bool HasTextboxInSeletedShape() { return default(bool); }
+        public bool IsCaretInTable() { return default(bool); }
+        public float GetDefaultCharWidth() { return default(float); }
+        public string[] GetAllMailMergeRealColumnNames() { return default(string[]); }
+        public int GetMailMergeActiveRecordIndex() { return default(int); }
+        public uint GetMailMergeRecordCount() { return default(uint); }
+        public string[] GetAllMailMergeColumnNames() { return default(string[]); }
+        public int GetDefaultRunStyleIndex() { return default(int); }
+        public global::HwordAppModule.SelectionType GetSelectionType() { return default(global::HwordAppModule.SelectionType); }
+        public global::HncParameterSetModule.HncParameterSet GetSortInfo(global::HncParameterSetModule.HncParameterSet hncParameterSet) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public int CanSplitCell(int iRows, int iCols, ref int minRow, ref int minCol) { return default(int); }
+        public int GetStyleType(int styleIndex) { return default(int); }
+        public global::System.ValueType[] GetNextStyleListIndex(int selectedIndex) { return new global::System.ValueType[0]; }
+        public void GetTextToTableStatus(ref int row, ref int colNum, ref int separator) { }
     }
 }

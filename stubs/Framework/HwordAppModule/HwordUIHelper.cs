@@ -7,5 +7,7 @@ namespace HwordAppModule
         public void SetUpdateStylePreset(bool arg0, bool arg1) { }
         public string GetStyleName(int styleIndex, bool arg1, bool arg2) { return default(string); }
         public bool DBConnectorOpen(string path, string arg1) { return default(bool); }
+        public string GetPathToAbsolute(string szPath) { return default(string); }
+        public global::HncParameterSetModule.HncParameterSet GetParameterSet(object cOLORS, int arg1, int arg2) { return default(global::HncParameterSetModule.HncParameterSet); }
     }
 }

@@ -11,5 +11,7 @@ namespace HwordAppModule
         STORY_TYPE_HEADER,
         STORY_TYPE_ENDNOTE,
         STORY_TYPE_FOOTNOTE,
+        ENDNOTE,
+        FOOTNOTE,
     }
 }

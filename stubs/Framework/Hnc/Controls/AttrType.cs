@@ -26,6 +26,7 @@ namespace Hnc.Controls
             VertAlignTop,
             VertAlignCenter,
             VertAlignBottom,
+        Center,
         }
     }
 }

@@ -16,5 +16,13 @@ namespace Hnc.Controls
         UNIT_TYPE_PERCENT = 8,
         UNIT_TYPE_CHARACTER = 9,
         UNIT_TYPE_SECOND = 10,
+        Mili,
+        Point,
+        Char,
+        PT,
+        UT_INCH,
+        UT_MM,
+        UT_CM,
+        UT_CH,
     }
 }

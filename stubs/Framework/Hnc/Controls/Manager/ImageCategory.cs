@@ -13,5 +13,7 @@ namespace Hnc.Controls.Manager
         Application,
         System,
         Shared,
+        Layout,
+        Normal,
     }
 }

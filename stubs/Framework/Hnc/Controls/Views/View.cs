@@ -159,5 +159,6 @@ namespace Hnc.Controls.Views
         public virtual void Update(int flag) { }
 
         public Launcher Launcher { get; set; }
+        public global::Hnc.Controls.Views.View Parent { get; set; }
     }
 }

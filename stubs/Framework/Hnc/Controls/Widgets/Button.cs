@@ -27,5 +27,8 @@ namespace Hnc.Controls.Widgets
         }
         public event global::System.EventHandler SubmenuOpend;
         public void Add(global::System.Windows.Interop.HwndHost arg0) { }
+        public void OccurCommanding() { }
+        public event global::System.EventHandler BindCommanding;
+        public int SelectedIndex { get; set; }
     }
 }

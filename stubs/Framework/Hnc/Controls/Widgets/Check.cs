@@ -13,5 +13,6 @@ namespace Hnc.Controls.Widgets
         public bool? IsChecked { get; set; }
 
         public Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
+        public void BindCheck(global::HncParameterSetModule.HncParameterSet set, int arg1, bool arg2) { }
     }
 }

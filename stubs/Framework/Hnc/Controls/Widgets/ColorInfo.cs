@@ -40,5 +40,10 @@ namespace Hnc.Controls.Widgets
         public global::System.Windows.Media.Color ArgbValue { get { return m_ArgbValueValue == null ? default(global::System.Windows.Media.Color) : (global::System.Windows.Media.Color)m_ArgbValueValue; } set { m_ArgbValueValue = value; } }
         private object m_ArgbValueValue;
         public global::Hnc.Controls.Widgets.ColorInfoType Type { get; set; }
+        public global::Hnc.Controls.Widgets.ColorScheme ColorSchemeRef { get; set; }
+        public ColorInfo(global::Hnc.Controls.Widgets.ColorSchemeStyle colorSchemeStyle, global::Hnc.Controls.Widgets.ColorScheme scheme, global::Hnc.Controls.Widgets.ColorEffect effect, string name)
+        {
+            Type = ColorInfoType.ColorScheme; ColorSchemeStyle = colorSchemeStyle; ColorSchemeRef = scheme; ColorEffect = effect; Name = name;
+        }
     }
 }

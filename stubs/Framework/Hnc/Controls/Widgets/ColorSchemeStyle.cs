@@ -4,5 +4,15 @@ namespace Hnc.Controls.Widgets
     public enum ColorSchemeStyle : uint
     {
         None,
+        Accent6,
+        Accent5,
+        Accent4,
+        Accent3,
+        Accent2,
+        Accent1,
+        Bg2,
+        Tx2,
+        Bg1,
+        Tx1,
     }
 }

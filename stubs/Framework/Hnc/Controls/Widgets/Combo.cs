@@ -15,6 +15,7 @@ namespace Hnc.Controls.Widgets
         public DataSource ItemsSource
         {
             get { return m_ItemsSource; }
+            set { m_ItemsSource.Clear(); foreach (Data data in value) m_ItemsSource.Add(data); }
         }
 
         public int ItemsCount
@@ -134,5 +135,10 @@ namespace Hnc.Controls.Widgets
         private System.Delegate m_EditGotFocusedHandlers;
         public event global::System.Windows.RoutedEventHandler EditLostFocused { add { m_EditLostFocusedHandlers = System.Delegate.Combine(m_EditLostFocusedHandlers, value); } remove { m_EditLostFocusedHandlers = System.Delegate.Remove(m_EditLostFocusedHandlers, value); } }
         private System.Delegate m_EditLostFocusedHandlers;
+        public int GetItemData(int i) { return default(int); }
+        public void SetItemData(int arg0, System.Enum sINGLE) { }
+        public double MinWidth { get; set; }
+        public void BindSelect(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { }
+        public bool IsDropDownOpen { get; set; }
     }
 }

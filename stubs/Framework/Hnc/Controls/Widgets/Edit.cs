@@ -51,5 +51,8 @@ namespace Hnc.Controls.Widgets
             remove { m_InnerTextChangedHandlers = Delegate.Remove(m_InnerTextChangedHandlers, value); }
         }
         public int CaretIndex { get; set; }
+        public event global::System.EventHandler BindCommanding;
+        public string HintText { get; set; }
+        public void BindEdit(global::HncParameterSetModule.HncParameterSet set, int arg1, bool arg2) { }
     }
 }

@@ -14,5 +14,8 @@ namespace Hnc.Controls.Widgets
         {
             Caption = caption;
         }
+        public global::Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
+        public global::System.Windows.TextAlignment TextAlign { get { return m_TextAlignValue == null ? default(global::System.Windows.TextAlignment) : (global::System.Windows.TextAlignment)m_TextAlignValue; } set { m_TextAlignValue = value; } }
+        private object m_TextAlignValue;
     }
 }

@@ -81,5 +81,7 @@ namespace Hnc.Controls.Widgets
         public DataSource DataSource { get; set; }
         public int ExecuteIndex { get; set; }
         public void AddItem(object arg0) { }
+        public int ColCount { get; set; }
+        public bool IsFixColCount { get; set; }
     }
 }

@@ -15,5 +15,9 @@ namespace Hnc.Controls.Widgets
         public int SelectedIndex { get; set; }
 
         public string Text { get; set; }
+        public event global::System.EventHandler BindCommanding;
+        public void BindSelect(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { }
+        public void SetEnable(int i, bool isEnable) { }
+        public global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio> GetSiblings() { return default(global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio>); }
     }
 }

@@ -83,5 +83,9 @@ namespace Hnc.Controls.Widgets
         }
         public double Value { get; set; }
         public object Increase { get; set; }
+        public event global::System.Windows.RoutedEventHandler GotFocused { add { m_GotFocusedHandlers = System.Delegate.Combine(m_GotFocusedHandlers, value); } remove { m_GotFocusedHandlers = System.Delegate.Remove(m_GotFocusedHandlers, value); } }
+        private System.Delegate m_GotFocusedHandlers;
+        public string StateText { get; set; }
+        public bool VisibleStateText { get; set; }
     }
 }

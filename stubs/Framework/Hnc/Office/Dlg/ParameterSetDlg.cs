@@ -84,5 +84,8 @@ namespace Hnc.Office.Dlg
         public ParameterSetDlg() : base(null) { }
         public void InitComponent() { }
         public global::Hnc.Controls.Widgets.Widget Find(string id) { return default(global::Hnc.Controls.Widgets.Widget); }
+        public void ShowWindow() { }
+        public void HideWindow(bool arg0) { }
+        protected virtual void OnSizeChanged() { }
     }
 }

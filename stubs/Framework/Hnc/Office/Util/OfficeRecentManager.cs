@@ -15,5 +15,6 @@ namespace Hnc.Office.Util
         public void ClearFramePosition(string arg0) { }
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
+        public global::Hnc.Controls.UnitType? GetDefaultUnit() { return default(global::Hnc.Controls.UnitType?); }
     }
 }

@@ -1,0 +1,7 @@
+// Stand-in for Hnc.Foundation.Interface.IHncTextEditable of the outside framework: a text-editable widget interface (plain).
+namespace Hnc.Foundation.Interface
+{
+    public interface IHncTextEditable : global::Hnc.Controls.Widgets.ITextEditable
+    {
+    }
+}

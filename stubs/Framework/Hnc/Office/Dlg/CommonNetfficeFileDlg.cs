@@ -1,0 +1,36 @@
+// Stand-in for Hnc.Office.Dlg.CommonNetfficeFileDlg of the outside UI framework (the cloud file dialog): a plain type that keeps what is set on it and returns neutral values.
+using System;
+using System.Collections.Generic;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+
+namespace Hnc.Office.Dlg
+{
+    public class CommonNetfficeFileDlg : Hnc.Controls.Views.Dialog
+    {
+        public enum NetfficeDlgType
+        {
+            Open,
+            Save,
+            OpenAs,
+        }
+
+        protected int defaultFileTypeIndex;
+        protected NetfficeDlgType netfficeType;
+        protected Button passwordButton;
+        protected Button saveOptionButton;
+
+        public CommonNetfficeFileDlg(Engine engine, NetfficeDlgType type) : base(engine) { netfficeType = type; }
+        public bool IsRootDir { get; set; }
+        public string GetSelectedFilterTypeName() { return null; }
+        public List<string> GetSupportedExtList() { return new List<string>(); }
+        public int GetFileTypeComboSelectedIndex() { return 0; }
+        public void SetFileTypeComboSelectedIndex(int index) { }
+        public virtual void OnSaveOptionButton() { }
+        public virtual void OnPasswordButton() { }
+        public virtual void OnChangedFileTypeComboIndex() { }
+        public virtual void OnSelectionChangedFileTypeCombo(object sender, EventArgs e) { }
+        public virtual void AddFilter(string filter) { }
+        public virtual void OnInit() { }
+    }
+}

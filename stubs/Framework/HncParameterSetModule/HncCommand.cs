@@ -1,0 +1,8 @@
+// Stand-in for HncParameterSetModule.HncCommand of the native engine wrapper: command ids that name a parameter set (free values).
+namespace HncParameterSetModule
+{
+    public enum HncCommand
+    {
+        Ruby_Text = 1,
+    }
+}

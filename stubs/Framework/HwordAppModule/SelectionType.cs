@@ -1,0 +1,11 @@
+// Stand-in for HwordAppModule.SelectionType of the native engine wrapper: the kinds of selection the marker reports.
+namespace HwordAppModule
+{
+    public enum SelectionType
+    {
+        None,
+        Block,
+        Cell,
+        CellBlock,
+    }
+}
