@@ -8,6 +8,6 @@ namespace HwordAppModule
         public string GetStyleName(int styleIndex, bool arg1, bool arg2) { return default(string); }
         public bool DBConnectorOpen(string path, string arg1) { return default(bool); }
         public string GetPathToAbsolute(string szPath) { return default(string); }
-        public global::HncParameterSetModule.HncParameterSet GetParameterSet(object cOLORS, int arg1, int arg2) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType type, int groupIndex, int itemIndex) { return default(global::HncParameterSetModule.HncParameterSet); }
     }
 }

@@ -13,7 +13,7 @@ namespace Hnc.Controls.Widgets
         public ColorInfo CurrentColor { get; set; }
 
         public event EventHandler CurrentColorChanged;
-        public void SetDefaultPaletteColors(global::Hnc.Controls.Widgets.ColorInfo[] mThemeColors, object arg1) { }
+        public void SetDefaultPaletteColors(global::Hnc.Controls.Widgets.ColorInfo[] themeColors, global::Hnc.Controls.Widgets.ColorInfo[] standardColors) { }
         public global::Hnc.Controls.Widgets.ColorScheme ColorScheme { get; set; }
     }
 }

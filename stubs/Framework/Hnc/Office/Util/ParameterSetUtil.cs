@@ -3,7 +3,7 @@ namespace Hnc.Office.Util
 {
     public class ParameterSetUtil
     {
-        public static object ToColorParameterSet(global::Hnc.Controls.Widgets.ColorInfo colorInfo) { return default(object); }
+        public static global::HncParameterSetModule.HncParameterSet ToColorParameterSet(global::Hnc.Controls.Widgets.ColorInfo colorInfo) { return default(global::HncParameterSetModule.HncParameterSet); }
         public static global::Hnc.Controls.Widgets.ColorScheme ToColorScheme(global::HncParameterSetModule.HncParameterSet set) { return default(global::Hnc.Controls.Widgets.ColorScheme); }
     }
 }
