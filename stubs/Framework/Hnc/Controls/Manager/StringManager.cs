@@ -19,6 +19,6 @@ namespace Hnc.Controls.Manager
         public string AppName { get; set; }
         public string GetString(string arg0) { return default(string); }
         public string GetFormatString(string arg0, object none) { return default(string); }
-        public string GetString(string arg0, global::Hnc.Controls.ContainerType hword, bool arg2) { return default(string); }
+        public string GetString(string id, global::Hnc.Controls.ContainerType containerType, bool arg2) { return default(string); }
     }
 }

@@ -136,7 +136,7 @@ namespace Hnc.Controls.Widgets
         public event global::System.Windows.RoutedEventHandler EditLostFocused { add { m_EditLostFocusedHandlers = System.Delegate.Combine(m_EditLostFocusedHandlers, value); } remove { m_EditLostFocusedHandlers = System.Delegate.Remove(m_EditLostFocusedHandlers, value); } }
         private System.Delegate m_EditLostFocusedHandlers;
         public int GetItemData(int i) { return default(int); }
-        public void SetItemData(int arg0, System.Enum sINGLE) { }
+        public void SetItemData(int index, System.Enum data) { }
         public double MinWidth { get; set; }
         public void BindSelect(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { }
         public bool IsDropDownOpen { get; set; }
