@@ -1,12 +1,6 @@
 using HncParameterSetModule;
-using HwordApp;
-using HncProfile;
 using Hnc.Controls;
-using Hnc.Controls.Windows;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Shell.Commands;
-using Hnc.Controls.Shell.Actions;
-using Hnc.Controls.Shell.Controls;
 using HwordAppModule;
 
 namespace Hword.Actor.Chart

@@ -3,20 +3,14 @@ using System;
 using Hnc.Controls;
 using static Hnc.Controls.AttrType;
 using Hnc.Controls.Views;
-using Hnc.Controls.Envents;
 using Hnc.Controls.Widgets;
 
-using Hnc.Foundation.Common;
 
-using Hnc.Foundation.UI.ActionServices;
-using Hnc.Controls.Actors;
 using HncParameterSetModule;
 
-using Hnc.Hwp.Initialize;
 
 using Hnc.Office;
 using Hnc.Office.Dlg;
-using Hnc.Office.Result;
 using Hnc.Office.Util;
 
 using HwordAppModule;

@@ -1,11 +1,7 @@
 using Hnc.Office;
 using Hnc.Controls;
-using Hnc.Office.Actors;
-using Hnc.Controls.Dxm;
-using Hnc.Office.UI.Sketch;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
-using Hnc.Controls.Widgets.Primitives;
 using Hnc.Controls.Views;
 
 namespace Hword.Actor.Chart

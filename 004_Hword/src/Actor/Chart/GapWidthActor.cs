@@ -1,12 +1,6 @@
 using System;
 using HncParameterSetModule;
-using HwordApp;
-using HncProfile;
 using Hnc.Controls;
-using Hnc.Controls.Windows;
-using Hnc.Controls.Shell.Commands;
-using Hnc.Controls.Shell.Actions;
-using Hnc.Controls.Shell.Controls;
 using HwordAppModule;
 using Hnc.Controls.Widgets;
 

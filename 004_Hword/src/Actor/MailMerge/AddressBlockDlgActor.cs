@@ -3,15 +3,11 @@ using System.Windows.Forms;
 
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
-using Hnc.Controls.Ribbon.CommandBars;
 using Hnc.Controls;
-using Hnc.Controls.Ribbon;
 
-using Hnc.Controls.TaskPanel;
 using Hnc.Controls.Widgets;
 using Hword.Dlg;
 using System.Windows;
-using Hnc.Controls.Views.FrameWindow;
 
 namespace Hword.Actor.MailMerge
 {

@@ -1,11 +1,8 @@
 using System;
 
 using Hnc.Controls;
-using Hnc.Controls.Ribbon;
-using Hnc.Controls.Ribbon.CommandBars;
 using Hnc.Controls.Widgets;
 using System.Windows;
-using Hnc.Controls.Views.FrameWindow;
 using HncParameterSetModule;
 
 namespace Hword.Actor.MailMerge

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 
 using Hnc.Controls;
-using Hnc.Controls.Ribbon;
-using Hnc.Controls.Ribbon.CommandBars;
 using Hnc.Controls.Widgets;
 using System.Windows;
-using Hnc.Controls.Views.FrameWindow;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using HwordAppModule;

@@ -9,10 +9,8 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office;
 using Hnc.Office.Dlg;
-using Hnc.Foundation;
 
 using HwordAppModule;
-using HwordActionWrapperModule;
 using HncParameterSetModule;
 using Hword.Dlg;
  

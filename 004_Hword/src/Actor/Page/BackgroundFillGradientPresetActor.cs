@@ -6,12 +6,8 @@ using View = Hnc.Controls.Widgets;
 using HwordDefine;
 using Hword;
 using Hnc.Controls;
-using HncFrame;
-using Hnc.Controls.ExtendedTypes;
-using Hnc.Controls.Graphics.Drawing;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
-using Hwp.Command;
 
 namespace Hword.Actor.Page
 {

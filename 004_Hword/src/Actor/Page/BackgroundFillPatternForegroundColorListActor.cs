@@ -1,10 +1,7 @@
 using Hnc.Controls.Widgets;
-using HncApplicationModule;
 using HncParameterSetModule;
-using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
-using HwordOEMPropertyModule;
 using System.Windows;
 
 namespace Hword.Actor.Page

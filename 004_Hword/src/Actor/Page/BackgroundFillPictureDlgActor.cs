@@ -1,12 +1,8 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using HncApplicationModule;
-using HncOfficeModuleProxy;
 using HncParameterSetModule;
-using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
-using HwordOEMPropertyModule;
 using Microsoft.Win32;
 using System;
 using System.Windows;

@@ -3,21 +3,10 @@
  | - 배경
  |-----------------------------------------------------------------------------*/
 using Hnc.Controls;
-using Hnc.Controls.Graphics.Text;
-using Hnc.Controls.Options;
-using Hnc.Controls.ExtendedTypes;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Widgets.Canvas;
-using Hnc.Controls.Text;
-using Hnc.Controls.Graphics.Drawing;
-using Hnc.Controls.Resources.Properties;
-using Hnc.Controls.Resources;
 using Hnc.Controls.Views;
-using HncFrame;
 using HncParameterSetModule;
-using Hwp.Command;
 using Hword;
-using Hword.CmdLib;
 using HwordDefine;
 
 namespace Hword.Actor.Page

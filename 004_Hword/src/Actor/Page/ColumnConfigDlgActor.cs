@@ -5,13 +5,10 @@
 using System;
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Controls.Text;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Options;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using Hword.Dlg;
-using Hword.CmdLib.Page;
 using HwordDefine;
 
 namespace Hword.Actor.Page

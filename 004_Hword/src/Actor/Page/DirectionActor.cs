@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using HncCoreModule;
 using Hword.Util;
 
 namespace Hword.Actor.Page

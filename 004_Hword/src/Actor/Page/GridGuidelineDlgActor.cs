@@ -2,16 +2,11 @@
  | GridGuidelineDlgActor.cs
  | - 격자 및 안내선 대화상자 액터
  |-----------------------------------------------------------------------------*/
-using Hnc.Controls.Options;
-using Hwp.Command;
 using HncParameterSetModule;
 using Hnc.Office.Dlg;
 using Hword.Dlg;
-using Hword.CmdLib;
 using HwordDefine;
-using HncFrame;
 using View = Hnc.Controls.Widgets;
-using HSLib.Common;
 
 namespace Hword.Actor.Page
 {

@@ -4,7 +4,6 @@
  |-----------------------------------------------------------------------------*/
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
-using Hword.CmdLib.Page;
 using Hword.Dlg;
 using HwordDefine;
 

@@ -5,7 +5,6 @@
 using Hnc.Controls;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
-using Hword.CmdLib.Page;
 using Hword.Dlg;
 using HwordDefine;
 

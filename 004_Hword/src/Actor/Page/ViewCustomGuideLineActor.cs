@@ -2,8 +2,6 @@
  | ViewCustomGuideLineActor.cs
  | - 안내선 사용 설정
  |-----------------------------------------------------------------------------*/
-using Hnc.Controls.ExtendedTypes;
-using HncFrame;
 using HwordDefine;
 
 namespace Hword.Actor.Page

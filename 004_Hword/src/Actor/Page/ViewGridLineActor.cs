@@ -2,8 +2,6 @@
  | ViewGridLineActor.cs
  | - 격자 표시/숨기기 설정
  |-----------------------------------------------------------------------------*/
-using Hnc.Controls.ExtendedTypes;
-using HncFrame;
 using HwordDefine;
 
 namespace Hword.Actor.Page

@@ -5,7 +5,6 @@
 using System;
 using System.IO;
 using Hnc.Controls;
-using Hnc.Controls.Options;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using Hword.Dlg;

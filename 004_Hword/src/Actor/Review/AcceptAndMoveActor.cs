@@ -1,8 +1,5 @@
 using Hnc.Controls;
-using HncApplicationModule;
-using HncOfficeModuleProxy;
 using HncParameterSetModule;
-using HncPropertyModule;
 using HwordAppModule;
 using System.Windows;
 

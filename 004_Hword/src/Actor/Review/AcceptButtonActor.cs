@@ -1,11 +1,7 @@
 using Hnc.Controls;
-using HncApplicationModule;
-using HncOfficeModuleProxy;
 using HncParameterSetModule;
-using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
-using HwordModuleProxy;
 using System.Windows;
 
 namespace Hword.Actor.Review

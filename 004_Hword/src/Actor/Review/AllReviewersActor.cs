@@ -1,10 +1,6 @@
 using Hnc.Controls;
-using Hnc.Controls.Extensibility;
 using Hnc.Controls.Widgets;
-using HncApplicationModule;
-using HncOfficeModuleProxy;
 using HncParameterSetModule;
-using HncPropertyModule;
 using HwordAppModule;
 using System;
 using System.Windows;

@@ -1,9 +1,5 @@
 using Hnc.Controls;
-using Hnc.WordCore;
-using HncApplicationModule;
-using HncOfficeModuleProxy;
 using HncParameterSetModule;
-using HncPropertyModule;
 using HwordAppModule;
 using System.Windows;
 

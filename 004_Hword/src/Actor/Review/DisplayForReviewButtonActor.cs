@@ -1,6 +1,4 @@
 using Hnc.Controls;
-using HncApplicationModule;
-using HncOfficeModuleProxy;
 using HncParameterSetModule;
 using HwordAppModule;
 using System.Windows;

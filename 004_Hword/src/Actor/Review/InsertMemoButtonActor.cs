@@ -1,6 +1,4 @@
 using Hnc.Controls;
-using HncOfficeModuleProxy;
-using HncPropertyModule;
 using HwordAppModule;
 using System.Windows;
 

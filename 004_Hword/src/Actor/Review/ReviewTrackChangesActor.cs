@@ -1,6 +1,3 @@
-using Hnc.Office.Gui;
-using HncOfficeModuleExtensions;
-using HncApplicationModule;
 
 namespace Hword.Actor.Review
 {

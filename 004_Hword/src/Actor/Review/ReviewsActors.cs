@@ -1,36 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Hnc.Office.UI;
 using Hnc.Controls;
 using Hnc.Controls.Views;
-using Hnc.Xui.Layout;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Views.Ribbon;
-using Hnc.Controls.Views.Workspace;
-using Hnc.Controls.Mvp;
 using Hnc.Controls.Native;
-using Hnc.Controls.Dragging;
-using Hnc.Controls.Expansion;
-using Hnc.Controls.Events;
-using Hnc.Controls.Effects;
-using Hnc.Controls.Rendering;
-using Hnc.Controls.Actions;
-using Hnc.Controls.Language;
-using Hnc.Controls.Expansion.Dock;
-using Hnc.Controls.Expansion.Window;
-using Hnc.Controls.Expansion.Catalog;
 using Hword.Util;
-using Hnc.Foundation.UI;
 using HwordAppModule;
-using HwordDialogModule;
-using HwordFrameModule;
 using HncParameterSetModule;
-using HwordCoreModule;
-using HwordCoreModule.Ribbon;
-using HwordAppModule.Api;
 using Hnc.Office.Dlg;
-using Hword.Widgets;
 
 namespace Hword.Actor.Review
 {
@@ -692,7 +670,7 @@ namespace Hword.Actor.Review
         /// Finds the spin by id two levels up from the sender, so the sender must be nested exactly
         /// that deep in the crop panel; any missing link gives 0.
         /// </summary>
-        private float GetValue(View view, string id)
+        private float GetValue(Hnc.Controls.Views.View view, string id)
         {
             if (view == null)
             {
@@ -752,7 +730,7 @@ namespace Hword.Actor.Review
         /// Same lookup as the decrease handler; a missing sender, parent, grandparent or spin gives
         /// 0.
         /// </summary>
-        private float GetValue(View view, string id)
+        private float GetValue(Hnc.Controls.Views.View view, string id)
         {
             if (view == null)
             {

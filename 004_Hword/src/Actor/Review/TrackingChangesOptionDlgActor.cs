@@ -1,9 +1,7 @@
 using Hnc.Office.Dlg;
-using HncOfficeModuleProxy;
 using HncParameterSetModule;
 using HwordAppModule;
 using HwordDefine;
-using HwordOEMPropertyModule;
 
 namespace Hword.Actor.Review
 {

@@ -1,4 +1,3 @@
-using Hnc.Controls.Actors;
 
 namespace Hword.Actor.Shape
 {

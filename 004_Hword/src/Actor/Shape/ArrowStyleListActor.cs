@@ -1,3 +1,4 @@
+using Hnc.Controls;
 using Hnc.Controls.Widgets;
 
 namespace Hword.Actor.Shape

@@ -1,6 +1,5 @@
 using HncParameterSetModule;
 using Hnc.Controls.Widgets;
-using HwordApp;
 using Hword.Util;
 
 namespace Hword.Actor.Shape

@@ -1,5 +1,4 @@
 using Hnc.Office.Util;
-using Hword.Actor.List;
 
 namespace Hword.Actor.Shape
 {

@@ -1,9 +1,6 @@
 namespace Hword.Actor.Shape
 {
-    using Hnc.Office.App;
     using HncParameterSetModule;
-    using HncShapeModule;
-    using Hword.Setting;
 
     /// <summary>
     /// Hatch pattern picker for the shape panel. The parameter set it builds depends on whether the

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Controls.Actors;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using Hword.Util;

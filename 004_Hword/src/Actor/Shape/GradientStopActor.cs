@@ -3,8 +3,6 @@ namespace Hword.Actor.Shape
     using Hnc.Controls;
     using Hnc.Controls.Widgets;
     using HncParameterSetModule;
-    using HncShapeModule;
-    using Hword.Setting;
 
 	/// <summary>
 	/// 이름 : GradientStop actor

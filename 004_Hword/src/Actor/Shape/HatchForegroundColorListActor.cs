@@ -1,13 +1,8 @@
 namespace Hword.Actor.Shape
 {
     using Hnc.Controls.Widgets;
-    using Hnc.Office.App;
     using Hnc.Office.Util;
-    using HncChartModule;
     using HncParameterSetModule;
-    using HncShapeModule;
-    using Hword.Setting;
-    using Hword.UIControl;
 
     /// <summary>
     /// Colour picker for the hatch foreground. The action id chosen in OnInit decides which

@@ -4,16 +4,10 @@ using Hnc.Controls.Widgets;
 using Hword.Util;
 using HwordAppModule;
 using HwordDefine;
-using HncEngineModule;
 using HncParameterSetModule;
 using System.Windows;
 using Hnc.Controls.Native;
-using AnimationHelperModule;
-using Hword.Dialog;
-using HncCoreModule;
-using Hnc.Resource;
 using System.Resources;
-using Hnc.Foundation;
 
 namespace Hword.Actor.Shape
 {

@@ -2,10 +2,7 @@ using System.Collections.Generic;
 using System.Text;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using HncApplicationModule;
-using HncOfficeModuleProxy;
 using HncParameterSetModule;
-using HncPropertyModule;
 using HwordAppModule;
 
 namespace Hword.Actor.Shape

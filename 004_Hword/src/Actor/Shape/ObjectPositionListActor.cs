@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.Actors;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Util;

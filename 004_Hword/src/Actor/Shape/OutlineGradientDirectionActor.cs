@@ -2,10 +2,7 @@ namespace Hword.Actor.Shape
 {
     using Hnc.Controls;
     using Hnc.Controls.Widgets;
-    using Hnc.Office.App;
     using HncParameterSetModule;
-    using HncShapeModule;
-    using Hword.Setting;
 
     /// <summary>
     /// Sets the outline gradient direction. Shapes map the list index through shapeUImap, which

@@ -3,11 +3,7 @@ namespace Hword.Actor.Shape
     using Hnc.Controls;
     using Hnc.Controls.Widgets;
     using Hnc.Controls.Views;
-    using Hnc.Office.App;
-    using HncDoubleParameterSetModule;
     using HncParameterSetModule;
-    using HncShapeModule;
-    using Hword.Setting;
 
     /// <summary>
     /// Applies an outline gradient preset chosen from a list.

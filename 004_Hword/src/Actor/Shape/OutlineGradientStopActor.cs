@@ -1,17 +1,7 @@
-using Hnc.Drawing;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Office.App;
-using Hnc.Office.Control;
 using Hnc.Controls.Views;
 using HncParameterSetModule;
-using HncAppModule;
-using HncControl;
-using HncDrawingModule;
-using HncShapeModule;
-using HncChartModule;
-using HncDoubleParameterSetModule;
-using Hword.Setting;
 
 namespace Hword.Actor.Shape
 {

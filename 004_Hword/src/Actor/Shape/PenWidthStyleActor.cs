@@ -1,6 +1,5 @@
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
-using Hnc.Controls.Actors;
 using Hnc.Controls.Views;
 using Hword.Util;
 using HwordAppModule;

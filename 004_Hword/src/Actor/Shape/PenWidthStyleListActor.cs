@@ -1,5 +1,4 @@
 using Hnc.Controls.Widgets;
-using Hword.Actor.List;
 
 namespace Hword.Actor.Shape
 {

@@ -4,7 +4,6 @@ using Hword.Util;
 using HncParameterSetModule;
 using Hnc.Controls.Views;
 using HwordAppModule;
-using Hnc.Controls.Actors;
 
 namespace Hword.Actor.Shape
 {

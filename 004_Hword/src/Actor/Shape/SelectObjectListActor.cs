@@ -3,13 +3,7 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using HncParameterSetModule;
-using Hnc.Office.App;
 using Hnc.Office.Util;
-using HncChartModule;
-using HncGraphControlModule;
-using HncShapeModule;
-using HncSmartArtModule;
-using Hword.Setting;
 
 namespace Hword.Actor.Shape
 {

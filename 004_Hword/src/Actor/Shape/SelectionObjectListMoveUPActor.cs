@@ -1,7 +1,5 @@
 namespace Hword.Actor.Shape
 {
-    using Hnc.Office.App;
-    using Hword.Setting;
 
     /// <summary>
     /// This type adds no behaviour beyond its HwordActor base.

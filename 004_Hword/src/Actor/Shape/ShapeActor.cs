@@ -1,28 +1,17 @@
 using System;
 using System.Windows;
 
-using Hnc.Foundation;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Editors;
 
-using Hnc.Office.Core;
-using Hnc.Office.Paint;
 using Hnc.Office.Util;
 using Hnc.Office.Controls;
-using Hnc.Office.Controls.Editors;
 
-using Hword.Paint;
 using Hword.Util;
 
-using Hword.Actor.Paint;
-using Hword.Actor.Frame;
 
-using HwordActorModule;
 using HwordAppModule;
 using HwordDefine;
-using HwordModule;
-using HwordFunctionModule;
 using HncParameterSetModule;
 
 namespace Hword.Actor.Shape

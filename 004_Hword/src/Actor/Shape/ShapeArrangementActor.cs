@@ -1,8 +1,6 @@
+using Hnc.Controls;
 using System.Windows;
-using Word.Actor;
 using HwordAppModule;
-using Command = Word.Actor.Command;
-using HwordCommand = HwordAppModule.Command;
 
 namespace Hword.Actor.Shape
 {

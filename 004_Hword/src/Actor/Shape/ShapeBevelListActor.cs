@@ -1,7 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HwordAppModule;
-using Word.Actor;
 
 namespace Hword.Actor.Shape
 {

@@ -1,4 +1,3 @@
-using Hnc.Controls.Actors;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using HwordAppModule;

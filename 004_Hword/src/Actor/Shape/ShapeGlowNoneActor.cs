@@ -1,5 +1,4 @@
 using HwordAppModule;
-using Word.Actor;
 
 namespace Hword.Actor.Shape
 {

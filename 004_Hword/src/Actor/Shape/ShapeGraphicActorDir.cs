@@ -1,13 +1,9 @@
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Resource;
 using HncParameterSetModule;
 using HwordAppModule;
 using Hword.Util;
-using Hword.Dialog;
-using Hnc.Foundation;
-using HncCoreModule;
 using System.Resources;
 using HwordDefine;
 using System.Drawing.Imaging;

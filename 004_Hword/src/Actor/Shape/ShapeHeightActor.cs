@@ -1,6 +1,5 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Actors;
 using Hword.Util;
 using HncParameterSetModule;
 using Hnc.Controls.Views;

@@ -1,6 +1,5 @@
 using System;
 using HncParameterSetModule;
-using HwordApp;
 using HwordAppModule;
 using Hnc.Controls.Widgets;
 using Hword.Util;

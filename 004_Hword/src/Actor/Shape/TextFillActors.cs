@@ -3,7 +3,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hword.Actor.Format;
 using Hword.Util;
-using Word.Actor;
 using HncParameterSetModule;
 using HwordAppModule;
 using _FrameProperty = HwordDefine.Default.FrameProperty;

@@ -1,10 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Office.App;
-using HncDoubleParameterSetModule;
 using HncParameterSetModule;
-using HncTextArtModule;
-using Hword.Setting;
 
 namespace Hword.Actor.Shape
 {

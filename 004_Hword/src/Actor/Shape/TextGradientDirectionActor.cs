@@ -1,10 +1,7 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Office.App;
 using HncParameterSetModule;
-using HncTextArtModule;
-using Hword.Setting;
 
 namespace Hword.Actor.Shape
 {

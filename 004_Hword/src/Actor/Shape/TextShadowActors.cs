@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncOfficeModule;
 using Hword.Util;
-using Word.Actor;
 using HncParameterSetModule;
 
 namespace Hword.Actor.Shape

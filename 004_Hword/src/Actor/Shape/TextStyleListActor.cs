@@ -1,4 +1,3 @@
-using Word.Actor;
 
 namespace Hword.Actor.Shape
 {

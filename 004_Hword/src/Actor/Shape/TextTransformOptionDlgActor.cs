@@ -1,5 +1,4 @@
 using Hword.Actor;
-using Hword.Actor.Workspace;
 
 namespace Hword.Actor.Shape
 {

@@ -2,8 +2,6 @@ namespace Hword.Actor.Shape
 {
     using Hnc.Controls;
     using Hnc.Controls.Widgets;
-    using Hnc.Office.App;
-    using Hword.Setting;
 
     /// <summary>
     /// Switches shape selection mode from a checkable control, using 0xd981 when checked and 0xd980

@@ -2,7 +2,6 @@ using Hnc.Controls;
 using HwordDefine;
 using HncParameterSetModule;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Util;
 
 namespace Hword.Actor.Table
 {

@@ -1,7 +1,6 @@
 using Hnc.Controls;
 using HwordDefine;
 using HncParameterSetModule;
-using Hnc.Foundation.Util;
 using Hnc.Controls.Widgets;
 
 namespace Hword.Actor.Table

@@ -3,7 +3,6 @@ using HncParameterSetModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HwordDefine;
-using Hnc.Foundation.Util;
 
 namespace Hword.Actor.Table
 {

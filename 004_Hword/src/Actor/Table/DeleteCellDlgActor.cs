@@ -1,4 +1,3 @@
-using Hnc.Controls.Dlg;
 using Hnc.Office.Dlg;
 using HwordDefine;
 using HncParameterSetModule;

@@ -1,7 +1,4 @@
 using Hnc.Controls;
-using Hnc.Foundation.Resource;
-using Hnc.Foundation.Util;
-using HncJsonModule.Value;
 
 namespace Hword.Actor.Table
 {

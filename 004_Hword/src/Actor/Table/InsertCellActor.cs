@@ -1,9 +1,7 @@
-using Hnc.Controls.Dlg;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
 using HwordDefine;
 using HncParameterSetModule;
-using Hnc.Foundation.Util;
 
 namespace Hword.Actor.Table
 {

@@ -1,11 +1,9 @@
 using Hnc.Controls;
-using Hnc.Controls.Dlg;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
 using HwordDefine;
 using HncParameterSetModule;
-using Hnc.Foundation.Util;
 
 namespace Hword.Actor.Table
 {

@@ -1,9 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Resource;
-using Hnc.Foundation.Util;
 using Hnc.Office.Util;
-using HncOfficeModule.Util;
 using HncParameterSetModule;
 
 namespace Hword.Actor.Table

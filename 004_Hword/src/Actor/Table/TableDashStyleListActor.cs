@@ -1,7 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Resource;
 using HwordDefine;
 
 namespace Hword.Actor.Table

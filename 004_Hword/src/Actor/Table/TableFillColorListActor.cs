@@ -1,11 +1,7 @@
 using Hnc.Controls;
-using Hnc.Foundation.Resource;
-using Hnc.Foundation.Util;
-using HncJsonModule.Value;
 using System.Windows.Media;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
-using HncOfficeModule.Util;
 using Hnc.Office.Util;
 
 namespace Hword.Actor.Table

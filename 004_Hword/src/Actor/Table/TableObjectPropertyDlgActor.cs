@@ -3,7 +3,6 @@ using HwordDefine;
 using HncParameterSetModule;
 using System;
 using Hnc.Office.Util;
-using Hnc.Foundation.Util;
 using Hnc.Controls.Widgets;
 
 namespace Hword.Actor.Table

@@ -1,45 +1,15 @@
 using System.Collections.Generic;
 using Hnc.Controls;
-using Hnc.Xui.Layout;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.UI;
-using Hnc.Controls.Views.Ribbon;
-using Hnc.Controls.Views.Workspace;
-using Hnc.Controls.Mvp;
-using Hnc.Controls.Commands;
 using Hnc.Controls.Native;
-using Hnc.Controls.Dragging;
-using Hnc.Controls.Expansion;
-using Hnc.Controls.Events;
-using Hnc.Controls.Effects;
-using Hnc.Controls.Rendering;
-using Hnc.Controls.Actions;
-using Hnc.Controls.Language;
-using Hnc.Controls.Expansion.Dock;
-using Hnc.Controls.Expansion.Window;
-using Hnc.Controls.Expansion.Catalog;
-using HwordUi;
 using HwordAppModule;
-using HwordDialogModule;
-using HwordFrameModule;
 using HncParameterSetModule;
-using HwordCoreModule;
-using HwordCoreModule.Ribbon;
 using HwordDefine;
-using HwordFrameModule.Draggings;
-using HncOcxAppModule;
-using HncOcxFrameModule;
-using HwordAppModule.Api;
-using HwordContainerModule;
 using System.Windows.Media;
 using WindowsFormColor = System.Windows.Media.Color;
-using Hnc.Controls.Expansion.SetEditor;
 using Hnc.Office.Dlg;
 using HncOfficeModule;
-using Hword.Widgets;
-using HwordCoreModule.Api;
 
-using Hnc.Controls.Dialog;
 
 namespace Hword.Actor.Table
 {

@@ -1,0 +1,23 @@
+// Stand-in for HwordAppModule.ParameterType of the native engine wrapper: the ids that tie a command to its parameter set.
+namespace HwordAppModule
+{
+    public enum ParameterType
+    {
+        NullType = 0,
+        CUR_PARAM_IN_EDIT,
+        ColorScheme,
+        Item,
+        ObjectFigure,
+        OutlineColor,
+        OutlineDashStyle,
+        OutlineLineWidth,
+        PICTURE_PARAMETER_SET,
+        PT_CURRENT,
+        Parameter_Gradient,
+        Parameter_Object_Brush,
+        Parameter_Object_PatternFill,
+        Parameter_Object_Pen,
+        ShapeColor,
+        WorkSpaceTaskPane,
+    }
+}
