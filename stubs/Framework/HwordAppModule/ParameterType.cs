@@ -12,5 +12,5 @@ namespace HwordAppModule
         Theme,
         Longiture,
         Int,
-    }
+        NullType = 0,        CUR_PARAM_IN_EDIT,        ColorScheme,        Item,        ObjectFigure,        OutlineColor,        OutlineDashStyle,        OutlineLineWidth,        PICTURE_PARAMETER_SET,        PT_CURRENT,        Parameter_Gradient,        Parameter_Object_Brush,        Parameter_Object_PatternFill,        Parameter_Object_Pen,        ShapeColor,        WorkSpaceTaskPane    }
 }
