@@ -2,7 +2,6 @@ using Hnc.Office.Dlg;
 
 using HncParameterSetModule;
 using HwordAppModule;
-using HwordDefine = Hword.Define.Define;
 
 namespace Hword.Actor
 {

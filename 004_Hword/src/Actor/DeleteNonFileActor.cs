@@ -7,7 +7,6 @@ using Hnc.Util;
 
 using HncOfficeModule;
 using HwordAppModule;
-using HwordDefine = Hword.Define.Define;
 
 namespace Hword.Actor
 {

@@ -2,7 +2,6 @@ using Hnc.Office.Dlg;
 
 using HncOfficeModule;
 using HwordAppModule;
-using HwordDefine = Hword.Define.Define;
 
 
 namespace Hword.Actor

@@ -18,7 +18,7 @@ using HncOfficeModule;
 
 using HwordAppModule;
 using HwordDefine;
-using HwordDefine.Default;
+using static HwordDefine.Default;
 
 namespace Hword.Actor
 {

@@ -6,7 +6,6 @@ using Hnc.Office.Util;
 
 using HncOfficeModule;
 using HwordAppModule;
-using HwordDefine = Hword.Define.Define;
 
 namespace Hword.Actor
 {

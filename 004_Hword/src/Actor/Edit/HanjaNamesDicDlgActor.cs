@@ -5,7 +5,6 @@ using Hnc.Controls.Views;
 using Hnc.Office.Dlg;
 using HwordAppModule;
 
-using HwordDefine = Hword.Define.Define;
 
 namespace Hword.Actor.Edit
 {

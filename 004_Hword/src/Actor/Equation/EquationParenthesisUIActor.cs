@@ -6,7 +6,7 @@ using Hnc.Controls.TaskPanel;
 using Hnc.Controls.Widgets;
 using Hword.Dlg;
 using System.Windows;
-using Hnc.Controls.Views.FrameWindow;
+using static Hnc.Controls.Views.FrameWindow;
 
 namespace Hword.Actor.Equation
 {
