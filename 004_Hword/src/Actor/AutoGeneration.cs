@@ -6,17 +6,11 @@ namespace Hword.Actor
     using Hnc.Controls.Manager;
     using Hnc.Controls.Views;
     using Hnc.Controls.Widgets;
-    using Hnc.Foundation.Common.Drawing;
     using Hnc.Office.Dlg;
-    using Hnc.Office.UI;
-    using Hnc.Office.UI.Utility;
     using Hnc.Office.Util;
     using Hword.Updater;
-    using HncDrawingModule;
     using HncOfficeModule;
     using HncParameterSetModule;
-    using Hnc.Util;
-    using Hnc.UI.Util;
 
     internal class InsertHorizTextBoxActor : HwordActor
     {

@@ -1,5 +1,4 @@
 using System;
-using Drameza.Cs.UniversalConvert;
 using Hnc.Controls;
 using HncOfficeModule;
 

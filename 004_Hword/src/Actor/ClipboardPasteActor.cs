@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Drameza.Cs.UniversalConvert;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Controls.Widgets;

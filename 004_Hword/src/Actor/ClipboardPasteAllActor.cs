@@ -1,4 +1,3 @@
-using Drameza.Cs.UniversalConvert;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office;

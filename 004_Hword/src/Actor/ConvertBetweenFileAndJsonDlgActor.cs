@@ -1,10 +1,7 @@
 using System;
 using System.IO;
 using Hnc.Controls;
-using Hwd;
 using Hword;
-using Hwp.Util;
-using HwpDocument.ComInterface;
 using static Hword.HwordDefine;
 
 namespace Hword.Actor

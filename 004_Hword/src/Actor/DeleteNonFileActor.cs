@@ -3,7 +3,6 @@ using System.IO;
 
 using Hnc.Controls;
 using Hnc.Controls.Manager;
-using Hnc.Util;
 
 using HncOfficeModule;
 using HwordAppModule;

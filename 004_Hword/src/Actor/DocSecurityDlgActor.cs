@@ -1,7 +1,5 @@
 using HncParameterSetModule;
-using HncActorModule;
 using Hnc.Controls;
-using Hnc.Office.UI;
 using HwordAppModule;
 using Hnc.Office.Dlg;
 namespace Hword.Actor

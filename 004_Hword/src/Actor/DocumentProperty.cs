@@ -8,14 +8,9 @@ namespace Hword.Actor
     using Hnc.Controls;
     using Hnc.Controls.Manager;
     using Hnc.Office.Dlg;
-    using Hnc.Office.UI;
     using Hnc.Office.Util;
-    using HncFoundationModule;
-    using HncObjectModelModule;
     using HncParameterSetModule;
-    using HncTextEngineModule;
     using System.Drawing.Imaging;
-    using HncDrawingModule;
 
     internal class PublishDateActor : HwordActor
     {

@@ -1,10 +1,8 @@
-using ContentControlModule;
 
 namespace Hword.Actor
 {
     using Hnc.Controls;
     using Hnc.Controls.Widgets;
-    using HncDrawingModule;
     using HncParameterSetModule;
 
     internal class InsertRichTextContentControlActor : HwordActor

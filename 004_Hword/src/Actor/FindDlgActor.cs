@@ -4,7 +4,6 @@ using Hword.Dlg;
 using HwordAppModule;
 using HncParameterSetModule;
 using System.Windows;
-using Hwp.Framework;
 
 namespace Hword.Actor
 {

@@ -1,9 +1,5 @@
 using Hnc.Controls.Views;
 using Hword.Dlg;
-using Hwp.Util;
-using HwpDocument.Utils;
-using HwpDocument.Utils.CommandSetting;
-using HwpDocument.Xml;
 using System;
 using System.Windows;
 

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Office.Util;
-using Hwd;
 
 namespace Hword.Actor
 {

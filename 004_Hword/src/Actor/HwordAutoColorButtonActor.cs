@@ -1,6 +1,5 @@
 namespace Hword.Actor
 {
-    using Hnc.Office.UI;
     using Hnc.Controls.Widgets;
     using HwordAppModule;
     using HncParameterSetModule;

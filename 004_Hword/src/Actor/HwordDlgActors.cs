@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
-using Hnc.Controls.Dlg;
 using Hnc.Office.Dlg;
 
 using Hword.Dlg;

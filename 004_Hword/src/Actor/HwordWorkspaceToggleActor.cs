@@ -1,8 +1,6 @@
 using Hnc.Controls;
-using Hnc.Controls.Ribbon;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Types;
 using System.Windows;
 
 

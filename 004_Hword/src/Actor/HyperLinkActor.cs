@@ -6,8 +6,6 @@ namespace Hword.Actor
     using Hnc.Controls;
     using Hnc.Controls.Manager;
     using Hnc.Controls.Views;
-    using Hnc.Foundation.Common.Util;
-    using Hnc.Framework;
     using Hnc.Office.Util;
     using HncParameterSetModule;
 

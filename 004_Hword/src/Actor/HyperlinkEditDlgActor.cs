@@ -1,7 +1,6 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
-using Hnc.Office.UI;
 
 
 namespace Hword.Actor

@@ -5,7 +5,6 @@ namespace Hword.Actor
     using System.Linq;
     using System.Text;
     using Hnc.Controls;
-    using HncDrawingModule;
     using HncParameterSetModule;
     using Hnc.Controls.Manager;
     using Hnc.Office.Dlg;

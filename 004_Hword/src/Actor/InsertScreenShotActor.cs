@@ -2,10 +2,8 @@ using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Common.Drawing;
 using Hnc.Office.Util;
 using HncParameterSetModule;
-using Hnc.Util;
 
 namespace Hword.Actor
 {

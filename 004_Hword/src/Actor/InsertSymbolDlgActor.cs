@@ -6,8 +6,6 @@ namespace Hword.Actor
     using Hnc.Controls.Widgets;
     using Hnc.Office.Dlg;
     using HncParameterSetModule;
-    using HncTextEngineModule;
-    using Hnc.Office.UI;
     using Hnc.Controls.Native;
     using System.Text;
 

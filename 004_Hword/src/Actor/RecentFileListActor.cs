@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
-using Hnc.Util;
 
 using HncOfficeModule;
 using HwordAppModule;

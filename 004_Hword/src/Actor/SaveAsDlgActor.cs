@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using Hnc.Controls;
 using Hnc.Office.Dlg;
-using Hnc.Util;
 using HncOfficeModule;
 using HwordAppModule;
 using DialogResult = System.Windows.Forms.DialogResult;

@@ -3,7 +3,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Views;
-using Hnc.Frame.Dlg;
 using Hnc.Frame;
 using Hword;
 

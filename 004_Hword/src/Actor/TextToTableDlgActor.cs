@@ -5,7 +5,6 @@ namespace Hword.Actor
     using Hnc.Controls;
     using Hnc.Office.Dlg;
     using HncParameterSetModule;
-    using Hnc.Office.UI;
 
     internal class TextToTableDlgActor : HwordDlgActor
     {

@@ -4,7 +4,6 @@ using System;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Frame;
-using Hnc.Frame.Dlg;
 
     /// <summary>
     /// Opens the user settings dialog modally, after the DRM check allows the command.

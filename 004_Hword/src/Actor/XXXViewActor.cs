@@ -2,7 +2,6 @@ using System;
 using Hnc.Controls;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
-using Hwp;
 
 namespace Hword.Actor
 {

@@ -3,8 +3,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using Hword;
-using Hwp.Framework;
-using HwpDocument.Utils;
 
 namespace Hword.Actor
 {

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Controls.Native;
 using Hnc.Office.Controls.Widgets;
 
 namespace Hword.Actor.DicSearch

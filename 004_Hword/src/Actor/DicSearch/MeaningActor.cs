@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Office.Controls.Native;
 
 namespace Hword.Actor.DicSearch
 {

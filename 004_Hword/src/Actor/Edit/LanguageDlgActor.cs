@@ -1,7 +1,6 @@
 using System;
 
 using Hnc.Controls;
-using Hnc.Office.Dlg.Other_Dlg;
 
 namespace Hword.Actor.Edit
 {

@@ -6,7 +6,6 @@ using Hnc.Controls.Views;
 using Hword.Dlg;
 
 using HncParameterSetModule;
-using Hnc.Controls.Ribbon;
 
 namespace Hword.Actor.Edit
 {

@@ -1,8 +1,5 @@
-using Hnc.Controls.Ribbon.CommandBars;
 using Hnc.Controls;
-using Hnc.Controls.Ribbon;
 using HncParameterSetModule;
-using Hnc.Controls.TaskPanel;
 using Hnc.Controls.Widgets;
 using Hword.Dlg;
 using System.Windows;

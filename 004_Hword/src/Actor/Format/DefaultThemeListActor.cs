@@ -3,7 +3,6 @@ using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using HwordAppModule;
 using HwordDefine;
-using Hnc.Office.UI;
 
 namespace Hword.Actor.Format
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Hnc.Controls;
-using Hnc.Office.UI;
 using Hnc.Office.Util;
 
 namespace Hword.Actor.Format

@@ -1,6 +1,4 @@
-using Hnc.Office.UI;
 using HwordAppModule;
-using HncActorModule;
 using HwordDefine;
 using Hnc.Office.Dlg;
 using Hnc.Controls.Widgets;

@@ -1,9 +1,6 @@
-using Hnc.Office.UI;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
-using Hnc.Drawing;
-using HncActorModule;
 using HwordAppModule;
 
 namespace Hword.Actor.Format

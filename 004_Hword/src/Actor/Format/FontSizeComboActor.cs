@@ -1,5 +1,4 @@
 using System;
-using Hnc.Office.UI;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;

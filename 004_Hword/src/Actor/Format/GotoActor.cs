@@ -1,6 +1,4 @@
-using Hnc.Office.UI;
 using Hnc.Office.Dlg;
-using Hnc.Office.Widgets;
 using Hnc.Controls;
 
 namespace Hword.Actor.Format

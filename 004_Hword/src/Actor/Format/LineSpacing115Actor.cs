@@ -1,5 +1,3 @@
-using Hnc.Office.UI;
-using HncActorModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;

@@ -1,12 +1,9 @@
-using Hnc.Office.UI;
 using Hnc.Office.Dlg;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
 using HwordAppModule;
-using Hnc.Drawing;
 using System.Windows.Forms;
-using HncActorModule;
 
 namespace Hword.Actor.Format
 {

@@ -1,6 +1,5 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Office.UI;
 
 namespace Hword.Actor.Format
 {

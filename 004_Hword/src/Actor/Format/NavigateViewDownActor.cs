@@ -1,4 +1,3 @@
-using Hnc.Office.UI;
 
 namespace Hword.Actor.Format
 {

@@ -1,4 +1,3 @@
-using Hnc.Office.UI;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using HwordAppModule;

@@ -1,9 +1,7 @@
 using Hnc.Office.Dlg;
-using CSDK;
 using Hword.Dlg;
 using Hword.Dlg.UI;
 using HwordDefine;
-using Hnc.Office.Editor;
 
 
 namespace Hword.Actor.Format

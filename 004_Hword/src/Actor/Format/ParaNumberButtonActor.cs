@@ -1,5 +1,3 @@
-using Hnc.Office.UI;
-using HncActorModule;
 
 namespace Hword.Actor.Format
 {

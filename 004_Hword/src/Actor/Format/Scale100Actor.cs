@@ -1,8 +1,4 @@
 using Hnc.Controls;
-using Hnc.Office.Doc;
-using Hnc.Office.Doc.Font;
-using Hnc.Office.UI;
-using Hnc.Foundation.Resource.Bitmap;
 
 namespace Hword.Actor.Format
 {

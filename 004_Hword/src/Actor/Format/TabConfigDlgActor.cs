@@ -1,5 +1,4 @@
 using Hnc.Office.Dlg;
-using CSDK;
 using Hword.Dlg.UI;
 
 

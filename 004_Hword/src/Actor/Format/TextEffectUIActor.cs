@@ -1,4 +1,3 @@
-using Hnc.Office.UI;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HwordAppModule;

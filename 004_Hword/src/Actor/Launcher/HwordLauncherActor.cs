@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Native;
 using Hnc.Controls.Views;
 using Hnc.Office.Dlg;
-using Hnc.Util;
 using Hword.Dlg;
 
 namespace Hword.Actor.Launcher

@@ -4,29 +4,18 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 
-using Hwp.Framework.ControlEngine;
-using Hwp.Framework.ControlEngine.Command;
-using Hwp.Framework.ControlEngine.ContentControlModel;
-using Hwp.Framework.ControlEngine.ContentControlLayout;
-using Hwp.Framework.ControlEngine.ItemControlLayout;
-using Hwp.Framework.ControlEngine.ItemControlLayout.Items;
-using Hwp.Framework.ControlEngine.Widgets;
 
-using HwpCtrlWrapperModule;
 
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 
 using HncParameterSetModule;
-using HncActionWrapperModule;
 
-using HwordActionWrapperModule;
 using HwordAppModule;
 using Hword.Dlg;
 
 using Hnc.Office.Dlg;
 using Hnc.Controls.Views;
-using Hnc.Framework.Commands;
 
 namespace Hword.Actor.Style
 {

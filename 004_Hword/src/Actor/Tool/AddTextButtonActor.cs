@@ -3,7 +3,6 @@ using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
-using HncOfficeModule.Util;
 using HwordDefine;
 using HncParameterSetModule;
 

@@ -6,9 +6,7 @@ using Hnc.Office.Dlg;
 using Word = Hnc.Word;
 
 using Hword.Dlg;
-using Hnc.Office.Collection;
 using HncParameterSetModule;
-using Hnc.Office.UI;
 
 namespace Hword.Actor.Tool
 {

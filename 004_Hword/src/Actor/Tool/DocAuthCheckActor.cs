@@ -5,7 +5,6 @@ using Hnc.Controls.Views;
 
 // 문서 보안 다이얼로그 체크
 using DocAuthCheckParameterSetConvert = Hword.ParameterSetConvert.ToolDocAuthCheckParameterSetConvert;
-using HncDRMNodeManagerClientV2Module;
 
 namespace Hword.Actor.Tool
 {

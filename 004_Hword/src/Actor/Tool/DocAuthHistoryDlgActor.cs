@@ -5,7 +5,6 @@ using Hnc.Controls.Views;
 
 // 문서 보안 히스토리 다이얼로그
 using DocAuthHistoryDlgParameterSetConvert = Hword.ParameterSetConvert.ToolDocAuthHistoryDlgParameterSetConvert;
-using HncDRMNodeManagerClientV2Module;
 
 namespace Hword.Actor.Tool
 {

@@ -5,7 +5,6 @@ using Hnc.Controls.Views;
 
 // 문서 보안 등록 다이얼로그
 using DocAuthRegisterDlgParameterSetConvert = Hword.ParameterSetConvert.ToolDocAuthRegisterDlgParameterSetConvert;
-using HncDRMNodeManagerClientV2Module;
 
 namespace Hword.Actor.Tool
 {

@@ -6,7 +6,6 @@ using Hnc.Controls.Views;
 // 문서 보안 업데이트 다이얼로그
 using DocAuthUpdateDlgParameterSetConvert = Hword.ParameterSetConvert.ToolDocAuthUpdateDlgParameterSetConvert;
 
-using HncDRMNodeManagerClientV2Module;
 
 namespace Hword.Actor.Tool
 {

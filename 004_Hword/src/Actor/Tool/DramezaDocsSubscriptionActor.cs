@@ -1,8 +1,6 @@
 using System;
 using Hnc.Controls;
 using Hnc.Controls.Native;
-using Hnc.Foundation.Interface;
-using Hnc.Foundation.Resource;
 
 namespace Hword.Actor.Tool
 {

@@ -1,5 +1,4 @@
 using Hnc.Controls.Manager;
-using Hnc.Foundation;
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using System;

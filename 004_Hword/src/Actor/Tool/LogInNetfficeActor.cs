@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Foundation;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
 using HncOfficeModule;

@@ -3,8 +3,6 @@ using Hnc.Office.Util;
 using HwordDefine;
 using HncParameterSetModule;
 using System.Security.Cryptography.X509Certificates;
-using HncJsonModule.Value;
-using Hnc.Foundation.Util;
 using Hnc.Controls.Widgets;
 
 namespace Hword.Actor.Tool

@@ -1,8 +1,6 @@
-using Hnc.Foundation.Util;
 using HwordDefine;
 using HncParameterSetModule;
 using Hnc.Controls;
-using HncOfficeModule.Util;
 
 namespace Hword.Actor.Tool
 {

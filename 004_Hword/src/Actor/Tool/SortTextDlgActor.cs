@@ -1,7 +1,6 @@
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using Word = Hnc.Word;
-using hwpenginedef;
 using System.Collections.Generic;
 using Hnc.Controls;
 

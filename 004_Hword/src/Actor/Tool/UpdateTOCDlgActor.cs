@@ -1,8 +1,5 @@
-using Hnc.Context.Xml;
 using Hnc.Controls;
-using Hnc.Core.Helpers;
 using Hnc.Office.Dlg;
-using Hnc.Office.Toc.Context;
 using Hword.Dlg;
 
 namespace Hword.Actor.Tool

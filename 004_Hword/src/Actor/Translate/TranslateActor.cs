@@ -2,21 +2,12 @@ using System;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
-using Hwp.Framework.ControlEngine;
-using Hwp.Framework.ControlEngine.Command;
-using Hwp.Framework.ControlEngine.ContentControlLayout;
-using Hwp.Framework.ControlEngine.ItemControlLayout;
-using Hwp.Framework.ControlEngine.ItemControlLayout.Items;
-using Hwp.Framework.ControlEngine.Widgets;
-using Hwp.Framework.HncConvWrapper;
-using HwpCtrlWrapperModule;
 using Hnc.Office;
 using Hnc.Controls.Views;
 using HwordAppModule;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 using HncParameterSetModule;
-using HncActionWrapperModule;
 
 using HncOfficeModule;
 

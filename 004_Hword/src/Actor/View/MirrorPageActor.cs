@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Drameza.Cs.UniversalConvert;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;

@@ -1,4 +1,3 @@
-using Drameza.Cs.UniversalConvert;
 using Hnc.Controls;
 
 namespace Hword.Actor.View

@@ -4,7 +4,6 @@ using Hnc.Office.Dlg;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using HncParameterSetModule;
-using Hwp;
 using Hword;
 using HwordAppModule;
 using ZoomDlgParameterSetConvert = Hword.ParameterSetConvert.ViewZoomDlgParameterSetConvert;
