@@ -3,11 +3,9 @@ using System.IO;
 
 using Hnc.Controls;
 using Hnc.Controls.Manager;
-using Hnc.Util;
 
 using HncOfficeModule;
 using HwordAppModule;
-using HwordDefine = Hword.Define.Define;
 
 namespace Hword.Actor
 {

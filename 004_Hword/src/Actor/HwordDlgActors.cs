@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
-using Hnc.Controls.Dlg;
 using Hnc.Office.Dlg;
 
 using Hword.Dlg;
@@ -18,7 +17,7 @@ using HncOfficeModule;
 
 using HwordAppModule;
 using HwordDefine;
-using HwordDefine.Default;
+using static HwordDefine.Default;
 
 namespace Hword.Actor
 {

@@ -2,11 +2,9 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
-using Hnc.Util;
 
 using HncOfficeModule;
 using HwordAppModule;
-using HwordDefine = Hword.Define.Define;
 
 namespace Hword.Actor
 {

@@ -1,12 +1,9 @@
-using Hnc.Controls.Ribbon.CommandBars;
 using Hnc.Controls;
-using Hnc.Controls.Ribbon;
 using HncParameterSetModule;
-using Hnc.Controls.TaskPanel;
 using Hnc.Controls.Widgets;
 using Hword.Dlg;
 using System.Windows;
-using Hnc.Controls.Views.FrameWindow;
+using static Hnc.Controls.Views.FrameWindow;
 
 namespace Hword.Actor.Equation
 {
