@@ -18,6 +18,9 @@ namespace Hword
 				return true;
 			}
 
+			// The frame engine's Init registers the context-menu factory on the engine's manager,
+			// so the word processor's manager is handed over before it.
+			HwordApp.ControlEngine.ContextMenuManager = new HwordContextMenuManager(HwordApp.ControlEngine);
 			if (InitFrameEngine() == false) {
 				return false;
 			}
@@ -89,14 +92,13 @@ namespace Hword
 
 		/// <summary>
 		/// Actors and updaters are looked up by name through the word processor's factories; the
-		/// context menus and the space settings get their word processor managers.
+		/// space settings get their word processor manager.
 		/// </summary>
 		internal static void InitFactoriesAndManagers()
 		{
 			HwordApp.ActorManager.ActorFactory = new Hword.Actor.HwordActorFactory();
 			HwordApp.UpdaterManager.UpdaterFactory = new Hword.Updater.HwordUpdaterFactory();
 
-			HwordApp.ControlEngine.ContextMenuManager = new HwordContextMenuManager(HwordApp.ControlEngine);
 			HncSpaceConfigManager.Instance = new HwordSpaceConfigManager();
 		}
 	}

@@ -4,8 +4,9 @@ namespace Hnc.Controls.Manager
     public class RecentManager
     {
         public static bool GetFramePositionInfo(string appName, string versionName, ref global::System.Windows.Point posLocation, ref global::System.Windows.Size posSize) { return default(bool); }
-        public string XmlToData(object arg0, string attribute) { return default(string); }
-        public object DataToXml(string element, string attribute, string arg2) { return default(object); }
+        public static string XmlToData(string xml, string attribute) { return default(string); }
+        /// <summary>Callers hand the result to IniManager.AddData, so the neutral value is empty rather than null.</summary>
+        public static string DataToXml(string element, string attribute, string data) { return string.Empty; }
         public bool GetLauncherDontShowAgain(string appName) { return default(bool); }
     }
 }

@@ -11,7 +11,6 @@ namespace Hnc.Office.Util
         }
 
         public IniManager IniManager { get; private set; }
-        public global::Hnc.Controls.Manager.RecentManager RecentManager { get; set; }
         public void ClearFramePosition(string arg0) { }
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
