@@ -2419,7 +2419,7 @@ namespace Hword
             return filePath;
         }
 
-        public bool OpenNewDocument(bool newFrame)
+        public bool OpenNewDocument(bool newFrame = false)
         {
             string filePath = GetNewDocumentFilePath();
 

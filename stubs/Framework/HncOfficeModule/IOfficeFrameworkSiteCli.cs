@@ -1,7 +1,7 @@
-// Stand-in for HncOfficeModule.IOfficeFrameworkSiteCli of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncOfficeModule.IOfficeFrameworkSiteCli of the native engine wrapper: the framework site the native app takes; OfficeFramework implements it (the program hands its framework over with "as IOfficeFrameworkSiteCli").
 namespace HncOfficeModule
 {
-    public class IOfficeFrameworkSiteCli : global::Hnc.Office.Dlg.OfficeFramework
+    public interface IOfficeFrameworkSiteCli
     {
     }
 }

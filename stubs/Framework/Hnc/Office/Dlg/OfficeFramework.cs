@@ -5,7 +5,7 @@ using HncParameterSetModule;
 namespace Hnc.Office.Dlg
 {
     // Working replacement of the ShowModal flow (convert, create by name, show, convert back); the rest is plain.
-    public class OfficeFramework : Hnc.Controls.Framework
+    public class OfficeFramework : Hnc.Controls.Framework, global::HncOfficeModule.IOfficeFrameworkSiteCli
     {
         /// <summary>
         /// Opens the dialog named key modally: the engine set is converted to the dialog's set, the
