@@ -11,9 +11,10 @@ namespace Hword.View
     /// <summary>
     /// Host of the native editing view inside HwordAppView, built like HwordPreviewHost: the
     /// engine's view proxy creates the native window under the frame window, and
-    /// BuildWindowCore hands that handle to WPF.
+    /// BuildWindowCore hands that handle to WPF. Like its siblings it is the native view's site:
+    /// scroll state goes to the parent view, full screen to the frame window.
     /// </summary>
-    public sealed class HwordViewHost : HwndHost
+    public sealed class HwordViewHost : HwndHost, IHwordViewSiteProxy
     {
         private HwordViewProxy viewProxy;
         private IntPtr m_ViewHandle = IntPtr.Zero;
@@ -116,6 +117,26 @@ namespace Hword.View
                 viewProxy.OnMouseWheel(wParam, lParam);
             }
             return base.WndProc(hwnd, msg, wParam, lParam, ref handled);
+        }
+
+        public void GetScrollInfo(int bar, ScrollInfo scInfo)
+        {
+            parentView.GetScrollInfo(bar, scInfo);
+        }
+
+        public void SetScrollInfo(int bar, ScrollInfo scInfo)
+        {
+            parentView.SetScrollInfo(bar, scInfo);
+        }
+
+        public bool IsFullScreen()
+        {
+            return this.frame.FrameWindow.IsFullScreen;
+        }
+
+        public void SetFullScreen(bool bSet)
+        {
+            this.frame.FrameWindow.IsFullScreen = bSet;
         }
     }
 }
