@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.CodeDom.Compiler;
 using System.Runtime.CompilerServices;
+using HwordAppModule;
 
 #pragma warning disable 1591
 

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using Hnc.Controls;
-using Hnc.Controls.Dialog;
 using Hnc.Controls.Native;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;

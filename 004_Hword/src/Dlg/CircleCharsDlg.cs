@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows;
 
-using Hnc.Foundation;
-using Hnc.Foundation.Attributes;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using RegTool = Hnc.Controls.Registry;
 using Hnc.Office;
-using Hnc.Office.Engine;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
 

@@ -9,8 +9,6 @@ using Hnc.Controls.Native;
 using Hnc.Office.Dlg;
 using HncServiceModule;
 using HncParameterSetModule;
-using HncEngineModule;
-using HncEngineShapeModule;
 
 namespace Hword.Dlg
 {

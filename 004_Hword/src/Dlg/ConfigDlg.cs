@@ -8,7 +8,6 @@ using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
-using Hnc.Foundation.Data;
 
 namespace Hword.Dlg
 {
@@ -1019,6 +1018,13 @@ namespace Hword.Dlg
                 fontListSetupDlg.Dispose();
                 fontListSetupDlg = null;
             }
+        }
+
+        // The default font list button: the engine puts the font lists of every category back to
+        // their defaults.
+        void DefaultFontList_Commanding(object sender, EventArgs e)
+        {
+            HwordApp.Instance.EngineSiteProxy.ResetFontCategoryList();
         }
 
         // 搜集usability Data

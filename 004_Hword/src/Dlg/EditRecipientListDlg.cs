@@ -7,7 +7,6 @@ using HncParameterSetModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
-using MimeType = Hnc.Controls.MimeType;
 using System.Windows.Media;
 using Application = System.Windows.Application;
 using MessageBox = Hnc.Controls.MessageBox;
@@ -133,23 +132,23 @@ namespace Hword.Dlg
             base.OnInitDialog();
 
             dataGrid = this.Find("IDC_Grid", true) as DataGrid;
-            dataGrid.GetImpl().HeadersVisibility = DataGridHeadersVisibility.Column;
-            dataGrid.GetImpl().HorizontalScrollBarVisibility = ScrollBarVisibility.Visible;
-            dataGrid.GetImpl().VerticalScrollBarVisibility = ScrollBarVisibility.Visible;
-            dataGrid.GetImpl().GridLinesVisibility = DataGridGridLinesVisibility.None;
-            dataGrid.GetImpl().RowHeaderWidth = 30;
-            dataGrid.GetImpl().ColumnWidth = 72;
-            dataGrid.GetImpl().SelectionMode = DataGridSelectionMode.Extended;
-            dataGrid.GetImpl().SelectionUnit = DataGridSelectionUnit.FullRow;
-            dataGrid.GetImpl().CanUserAddRows = false;
-            dataGrid.GetImpl().EnableColumnVirtualization = true;
-            dataGrid.GetImpl().EnableRowVirtualization = true;
-            dataGrid.GetImpl().CanUserResizeRows = false;
-            dataGrid.GetImpl().CanUserResizeColumns = true;
-            dataGrid.GetImpl().CanUserReorderColumns = false;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).HeadersVisibility = DataGridHeadersVisibility.Column;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).HorizontalScrollBarVisibility = ScrollBarVisibility.Visible;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).VerticalScrollBarVisibility = ScrollBarVisibility.Visible;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).GridLinesVisibility = DataGridGridLinesVisibility.None;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).RowHeaderWidth = 30;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).ColumnWidth = 72;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).SelectionMode = DataGridSelectionMode.Extended;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).SelectionUnit = DataGridSelectionUnit.FullRow;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).CanUserAddRows = false;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).EnableColumnVirtualization = true;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).EnableRowVirtualization = true;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).CanUserResizeRows = false;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).CanUserResizeColumns = true;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).CanUserReorderColumns = false;
             // Users cannot sort columns in the grid; sorting goes through the Sort button and
             // onSort instead.
-            dataGrid.GetImpl().CanUserSortColumns = false;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).CanUserSortColumns = false;
             Header = this.Set.GetItemArray((int)SetId.Main);
             Records = this.Set.GetItemArray((int)ItemId.Records);
             DataTable dataTable = new DataTable();
@@ -158,7 +157,7 @@ namespace Hword.Dlg
 
             // The grid binds to the table's DefaultView; Refresh replaces this binding with a new
             // table rather than editing the bound one.
-            dataGrid.GetImpl().ItemsSource = dataTable.DefaultView;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).ItemsSource = dataTable.DefaultView;
 
             
             Button sortButton = this.Find("IDC_Sort", true) as Button;
@@ -179,7 +178,7 @@ namespace Hword.Dlg
             DataTable dataTable = new DataTable();
             FillHeader(dataTable, Header);
             FillRecord(dataTable, Records);
-            dataGrid.GetImpl().ItemsSource = dataTable.DefaultView;
+            ((System.Windows.Controls.DataGrid)dataGrid.GetImpl()).ItemsSource = dataTable.DefaultView;
         }
 
         protected override void OnOK()

@@ -4,10 +4,8 @@ namespace Hword.Dlg {
 	using System.Windows;
 	using Hnc.Controls;
 	using Hnc.Controls.Panels;
-	using Hnc.Controls.Selection;
 	using Hnc.Controls.Widgets;
 	using Hnc.Office.Dlg;
-	using Hnc.Office.View;
 	#endregion
 
 	/// <summary>
@@ -532,11 +530,11 @@ namespace Hword.Dlg {
 			bool isUse = false;
 			if (isShow == true) {
 				if (this.Set.ItemExist((int)ItemId.ID_LableCategoryName)) {
-					set.SetString((int)LabelOptionDlg.ItemId.ID_LableCategoryName, this.Set.GetString((int)ItemId.ID_LableCategoryName));
+					set.SetString((int)LabelOptionDlg.ItemId.ID_CategoryName, this.Set.GetString((int)ItemId.ID_LableCategoryName));
 				}
 
 				if (this.Set.ItemExist((int)ItemId.ID_LableItemName)) {
-					set.SetString((int)LabelOptionDlg.ItemId.ID_LableItemName, this.Set.GetString((int)ItemId.ID_LableItemName));
+					set.SetString((int)LabelOptionDlg.ItemId.ID_ItemName, this.Set.GetString((int)ItemId.ID_LableItemName));
 				}
 
 				bool? dialogResult = dlg.ShowDialog();
@@ -591,12 +589,12 @@ namespace Hword.Dlg {
 					this.Set.SetInt((int)ItemId.ID_LableColCount, (int)ParameterType.CHARSET_UIVALUE, dlg.Set.GetInt((int)LabelOptionDlg.ItemId.ID_LableColCount));
 				}
 
-				if (dlg.Set.ItemExist((int)LabelOptionDlg.ItemId.ID_LableCategoryName)) {
-					this.Set.SetString((int)ItemId.ID_LableCategoryName, dlg.Set.GetString((int)LabelOptionDlg.ItemId.ID_LableCategoryName));
+				if (dlg.Set.ItemExist((int)LabelOptionDlg.ItemId.ID_CategoryName)) {
+					this.Set.SetString((int)ItemId.ID_LableCategoryName, dlg.Set.GetString((int)LabelOptionDlg.ItemId.ID_CategoryName));
 				}
 
-				if (dlg.Set.ItemExist((int)LabelOptionDlg.ItemId.ID_LableItemName)) {
-					this.Set.SetString((int)ItemId.ID_LableItemName, dlg.Set.GetString((int)LabelOptionDlg.ItemId.ID_LableItemName));
+				if (dlg.Set.ItemExist((int)LabelOptionDlg.ItemId.ID_ItemName)) {
+					this.Set.SetString((int)ItemId.ID_LableItemName, dlg.Set.GetString((int)LabelOptionDlg.ItemId.ID_ItemName));
 				}
 
 				// The row and column counts may have changed, so the spin ranges and the caption

@@ -3,18 +3,10 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 
 using Hnc.Office.Dlg;
-using Hwp.Interface;
 using Hword.Util;
-using Hword.DB;
 
-using HncComIdPrivateModule;
-using HncMessageModule;
 using HncParameterSetModule;
-using HncPathModule;
 using HwordAppModule;
-using HwordComCtlModule;
-using HwordEvenetModule;
-using HwordTestModule;
 
 namespace Hword.Dlg
 {

@@ -3,16 +3,9 @@ using System.Diagnostics.CodeAnalysis;
 
 using Hnc.Office.Dlg;
 using Hword.Util;
-using Hword.DB;
 
-using HncComIdPrivateModule;
-using HncMessageModule;
 using HncParameterSetModule;
-using HncPathModule;
 using HwordAppModule;
-using HwordComCtlModule;
-using HwordEvenetModule;
-using HwordTestModule;
 using Hnc.Controls.Widgets;
 
 namespace Hword.Dlg

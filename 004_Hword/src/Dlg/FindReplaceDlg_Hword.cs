@@ -1,13 +1,6 @@
 using System.Windows;
 using Hnc.Controls;
-using Hnc.Controls.Input;
-using Hnc.Foundation;
-using Hnc.Office.Command;
 using Hnc.Office.Dlg;
-using Hnc.Office.Ext;
-using Hnc.Office.Ocm;
-using HwordAppModule.Command.Replace;
-using HwordAppModule.Template;
 
 namespace Hword.Dlg
 {

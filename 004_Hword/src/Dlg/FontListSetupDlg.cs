@@ -65,6 +65,14 @@ namespace Hword.Dlg
         }
 
         /// <summary>
+        /// Shows the fonts of the source category at orgIndex in the source list.
+        /// </summary>
+        private void LoadOrgList(List orgFontList, int orgIndex)
+        {
+            AddFontList(orgFontList, categories[orgIndex]);
+        }
+
+        /// <summary>
         /// A category is user-defined when its name matches none of the six built-in localized
         /// names.
         /// </summary>

@@ -4,19 +4,10 @@ using HncOfficeModule;
 
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using HncOfficeModule.CommonHelper;
 using Hnc.Controls.Views;
 using Hnc.Office.Dlg;
-using Hnc.Controls.Commands;
-using HncWordApp;
 using System.Windows;
-using HncWordApplication;
 using System.Text;
-using HncInternational;
-using HwordApp;
-using Hnc.Office.UI;
-using HncWordModule;
-using Hnc.Core.COM;
 using Hnc.Controls.Native;
 
 

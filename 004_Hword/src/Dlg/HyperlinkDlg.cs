@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using Hnc.Controls;
-using Hnc.Controls.Attributes;
-using Hnc.Controls.Interaction;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hnc.Office.Dlg;
-using HncFrame;
 using HncOfficeModule;
 using System.Text;
 
@@ -16,7 +13,6 @@ using System.Diagnostics;
 using System.IO;
 using HncParameterSetModule;
 using System.Linq;
-using Hnc.Controls.Views.Platform;
 using HwordDefine;
 
 namespace Hword.Dlg
@@ -1534,6 +1530,12 @@ namespace Hword.Dlg
         }
 
         private void TreeViewSelected_Commanding(object sender, EventArgs e) 
+        {
+            EnableOk();
+        }
+
+        // A bookmark picked in the explorer tree is a target like a tree item.
+        private void Bookmark_Commanding(object sender, EventArgs e)
         {
             EnableOk();
         }

@@ -20,7 +20,6 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Native;
 using Hnc.Controls.Manager;
-using Hnc.Util;
 using Hnc.Office.Util;
 using Hnc.Office.Controls.Manager;
 using Hnc.Office.Dlg;
@@ -220,7 +219,7 @@ namespace Hword.Dlg
                         }
                         else
                         {
-                            data.Image = HwordApp.ImageManager.GetFullPathImage(imagePath);
+                            data.Image = ImageManager.GetFullPathImage(imagePath);
                         }
                         data.Image.Tag = new Updater.HwordOwnerDrawUpdater.HwordOwnerDrawingInfo(index++, data);
                         data.Image.RequestSource += new RoutedEventHandler(this.Image_RequestSource);
@@ -252,7 +251,7 @@ namespace Hword.Dlg
                     }
                     else
                     {
-                        sysData.Image = HwordApp.ImageManager.GetFullPathImage(imagePath);
+                        sysData.Image = ImageManager.GetFullPathImage(imagePath);
                     }
                     sysData.Image.Tag = new Updater.HwordOwnerDrawUpdater.HwordOwnerDrawingInfo(index++, sysData);
                     sysData.Image.RequestSource += new RoutedEventHandler(this.Image_RequestSource);
@@ -322,7 +321,7 @@ namespace Hword.Dlg
                             string imagePath = System.IO.Path.ChangeExtension(filePath, "png");
                             if (System.IO.File.Exists(imagePath))
                             {
-                                info.Data.Image = HwordApp.ImageManager.GetFullPathImage(imagePath);
+                                info.Data.Image = ImageManager.GetFullPathImage(imagePath);
                             }
                             else
                             {
@@ -331,7 +330,7 @@ namespace Hword.Dlg
                                 imagePath = userPath + validFileName + ".png";
                                 if (IsValid(filePath, imagePath))
                                 {
-                                    info.Data.Image = HwordApp.ImageManager.GetFullPathImage(imagePath);
+                                    info.Data.Image = ImageManager.GetFullPathImage(imagePath);
                                 }
                                 else
                                 {
@@ -433,7 +432,7 @@ namespace Hword.Dlg
             Task task = asyncProcess(filePath, imagePath, width, height);
             task.ContinueWith((dummy) =>
                 {
-                    info.Data.Image = HwordApp.ImageManager.GetFullPathImage(imagePath);
+                    info.Data.Image = ImageManager.GetFullPathImage(imagePath);
                     SaveThumbnailInfos(ThumbnailInfosPath, docFileInfo, imagePath);
                 },
                 TaskScheduler.FromCurrentSynchronizationContext());

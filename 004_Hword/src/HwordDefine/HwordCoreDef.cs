@@ -1508,5 +1508,14 @@ namespace HwordDefine
         {
             HNC_TRANSLUCENTBRUSH_TILEMODE_DIFAULT = 0,
         }
+
+        /// <summary>
+        /// Ids of application options that the dialogs read through the engine site.
+        /// </summary>
+        public static class Options
+        {
+            /// <summary>The Japanese closing greeting used last.</summary>
+            public const uint MRU_JAPANESE_CLOSING_GREETINGS = 1;
+        }
     }
 }

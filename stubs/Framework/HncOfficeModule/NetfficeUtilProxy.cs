@@ -8,5 +8,7 @@ namespace HncOfficeModule
         public bool IsUsable() { return default(bool); }
         public void NetfficeLogout() { }
         public object GetNetfficeDriveUrl() { return default(object); }
+        public bool IsConfigExist(string arg0, string arg1) { return default(bool); }
+        public bool FindSessionByNetfficeDriveUrl() { return default(bool); }
     }
 }

@@ -240,5 +240,17 @@ namespace HncParameterSetModule
             object v = Get(id);
             return v == null ? 0f : Convert.ToSingle(v);
         }
+
+        public HncParameterSet(uint setId) : this((int)setId) { }
+
+        public void RemoveItem(uint id) { RemoveItem((int)id); }
+
+        public void SetUInt(uint id, long type, long value) { SetUInt((int)id, type, value); }
+
+        public int GetUInt(uint id) { return GetUInt((int)id); }
+
+        public void SetItemSet(uint id, HncParameterSet value) { SetItemSet((int)id, value); }
+
+        public HncParameterSet GetItemSet(uint id) { return GetItemSet((int)id); }
     }
 }

@@ -21,5 +21,8 @@ namespace HwordAppModule
         public int GetRecentCount(string cul) { return default(int); }
         public void LoadRecentInfo(string cul) { }
         public void Dispose() { }
+        public string GetLauncherValueStr(string strLaunchSysSectionName, int i) { return default(string); }
+        public int GetLauncherIdCount(string strLaunchSysSectionName) { return default(int); }
+        public void LoadLauncher() { }
     }
 }

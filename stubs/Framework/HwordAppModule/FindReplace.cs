@@ -11,5 +11,8 @@ namespace HwordAppModule
         public int GetFoundRangeCount() { return default(int); }
         public void UpdateFoundRangeIndex() { }
         public void EnumFoundRange() { }
+        public global::System.Collections.Generic.List<int> GetFindRange() { return default(global::System.Collections.Generic.List<int>); }
+        public int GetReplaceCount() { return default(int); }
+        public bool IsInFirstFindItem() { return default(bool); }
     }
 }

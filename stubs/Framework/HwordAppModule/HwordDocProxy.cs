@@ -34,5 +34,7 @@ namespace HwordAppModule
         public void RemoveDocument(global::HwordAppModule.HwordDocProxy docProxy) { }
         public bool CheckWritePassword(string password) { return default(bool); }
         public void ConvertBetweenFileAndJson(string filePath) { }
+        public void Save(string filePath, string saveExt, uint arg2) { }
+        public global::HwordAppModule.Blocks Blocks { get; set; }
     }
 }

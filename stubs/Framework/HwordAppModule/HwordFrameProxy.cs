@@ -50,5 +50,6 @@ namespace HwordAppModule
         public void SetActiveView(object arg0) { }
         public global::HwordAppModule.HwordTranslateManagerProxy GetTranslateManager() { return default(global::HwordAppModule.HwordTranslateManagerProxy); }
         public string EnumPrinterInfoList() { return default(string); }
+        public void OnDlgRealTimeSearch() { }
     }
 }

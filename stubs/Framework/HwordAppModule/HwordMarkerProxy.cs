@@ -46,5 +46,8 @@ namespace HwordAppModule
         public bool IsComment() { return default(bool); }
         public bool IsTOCExist() { return default(bool); }
         public global::HwordAppModule.StoryType GetStoryType() { return default(global::HwordAppModule.StoryType); }
+        public string GetSelectedText() { return default(string); }
+        public int GetDefaultCharWidth() { return default(int); }
+        public string[] GetBookmarkNames(bool arg0, bool arg1) { return default(string[]); }
     }
 }

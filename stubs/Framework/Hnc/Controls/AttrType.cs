@@ -19,6 +19,7 @@ namespace Hnc.Controls
             None,
             VISIBLE,
             GONE,
+        Enabled,
         }
 
         public enum VertAlign
@@ -26,6 +27,7 @@ namespace Hnc.Controls
             VertAlignTop,
             VertAlignCenter,
             VertAlignBottom,
+        Center,
         }
     }
 }

@@ -8,5 +8,9 @@ namespace Hnc.Controls
         Dialog,
         None,
         Xml000026,
+        Solo,
+        Menu,
+        BoundedImageTextLabel,
+        BoundedImageLabel,
         HCIL,        ANY    }
 }

@@ -37,5 +37,6 @@ namespace Hnc.Controls
         public Data(string caption, object arg1, object arg2) { Caption = caption; }
         public Data(string caption, object arg1) { Caption = caption; }
         public Data(string caption) { Caption = caption; }
+        public global::Hnc.Controls.Image LabelImage { get; set; }
     }
 }

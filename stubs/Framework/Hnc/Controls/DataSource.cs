@@ -75,5 +75,9 @@ namespace Hnc.Controls
         {
             return m_Items.GetEnumerator();
         }
+        public void RemoveRef(int j) { }
+        public int RefCount { get; set; }
+        public string Name { get; set; }
+        public void Add(string caption) { m_Items.Add(new Data(caption)); }
     }
 }

@@ -55,5 +55,8 @@ namespace Hnc.Controls
         {
             m_Options[option] = value;
         }
+        public void WarningMessage(string text3, string dlgCaption) { }
+        public int InfoMessage(string text1, string caption1, int messageButtonYesNo) { return default(int); }
+        public void InfoMessage(string text, string caption) { }
     }
 }

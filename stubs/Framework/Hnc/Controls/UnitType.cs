@@ -16,5 +16,16 @@ namespace Hnc.Controls
         UNIT_TYPE_PERCENT = 8,
         UNIT_TYPE_CHARACTER = 9,
         UNIT_TYPE_SECOND = 10,
+        UnitLengthLine,
+        UnitLength,
+        Px,
+        Pc,
+        In,
+        CM,
+        MM,
+        Pt,
+        Percent,
+        Character,
+        Point,
     }
 }

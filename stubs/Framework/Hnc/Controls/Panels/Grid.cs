@@ -25,5 +25,9 @@ namespace Hnc.Controls.Panels
         public void Detach(global::Hnc.Controls.ScrollBar vertScrollbar) { }
         public void Add(global::Hnc.Controls.Widgets.Widget trackChangeView, int arg1, int arg2, int arg3, int arg4) { }
         public void Remove(global::Hnc.Controls.Widgets.Widget trackChangeView) { }
+        public global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget> GetRowWidget(int arg0) { return default(global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.Widget>); }
+        public void DeleteRow(int arg0) { }
+        public int RowCount { get; set; }
+        public void AddRow(double height, bool isStar) { }
     }
 }

@@ -95,5 +95,6 @@ namespace Hnc.Controls.Views
         public Dialog(global::Hnc.Controls.Engine engine, string arg1) : base(engine) { }
         protected virtual void OnActivated() { }
         protected virtual void OnInitDialog() { }
+        protected virtual void OnOK() { }
     }
 }

@@ -21,6 +21,7 @@ namespace Hnc.Controls.Views
             LEFT_BOTTOM,
             RIGHT_BOTTOM,
         Main,
+        TabPage,
         }
         public double GetRowSplitValue() { return default(double); }
         public void EnableNativeViews(bool enable) { }

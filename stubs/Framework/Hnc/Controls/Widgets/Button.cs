@@ -27,5 +27,7 @@ namespace Hnc.Controls.Widgets
         }
         public event global::System.EventHandler SubmenuOpend;
         public void Add(global::System.Windows.Interop.HwndHost arg0) { }
+        public int FontSize { get; set; }
+        public bool BorderVisibility { get; set; }
     }
 }

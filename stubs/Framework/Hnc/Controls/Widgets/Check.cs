@@ -13,5 +13,6 @@ namespace Hnc.Controls.Widgets
         public bool? IsChecked { get; set; }
 
         public Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
+        public void SetCheckState(bool arg0) { }
     }
 }

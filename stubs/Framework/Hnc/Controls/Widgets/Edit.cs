@@ -51,5 +51,7 @@ namespace Hnc.Controls.Widgets
             remove { m_InnerTextChangedHandlers = Delegate.Remove(m_InnerTextChangedHandlers, value); }
         }
         public int CaretIndex { get; set; }
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> GotFocus { add { m_GotFocusHandlers = System.Delegate.Combine(m_GotFocusHandlers, value); } remove { m_GotFocusHandlers = System.Delegate.Remove(m_GotFocusHandlers, value); } }
+        private System.Delegate m_GotFocusHandlers;
     }
 }

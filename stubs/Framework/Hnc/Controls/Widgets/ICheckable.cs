@@ -9,5 +9,6 @@ namespace Hnc.Controls.Widgets
 
         event EventHandler Commanding;
         bool IsEnabled { get; set; }
+        object BindTag { get; set; }
     }
 }

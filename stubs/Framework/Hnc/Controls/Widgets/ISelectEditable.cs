@@ -5,5 +5,6 @@ namespace Hnc.Controls.Widgets
 {
     public interface ISelectEditable : ISelectable, ITextable
     {
+        event global::System.EventHandler Commanding;
     }
 }

@@ -14,5 +14,10 @@ namespace Hnc.Controls.Widgets
         {
             Caption = caption;
         }
+        public string Text { get; set; }
+        public bool CaptionVisibility { get; set; }
+        public global::Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
+        public global::System.Windows.TextAlignment TextAlign { get { return m_TextAlignValue == null ? default(global::System.Windows.TextAlignment) : (global::System.Windows.TextAlignment)m_TextAlignValue; } set { m_TextAlignValue = value; } }
+        private object m_TextAlignValue;
     }
 }

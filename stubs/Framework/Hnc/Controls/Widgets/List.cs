@@ -81,5 +81,11 @@ namespace Hnc.Controls.Widgets
         public DataSource DataSource { get; set; }
         public int ExecuteIndex { get; set; }
         public void AddItem(object arg0) { }
+        public global::System.Collections.Generic.IList<global::Hnc.Controls.Data> SelectedItems { get; set; }
+        public int ColCount { get; set; }
+        public bool IsFixColCount { get; set; }
+        public event global::System.EventHandler ItemClick;
+        public int GetFirstItemIndex(string item) { return default(int); }
+        public List() { }
     }
 }

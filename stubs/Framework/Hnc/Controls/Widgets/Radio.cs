@@ -15,5 +15,6 @@ namespace Hnc.Controls.Widgets
         public int SelectedIndex { get; set; }
 
         public string Text { get; set; }
+        public event global::System.EventHandler BindCommanding;
     }
 }

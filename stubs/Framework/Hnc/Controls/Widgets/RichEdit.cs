@@ -55,5 +55,11 @@ namespace Hnc.Controls.Widgets
             get { return m_FontFamily as System.Windows.Media.FontFamily; }
             set { m_FontFamily = value; }
         }
+        public int FontSize { get; set; }
+        public global::HwordAppModule.HwordDocProxy Document { get; set; }
+        public int MinWidth { get; set; }
+        public bool BorderVisibility { get; set; }
+        public void SetContextMenu(object arg0) { }
+        public bool IsDocumentEnabled { get; set; }
     }
 }

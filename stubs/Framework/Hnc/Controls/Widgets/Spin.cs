@@ -83,5 +83,11 @@ namespace Hnc.Controls.Widgets
         }
         public double Value { get; set; }
         public object Increase { get; set; }
+        public bool HasUnitLine { get; set; }
+        public event global::System.EventHandler BindCommanding;
+        public global::Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
+        public double OldValue { get; set; }
+        public bool VisibleStateText { get; set; }
+        public string StateText { get; set; }
     }
 }

@@ -40,5 +40,8 @@ namespace Hnc.Controls.Widgets
             m_Items.Clear();
             SelectedItem = null;
         }
+        public global::Hnc.Controls.Widgets.TreeViewItem GetNextItem(global::Hnc.Controls.Widgets.TreeViewItem rootNode) { return default(global::Hnc.Controls.Widgets.TreeViewItem); }
+        public global::Hnc.Controls.Widgets.TreeViewItem GetRootItem() { return default(global::Hnc.Controls.Widgets.TreeViewItem); }
+        public void ExpandAll(bool arg0) { }
     }
 }

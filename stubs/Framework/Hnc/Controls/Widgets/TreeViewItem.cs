@@ -39,5 +39,6 @@ namespace Hnc.Controls.Widgets
         {
             return m_Parent;
         }
+        public void AddItem(global::Hnc.Controls.Widgets.TreeViewItem node, bool arg1, bool arg2, bool arg3) { }
     }
 }

@@ -19,5 +19,6 @@ namespace Hnc.Controls.Widgets
         public global::Hnc.Controls.Views.IView Find(string id) { return default(global::Hnc.Controls.Views.IView); }
         public global::System.Windows.Thickness Margin { get { return m_MarginValue == null ? default(global::System.Windows.Thickness) : (global::System.Windows.Thickness)m_MarginValue; } set { m_MarginValue = value; } }
         private object m_MarginValue;
+        public object BindTag { get; set; }
     }
 }

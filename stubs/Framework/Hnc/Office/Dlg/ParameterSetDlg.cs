@@ -84,5 +84,8 @@ namespace Hnc.Office.Dlg
         public ParameterSetDlg() : base(null) { }
         public void InitComponent() { }
         public global::Hnc.Controls.Widgets.Widget Find(string id) { return default(global::Hnc.Controls.Widgets.Widget); }
+        public double MinHeight { get; set; }
+        public void SetDefaultFocus() { }
+        protected virtual void OnLoaded() { }
     }
 }

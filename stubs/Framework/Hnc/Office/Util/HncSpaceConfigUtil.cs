@@ -4,5 +4,6 @@ namespace Hnc.Office.Util
     public class HncSpaceConfigUtil
     {
         public static void Logout(global::Hnc.Controls.Engine controlEngine) { }
+        public static void DownloadConfigs(global::Hnc.Controls.Engine controlEngine) { }
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Office.Util
 {
     public class InternalAddin
     {
-        public static void HncDownloadInternalAddin(string arg0) { }
+        public static bool HncDownloadInternalAddin(string arg0) { return default(bool); }
         public static bool HncExistInternalAddin(string arg0) { return default(bool); }
     }
 }

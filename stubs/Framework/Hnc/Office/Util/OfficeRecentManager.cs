@@ -15,5 +15,14 @@ namespace Hnc.Office.Util
         public void ClearFramePosition(string arg0) { }
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
+        public void AddLauncherDontShowAgain(string appName, bool arg1) { }
+        public void AddFindString(string appName, string findText) { }
+        public void AddReplaceString(string appName, string replaceText) { }
+        public global::System.Collections.Generic.List<string> GetReplaceStringList(string appName) { return default(global::System.Collections.Generic.List<string>); }
+        public global::System.Collections.Generic.List<string> GetFindStringList(string appName) { return default(global::System.Collections.Generic.List<string>); }
+        public void AddExistingFilePath(string fileFullName) { }
+        public global::System.Collections.Generic.List<string> GetWebAddressList() { return default(global::System.Collections.Generic.List<string>); }
+        public global::System.Collections.Generic.List<string> GetExistingFileList() { return default(global::System.Collections.Generic.List<string>); }
+        public void AddWebAddress(string address) { }
     }
 }

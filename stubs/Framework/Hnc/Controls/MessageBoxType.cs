@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Controls.MessageBoxType of the outside UI framework: the message box button codes.
+namespace Hnc.Controls
+{
+    public static class MessageBoxType
+    {
+        public const int OK = 0;
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for Hnc.Controls.Registry of the outside UI framework (a registry key opener): a plain type that opens nothing and returns neutral values.
+namespace Hnc.Controls
+{
+    public class Registry
+    {
+        public enum RootKeyType
+        {
+            CurrentUser,
+            LocalMachine,
+        }
+
+        public Registry(string path, bool writable, RootKeyType rootKey)
+        {
+        }
+
+        public bool IsValid() { return false; }
+
+        public string[] GetValueNames() { return new string[0]; }
+
+        public object GetValue(string name) { return null; }
+
+        public void SetValue(string name, object value) { }
+
+        public void CreateSubKey(string path) { }
+
+        public void Close() { }
+    }
+}

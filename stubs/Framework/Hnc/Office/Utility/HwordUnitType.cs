@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Office.Utility.HwordUnitType of the outside UI framework: an enum of the values the callers name.
+namespace Hnc.Office.Utility
+{
+    public enum HwordUnitType
+    {
+        eMMHunWangan,
+    }
+}

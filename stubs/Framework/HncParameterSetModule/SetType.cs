@@ -1,0 +1,8 @@
+// Stand-in for HncParameterSetModule.SetType of the native engine wrapper: an enum of the values the callers name.
+namespace HncParameterSetModule
+{
+    public enum SetType
+    {
+        Int,
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for HwordProperty of the native engine wrapper (ids of the engine's document properties): a plain enum.
+public enum HwordProperty
+{
+        eMToM,
+}
