@@ -1,20 +1,20 @@
-// Stand-in for HncOfficeModule.HyperlinkDlgParam of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncOfficeModule.HyperlinkDlgParam of the native engine wrapper: item ids of the parameter set (constants).
 namespace HncOfficeModule
 {
-    public class HyperlinkDlgParam
+    public static class HyperlinkDlgParam
     {
-        public static int BOOKMARK_LIST { get; set; }
-        public static int TEXT { get; set; }
-        public static int LEVEL { get; set; }
-        public static int TOC_LIST { get; set; }
-        public static int IS_RESULT_COMPLEX { get; set; }
-        public static int IS_SHAPE { get; set; }
-        public static int TOOLTIP_TEXT { get; set; }
-        public static int ADDRESS_STRING { get; set; }
-        public static int TEXT_TO_DISPLAY { get; set; }
-        public static int POS { get; set; }
-        public static int STORY_TYPE { get; set; }
-        public static int URL_TYPE { get; set; }
-        public static int TARGET { get; set; }
+        public const int BOOKMARK_LIST = 1;
+        public const int TEXT = 2;
+        public const int LEVEL = 3;
+        public const int TOC_LIST = 4;
+        public const int IS_RESULT_COMPLEX = 5;
+        public const int IS_SHAPE = 6;
+        public const int TOOLTIP_TEXT = 7;
+        public const int ADDRESS_STRING = 8;
+        public const int TEXT_TO_DISPLAY = 9;
+        public const int POS = 10;
+        public const int STORY_TYPE = 11;
+        public const int URL_TYPE = 12;
+        public const int TARGET = 13;
     }
 }

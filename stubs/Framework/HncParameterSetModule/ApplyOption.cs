@@ -1,8 +1,8 @@
-// Stand-in for HncParameterSetModule.ApplyOption of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncParameterSetModule.ApplyOption of the native engine wrapper: when a bound value is applied.
 namespace HncParameterSetModule
 {
-    public class ApplyOption
+    public enum ApplyOption
     {
-        public static int Manual { get; set; }
+        Manual,
     }
 }

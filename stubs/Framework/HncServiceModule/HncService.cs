@@ -1,8 +1,11 @@
-// Stand-in for HncServiceModule.HncService of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncServiceModule.HncService of the native engine wrapper: a holder of its nested id enums.
 namespace HncServiceModule
 {
     public class HncService
     {
-        public static global::HncServiceModule.SITE_ITEM SITE_ITEM { get; set; }
+        public enum SITE_ITEM : uint
+        {
+            SI_WP_VIEWMODE,
+        }
     }
 }

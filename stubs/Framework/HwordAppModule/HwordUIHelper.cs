@@ -8,9 +8,9 @@ namespace HwordAppModule
         public string GetStyleName(int styleIndex, bool arg1, bool arg2) { return default(string); }
         public bool DBConnectorOpen(string path, string arg1) { return default(bool); }
         public string GetPathToAbsolute(string autoSavePath) { return default(string); }
-        public void SetUserInfo(object userInfo_Name, string text) { }
+        public void SetUserInfo(global::HwordAppModule.UserInfo userInfo_Name, string text) { }
         public uint GetDefualtUnit() { return default(uint); }
-        public string GetUserInfo(object userInfo_Name) { return default(string); }
+        public string GetUserInfo(global::HwordAppModule.UserInfo userInfo_Name) { return default(string); }
         public string GetItemName(int arg0, int groupIndex, int itemIndex) { return default(string); }
     }
 }

@@ -1,10 +1,10 @@
-// Stand-in for HwordAppModule.UserInfo of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HwordAppModule.UserInfo of the native engine wrapper: the user information items.
 namespace HwordAppModule
 {
-    public class UserInfo
+    public enum UserInfo
     {
-        public static object UserInfo_Company { get; set; }
-        public static object UserInfo_Manager { get; set; }
-        public static object UserInfo_Name { get; set; }
+        UserInfo_Company,
+        UserInfo_Manager,
+        UserInfo_Name,
     }
 }

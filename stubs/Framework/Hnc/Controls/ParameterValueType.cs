@@ -5,6 +5,6 @@ namespace Hnc.Controls
     {
         public const int NumAlign = 1;
         public const int Number = 2;
-        public static int Float { get; set; }
+        public const int Float = 3;
     }
 }

@@ -16,6 +16,6 @@ namespace Hnc.Controls.Manager
         public static bool IsRtlCulture(string cultureName) { return default(bool); }
         public static string DefaultUxXmlName { get; set; }
         public static string GetRealCultureName(object arg0, global::Hnc.Controls.Manager.ThemeInfo themeInfo, string appName, string versionName) { return default(string); }
-        public object VersionName { get; set; }
+        public string VersionName { get; set; }
     }
 }
