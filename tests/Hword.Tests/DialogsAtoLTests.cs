@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Hnc.Controls;
+using Hnc.Controls.Widgets;
+using Hnc.Office.Dlg;
+using HncParameterSetModule;
+using Hword.Dlg;
+using Xunit;
+
+namespace Hword.Tests
+{
+    /// <summary>
+    /// The dialogs A to L as the command table reaches them (DlgFactory by the command's dialog
+    /// name) and the rules of their handlers that run without WPF. Widgets are put into the dialog
+    /// the way the layout loader does (by id among its children); handlers are called as the
+    /// widget's Commanding event would.
+    /// </summary>
+    public class DialogsAtoLTests
+    {
+        static void Call(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        static T Add<T>(ParameterSetDlg dlg, T widget, string id) where T : Widget
+        {
+            widget.Id = id;
+            dlg.Children.Add(widget);
+            return widget;
+        }
+
+        [Fact]
+        public void CommandDialogNamesAreFoundByTheFactory()
+        {
+            DlgFactory factory = new DlgFactory(new Engine());
+            // BookmarkDlg, EditRecipientListDlg, FindDlg_Hword and GotoDlg hold fields of WPF types
+            // and cannot load under Mono, so they are not looked up here.
+            string[] names =
+            {
+                "AddCellDlg", "AddressBlockDlg", "CircleCharsDlg", "ColumnConfigDlg", "ConfigDlg",
+                "ContentControlPropertiesDlg", "ConvertTableToTextDlg", "DisplayNotesDlg", "DropCapOptionDlg",
+                "EnvelopeAndLabelDlg", "FFDataTextInputDlg", "FitTextDlg",
+                "FormulaDlg", "FramePropertiesDlg", "GreetingLineDlg", "GridGuidelineDlg",
+                "HorizontalLineDlg", "HyperlinkDlg", "HyphenationDlg", "InsertFileDlg", "InsertTableDlg",
+                "JapaneseClosingGreetingsDlg", "JapaneseGreetingsDlg", "JapaneseOpeningGreetingsDlg", "LineNumberOptionDlg",
+            };
+
+            foreach (string name in names)
+            {
+                ParameterSetDlg dlg = factory.Create(name);
+                Assert.True(dlg != null, name);
+                Assert.Equal("Hword.Dlg." + name, dlg.GetType().FullName);
+            }
+        }
+
+        [Fact]
+        public void AddCellKeepsOnlySelectionsOneAndTwo()
+        {
+            AddCellDlg dlg = new AddCellDlg(new Engine());
+            dlg.Set = new HncParameterSet();
+            Radio combo = Add(dlg, new Radio(dlg.Engine), "IDC_SelectType");
+            Call(dlg, "OnInitDialog");
+
+            Assert.Equal(0, combo.SelectedIndex);
+            Assert.Equal(0, dlg.Set.GetInt((int)AddCellDlg.SetId.Main));
+
+            combo.SelectedIndex = 2;
+            Call(dlg, "SelectEditable_Commanding", combo, EventArgs.Empty);
+            Assert.Equal(2, dlg.Set.GetInt((int)AddCellDlg.SetId.Main));
+
+            combo.SelectedIndex = 3;
+            Call(dlg, "SelectEditable_Commanding", combo, EventArgs.Empty);
+            Assert.Equal(0, dlg.Set.GetInt((int)AddCellDlg.SetId.Main));
+        }
+
+        [Fact]
+        public void DropCapPositionButtonsActAsOneGroup()
+        {
+            DropCapOptionDlg dlg = new DropCapOptionDlg(new Engine());
+            dlg.Set = new HncParameterSet();
+            dlg.Set.SetInt((int)DropCapOptionDlg.ItemId.IDC_BUTTON_None, 2, 1);
+            Check none = new Check(dlg.Engine), body = new Check(dlg.Engine), margin = new Check(dlg.Engine);
+            Call(dlg, "BindGroupButton", none, dlg.Set, (int)DropCapOptionDlg.ItemId.IDC_BUTTON_None);
+            Call(dlg, "BindGroupButton", body, dlg.Set, (int)DropCapOptionDlg.ItemId.IDC_BUTTON_Body);
+            Call(dlg, "BindGroupButton", margin, dlg.Set, (int)DropCapOptionDlg.ItemId.IDC_BUTTON_Margin);
+            Assert.True(none.IsChecked);
+
+            Call(dlg, "Checkable_Commanding", body, EventArgs.Empty);
+
+            Assert.Equal(new bool?[] { false, true, false }, new[] { none.IsChecked, body.IsChecked, margin.IsChecked });
+            Assert.Equal(0, dlg.Set.GetInt((int)DropCapOptionDlg.ItemId.IDC_BUTTON_None));
+            Assert.Equal(1, dlg.Set.GetInt((int)DropCapOptionDlg.ItemId.IDC_BUTTON_Body));
+            Assert.Equal(0, dlg.Set.GetInt((int)DropCapOptionDlg.ItemId.IDC_BUTTON_Margin));
+        }
+
+        [Fact]
+        public void DownloadedFormMakesTheLauncherReloadItsTemplates()
+        {
+            HwordContentsDownloadDlg dlg = new HwordContentsDownloadDlg(new Engine());
+            LauncherNewDocument.NeedUpdate = false;
+
+            dlg.OnComplateDownload(new List<Item> { new Item { category = "HWORD_THEME" } });
+            Assert.False(LauncherNewDocument.NeedUpdate);
+
+            dlg.OnComplateDownload(new List<Item> { new Item { category = "HWORD_FORM" }, new Item { category = "HWORD_THEME" } });
+            Assert.True(LauncherNewDocument.NeedUpdate);
+        }
+    }
+}
