@@ -94,6 +94,39 @@ namespace Hword.Tests
             Assert.Equal(0, dlg.Set.GetInt((int)DropCapOptionDlg.ItemId.IDC_BUTTON_Margin));
         }
 
+        static GreetingLineDlg OpenGreetingLine(string culture, out Combo first, out Combo third)
+        {
+            GreetingLineDlg dlg = new GreetingLineDlg(new Engine());
+            dlg.Engine.PathManager.CultureName = culture;
+            dlg.Set = new HncParameterSet();
+            first = Add(dlg, new Combo(dlg.Engine), "IDC_COMBO_FirstGreeting");
+            third = Add(dlg, new Combo(dlg.Engine), "IDC_COMBO_ThirdGreeting");
+            Add(dlg, new Combo(dlg.Engine), "IDC_COMBO_SecondGreeting");
+            Add(dlg, new Combo(dlg.Engine), "IDC_COMBO_DefaultGreeting");
+            Call(dlg, "OnInitDialog");
+            return dlg;
+        }
+
+        [Fact]
+        public void GreetingLineOffersSalutationsOfTheCultureAndSkipsNone()
+        {
+            Combo first, third;
+            OpenGreetingLine("ja-JP", out first, out third);
+            Assert.Equal("様", first.GetItemAt(0).Caption);
+            Assert.Equal("殿", first.GetItemAt(1).Caption);
+
+            GreetingLineDlg dlg = OpenGreetingLine("en-US", out first, out third);
+            Assert.Equal("Dear", first.GetItemAt(0).Caption);
+            Assert.Equal("To", first.GetItemAt(1).Caption);
+
+            first.SelectedIndex = 2;
+            third.Text = ":";
+            Call(dlg, "OnOK");
+
+            Assert.False(dlg.Set.ItemExist((int)GreetingLineDlg.ItemId.ID_GreetingFirst));
+            Assert.Equal(":", dlg.Set.GetString((int)GreetingLineDlg.ItemId.ID_GreetingThird));
+        }
+
         [Fact]
         public void DownloadedFormMakesTheLauncherReloadItsTemplates()
         {
