@@ -21,5 +21,6 @@ namespace HwordAppModule
         public void NotifyDocumentPreview(string filePath, object arg1) { }
         public void SetOnlineAutoSave(bool arg0) { }
         public void SetColorProperty(uint id, global::HncParameterSetModule.HncParameterSet set) { }
+        public void ResetFontCategoryList() { }
     }
 }

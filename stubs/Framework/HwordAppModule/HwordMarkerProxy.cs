@@ -62,5 +62,7 @@ namespace HwordAppModule
         public int GetStyleType(int styleIndex) { return default(int); }
         public global::System.ValueType[] GetNextStyleListIndex(int selectedIndex) { return new global::System.ValueType[0]; }
         public void GetTextToTableStatus(ref int row, ref int colNum, ref int separator) { }
+        public string GetSelectedText() { return default(string); }
+        public string[] GetBookmarkNames(bool arg0, bool arg1) { return default(string[]); }
     }
 }

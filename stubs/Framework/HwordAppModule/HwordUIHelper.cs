@@ -9,5 +9,9 @@ namespace HwordAppModule
         public bool DBConnectorOpen(string path, string arg1) { return default(bool); }
         public string GetPathToAbsolute(string szPath) { return default(string); }
         public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType type, int groupIndex, int itemIndex) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public void SetUserInfo(global::HwordAppModule.UserInfo userInfo_Name, string text) { }
+        public uint GetDefualtUnit() { return default(uint); }
+        public string GetUserInfo(global::HwordAppModule.UserInfo userInfo_Name) { return default(string); }
+        public string GetItemName(int arg0, int groupIndex, int itemIndex) { return default(string); }
     }
 }

@@ -3,6 +3,9 @@ namespace HwordAppModule
 {
     public enum ParameterType
     {
+        CHARSET_UIVALUE,
+        CHARSET_FVALUE,
+        CHARSET_IVALUE,
         Enum,
         Integer,
         UnsignedInteger,

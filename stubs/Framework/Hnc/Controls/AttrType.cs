@@ -19,7 +19,7 @@ namespace Hnc.Controls
             None,
             VISIBLE,
             GONE,
-        }
+        Enabled        }
 
         public enum VertAlign
         {

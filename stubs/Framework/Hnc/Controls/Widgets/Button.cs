@@ -30,5 +30,7 @@ namespace Hnc.Controls.Widgets
         public void OccurCommanding() { }
         public event global::System.EventHandler BindCommanding;
         public int SelectedIndex { get; set; }
+        public int FontSize { get; set; }
+        public bool BorderVisibility { get; set; }
     }
 }

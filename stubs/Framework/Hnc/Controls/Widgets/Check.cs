@@ -14,5 +14,6 @@ namespace Hnc.Controls.Widgets
 
         public Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
         public void BindCheck(global::HncParameterSetModule.HncParameterSet set, int arg1, bool arg2) { }
+        public void SetCheckState(bool arg0) { }
     }
 }

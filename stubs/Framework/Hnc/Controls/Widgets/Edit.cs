@@ -54,5 +54,7 @@ namespace Hnc.Controls.Widgets
         public event global::System.EventHandler BindCommanding;
         public string HintText { get; set; }
         public void BindEdit(global::HncParameterSetModule.HncParameterSet set, int arg1, bool arg2) { }
+        public event System.EventHandler<global::System.Windows.RoutedEventArgs> GotFocus { add { m_GotFocusHandlers = System.Delegate.Combine(m_GotFocusHandlers, value); } remove { m_GotFocusHandlers = System.Delegate.Remove(m_GotFocusHandlers, value); } }
+        private System.Delegate m_GotFocusHandlers;
     }
 }

@@ -83,5 +83,9 @@ namespace Hnc.Controls.Widgets
         public void AddItem(object arg0) { }
         public int ColCount { get; set; }
         public bool IsFixColCount { get; set; }
+        public global::System.Collections.Generic.IList<global::Hnc.Controls.Data> SelectedItems { get; set; }
+        public event global::System.EventHandler ItemClick;
+        public int GetFirstItemIndex(string item) { return default(int); }
+        public List() { }
     }
 }

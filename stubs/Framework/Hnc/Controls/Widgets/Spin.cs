@@ -87,5 +87,9 @@ namespace Hnc.Controls.Widgets
         private System.Delegate m_GotFocusedHandlers;
         public string StateText { get; set; }
         public bool VisibleStateText { get; set; }
+        public bool HasUnitLine { get; set; }
+        public event global::System.EventHandler BindCommanding;
+        public global::Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
+        public double OldValue { get; set; }
     }
 }

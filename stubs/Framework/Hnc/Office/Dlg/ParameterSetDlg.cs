@@ -87,5 +87,8 @@ namespace Hnc.Office.Dlg
         public void ShowWindow() { }
         public void HideWindow(bool arg0) { }
         protected virtual void OnSizeChanged() { }
+        public double MinHeight { get; set; }
+        public void SetDefaultFocus() { }
+        protected virtual void OnLoaded() { }
     }
 }
