@@ -104,6 +104,20 @@ namespace HwordDefine
         public const int SCREEN_RATIO_BASE = 30000;
 
 
+        /// <summary>
+        /// Item ids of the parameter set (ParameterType.PT_Word) that describes the selected
+        /// object and the view: original size, fill, text frame, flow and view mode.
+        /// </summary>
+        public enum Para
+        {
+            ObjectWidth = 1,
+            ObjectHeight,
+            FillType,
+            TempFill,
+            TextFrame,
+            VertFlow,
+            PageViewMode,
+        }
     }
 
 

@@ -1508,5 +1508,68 @@ namespace HwordDefine
         {
             HNC_TRANSLUCENTBRUSH_TILEMODE_DIFAULT = 0,
         }
+        /// <summary>
+        /// Item ids of the selection's retrieve parameter set (ParameterType.PARA_TYPE_SELECT_RET):
+        /// each names one property of the selected drawing object.
+        /// </summary>
+        public enum RetrieveValue
+        {
+            SELECT_RETRIEVE_DRAWING_PARA = 1,
+            SELECT_RETRIEVE_DRAWING_TEXTWRAPTYPE,
+            SELECT_RETRIEVE_DRAWING_HORIZONTALPOSITIONTYPE,
+            SELECT_RETRIEVE_DRAWING_HORIZONTALPOSITION,
+            SELECT_RETRIEVE_DRAWING_HORIZONTALPOSITIONRELATIVE,
+            SELECT_RETRIEVE_DRAWING_HORIZONTALRELATIVETO,
+        }
+
+        /// <summary>
+        /// Item ids inside the drawing parameter set (RetrieveValue.SELECT_RETRIEVE_DRAWING_PARA):
+        /// the text-box properties of a shape.
+        /// </summary>
+        public enum DrawingPara
+        {
+            DRAWING_TEXT_AUTO_FIT = 1,
+            DRAWING_TEXT_NO_ROTATION,
+            DRAWING_TEXT_WRAP_IN_SHAPE,
+            DRAWING_TEXT_MARGIN_LEFT,
+            DRAWING_TEXT_MARGIN_RIGHT,
+            DRAWING_TEXT_MARGIN_TOP,
+            DRAWING_TEXT_MARGIN_BOTTOM,
+        }
+
+        /// <summary>
+        /// How a drawing object sits in the text; inline objects move with the text and have no
+        /// position of their own.
+        /// </summary>
+        public enum DrawingWrapType
+        {
+            DRAWING_WRAP_INLINE = 0,
+        }
+
+        /// <summary>
+        /// Whether a shape's position or size is given as an absolute length or relative to an
+        /// anchor (a percentage).
+        /// </summary>
+        public enum ShapeLayoutValue
+        {
+            SLO_ABSOLUTE = 0,
+            SLO_RELATIVE = 1,
+        }
+
+        /// <summary>
+        /// Preset glow colours of the glow gallery; the style number picks the colour column.
+        /// </summary>
+        public enum GlowStyle
+        {
+            GlowStyle_Blue = 1,
+        }
+
+        /// <summary>
+        /// Preset glow sizes of the glow gallery, named by radius in points.
+        /// </summary>
+        public enum GlowStyleRadius
+        {
+            GlowStyleRadius_8 = 8,
+        }
     }
 }

@@ -46,5 +46,26 @@ namespace HwordAppModule
         public bool IsComment() { return default(bool); }
         public bool IsTOCExist() { return default(bool); }
         public global::HwordAppModule.StoryType GetStoryType() { return default(global::HwordAppModule.StoryType); }
+        public int GetSeletedShapeId() { return default(int); }
+        public int GetGradientIndex() { return default(int); }
+        public bool HasCaret() { return default(bool); }
+        public bool IsComposingText() { return default(bool); }
+        public bool CanEditContentControl() { return default(bool); }
+        public int GetShapeStyle() { return default(int); }
+        public bool IsExtrusionShape(int shapeAutoTypeValue) { return default(bool); }
+        public bool EnableView3D() { return default(bool); }
+        public bool IsDocumentPropertySelected() { return default(bool); }
+        public bool IsInMathRange() { return default(bool); }
+        public bool IsChangedColorScheme(object arg0) { return default(bool); }
+        public bool IsSelectedChartArea() { return default(bool); }
+        public bool IsWaterMark() { return default(bool); }
+        public bool IsOnlyMathSelection() { return default(bool); }
+        public bool IsInMathContainer() { return default(bool); }
+        public bool IsInTextBox() { return default(bool); }
+        public bool HasTextboxInSeletedShape() { return default(bool); }
+        public int GetSelectedChartForm() { return default(int); }
+        public global::HncParameterSetModule.HncParameterSet GetShapeList() { return default(global::HncParameterSetModule.HncParameterSet); }
+        public bool IsLineShapeType() { return default(bool); }
+        public global::HwordAppModule.SelectionType GetSelectionType() { return default(global::HwordAppModule.SelectionType); }
     }
 }

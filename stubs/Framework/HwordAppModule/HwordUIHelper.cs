@@ -7,5 +7,42 @@ namespace HwordAppModule
         public void SetUpdateStylePreset(bool arg0, bool arg1) { }
         public string GetStyleName(int styleIndex, bool arg1, bool arg2) { return default(string); }
         public bool DBConnectorOpen(string path, string arg1) { return default(bool); }
+        public string GetShapeName(int type) { return default(string); }
+        public uint GetDefualtUnit() { return default(uint); }
+        public global::System.Collections.Generic.KeyValuePair<int, int> GetCurrentAddShapeUIIndex() { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
+        public int GetThicknessIndex() { return default(int); }
+        public int GetChartThicknessIndex() { return default(int); }
+        public int GetChartPenBrushType() { return default(int); }
+        public bool Is3DChartPenEnable() { return default(bool); }
+        public global::System.Collections.Generic.KeyValuePair<int, bool> GetChartGradientBrushIndex() { return default(global::System.Collections.Generic.KeyValuePair<int, bool>); }
+        public string GetItemName(int arg0, int groupIndex, int itemIndex) { return default(string); }
+        public int GetShapeBevelIndex() { return default(int); }
+        public int GetChartBrushType(bool arg0) { return default(int); }
+        public int GetGradientGroupType() { return default(int); }
+        public int GetChartGradientGroupType() { return default(int); }
+        public int GetDashStyleIndex() { return default(int); }
+        public int GetChartDashStyleIndex() { return default(int); }
+        public int GetShapeFillTypeIndex() { return default(int); }
+        public int GetArrowInfoIndex() { return default(int); }
+        public int GetChartArrowInfoIndex() { return default(int); }
+        public int GetShapeFillAlphaValue() { return default(int); }
+        public global::System.Collections.Generic.KeyValuePair<bool, float> GetValue(int actionID) { return default(global::System.Collections.Generic.KeyValuePair<bool, float>); }
+        public int GetSelectedItemIndex(int actionID, int arg1) { return default(int); }
+        public int GetItemCount(int actionID, int arg1) { return default(int); }
+        public bool IsEnableChartBrush() { return default(bool); }
+        public int GetChartShapeGlowIndex() { return default(int); }
+        public int GetShapeGlowIndex() { return default(int); }
+        public int GetShapeLineAlphaValue() { return default(int); }
+        public int GetShapeReflectionIndex() { return default(int); }
+        public global::System.Collections.Generic.KeyValuePair<int, int> GetShapeShadowIndex() { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
+        public bool ContainsInnerShadow() { return default(bool); }
+        public global::System.Collections.Generic.KeyValuePair<int, int> GetChartShapeShadowIndex() { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
+        public int GetShapeSoftEdgeIndex() { return default(int); }
+        public int GetChartShapeSoftEdgeIndex() { return default(int); }
+        public void SetRecentBrush(global::HncParameterSetModule.HncParameterSet chartTextAttr, bool arg1) { }
+        public int GetTextFillTypeIndex() { return default(int); }
+        public global::System.Collections.Generic.KeyValuePair<int, int> GetSelctionIndex(int arg0) { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
+        public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType pARA_TYPE_SELECT_RET) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType hWPFRAME_PARAMETERTYPE_THEME_CURRENT_COLORSCHEME, int arg1, int arg2) { return default(global::HncParameterSetModule.HncParameterSet); }
     }
 }

@@ -11,5 +11,13 @@ namespace HwordAppModule
         STORY_TYPE_HEADER,
         STORY_TYPE_ENDNOTE,
         STORY_TYPE_FOOTNOTE,
+        TABLE_TITLE_BOX,
+        HEADER_FOOTER,
+        GLSARY,
+        ENDNOTE,
+        FOOTNOTE,
+        ST_MacroMain,
+        ST_EndNoteMain,
+        ST_FootNoteMain,
     }
 }

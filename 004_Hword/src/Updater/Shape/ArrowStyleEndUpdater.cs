@@ -1,13 +1,8 @@
 using System.Collections.Generic;
 
 using Hnc.Controls.Widgets;
-using Hnc.Zdo.Appearance;
 using HwordAppModule;
-using Hnc.Foundation.UI.States;
-using Hword.Feature;
-using Hnc.Foundation.UI;
 using HncParameterSetModule;
-using Hnc.Office.UI;
 namespace Hword.Updater.Shape
 {
     /// <summary>

@@ -1,16 +1,7 @@
-using Hnc.Controls.Command;
-using Hnc.Controls.Input;
-using Hnc.Controls.Updater;
 using Hnc.Controls.Widgets;
-using Hnc.Words.UI;
-using HwordModule;
-using HwordApp;
 using HwordAppModule;
 
-using HwordDefine = Hnc.Words.UI.HwordDefine;
-using Hword.Actor.Shape;
 
-using Hnc.Graph.Display;
 
 namespace Hword.Updater.Shape
 {

@@ -2,12 +2,7 @@ using System.Collections.Generic;
 
 using Hnc.Controls.Widgets;
 using HwordAppModule;
-using Hword.Feature;
-using Hnc.Foundation.UI.States;
-using Hnc.Foundation.UI;
-using Hnc.Zdo.Appearance;
 using HncParameterSetModule;
-using Hnc.Office.UI;
 
 namespace Hword.Updater.Shape
 {

@@ -1,9 +1,8 @@
-using Hwrod.Defines;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
-using Hnc.Doc.Manager;
 using Hword.Util;
 using Hnc.Controls.Panels;
+using Hnc.Controls.Views;
 using Hnc.Controls.Native;
 using System.Windows;
 using HwordAppModule;

@@ -1,9 +1,7 @@
 using System;
 using HwordAppModule;
-using Hwrod.Defines;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
-using Hnc.Doc.Manager;
 using Hword.Util;
 using HncParameterSetModule;
 using System.Collections.Generic;
@@ -228,6 +226,45 @@ namespace Hword.Updater.Shape
                 }
             }
             return gradientIndex;
+        }
+
+        /// <summary>
+        /// Gradient type of the selected shape's fill, read from the word parameter set.
+        /// UNDEFINED when there is no frame, no fill or no fill type.
+        /// </summary>
+        public static HwordDefine.HwordCoreDef.GradientType GetShapeSelectedGridentType()
+        {
+            return GetSelectedGridentType(HwordAppModule.ParameterType.PT_Word);
+        }
+
+        /// <summary>
+        /// Gradient type of the selected chart's fill, read from the chart parameter set in the
+        /// same way as for shapes.
+        /// </summary>
+        public static HwordDefine.HwordCoreDef.GradientType GetChartSelectedGridentType()
+        {
+            return GetSelectedGridentType(HwordAppModule.ParameterType.Chart);
+        }
+
+        private static HwordDefine.HwordCoreDef.GradientType GetSelectedGridentType(HwordAppModule.ParameterType type)
+        {
+            HwordFrame activeFrame = HwordFrameManager.Instance.ActiveFrame;
+            if (activeFrame == null)
+                return HwordDefine.HwordCoreDef.GradientType.UNDEFINED;
+
+            HwordUIHelper uiHelper = activeFrame.FrameProxy.GetUIHelper();
+            if (uiHelper == null)
+                return HwordDefine.HwordCoreDef.GradientType.UNDEFINED;
+
+            HncParameterSet para = uiHelper.GetParameterSet(type, -1, -1);
+            if (para == null || !para.ItemExist((int)HwordDefine.Default.Para.TempFill))
+                return HwordDefine.HwordCoreDef.GradientType.UNDEFINED;
+
+            HncParameterSet fill = para.GetItemSet((int)HwordDefine.Default.Para.TempFill);
+            if (fill == null || !fill.ItemExist((int)HwordDefine.Default.Para.FillType))
+                return HwordDefine.HwordCoreDef.GradientType.UNDEFINED;
+
+            return (HwordDefine.HwordCoreDef.GradientType)fill.GetInt((int)HwordDefine.Default.Para.FillType);
         }
     }
 }

@@ -3,8 +3,6 @@ using HwordAppModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
-using Hnc.Controls.Drawing.Colors;
-using Hnc.Controls.Drawing.Util;
 using Hword.Util;
 using Hnc.Office.Util;
 using System.Windows;

@@ -1,7 +1,5 @@
-using Hwrod.Defines;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Manager;
-using Hnc.Doc.Manager;
 using Hword.Util;
 using HwordAppModule;
 using HncParameterSetModule;

@@ -3,10 +3,6 @@ using System;
  
 using HwordAppModule;
 using System.Windows;
-using Hnc.Office.UI;
-using Hnc.Foundation.UI;
-using Hnc.Zdo.Appearance;
-using Hnc.Controls.WpfPresentation;
 using Hnc.Office.Util;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;

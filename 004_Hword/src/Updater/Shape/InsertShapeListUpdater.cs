@@ -1,16 +1,8 @@
-using Hnc.Controls.Command;
-using Hnc.Controls.Input;
-using Hnc.Controls.Updater;
 using Hnc.Controls.Widgets;
-using Hnc.Words.UI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HwordDefine = Hnc.Words.UI.HwordDefine;
-using Hword.Actor.Shape;
 using HwordAppModule;
-using HwordApp;
-using Hnc.Graph.Display;
 using Hnc.Controls;
 
 namespace Hword.Updater.Shape

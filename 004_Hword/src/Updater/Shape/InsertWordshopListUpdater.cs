@@ -1,8 +1,6 @@
 using HwordAppModule;
 using Hnc.Controls;
-using Hnc.Controls.Drawing;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Design;
 
 namespace Hword.Updater.Shape
 {

@@ -1,6 +1,5 @@
 using HwordAppModule;
 using HwordDefine;
-using HwordToolDef;
 
 namespace Hword.Updater.Shape
 {

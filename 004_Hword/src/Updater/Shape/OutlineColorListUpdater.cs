@@ -1,11 +1,6 @@
-using Hnc.Controls.Command;
-using Hnc.Controls.Input;
-using Hnc.Controls.Updater;
 using Hnc.Controls.Widgets;
-using Hnc.Words.UI;
 
 using HwordAppModule;
-using HwordApp;
 
 using HncParameterSetModule;
 

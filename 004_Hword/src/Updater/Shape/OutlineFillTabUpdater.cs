@@ -1,6 +1,5 @@
 using Hnc.Controls.Widgets;
 using HwordAppModule;
-using Hnc.Zdo.Appearance;
 using HncParameterSetModule;
 using Hnc.Controls.Views;
 

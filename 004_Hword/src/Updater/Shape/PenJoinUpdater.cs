@@ -1,7 +1,6 @@
 using Hnc.Controls.Widgets;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Office.UI;
 
 namespace Hword.Updater.Shape
 {

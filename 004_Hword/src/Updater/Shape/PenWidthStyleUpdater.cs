@@ -2,13 +2,10 @@ using System.Collections.Generic;
 
 using Hnc.Controls.Widgets;
 using HwordAppModule;
-using HwordEditModule;
 using System.Windows;
 using System.Windows.Controls;
-using Hnc.Foundation.UI;
 using System.Data;
 using Hword.Util;
-using Hnc.Zdo.Appearance;
 using HncParameterSetModule;
 
 namespace Hword.Updater.Shape

@@ -1,9 +1,7 @@
 using Hword.Util;
-using Hwrod.Defines;
 using HwordAppModule;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Widgets;
-using Hnc.Doc.Manager;
 using HncParameterSetModule;
 
 namespace Hword.Updater.Shape

@@ -6,7 +6,6 @@ using HncParameterSetModule;
 using HwordAppModule;
 using HwordDefine;
 using Hnc.Controls;
-using Hword.Properties;
 
 namespace Hword.Updater.Shape
 {
@@ -16,6 +15,15 @@ namespace Hword.Updater.Shape
     /// </summary>
     class ObjectWidthRatioUpdater : HwordNumberEditableUpdater
     {
+        /// <summary>
+        /// The width ratio of the current selection as this updater shows it, for updaters that
+        /// compare both ratios.
+        /// </summary>
+        public static KeyValuePair<bool, float> GetValue()
+        {
+            return new ObjectWidthRatioUpdater().OnGetValue();
+        }
+
         protected override void OnUpdate(Widget widget, int flag)
         {
             base.OnUpdate(widget, flag);
@@ -153,6 +161,15 @@ namespace Hword.Updater.Shape
     /// </summary>
     class ObjectHeightRatioUpdater : HwordNumberEditableUpdater
     {
+        /// <summary>
+        /// The height ratio of the current selection as this updater shows it, for updaters that
+        /// compare both ratios.
+        /// </summary>
+        public static KeyValuePair<bool, float> GetValue()
+        {
+            return new ObjectHeightRatioUpdater().OnGetValue();
+        }
+
         protected override void OnUpdate(Widget widget, int flag)
         {
             base.OnUpdate(widget, flag);

@@ -6,7 +6,6 @@ using Hnc.Controls;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using HwordAppModule;
-using Hnc.Office.UI;
 
 namespace Hword.Updater.Shape
 {

@@ -1,26 +1,16 @@
 using System;
 using System.Windows.Automation;
-using District = Hnc.Office.UI.ContentTypeDistrict;
-using Target = Hnc.Office.UI.ContentTypeTarget;
-using State = Hnc.Office.UI.ContentUpdateState;
-using Type = Hnc.Office.UI.ContentType;
-using Detail = Hnc.Office.UI.ContentTypeDetail;
-using Detail2 = Hnc.Office.UI.ContentTypeDetail2;
 
 using Widget = Hnc.Controls.Widgets.Widget;
 using Panel = Hnc.Controls.Panels.Panel;
 using Button = Hnc.Controls.Widgets.MenuItemBase;
 using Label = Hnc.Controls.Widgets.Label;
-using Hword.UI;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using static Hnc.Controls.AttrType;
 using Hnc.Controls;
 using HncParameterSetModule;
-using Hnc.Office.UI;
-using Hnc.Win32;
-using Hnc.Win32.Helper;
 using HwordAppModule;
 using Hnc;
 

@@ -7,7 +7,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
-using Hnc.Office.UI;
 using HwordAppModule;
 using HncParameterSetModule;
 

@@ -1,9 +1,6 @@
 using System.Windows;
 using System.Windows.Automation;
 
-using Hnc.Win32;
-using Hnc.Win32.Helper;
-using Hnc.Office.UI;
 using static Hnc.Controls.AttrType;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;

@@ -1,13 +1,9 @@
 using Hword.Util;
-using Hwrod.Defines;
 using HwordAppModule;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Widgets;
-using Hnc.Doc.Manager;
 using HncParameterSetModule;
 using Hnc.Controls.Panels;
-using HncGalleryModule;
-using Hwpr.Defines;
 
 
 namespace Hword.Updater.Shape

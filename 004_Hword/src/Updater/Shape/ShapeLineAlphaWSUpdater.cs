@@ -2,7 +2,6 @@ using System;
 
 using HwordAppModule;
 using Hnc.Controls.Widgets;
-using Hnc.Office.UI;
 using HncParameterSetModule;
 
 namespace Hword.Updater.Shape

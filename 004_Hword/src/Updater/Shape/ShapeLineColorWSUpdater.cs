@@ -1,5 +1,4 @@
 using HwordAppModule;
-using Hnc.Office.UI;
 
 namespace Hword.Updater.Shape
 {

@@ -1,8 +1,6 @@
 using HwordAppModule;
-using Hnc.Office.UI;
 using HncParameterSetModule;
 using Hnc.Controls.Widgets;
-using Hnc.Zdo.Appearance;
 using Hnc.Office.Util;
 
 namespace Hword.Updater.Shape

@@ -5,7 +5,6 @@ using Hwd = HwordAppModule;
 using Hncc = Hnc.Controls;
 using HncParameterSetModule;
 using Hwu = Hword.Util;
-using Hword.Manager;
 
 namespace Hword.Updater.Shape
 {

@@ -1,14 +1,5 @@
-using Hnc.Controls.Command;
-using Hnc.Controls.Input;
-using Hnc.Controls.Updater;
 using Hnc.Controls.Widgets;
-using Hnc.Words.UI;
-using HwordModule;
 using HwordAppModule;
-using HwordDefine = Hnc.Words.UI.HwordDefine;
-using Hword.Actor.Shape;
-using Hnc.Graph.Display;
-using HwordApp;
 using HncParameterSetModule;
 
 namespace Hword.Updater.Shape

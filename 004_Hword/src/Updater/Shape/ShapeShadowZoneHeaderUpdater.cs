@@ -3,7 +3,6 @@ using static Hnc.Controls.AttrType;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Office.UI;
 using HwordAppModule;
 
 namespace Hword.Updater.Shape

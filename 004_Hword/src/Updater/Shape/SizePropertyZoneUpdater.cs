@@ -1,7 +1,6 @@
 using System.Windows.Automation;
 using HwordAppModule;
 
-using Hnc.Office.UI;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;

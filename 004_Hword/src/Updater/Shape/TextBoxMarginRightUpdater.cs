@@ -1,6 +1,5 @@
 using HwordAppModule;
 using HwordDefine;
-using HwordToolDef;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -3,8 +3,9 @@ using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using HwordAppModule;
-using Hnc.Controls.Common;
+using HwordDefine;
 using System.Drawing;
+using Image = System.Drawing.Image;
 using Hnc.Controls;
 using Hnc.Controls.Native;
 
@@ -224,7 +225,7 @@ namespace Hword.Updater.Shape
                 bmp = new Bitmap(image, 26, 26);
                 hBMP = bmp.GetHbitmap();
 
-                ButtonSub.Image = Hnc.Controls.Image.CreateFromHBitmap(HwordApp.HwordApp.ControlEngine, hBMP);
+                ButtonSub.Image = Hnc.Controls.Image.CreateFromHBitmap(HwordApp.ControlEngine, hBMP);
 
                 // Both GDI handles are released here because the widget image is built from hBMP
                 // before these calls. The managed Image and Bitmap objects are not disposed.

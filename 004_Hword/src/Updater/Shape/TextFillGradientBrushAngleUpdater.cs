@@ -3,6 +3,7 @@ using Hnc.Controls.Widgets;
 using Hnc.Office;
 using Hnc.Office.Util;
 using HncParameterSetModule;
+using HwordAppModule;
 using Hword;
 using Hword.Util;
 using HwordDefine;

@@ -5,8 +5,6 @@ using Hword;
 using HwordAppModule;
 using HncParameterSetModule;
 using Hword.Util;
-using Hnc.Controls.Data;
-using Hnc.Controls.Models;
 using Hnc.Controls;
 
 

@@ -1,15 +1,12 @@
 using System.Windows.Automation;
 using System.Windows.Controls;
 using HncParameterSetModule;
-using Hnc.Win32.Helper;
 using Hnc.Controls;
 using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
-using Hword.UI;
 using HwordAppModule;
-using Hnc.Office.UI;
 
 
 namespace Hword.Updater.Shape

@@ -3,10 +3,7 @@ using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using HwordAppModule;
-using HwordApp;
-using Hnc.Controls.Common;
-using Hnc.Controls.XmlSerialization;
-using Hnc.Controls.Managing;
+using static Hword.HwordApp;
 using Hnc.Controls.Native;
 using HwordDefine;
 
@@ -41,8 +38,8 @@ namespace Hword.Updater.Shape
                 HwordFrameManager.Instance.ActiveFrame.ActiveView.GetViewProxy(),
                 HwordFrameManager.Instance.ActiveFrame.Document,
                 (int)HwordAction.TextVertAlignBottom,
-                out bEnable,
-                out bCheck);
+                ref bEnable,
+                ref bCheck);
 
             // An active frame with a marker, view and document is assumed; none of them is
             // null-checked before the call.

@@ -1,6 +1,5 @@
 using System.Windows.Automation;
 using HwordAppModule;
-using Hnc.Office.UI;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;

@@ -1,7 +1,6 @@
 using Hnc.Controls.Widgets;
 using HwordAppModule;
 using HwordDefine;
-using HwordToolDef;
 
 namespace Hword.Updater.Shape
 {

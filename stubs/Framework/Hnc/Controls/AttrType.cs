@@ -19,6 +19,8 @@ namespace Hnc.Controls
             None,
             VISIBLE,
             GONE,
+        Visibility_Show,
+        Visibility_Hide,
         }
 
         public enum VertAlign

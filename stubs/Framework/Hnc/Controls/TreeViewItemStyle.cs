@@ -8,5 +8,6 @@ namespace Hnc.Controls
         Normal,
         Big,
         DefaultExpandNoMargin,
+        CheckBox,
     }
 }

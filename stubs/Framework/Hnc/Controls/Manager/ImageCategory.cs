@@ -13,5 +13,6 @@ namespace Hnc.Controls.Manager
         Application,
         System,
         Shared,
+        ICT_Large_24,
     }
 }

@@ -25,5 +25,6 @@ namespace Hnc.Controls.Panels
         public void Detach(global::Hnc.Controls.ScrollBar vertScrollbar) { }
         public void Add(global::Hnc.Controls.Widgets.Widget trackChangeView, int arg1, int arg2, int arg3, int arg4) { }
         public void Remove(global::Hnc.Controls.Widgets.Widget trackChangeView) { }
+        public global::Hnc.Controls.Widgets.Widget GetAt(int index) { return default(global::Hnc.Controls.Widgets.Widget); }
     }
 }

@@ -5,5 +5,6 @@ namespace Hnc.Controls.Views
     {
         public bool IsMouseOver { get; set; }
         public global::System.Windows.Threading.Dispatcher Dispatcher { get; set; }
+        public void ResetHeightMeasure() { }
     }
 }

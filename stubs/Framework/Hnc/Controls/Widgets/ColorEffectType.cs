@@ -4,5 +4,6 @@ namespace Hnc.Controls.Widgets
     public enum ColorEffectType
     {
         None,
+        Shade,
     }
 }

@@ -40,5 +40,8 @@ namespace Hnc.Controls.Widgets
         public global::System.Windows.Media.Color ArgbValue { get { return m_ArgbValueValue == null ? default(global::System.Windows.Media.Color) : (global::System.Windows.Media.Color)m_ArgbValueValue; } set { m_ArgbValueValue = value; } }
         private object m_ArgbValueValue;
         public global::Hnc.Controls.Widgets.ColorInfoType Type { get; set; }
+        public global::Hnc.Controls.Widgets.ColorScheme ColorSchemeRef { get; set; }
+        public ColorInfo(global::Hnc.Controls.Widgets.ColorSchemeStyle colorSchemeStyle, ColorScheme scheme, ColorEffect effect, string name) { Type = ColorInfoType.ColorScheme; ColorSchemeStyle = colorSchemeStyle; Scheme = scheme; Effect = effect; Name = name; }
+        public ColorInfo(ColorInfo other) { m_Color = other.m_Color; Scheme = other.Scheme; Effect = other.Effect; Name = other.Name; ColorEffect = other.ColorEffect; ColorSchemeStyle = other.ColorSchemeStyle; m_ArgbValueValue = other.m_ArgbValueValue; Type = other.Type; ColorSchemeRef = other.ColorSchemeRef; }
     }
 }

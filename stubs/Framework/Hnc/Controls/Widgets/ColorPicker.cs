@@ -13,5 +13,8 @@ namespace Hnc.Controls.Widgets
         public ColorInfo CurrentColor { get; set; }
 
         public event EventHandler CurrentColorChanged;
+        public void SetDefaultPaletteColors(global::Hnc.Controls.Widgets.ColorInfo[] colors, object arg1) { }
+        public global::Hnc.Controls.Widgets.ColorScheme ColorScheme { get; set; }
+        public object RecentColors { get; set; }
     }
 }

@@ -4,5 +4,19 @@ namespace Hnc.Controls.Widgets
     public enum ColorSchemeStyle : uint
     {
         None,
+        ForeLight1,
+        ForeDark2,
+        Accent6,
+        Background2,
+        Text2,
+        Background1,
+        Text1,
+        Accent5,
+        Accent4,
+        Accent3,
+        Accent2,
+        TextColor1,
+        BackgroundColor1,
+        Accent1,
     }
 }

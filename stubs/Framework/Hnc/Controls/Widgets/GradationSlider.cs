@@ -10,5 +10,7 @@ namespace Hnc.Controls.Widgets
         public void SetSelectedGradientStopIndex(int selectedIndex) { }
         public int GetSelectedGradientStopIndex() { return default(int); }
         public global::Hnc.Controls.Widgets.GradientStopData[] GetGradientStops() { return default(global::Hnc.Controls.Widgets.GradientStopData[]); }
+        public int MaxGradientStops { get; set; }
+        public void SetGradientStopsData(global::Hnc.Controls.Widgets.GradientStopData[] gradientStop) { }
     }
 }

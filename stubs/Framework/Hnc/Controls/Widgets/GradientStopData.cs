@@ -6,5 +6,7 @@ namespace Hnc.Controls.Widgets
         public float Alpha { get; set; }
         public global::Hnc.Controls.Widgets.ColorInfo ColorInfo { get; set; }
         public float Offset { get; set; }
+        public GradientStopData() { }
+        public GradientStopData(global::Hnc.Controls.Widgets.ColorInfo colorInfo, float gspos) { }
     }
 }

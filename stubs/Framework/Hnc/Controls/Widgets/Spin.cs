@@ -83,5 +83,6 @@ namespace Hnc.Controls.Widgets
         }
         public double Value { get; set; }
         public object Increase { get; set; }
+        public bool ButtonVisibility { get; set; }
     }
 }

@@ -20,5 +20,6 @@ namespace Hnc.Controls.Widgets
         }
 
         public TabItem PrevSelectedTabItem { get; set; }
+        public global::Hnc.Controls.Widgets.Widget GetAt(int index) { return default(global::Hnc.Controls.Widgets.Widget); }
     }
 }

@@ -15,5 +15,7 @@ namespace Hnc.Office.Util
         public void ClearFramePosition(string arg0) { }
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
+        public global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<int, int>> GetShapes(string arg0) { return default(global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<int, int>>); }
+        public object GetColors(string appName, string key) { return default(object); }
     }
 }

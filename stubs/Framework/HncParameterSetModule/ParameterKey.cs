@@ -1,0 +1,11 @@
+// Stand-in for HncParameterSetModule.ParameterKey of the native engine wrapper: the values the callers name; plain enum.
+namespace HncParameterSetModule
+{
+    public enum ParameterKey
+    {
+        Ti_ShapePenWidth,
+        Ti_TabIndex,
+        Hp_FillMode,
+        Hp_StrokeWordWrap,
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for HwordAppModule.ChartFillStyleType of the native engine wrapper: the values the callers name; plain enum.
+namespace HwordAppModule
+{
+    public enum ChartFillStyleType
+    {
+        Tech_OpChartFillStyle,
+        Tech_ChartFillStyleEnable,
+        Tech_ChartFillGradientLineAngle,
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for HwordAppModule.FrameAttrItemIds of the native engine wrapper: the values the callers name; plain enum.
+namespace HwordAppModule
+{
+    public enum FrameAttrItemIds
+    {
+        FAI_BrushExist,
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for HwordAppModule.HwordAction of the native engine wrapper: the values the callers name; plain enum.
+namespace HwordAppModule
+{
+    public enum HwordAction
+    {
+        TextShadow,
+        TextReflection,
+        TextGlow,
+        TextVertAlignBottom,
+    }
+}

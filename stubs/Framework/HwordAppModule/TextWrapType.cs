@@ -1,0 +1,10 @@
+// Stand-in for HwordAppModule.TextWrapType of the native engine wrapper: the values the callers name; plain enum.
+namespace HwordAppModule
+{
+    public enum TextWrapType
+    {
+        None,
+        HWPSHAPETEXTWRAP_TRANSFORM,
+        HWPSHAPETEXTWRAP_WAVY,
+    }
+}

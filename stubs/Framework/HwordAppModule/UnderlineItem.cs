@@ -1,0 +1,8 @@
+// Stand-in for HwordAppModule.UnderlineItem of the native engine wrapper: the values the callers name; plain enum.
+namespace HwordAppModule
+{
+    public enum UnderlineItem
+    {
+        Propertie,
+    }
+}
