@@ -1,9 +1,9 @@
-// Stand-in for HwordAppModule.ParameterType of the native engine wrapper: the kinds of parameter set the
-// UI helper hands out. Plain enum with only the values the callers name.
+// Stand-in for HwordAppModule.ParameterType of the native engine wrapper: the ids that tie a command to its parameter set.
 namespace HwordAppModule
 {
     public enum ParameterType
     {
+        NullType = 0,
         CHART,
         COMMERCE_ITEMPROPERTY,
         Chart,

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using Hnc.Controls;
-using Hnc.Controls.Extensibility;
 using Hnc.Controls.Widgets;
-using HncApplicationModule;
-using HncOfficeModuleProxy;
 using HncParameterSetModule;
-using HncPropertyModule;
 using HwordAppModule;
 
 namespace Hword.Actor.Shape
