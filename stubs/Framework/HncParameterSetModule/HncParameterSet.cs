@@ -240,7 +240,5 @@ namespace HncParameterSetModule
             object v = Get(id);
             return v == null ? 0f : Convert.ToSingle(v);
         }
-        public global::Hnc.Controls.Widgets.ColorInfo ToColorInfo() { return default(global::Hnc.Controls.Widgets.ColorInfo); }
-        public global::Hnc.Controls.Widgets.ColorScheme ToColorScheme() { return default(global::Hnc.Controls.Widgets.ColorScheme); }
     }
 }

@@ -17,6 +17,6 @@ namespace Hnc.Controls.Widgets
         public void Add(global::Hnc.Controls.Widgets.ColorEffectType type, float value) { items.Add(new ColorEffectitem { Type = type, Value = value }); }
         public int Count { get { return items.Count; } }
         public ColorEffectitem this[int index] { get { return items[index]; } }
-        public void Remove(object shade) { }
+        public void Remove(global::Hnc.Controls.Widgets.ColorEffectType type) { items.RemoveAll(item => item.Type == type); }
     }
 }

@@ -5,6 +5,6 @@ namespace Hnc.Controls.Widgets
 {
     public class ColorScheme
     {
-        public void SetAt(global::Hnc.Controls.Widgets.ColorSchemeStyle foreDark2, global::System.Windows.Media.Color arg1) { }
+        public void SetAt(global::Hnc.Controls.Widgets.ColorSchemeStyle style, global::System.Windows.Media.Color color) { }
     }
 }
