@@ -5,7 +5,6 @@ namespace Hnc.Controls.Widgets
     {
         public bool IsChecked { get; set; }
         public void AddItem(global::Hnc.Controls.Widgets.ObjectTreeViewItem objectTreeViewItem) { }
-        public global::Hnc.Controls.Engine Engine { get; set; }
         public global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.ObjectTreeViewItem> SelectedItems { get; set; } = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.ObjectTreeViewItem>();
         public void RemoveAllItem() { }
         public bool IsEventLock { get; set; }

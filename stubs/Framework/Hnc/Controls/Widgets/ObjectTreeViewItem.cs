@@ -11,6 +11,6 @@ namespace Hnc.Controls.Widgets
         public string Caption { get; set; }
         public global::Hnc.Controls.TreeViewItemStyle Style { get; set; }
         public ObjectTreeViewItem() { }
-        public ObjectTreeViewItem(object engine) { }
+        public ObjectTreeViewItem(global::Hnc.Controls.Engine engine) { }
     }
 }

@@ -1,9 +1,8 @@
-// Stand-in for Hnc.Controls.Widgets.Separator of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.Widgets.Separator of the outside UI framework: a separator line in a
+// panel, found by id like any widget. Plain: keeps what is set on it.
 namespace Hnc.Controls.Widgets
 {
-    public class Separator
+    public class Separator : Widget
     {
-        public string Caption { get; set; }
-        public global::Hnc.Controls.AttrType.Visibility Visibility { get; set; }
     }
 }
