@@ -39,10 +39,10 @@ namespace HwordAppModule
         public global::System.Collections.Generic.KeyValuePair<int, int> GetChartShapeShadowIndex() { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
         public int GetShapeSoftEdgeIndex() { return default(int); }
         public int GetChartShapeSoftEdgeIndex() { return default(int); }
-        public void SetRecentBrush(global::HncParameterSetModule.HncParameterSet chartTextAttr, bool arg1) { }
+        public void SetRecentBrush(global::HncParameterSetModule.HncParameterSet brush, bool arg1) { }
         public int GetTextFillTypeIndex() { return default(int); }
         public global::System.Collections.Generic.KeyValuePair<int, int> GetSelctionIndex(int arg0) { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
-        public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType pARA_TYPE_SELECT_RET) { return default(global::HncParameterSetModule.HncParameterSet); }
-        public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType hWPFRAME_PARAMETERTYPE_THEME_CURRENT_COLORSCHEME, int arg1, int arg2) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType type) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType type, int arg1, int arg2) { return default(global::HncParameterSetModule.HncParameterSet); }
     }
 }
