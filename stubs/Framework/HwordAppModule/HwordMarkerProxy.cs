@@ -64,5 +64,24 @@ namespace HwordAppModule
         public void GetTextToTableStatus(ref int row, ref int colNum, ref int separator) { }
         public string GetSelectedText() { return default(string); }
         public string[] GetBookmarkNames(bool arg0, bool arg1) { return default(string[]); }
+        public int GetSeletedShapeId() { return default(int); }
+        public int GetGradientIndex() { return default(int); }
+        public bool HasCaret() { return default(bool); }
+        public bool IsComposingText() { return default(bool); }
+        public bool CanEditContentControl() { return default(bool); }
+        public int GetShapeStyle() { return default(int); }
+        public bool IsExtrusionShape(int shapeAutoTypeValue) { return default(bool); }
+        public bool EnableView3D() { return default(bool); }
+        public bool IsDocumentPropertySelected() { return default(bool); }
+        public bool IsInMathRange() { return default(bool); }
+        public bool IsChangedColorScheme(object arg0) { return default(bool); }
+        public bool IsSelectedChartArea() { return default(bool); }
+        public bool IsWaterMark() { return default(bool); }
+        public bool IsOnlyMathSelection() { return default(bool); }
+        public bool IsInMathContainer() { return default(bool); }
+        public bool IsInTextBox() { return default(bool); }
+        public int GetSelectedChartForm() { return default(int); }
+        public global::HncParameterSetModule.HncParameterSet GetShapeList() { return default(global::HncParameterSetModule.HncParameterSet); }
+        public bool IsLineShapeType() { return default(bool); }
     }
 }

@@ -13,5 +13,5 @@ namespace HwordAppModule
         STORY_TYPE_FOOTNOTE,
         ENDNOTE,
         FOOTNOTE,
-    }
+        TABLE_TITLE_BOX,        HEADER_FOOTER,        GLSARY,        ST_MacroMain,        ST_EndNoteMain,        ST_FootNoteMain    }
 }

@@ -19,7 +19,7 @@ namespace Hnc.Controls
             None,
             VISIBLE,
             GONE,
-        Enabled        }
+        Enabled        ,        Visibility_Show,        Visibility_Hide}
 
         public enum VertAlign
         {

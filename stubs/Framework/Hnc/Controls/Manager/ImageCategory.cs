@@ -15,5 +15,5 @@ namespace Hnc.Controls.Manager
         Shared,
         Layout,
         Normal,
-    }
+        ICT_Large_24    }
 }

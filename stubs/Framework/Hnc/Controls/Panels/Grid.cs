@@ -29,5 +29,6 @@ namespace Hnc.Controls.Panels
         public void DeleteRow(int arg0) { }
         public int RowCount { get; set; }
         public void AddRow(double height, bool isStar) { }
+        public global::Hnc.Controls.Widgets.Widget GetAt(int index) { return default(global::Hnc.Controls.Widgets.Widget); }
     }
 }

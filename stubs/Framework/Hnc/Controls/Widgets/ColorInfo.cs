@@ -45,5 +45,6 @@ namespace Hnc.Controls.Widgets
         {
             Type = ColorInfoType.ColorScheme; ColorSchemeStyle = colorSchemeStyle; ColorSchemeRef = scheme; ColorEffect = effect; Name = name;
         }
+        public ColorInfo(ColorInfo other) { m_Color = other.m_Color; Scheme = other.Scheme; Effect = other.Effect; Name = other.Name; ColorEffect = other.ColorEffect; ColorSchemeStyle = other.ColorSchemeStyle; m_ArgbValueValue = other.m_ArgbValueValue; Type = other.Type; ColorSchemeRef = other.ColorSchemeRef; }
     }
 }

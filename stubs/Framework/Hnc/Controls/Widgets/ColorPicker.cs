@@ -15,5 +15,7 @@ namespace Hnc.Controls.Widgets
         public event EventHandler CurrentColorChanged;
         public void SetDefaultPaletteColors(global::Hnc.Controls.Widgets.ColorInfo[] themeColors, global::Hnc.Controls.Widgets.ColorInfo[] standardColors) { }
         public global::Hnc.Controls.Widgets.ColorScheme ColorScheme { get; set; }
+        public void SetDefaultPaletteColors(global::Hnc.Controls.Widgets.ColorInfo[] colors, object arg1) { }
+        public object RecentColors { get; set; }
     }
 }

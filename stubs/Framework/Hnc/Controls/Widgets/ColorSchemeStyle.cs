@@ -14,5 +14,5 @@ namespace Hnc.Controls.Widgets
         Tx2,
         Bg1,
         Tx1,
-    }
+        ForeLight1,        ForeDark2,        Background2,        Text2,        Background1,        Text1,        TextColor1,        BackgroundColor1    }
 }

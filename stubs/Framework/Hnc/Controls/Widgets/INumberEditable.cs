@@ -3,5 +3,8 @@ namespace Hnc.Controls.Widgets
 {
     public interface INumberEditable
     {
+        bool IsEnabled { get; set; }
+        bool IsDontCare { get; set; }
+        double Value { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace Hnc.Controls.Widgets
     public interface ISelectEditable : ISelectable, ITextable
     {
         event global::System.EventHandler Commanding;
+        bool IsEnabled { get; set; }
     }
 }

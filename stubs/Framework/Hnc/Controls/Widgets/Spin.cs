@@ -91,5 +91,6 @@ namespace Hnc.Controls.Widgets
         public event global::System.EventHandler BindCommanding;
         public global::Hnc.Controls.AttrType.VertAlign VertAlign { get; set; }
         public double OldValue { get; set; }
+        public bool ButtonVisibility { get; set; }
     }
 }

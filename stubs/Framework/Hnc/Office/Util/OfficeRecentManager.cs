@@ -25,5 +25,7 @@ namespace Hnc.Office.Util
         public global::System.Collections.Generic.List<string> GetWebAddressList() { return default(global::System.Collections.Generic.List<string>); }
         public global::System.Collections.Generic.List<string> GetExistingFileList() { return default(global::System.Collections.Generic.List<string>); }
         public void AddWebAddress(string address) { }
+        public global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<int, int>> GetShapes(string arg0) { return default(global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<int, int>>); }
+        public object GetColors(string appName, string key) { return default(object); }
     }
 }
