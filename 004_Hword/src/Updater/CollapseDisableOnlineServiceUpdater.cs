@@ -7,7 +7,7 @@ namespace Hword.Updater
 {
     class CollapseDisableOnlineServiceUpdater : HwordUpdater, Hnc.Controls.IOptionalVisibility
     {
-        public bool IsVisible(Widget widget)
+        public virtual bool IsVisible(Widget widget)
         {
             // Reports hidden when the DisableOnlineService option is 1.
             if (((Hnc.Controls.Framework)HwordApp.Framework).GetOption("DisableOnlineService") == 1)

@@ -1,4 +1,3 @@
-using Hnc.Foundation.Interface;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 

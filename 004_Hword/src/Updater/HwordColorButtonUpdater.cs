@@ -4,7 +4,6 @@ using Hnc.Controls.Widgets;
 using Hword;
 using Hword.Util;
 using HwordAppModule;
-using Hword.Define;
 using HncParameterSetModule;
 using Hnc.Office.Controls.Widgets;
 using Hnc.Office.Util;

@@ -1,5 +1,5 @@
+using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Interface;
 
 namespace Hword.Updater
 {

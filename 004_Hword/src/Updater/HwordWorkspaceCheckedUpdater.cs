@@ -2,7 +2,6 @@ using static Hnc.Controls.AttrType;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Office.Module;
 using HwordAppModule;
 using Hword;
 

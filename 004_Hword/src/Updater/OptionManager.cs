@@ -1,6 +1,5 @@
+using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Widgets.DrawingLayer;
-using Hnc.Foundation.Interface;
 
 namespace Hword.Updater
 {

@@ -8,5 +8,8 @@ namespace HncOfficeModule
         public bool IsUsable() { return default(bool); }
         public void NetfficeLogout() { }
         public object GetNetfficeDriveUrl() { return default(object); }
+        public string GetAccountName() { return default(string); }
+        public bool IsCustomNetffice() { return default(bool); }
+        public bool FindSessionByNetfficeDriveUrl() { return default(bool); }
     }
 }

@@ -10,5 +10,6 @@ namespace HwordAppModule
         public bool IsLicenseExpired() { return true; }
         public bool CheckActionEnable(int actionId) { return default(bool); }
         public void FlushClipboard(global::HwordAppModule.HwordMarkerProxy arg0) { }
+        public bool IsOverwriteMode() { return default(bool); }
     }
 }

@@ -20,5 +20,7 @@ namespace HwordAppModule
         public void NotifyDocumentOpened(string arg0, global::System.IntPtr viewHandle) { }
         public void NotifyDocumentPreview(string filePath, object arg1) { }
         public void SetOnlineAutoSave(bool arg0) { }
+        public global::HncParameterSetModule.HncParameterSet GetColorProperty(uint pROPERTY_CELL_ALPHA) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public int GetMacroVisibility() { return default(int); }
     }
 }

@@ -5,5 +5,6 @@ namespace HwordAppModule
     {
         public void OnUpdate(int arg0) { }
         public bool IsDocumentProtectionState() { return default(bool); }
+        public global::HncParameterSetModule.HncParameterSet GetDocPropertiesSet() { return default(global::HncParameterSetModule.HncParameterSet); }
     }
 }

@@ -34,5 +34,10 @@ namespace HwordAppModule
         public void RemoveDocument(global::HwordAppModule.HwordDocProxy docProxy) { }
         public bool CheckWritePassword(string password) { return default(bool); }
         public void ConvertBetweenFileAndJson(string filePath) { }
+        public bool IsTracking() { return default(bool); }
+        public int GetSelectedWordCount(global::HwordAppModule.HwordFrameProxy frameProxy, bool isShowTotalDocStatistics) { return default(int); }
+        public int GetWordCount(bool isShowTotalDocStatistics) { return default(int); }
+        public int GetTotalPage() { return default(int); }
+        public int GetPrintOption() { return default(int); }
     }
 }

@@ -38,6 +38,7 @@ namespace HwordAppModule
         public bool RelieveDocumentProtection(string arg0) { return default(bool); }
         public void SetDocumentProtection(string szPassword, string szProtection, bool bApplyAlways, bool arg3) { }
         public bool IsInFrame(ref bool bTextFrame) { return default(bool); }
+        public bool IsInFrame() { return default(bool); }
         public global::HncParameterSetModule.HncParameterSet GetFFDDlist() { return default(global::HncParameterSetModule.HncParameterSet); }
         public bool IsTableFormulaFunction() { return default(bool); }
         public bool IsFormFieldExists() { return default(bool); }
@@ -46,5 +47,48 @@ namespace HwordAppModule
         public bool IsComment() { return default(bool); }
         public bool IsTOCExist() { return default(bool); }
         public global::HwordAppModule.StoryType GetStoryType() { return default(global::HwordAppModule.StoryType); }
+        public int GetChartStyleIndex() { return default(int); }
+        public bool IsShapeHandlerMultiSelected() { return default(bool); }
+        public uint GetTrackChangeAuthorColor(string strAuthor) { return default(uint); }
+        public string GetTrackChangeAuthorList() { return default(string); }
+        public bool IsPagePortrait() { return default(bool); }
+        public void GetCurrentPageSize(ref int width, ref int height, int arg2) { }
+        public bool? IsCheckedAuthor(string caption) { return default(bool?); }
+        public string[] GetAllMailMergeColumnNames() { return default(string[]); }
+        public int GetMailMergeActiveRecordIndex() { return default(int); }
+        public int GetMailMergeRecordCount() { return default(int); }
+        public int GetCurrentStyleIndex() { return default(int); }
+        public int GetStyleType(int localStyleIndex) { return default(int); }
+        public bool? IsHightLightMouseMode() { return default(bool?); }
+        public int GetSelectedChartForm() { return default(int); }
+        public int GetCharShapeHighlightIndex() { return default(int); }
+        public bool GetCurrentNumberingLibraryIndex(ref int numType, ref int selectIndex) { return default(bool); }
+        public global::System.Array GetNumberingLibrary(int historyType) { return default(global::System.Array); }
+        public bool IsQFormatStyle(int styleIndex) { return default(bool); }
+        public bool IsNumberingInSelection() { return default(bool); }
+        public int GetNumberingLevel() { return default(int); }
+        public bool IsSetTextBorders() { return default(bool); }
+        public bool IsLineShapeType() { return default(bool); }
+        public bool? CheckBorderStatusSet(int frameProperty) { return default(bool?); }
+        public bool IsInlineShape() { return default(bool); }
+        public bool IsRTL() { return default(bool); }
+        public bool IsActivatedNumbering(int arg0) { return default(bool); }
+        public bool HasTextboxInSeletedShape() { return default(bool); }
+        public bool IsDocumentPropertySelected() { return default(bool); }
+        public bool HasSelection() { return default(bool); }
+        public bool CanEditTable() { return default(bool); }
+        public bool IsChangedColorScheme(object arg0) { return default(bool); }
+        public bool IsCaretInTable() { return default(bool); }
+        public bool IsHeaderFooterMode() { return default(bool); }
+        public bool IsInTextBox() { return default(bool); }
+        public global::HwordAppModule.SelectionType GetSelectionType() { return default(global::HwordAppModule.SelectionType); }
+        public bool CanEditContentControl() { return default(bool); }
+        public bool IsOnlyMathSelection() { return default(bool); }
+        public bool IsInMathContainer() { return default(bool); }
+        public bool CanInsertTable() { return default(bool); }
+        public bool IsTableDrawState() { return default(bool); }
+        public bool IsTableDeleteState() { return default(bool); }
+        public int GetFFDataType() { return default(int); }
+        public bool IsDoNotShadeFormData() { return default(bool); }
     }
 }

@@ -17,5 +17,17 @@ namespace HwordAppModule
         public void OnTranslateShowTooltip(bool arg0) { }
         public void SetTranslateLanguageCode(int selectedIndex) { }
         public string[] GetTranslateLanguage(int curDocSelectIndex) { return default(string[]); }
+        public string GetUserAccount() { return default(string); }
+        public string[] GetDocumentLanguage() { return default(string[]); }
+        public bool CanTranslation(int arg0) { return default(bool); }
+        public int GetTranslateRemainAmount() { return default(int); }
+        public int GetTranslateTotalAmount() { return default(int); }
+        public int GetTranslateChargedAmount() { return default(int); }
+        public global::System.Collections.ArrayList GetInvaildTranslateItems(int nType) { return default(global::System.Collections.ArrayList); }
+        public bool GetTranslateList(int nType, int itemsCount, ref global::System.Collections.Generic.List<global::HwordAppModule.TranslateData> ltItem) { return default(bool); }
+        public int GetTranslateListCount(int nType) { return default(int); }
+        public void SetValidData(int nType, bool arg1) { }
+        public bool IsValidData(int nType) { return default(bool); }
+        public bool IsPreviousHistory() { return default(bool); }
     }
 }

@@ -7,5 +7,39 @@ namespace HwordAppModule
         public void SetUpdateStylePreset(bool arg0, bool arg1) { }
         public string GetStyleName(int styleIndex, bool arg1, bool arg2) { return default(string); }
         public bool DBConnectorOpen(string path, string arg1) { return default(bool); }
+        public global::HncParameterSetModule.HncParameterSet GetParameterSet(object setTrendline, int arg1) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public bool GetTrendlineErrData() { return default(bool); }
+        public bool GetChartSeriesColorIndex(ref int groupIndex, ref int selectedIndex) { return default(bool); }
+        public int GetChartStyleCount() { return default(int); }
+        public global::System.Collections.Generic.Dictionary<int, string> GetChartFormsIndex() { return default(global::System.Collections.Generic.Dictionary<int, string>); }
+        public int GetChartPenBrushType() { return default(int); }
+        public int GetChartLayoutGroupIndex() { return default(int); }
+        public int GetChartLayoutCount() { return default(int); }
+        public int GetShapeGlowIndex() { return default(int); }
+        public string GetItemName(int arg0, int groupIndex, int itemIndex) { return default(string); }
+        public bool IsChartDataEnable() { return default(bool); }
+        public int GetSelectedItemIndex(int actionID, int arg1) { return default(int); }
+        public int GetItemCount(int actionID, int arg1) { return default(int); }
+        public global::System.Collections.Generic.KeyValuePair<bool, float> GetValue(int actionID) { return default(global::System.Collections.Generic.KeyValuePair<bool, float>); }
+        public global::System.Collections.Generic.KeyValuePair<int, int> GetSelctionIndex(int ctrlID) { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
+        public int GetChartSeriesCount() { return default(int); }
+        public int GetTextFillTypeIndex() { return default(int); }
+        public string GetDisplayStyleName(int styleIndex, bool bUsingCurWriteLayout) { return default(string); }
+        public int GetCurrentUnderlineIndex() { return default(int); }
+        public double GetCurrentFontSize() { return default(double); }
+        public bool IsSafeFont(string name, object cS_CT_HANGEUL) { return default(bool); }
+        public string GetCurrentFont() { return default(string); }
+        public int GetLocalStyleIndex(int startPara, bool bUsingCurWriteLayout) { return default(int); }
+        public int GetThemePresetItemCount(object thm_Font_PSID, int arg1) { return default(int); }
+        public int GetCurThemeLibraryIndex(object font) { return default(int); }
+        public bool LoadThemeLibrary(object font) { return default(bool); }
+        public global::System.Collections.Generic.KeyValuePair<int, int> GetChangeChartIndex() { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
+        public int GetMathPresetItemCount(int arg0, int groupIndex) { return default(int); }
+        public void GetUndoRedoItem(bool arg0, global::System.Collections.Generic.List<string> undoRedoList) { }
+        public bool Is3DChart() { return default(bool); }
+        public int GetChartCategoryCount() { return default(int); }
+        public int GetChartTextDirection() { return default(int); }
+        public global::HncParameterSetModule.HncParameterSet GetParameterSet(object pRM_TABLE_BORDERCOLOR, int arg1, int arg2) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public int GetCurTableStyleIndex(int groupIndex) { return default(int); }
     }
 }

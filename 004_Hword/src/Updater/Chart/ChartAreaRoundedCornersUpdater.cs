@@ -1,22 +1,13 @@
 using System.Windows;
-using Hnc.Office.UI;
-using Hnc.Ai.UI;
 using Hnc.Controls;
-using Hnc.Controls.Bases;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
-using Hnc.Controls.Containers;
-using Hnc.Controls.Panes;
-using Hnc.Controls.Ribbons;
 using Hnc.Controls.Panels;
 
 using Hword;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Math.Symbol;
 using Hnc.Office.Util;
-using Hnc.Graphics;
 namespace Hword.Updater.Chart
 {
     /// <summary>
@@ -45,12 +36,12 @@ namespace Hword.Updater.Chart
 			if (set.ItemExist(40966))
 			{
 				int value = set.GetUInt(40966);
-                ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+                ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 				checkable.IsChecked = !(value == 0);
 			}
 			else
 			{
-                ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 
 			}
 			set.Dispose();

@@ -12,7 +12,7 @@ namespace Hword.Updater.Chart
                 return false;
             }
 
-            HwordAppModule.HwordUIHelper hUiHelper = frame.GetUIHelper();
+            HwordAppModule.HwordUIHelper hUiHelper = HwordFrame.GetUIHelper();
             if (hUiHelper == null) {
                 return false;
             }

@@ -1,22 +1,13 @@
 using System.Windows;
-using Hnc.Office.UI;
-using Hnc.Ai.UI;
 using Hnc.Controls;
-using Hnc.Controls.Bases;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
-using Hnc.Controls.Containers;
-using Hnc.Controls.Panes;
-using Hnc.Controls.Ribbons;
 using Hnc.Controls.Panels;
 
 using Hword;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Math.Symbol;
 using Hnc.Office.Util;
-using Hnc.Graphics;
 namespace Hword.Updater.Chart
 {
     /// <summary>
@@ -42,14 +33,14 @@ namespace Hword.Updater.Chart
 			HncParameterSet set = uiHelper.GetParameterSet(ParameterType.ParameterType_ChartSeries, HwordAppModule.ParameterIndex.cmd_nullParameterIndex, HwordAppModule.ParameterIndex.cmd_nullParameterIndex);
 			if (set == null)
             {
-                ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
               
 				return;
             }
 			// Returns before disposing the set.
 			if(uiHelper.GetChartPenBrushType() == 0)
             {
-                ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
             
 				return;
             }
@@ -61,19 +52,19 @@ namespace Hword.Updater.Chart
 				if (chartType == 7)
 				{
 					//柱状折线图
-                    ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                    ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 
 					return;
 				}
 				int value = set.GetUInt(40986);
-                ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+                ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 				checkable.IsChecked = !(value == 0);
 
 
 			}
 			else
 			{
-                ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 
 			}
 			set.Dispose();

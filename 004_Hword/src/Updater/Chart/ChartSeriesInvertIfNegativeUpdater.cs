@@ -1,22 +1,13 @@
 using System.Windows;
-using Hnc.Office.UI;
-using Hnc.Ai.UI;
 using Hnc.Controls;
-using Hnc.Controls.Bases;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
-using Hnc.Controls.Containers;
-using Hnc.Controls.Panes;
-using Hnc.Controls.Ribbons;
 using Hnc.Controls.Panels;
 
 using Hword;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Math.Symbol;
 using Hnc.Office.Util;
-using Hnc.Graphics;
 
 namespace Hword.Updater.Chart
 {
@@ -44,7 +35,7 @@ namespace Hword.Updater.Chart
 			if (set == null)
             {
                
-                ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 
 				return;
             }
@@ -57,13 +48,13 @@ namespace Hword.Updater.Chart
 				if (chartType == 1||chartType==12)
 				{
 					//条形图
-					((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+					((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 
 				}
 				else
 				{
 
-                    ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                    ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 
 				}
 			}

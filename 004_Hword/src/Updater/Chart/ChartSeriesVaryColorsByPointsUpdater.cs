@@ -1,22 +1,13 @@
 using System.Windows;
-using Hnc.Office.UI;
-using Hnc.Ai.UI;
 using Hnc.Controls;
-using Hnc.Controls.Bases;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
-using Hnc.Controls.Containers;
-using Hnc.Controls.Panes;
-using Hnc.Controls.Ribbons;
 using Hnc.Controls.Panels;
 
 using Hword;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Math.Symbol;
 using Hnc.Office.Util;
-using Hnc.Graphics;
 
 namespace Hword.Updater.Chart
 {
@@ -43,7 +34,7 @@ namespace Hword.Updater.Chart
 			HncParameterSet set = uiHelper.GetParameterSet(ParameterType.ParameterType_ChartSeries, HwordAppModule.ParameterIndex.cmd_nullParameterIndex, HwordAppModule.ParameterIndex.cmd_nullParameterIndex);
 			if (set == null)
             {
-                ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 
 				return;
             }
@@ -55,16 +46,16 @@ namespace Hword.Updater.Chart
 				if (chartType == 3 ||chartType==4 || chartType==6||chartType==14)
 				{
                     //饼图  圆环图 雷达图
-                    ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+                    ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 
 				}
 				else if (uiHelper.GetChartSeriesCount() == 1 && (chartType == 1 || chartType == 12))
 				{
-					((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+					((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 				}
 				else
 				{
-                    ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                    ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 
 				}
 			}

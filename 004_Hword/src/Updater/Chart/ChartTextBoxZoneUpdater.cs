@@ -1,22 +1,13 @@
 using System.Windows;
-using Hnc.Office.UI;
-using Hnc.Ai.UI;
 using Hnc.Controls;
-using Hnc.Controls.Bases;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
-using Hnc.Controls.Containers;
-using Hnc.Controls.Panes;
-using Hnc.Controls.Ribbons;
 using Hnc.Controls.Panels;
 
 using Hword;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Math.Symbol;
 using Hnc.Office.Util;
-using Hnc.Graphics;
 namespace Hword.Updater.Chart
 {
     /// <summary>
@@ -50,17 +41,17 @@ namespace Hword.Updater.Chart
 				case 23:
 				case 26:
 				case 27:
-					((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+					((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					break;
 				default:
 					// -1, meaning no chart form, falls here and hides the zone.
 					if (selChartType >= 1000)
 					{
-						((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+						((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 					}
 					else
 					{
-						((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+						((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 					}
 					break;
 			}

@@ -1,22 +1,13 @@
 using System.Windows;
-using Hnc.Office.UI;
-using Hnc.Ai.UI;
 using Hnc.Controls;
-using Hnc.Controls.Bases;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
-using Hnc.Controls.Containers;
-using Hnc.Controls.Panes;
-using Hnc.Controls.Ribbons;
 using Hnc.Controls.Panels;
 
 using Hword;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Math.Symbol;
 using Hnc.Office.Util;
-using Hnc.Graphics;
 namespace Hword.Updater.Chart
 {
     /// <summary>
@@ -39,7 +30,7 @@ namespace Hword.Updater.Chart
 			if (set == null)
             {
 				
-				((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+				((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
                 return;
             }
 			int chartType = 0;
@@ -49,17 +40,17 @@ namespace Hword.Updater.Chart
                 if (chartType == 12)
                 {
                     //气泡图
-                    ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+                    ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 
                 }
                 else
                 {
-                    ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                    ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
                 }
 			}
             else
             {
-                ((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+                ((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 
             }
 			set.Dispose();

@@ -1,22 +1,13 @@
 using System.Windows;
-using Hnc.Office.UI;
-using Hnc.Ai.UI;
 using Hnc.Controls;
-using Hnc.Controls.Bases;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
-using Hnc.Controls.Containers;
-using Hnc.Controls.Panes;
-using Hnc.Controls.Ribbons;
 using Hnc.Controls.Panels;
 
 using Hword;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Math.Symbol;
 using Hnc.Office.Util;
-using Hnc.Graphics;
 using System.Windows.Input;
 namespace Hword.Updater.Chart
 {
@@ -172,13 +163,13 @@ namespace Hword.Updater.Chart
 		{
 			NumberFormatControlSet controlSet = NumberFormatManager.GetControlSet();
 			controlSet.comboCategory = linear.Find("IDC_FormatCategoryCombo", true) as Combo;
-			controlSet.editDecimalPlace = linear.Find("IDC_DECIMAL_PLACES", true) as Edit;
+			controlSet.editDecimalPlace = linear.Find("IDC_DECIMAL_PLACES", true) as Hnc.Controls.Widgets.Edit;
 			controlSet.checkUnitComma = linear.Find("IDC_CHECK_UNIT_COMMA", true) as Check;
 			controlSet.listNegativeNumber = linear.Find("IDC_NEGATIVE_NUMBER", true) as List;
 			controlSet.comboSymbol = linear.Find("IDC_Symbol", true) as Combo;
 			controlSet.comboPreset = linear.Find("IDC_Preset", true) as Combo;
 			controlSet.comboCountry = linear.Find("IDC_SelectCountry", true) as Combo;
-			controlSet.editFormatCode = linear.Find("IDC_FormatCodeEdit", true) as Edit;
+			controlSet.editFormatCode = linear.Find("IDC_FormatCodeEdit", true) as Hnc.Controls.Widgets.Edit;
 			controlSet.comboSymbol_Label = linear.Find("IDC_Symbol_Label", true) as Label;
 			controlSet.comboPreset_Label = linear.Find("IDC_Preset_Label", true) as Label;
 			controlSet.comboCountry_Label = linear.Find("IDC_SelectCountry_Label", true) as Label;

@@ -1,22 +1,13 @@
 using System.Windows;
-using Hnc.Office.UI;
-using Hnc.Ai.UI;
 using Hnc.Controls;
-using Hnc.Controls.Bases;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
-using Hnc.Controls.Containers;
-using Hnc.Controls.Panes;
-using Hnc.Controls.Ribbons;
 using Hnc.Controls.Panels;
 
 using Hword;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Math.Symbol;
 using Hnc.Office.Util;
-using Hnc.Graphics;
 namespace Hword.Updater.Chart
 {
     /// <summary>

@@ -1,22 +1,13 @@
 using System.Windows;
-using Hnc.Office.UI;
-using Hnc.Ai.UI;
 using Hnc.Controls;
-using Hnc.Controls.Bases;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Core;
 using Hnc.Controls.Views;
-using Hnc.Controls.Containers;
-using Hnc.Controls.Panes;
-using Hnc.Controls.Ribbons;
 using Hnc.Controls.Panels;
 
 using Hword;
 using HwordAppModule;
 using HncParameterSetModule;
-using Hnc.Math.Symbol;
 using Hnc.Office.Util;
-using Hnc.Graphics;
 namespace Hword.Updater.Chart
 {
     /// <summary>
@@ -46,12 +37,12 @@ namespace Hword.Updater.Chart
 			// Type 1 is handled below but types 0 and 3 never reach a visible group.
 			if (chartType == 0 || chartType == 3 || chartType == 7 || chartType == 11 || chartType == 12 || chartType == 13)
 			{
-				((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
+				((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
 				
 			}
 			else
 			{
-				((View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
+				((Hnc.Controls.Views.View)widget).Visibility = Hnc.Controls.AttrType.Visibility.Visible;
 			}
 
 			IWidgetCollection widgetCollection = widget as IWidgetCollection;

@@ -2,7 +2,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using static Hnc.Controls.AttrType;
 using HwordAppModule;
-using Hnc.Controls.Widgets.Graphics;
 using HncOfficeModule;
 
 namespace Hword.Updater.Chart

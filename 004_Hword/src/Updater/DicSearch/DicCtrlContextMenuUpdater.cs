@@ -4,7 +4,6 @@ using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 using Hnc.Office.Controls.Widgets;
-using Hnc.Office.Controls.Native;
 using System.Windows.Documents;
 
 namespace Hword.Updater.DicSearch

@@ -1,4 +1,5 @@
 using Hnc.Controls;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 

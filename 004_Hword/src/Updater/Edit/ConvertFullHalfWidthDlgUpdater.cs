@@ -1,4 +1,5 @@
 using Hnc.Controls;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 

@@ -5,7 +5,6 @@ using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 
 using Hword;
-using Hword.Command;
 
 namespace Hword.Updater.Edit
 {

@@ -1,13 +1,9 @@
 using Hnc.Controls.Widgets;
 
-using Hnc.Foundation.Windows;
 
 using Hword;
-using Hword.UI;
 using Hword.Util;
 
-using Hwp.UI;
-using Hwp.Util;
 
 namespace Hword.Updater.Equation
 {

@@ -1,7 +1,5 @@
 using Hnc.Controls.Panels;
-using Hnc.Controls.Data;
 using HncParameterSetModule;
-using Hwp.Application.Module;
 
 namespace Hword.Updater.Equation
 {

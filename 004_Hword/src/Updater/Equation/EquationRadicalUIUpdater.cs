@@ -1,8 +1,5 @@
 using Hnc.Controls.Panels;
-using Hnc.Controls.Data;
 using HncParameterSetModule;
-using Hwp.Application.Module;
-using Hnc.Foundation.Module;
 
 namespace Hword.Updater.Equation
 {

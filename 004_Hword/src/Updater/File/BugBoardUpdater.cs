@@ -3,7 +3,6 @@ using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
-using Hnc.Office.UI;
 
 namespace Hword.Updater.File
 {

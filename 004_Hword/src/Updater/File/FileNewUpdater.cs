@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Automation;
-using Hword.UI;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;

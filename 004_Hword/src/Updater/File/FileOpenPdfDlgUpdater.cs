@@ -2,8 +2,6 @@ using System.IO;
 using System.Security;
 using System.Windows.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Win32;
-using Hnc.Win32.Helper;
 
 
 namespace Hword.Updater.File

@@ -1,4 +1,3 @@
-using Hnc.Win32.Helper;
 
 
 namespace Hword.Updater.File

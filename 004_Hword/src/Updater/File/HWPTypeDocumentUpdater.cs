@@ -1,12 +1,10 @@
 using System.Windows.Automation;
 
-using Hnc.Win32.Helper;
 using Hnc.Controls;
 using static Hnc.Controls.AttrType;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Office.UI;
 using HwordAppModule;
 using HncParameterSetModule;
 

@@ -1,12 +1,10 @@
 using System.Windows;
 using System.Windows.Automation;
-using Hword.UI;
 using static Hnc.Controls.AttrType;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
-using Hnc.Office.UI;
 using HwordAppModule;
 using HncParameterSetModule;
 

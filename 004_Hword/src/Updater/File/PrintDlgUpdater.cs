@@ -3,7 +3,6 @@ using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Panels;
 using Hnc.Controls.Views;
-using Hword.UI;
 using HwordAppModule;
 
 namespace Hword.Updater.File

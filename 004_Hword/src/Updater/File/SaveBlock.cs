@@ -279,6 +279,7 @@ namespace Hword.Updater.File
 		}
 	}
 
+#if HWORD_SECOND_VERSION // second version: DeleteNonFileUpdater.cs (with the temp-file filter) is the one built
 	class DeleteNonFileUpdater : HwordUpdater
 	{
 
@@ -300,6 +301,7 @@ namespace Hword.Updater.File
 			widget.IsEnabled = hasItem;
 		}
 	}
+#endif
 
 	class DocSecurityDlgUpdater : HwordUpdater
 	{
@@ -315,7 +317,7 @@ namespace Hword.Updater.File
 			if (button == null)
 				return;
 
-			ISite activeFrameSite = HwordFrameManager.Instance.ActiveFrame;
+			HwordFrame activeFrameSite = HwordFrameManager.Instance.ActiveFrame;
 			
 			// Only the OLE-server case is handled, and there the button is disabled; in every
 			// other case the enabled state is left as it was.

@@ -1,7 +1,6 @@
 using Hword;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Interface;
 
 namespace Hword.Updater.File
 {

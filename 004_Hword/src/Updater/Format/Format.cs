@@ -1,14 +1,11 @@
 using Hnc;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Presenters;
-using Hnc.Controls.Data;
 using Hnc.Controls.Native;
 using HncParameterSetModule;
 
 using Hword;
 using Hword.Util;
-using Hword.Define;
 using HwordAppModule;
 using Hnc.Office.Controls.Widgets;
 using Hnc.Office.Util;
@@ -369,7 +366,7 @@ namespace Hword.Updater.Format
                 // Limits of 1 to 1638 points are converted to the combo's display unit once it is
                 // loaded and its unit settings are known.
                 double baseUnit = combo.BaseUnit;
-                int ratio = combo.Ratio;
+                int ratio = (int)combo.Ratio;
                 combo.Min = UnitTypeConverter.ToLogical(MIN_TWIP_SIZE, UnitType.PT, baseUnit, ratio);
                 combo.Max = UnitTypeConverter.ToLogical(MAX_TWIP_SIZE, UnitType.PT, baseUnit, ratio);
             }

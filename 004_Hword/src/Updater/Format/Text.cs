@@ -3,15 +3,12 @@ using System.Collections.Generic;
 
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using HncAppModule;
-using HncCoreModule;
 using Hnc.Controls.Native;
 using HncParameterSetModule;
 
 using Hword;
 using Hword.Util;
 using HwordAppModule;
-using Hword.Define;
 
 namespace Hword.Updater.Format
 {

@@ -1,5 +1,4 @@
 using System.Windows.Media;
-using Hnc.Controls.WordProcessor;
 using Hnc.Office.Util;
 using Hnc.Controls.Widgets;
 using static Hnc.Controls.AttrType;

@@ -1,4 +1,3 @@
-using Hnc.Controls.WordProcessor;
 
 namespace Hword.Updater.MailMerge
 {

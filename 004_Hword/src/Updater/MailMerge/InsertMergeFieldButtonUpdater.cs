@@ -1,11 +1,9 @@
 using Hnc.Controls;
-using Hnc.Controls.WordProcessor;
 using Hnc.Controls.Widgets;
 using System.Windows;
 using Hnc.Controls.Views;
 using static Hnc.Controls.AttrType;
 using HwordAppModule;
-using HwordAppModule.frame;
 
 namespace Hword.Updater.MailMerge
 {

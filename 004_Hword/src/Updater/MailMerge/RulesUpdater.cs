@@ -1,5 +1,4 @@
 using System;
-using Hnc.Controls.WordProcessor;
 
 namespace Hword.Updater.MailMerge
 {

@@ -1,16 +1,7 @@
 using Hnc;
-using Hnc.Controls.Command;
-using Hnc.Controls.Input;
-using Hnc.Controls.Updater;
 using Hnc.Controls.Widgets;
-using Hnc.Words.UI;
-using Hnc.Controls.WinForm;
-using HwordDefine = Hnc.Words.UI.HwordDefine;
-using Hword.Actor.Shape;
 using HwordAppModule;
-using HwordApp;
 using static Hnc.Controls.AttrType;
-using Hnc.Graph.Display;
 using HncParameterSetModule;
 
 

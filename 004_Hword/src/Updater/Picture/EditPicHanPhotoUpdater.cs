@@ -3,7 +3,6 @@ using Hword.Util;
 using Hnc.Controls.Panels;
 using HncParameterSetModule;
 using HwordAppModule;
-using Hnc.Foundation.Module;
 
 namespace Hword.Updater.Picture
 {

@@ -3,11 +3,7 @@ using System.Windows;
 
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Module;
-using Hnc.Office.Module;
 using Hnc.Office.Util;
-using Hwp.Application.Module;
-using Hwp.Application.Util;
 using HncParameterSetModule;
 using Hword.Util;
 using HwordAppModule;

@@ -1,15 +1,11 @@
 using Hnc;
 using Hnc.Controls.Native;
 using Hnc.Controls.Widgets;
-using HncCoreModule;
 using HncParameterSetModule;
-using HncRedModule;
 
 using Hword;
 using Hword.Util;
-using Hword.Define;
 using HwordAppModule;
-using HwordOfficeModule;
 using Hnc.Office.Util;
 using Hnc.Office.Controls.Widgets;
 using HncOfficeModule;

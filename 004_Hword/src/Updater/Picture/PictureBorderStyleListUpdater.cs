@@ -1,12 +1,6 @@
 using Hnc.Controls.Panels;
 using Hnc.Controls.Widgets;
-using Hnc.Controls.Data;
-using Hnc.Office.Data.Shapes;
-using Hnc.Office.Data;
-using Hnc.Office.Data.Wrapper;
-using Hnc.Office.Module;
 using Hword.Util;
-using Hwp.Application.Module;
 using HncParameterSetModule;
 using HwordAppModule;
 

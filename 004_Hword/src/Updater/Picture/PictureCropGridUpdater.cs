@@ -1,13 +1,8 @@
 using Hnc.Controls.Widgets;
 using Hword.Util;
 using Hnc.Controls.Panels;
-using Hnc.Controls.Data;
-using Hnc.Office.Data.Shapes;
-using Hnc.Office.Data;
-using Hnc.Office.Data.Wrapper;
 using HncParameterSetModule;
 using HwordAppModule;
-using Hwp.Application.Module;
 
 namespace Hword.Updater.Picture
 {

@@ -1,10 +1,6 @@
 using Hnc.Controls.Widgets;
 using Hword.Util;
 using Hnc.Controls.Panels;
-using Hnc.Controls.Data;
-using Hnc.Office.Data.Shapes;
-using Hnc.Office.Data;
-using Hnc.Office.Data.Wrapper;
 using HncParameterSetModule;
 using HwordAppModule;
 

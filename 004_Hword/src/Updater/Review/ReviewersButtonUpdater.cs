@@ -1,8 +1,8 @@
+using Hnc.Controls;
 using System;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Interface;
 using Hword;
 using Hword.Util;
 

@@ -1,6 +1,7 @@
 using System;
 
 using Hnc.Controls;
+using static Hnc.Controls.AttrType;
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
 
@@ -64,7 +65,7 @@ namespace Hword.Updater.Review
                 // With no semicolon, the whole string is treated as a single author name and used
                 // as the item id.
                 int nIndex = menu.FindIndexById(trackChangeAuthors);
-                View oldView = menu.GetAt(nIndex);
+                Hnc.Controls.Views.View oldView = menu.GetAt(nIndex);
                 if (oldView == null)
                 {
                     menu.Add(trackChangeAuthors, "Reviewers", null);

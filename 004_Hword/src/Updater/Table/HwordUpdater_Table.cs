@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using Hnc.Controls.Manager;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
-using HncModuleMgrModule;
 using HwordAppModule;
 using HncParameterSetModule;
 using Hword.Util;
-using HwordMarkerModule;
 using Hnc.Controls;
 using Hnc.Office.Util;
 

@@ -1,14 +1,8 @@
 using Hnc.Controls.Widgets;
 using HwordAppModule;
-using Hnc.Controls.Managers;
-using Hnc.Controls.Views.Designers;
-using Hnc.Controls.Resources;
-using Hnc.Controls.Services;
-using Hnc.Controls.Managers.TaskPane;
 using HncParameterSetModule;
 using Hnc.Office.Util;
 
-using StringMgr = Hnc.Controls.Resources.StringManager;
 using static Hnc.Controls.AttrType;
 using Hnc.Controls;
 

@@ -18,7 +18,7 @@ namespace Hword.Updater.Tool
             bool isTFOffice = widget.Engine.Framework.IsOption("TFOffice");
             bool isLightSize = widget.Engine.Framework.IsOption("LightSize");
             string searcherName = PathUtil.PathToAbsolute("${App}") + "\\HncDic.exe";
-            bool bSearcher = File.Exists(searcherName);
+            bool bSearcher = System.IO.File.Exists(searcherName);
 
             if (isTFOffice == false && isLightSize == false && bSearcher == false)
             {

@@ -18,15 +18,15 @@ namespace Hword.Updater.Tool
             // 편집기 도구탭에 광고버전 정보가 보여졌는지를 얻어옴
             if (widget.Engine.IsShowAdView == true)
             {
-                widget.Visibility = Hnc.Foundation.Interface.AttrType.Visibility.Visible;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Visible;
             }
             else
             {
-                widget.Visibility = Hnc.Foundation.Interface.AttrType.Visibility.Collapsed;
+                widget.Visibility = Hnc.Controls.AttrType.Visibility.Collapsed;
             }
 
             // The separator takes the same visibility, so it never shows without the button.
-            Hnc.Foundation.Interface.IHncView dramezaDocsSubscriptionSeparator = widget.Parent.Find("IDC_DramezaDocsSubscriptionSeparator", false);
+            Hnc.Controls.Views.IView dramezaDocsSubscriptionSeparator = widget.Parent.Find("IDC_DramezaDocsSubscriptionSeparator", false);
             if (dramezaDocsSubscriptionSeparator != null)
             {
                 dramezaDocsSubscriptionSeparator.Visibility = widget.Visibility;

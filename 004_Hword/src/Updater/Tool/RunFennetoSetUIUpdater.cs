@@ -1,5 +1,4 @@
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Interface;
 using Hword;
 
 namespace Hword.Updater.Tool

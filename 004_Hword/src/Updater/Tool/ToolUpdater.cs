@@ -1,15 +1,9 @@
 using System.Text;
-using Hnc.Controls.Managers;
 using Hnc.Controls.Widgets;
 using HwordAppModule;
-using Hnc.Controls.Runtime;
-using Hnc.Controls.Managers.TaskPane;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using System.Drawing;
-using Hnc.Controls.Services;
-using Hnc.Controls.Resources;
-using Hnc.Controls.Views.Designers;
 using Hnc.Office.Util;
 using HncOfficeModule;
 using static Hnc.Controls.AttrType;
@@ -573,6 +567,7 @@ namespace Hword.Updater.Tool
 		}
 	}
     
+#if HWORD_SECOND_VERSION // second version: the hidden OfficeTalkWorkspaceUpdater of HwordAIUpdater.cs is the one built
     ///	OfficeTalkWorkspaceUpdater
 	class OfficeTalkWorkspaceUpdater : Updater.HwordFrameUpdater
 	{
@@ -586,4 +581,5 @@ namespace Hword.Updater.Tool
 				button.IsEnabled = false;			
 		}
 	}
+#endif
 }

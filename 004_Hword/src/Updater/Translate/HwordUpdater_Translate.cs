@@ -1,11 +1,7 @@
 using Hnc.Controls.Widgets;
 using Hnc.Controls.Views;
-using Hnc.Controls.Dialogs;
-using Hnc.Controls.Input;
 using HwordAppModule;
 using Hword.Updater;
-using Hword.Updater.Dialog;
-using Hword.Framework.Util;
 
 namespace Hword.Updater.Translate
 {

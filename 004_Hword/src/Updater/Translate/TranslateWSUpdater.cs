@@ -642,7 +642,7 @@ namespace Hword.Updater.Translate
 
         }
 
-        private static View FindControl(String id, bool descendant)
+        private static Hnc.Controls.Views.View FindControl(String id, bool descendant)
         {
             return HwordApp.FrameManager.CurrentFrame.WorkspaceManager.Find(id, descendant);
         }

@@ -1,6 +1,5 @@
 using System;
 
-using HwordApp;
 using HwordAppModule;
 
 using Hnc.Controls.Manager;

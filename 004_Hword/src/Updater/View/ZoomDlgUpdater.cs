@@ -1,6 +1,5 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
-using Hnc.Foundation.Interface;
 using Hword;
 using HwordAppModule;
 using System;

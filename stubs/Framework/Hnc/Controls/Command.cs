@@ -12,5 +12,6 @@ namespace Hnc.Controls
         public string Actor { get; set; }
         public virtual bool IsEnabled { get; set; }
         public int UpdateFlag { get; set; }
+        public bool IsCustom { get; set; }
     }
 }

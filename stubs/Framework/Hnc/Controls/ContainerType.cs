@@ -8,5 +8,9 @@ namespace Hnc.Controls
         Dialog,
         None,
         Xml000026,
-        HCIL,        ANY    }
+        Flat,
+        Toolbar,
+        SubPanel,
+        Zoom,
+        HCIL,        ANY,    }
 }

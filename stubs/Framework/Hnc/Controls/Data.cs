@@ -37,5 +37,7 @@ namespace Hnc.Controls
         public Data(string caption, object arg1, object arg2) { Caption = caption; }
         public Data(string caption, object arg1) { Caption = caption; }
         public Data(string caption) { Caption = caption; }
+        public global::System.Windows.Media.SolidColorBrush CaptionColor { get { return m_CaptionColorValue == null ? default(global::System.Windows.Media.SolidColorBrush) : (global::System.Windows.Media.SolidColorBrush)m_CaptionColorValue; } set { m_CaptionColorValue = value; } }
+        private object m_CaptionColorValue;
     }
 }

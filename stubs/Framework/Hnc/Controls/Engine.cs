@@ -38,5 +38,6 @@ namespace Hnc.Controls
         public global::Hnc.Controls.LogManager LogManager { get; set; }
         public global::Hnc.Controls.Manager.ActorManager ActorManager { get; set; }
         public global::Hnc.Controls.Manager.UpdaterManager UpdaterManager { get; set; }
+        public bool IsShowAdView { get; set; }
     }
 }

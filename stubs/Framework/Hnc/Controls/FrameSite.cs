@@ -15,5 +15,7 @@ namespace Hnc.Controls
         public bool CheckDRMExecute(global::Hnc.Controls.Command command) { return default(bool); }
         public object GetCommand(string arg0) { return default(object); }
         public global::System.IntPtr GetSystemDialogHandle(object currentFrame) { return default(global::System.IntPtr); }
+        public bool UseTempFileRecentFileList { get; set; }
+        public bool UseOtherAppRecentFileList { get; set; }
     }
 }

@@ -55,5 +55,6 @@ namespace Hnc.Controls
         {
             m_Options[option] = value;
         }
+        public int GetOption(string arg0) { return default(int); }
     }
 }

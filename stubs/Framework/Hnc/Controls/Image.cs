@@ -57,5 +57,9 @@ namespace Hnc.Controls
         }
         public int Height { get; set; }
         public int Width { get; set; }
+        public static void ResetDispatcherOperation(global::Hnc.Controls.Image image) { }
+        public global::System.Windows.Threading.DispatcherOperation DispatcherOperation { get; set; }
+        public bool IsValid { get; set; }
+        public object Tag { get; set; }
     }
 }

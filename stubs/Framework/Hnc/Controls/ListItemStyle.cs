@@ -6,5 +6,7 @@ namespace Hnc.Controls
     public enum ListItemStyle
     {
         Normal,
+        List,
+        OwnerDrawVariable,
     }
 }

@@ -16,5 +16,6 @@ namespace Hnc.Controls
         UNIT_TYPE_PERCENT = 8,
         UNIT_TYPE_CHARACTER = 9,
         UNIT_TYPE_SECOND = 10,
+        PT,
     }
 }

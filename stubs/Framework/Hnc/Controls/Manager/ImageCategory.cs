@@ -13,5 +13,8 @@ namespace Hnc.Controls.Manager
         Application,
         System,
         Shared,
+        MenuItem,
+        Ribbon,
+        Res16,
     }
 }

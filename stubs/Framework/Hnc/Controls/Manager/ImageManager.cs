@@ -16,5 +16,6 @@ namespace Hnc.Controls.Manager
             return null;
         }
         public static global::Hnc.Controls.Image GetFullPathImage(string path) { return default(global::Hnc.Controls.Image); }
+        public void AddOwnerDraw(int arg0, object groupIndex, object dataSourceIndex, object data) { }
     }
 }

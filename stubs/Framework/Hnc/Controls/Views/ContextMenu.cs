@@ -25,5 +25,7 @@ namespace Hnc.Controls.Views
         public int FindIndexById(string arg0) { return default(int); }
         public global::Hnc.Controls.Widgets.MenuItemBase GetAt(int arg0) { return default(global::Hnc.Controls.Widgets.MenuItemBase); }
         public int FindIndexByCommandName(string arg0) { return default(int); }
+        public void CheckMenuItem(string arg0, bool arg1) { }
+        public void EnableMenuItem(string arg0, bool arg1) { }
     }
 }

@@ -9,5 +9,6 @@ namespace Hnc.Controls.Views
         public void Update(int arg0) { }
         public void Show(object arg0, bool arg1) { }
         public event global::System.EventHandler Closed;
+        public bool IsAppLoading { get; set; }
     }
 }

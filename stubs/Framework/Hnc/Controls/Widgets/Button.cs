@@ -27,5 +27,17 @@ namespace Hnc.Controls.Widgets
         }
         public event global::System.EventHandler SubmenuOpend;
         public void Add(global::System.Windows.Interop.HwndHost arg0) { }
+        public global::System.Windows.Media.Color FontColor { get { return m_FontColorValue == null ? default(global::System.Windows.Media.Color) : (global::System.Windows.Media.Color)m_FontColorValue; } set { m_FontColorValue = value; } }
+        private object m_FontColorValue;
+        public bool IsFlip { get; set; }
+        public bool IsElipsis { get; set; }
+        public void Clear() { }
+        public void Add(string arg0, string arg1, object arg2, string arg3) { }
+        public void Add(global::Hnc.Controls.Widgets.Widget nameBtn, string arg1) { }
+        public bool IsEventLock { get; set; }
+        public bool IsContentEnabled { get; set; }
+        public bool IsSupportMnemonic { get; set; }
+        public void HideMnemonic() { }
+        public global::Hnc.Controls.ButtonStyle ButtonStyle { get; set; }
     }
 }

@@ -15,5 +15,6 @@ namespace Hnc.Controls.Widgets
         public bool IsColorFill { get; set; }
 
         public bool IsDontCare { get; set; }
+        public bool IsEventLock { get; set; }
     }
 }

@@ -5,6 +5,7 @@ namespace Hnc.Controls.Widgets
 {
     public class ColorInfo
     {
+        public ColorInfo(ColorSchemeStyle colorSchemeStyle, ColorScheme scheme, ColorEffect effect, string name) { Type = ColorInfoType.ColorScheme; ColorSchemeStyle = colorSchemeStyle; Scheme = scheme; Effect = effect; Name = name; }
         public ColorInfo(System.Windows.Media.Color color, ColorScheme scheme, ColorEffect effect, string name)
         {
             m_Color = color;
@@ -40,5 +41,6 @@ namespace Hnc.Controls.Widgets
         public global::System.Windows.Media.Color ArgbValue { get { return m_ArgbValueValue == null ? default(global::System.Windows.Media.Color) : (global::System.Windows.Media.Color)m_ArgbValueValue; } set { m_ArgbValueValue = value; } }
         private object m_ArgbValueValue;
         public global::Hnc.Controls.Widgets.ColorInfoType Type { get; set; }
+        public global::Hnc.Controls.Widgets.ColorScheme ColorSchemeRef { get; set; }
     }
 }

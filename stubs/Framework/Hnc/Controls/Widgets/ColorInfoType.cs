@@ -5,5 +5,6 @@ namespace Hnc.Controls.Widgets
     {
         Rgb,
         ColorScheme,
+        ApplicationColor,
     }
 }

@@ -13,5 +13,8 @@ namespace Hnc.Controls.Widgets
         public ColorInfo CurrentColor { get; set; }
 
         public event EventHandler CurrentColorChanged;
+        public object RecentColors { get; set; }
+        public void SetDefaultPaletteColors(global::Hnc.Controls.Widgets.ColorInfo[] standardColors, object arg1) { }
+        public global::Hnc.Controls.Widgets.ColorScheme ColorScheme { get; set; }
     }
 }

@@ -4,5 +4,25 @@ namespace Hnc.Controls.Widgets
     public enum ColorSchemeStyle : uint
     {
         None,
+        Accent6,
+        Accent5,
+        Accent4,
+        Accent3,
+        Accent2,
+        Accent1,
+        Background2,
+        Text2,
+        Background1,
+        Text1,
+        Scheme13,
+        Scheme12,
+        Scheme11,
+        Scheme10,
+        Scheme9,
+        Scheme8,
+        Scheme6,
+        Scheme7,
+        Scheme4,
+        Scheme5,
     }
 }

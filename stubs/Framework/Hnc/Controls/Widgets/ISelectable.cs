@@ -6,5 +6,6 @@ namespace Hnc.Controls.Widgets
     public interface ISelectable
     {
         int SelectedIndex { get; set; }
+        string Id { get; set; }
     }
 }

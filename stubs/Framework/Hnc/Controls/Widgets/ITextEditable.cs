@@ -5,5 +5,6 @@ namespace Hnc.Controls.Widgets
 {
     public interface ITextEditable : ITextable
     {
+        bool IsEnabled { get; set; }
     }
 }

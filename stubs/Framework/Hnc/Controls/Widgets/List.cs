@@ -81,5 +81,7 @@ namespace Hnc.Controls.Widgets
         public DataSource DataSource { get; set; }
         public int ExecuteIndex { get; set; }
         public void AddItem(object arg0) { }
+        public global::Hnc.Controls.ListItemStyle Style { get; set; }
+        public int? RowCount { get; set; }
     }
 }

@@ -15,5 +15,6 @@ namespace Hnc.Controls.Widgets
         public int SelectedIndex { get; set; }
 
         public string Text { get; set; }
+        public global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio> GetSiblings() { return default(global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio>); }
     }
 }

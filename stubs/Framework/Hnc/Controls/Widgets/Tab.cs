@@ -20,5 +20,6 @@ namespace Hnc.Controls.Widgets
         }
 
         public TabItem PrevSelectedTabItem { get; set; }
+        public bool IsEventLock { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace Hnc.Office.Util
     public class NetfficeUtil
     {
         public static void FileUnlock(global::Hnc.Controls.Engine controlEngine, string filePath) { }
+        public static bool IsVisibleDramezaSpace(global::Hnc.Office.Dlg.OfficeFramework framework) { return default(bool); }
     }
 }

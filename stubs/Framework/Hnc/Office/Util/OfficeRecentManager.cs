@@ -15,5 +15,9 @@ namespace Hnc.Office.Util
         public void ClearFramePosition(string arg0) { }
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
+        public global::System.Collections.Generic.List<string> GetRecentSymbols(string appName) { return default(global::System.Collections.Generic.List<string>); }
+        public object GetColors(string appName, string id) { return default(object); }
+        public global::Hnc.Office.Util.RecentFileListInfos GetRecentFileListInfos(object arg0) { return default(global::Hnc.Office.Util.RecentFileListInfos); }
+        public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData> GetRecentFileListInfos(object arg0, object arg1) { return default(global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData>); }
     }
 }

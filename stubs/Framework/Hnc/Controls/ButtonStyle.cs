@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.ButtonStyle of the outside UI framework: a plain type that returns neutral values.
+namespace Hnc.Controls
+{
+    public enum ButtonStyle
+    {
+        Normal,
+        Gallery,
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Hnc.Controls.ChartType of the outside UI framework: a plain type that returns neutral values.
+namespace Hnc.Controls
+{
+    public static class ChartType
+    {
+        public const int AREA = 1;
+        public const int DOUGHNUT = 2;
+        public const int PIE = 3;
+        public const int SCATTER = 4;
+        public const int PIEOFPIE = 5;
+        public const int RADAR = 6;
+        public const int BUBBLE = 7;
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Controls.FontGlow of the outside UI framework: a plain type that returns neutral values.
+namespace Hnc.Controls
+{
+    public static class FontGlow
+    {
+        public const int Inherit = 1;
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Controls.Native.Hpsid of the outside UI framework: a plain type that returns neutral values.
+namespace Hnc.Controls.Native
+{
+    public static class Hpsid
+    {
+        public const int PSEP_UINT = 1;
+    }
+}

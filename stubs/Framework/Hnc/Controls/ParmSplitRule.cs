@@ -1,0 +1,12 @@
+// Stand-in for Hnc.Controls.ParmSplitRule of the outside UI framework: a plain type that returns neutral values.
+namespace Hnc.Controls
+{
+    public static class ParmSplitRule
+    {
+        public const int CUSTOM = 1;
+        public const int VALUE = 2;
+        public const int PERCENT = 3;
+        public const int AUTO = 4;
+        public const int POSITION = 5;
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Hnc.Controls.ThemePreset of the outside UI framework: a plain type that returns neutral values.
+namespace Hnc.Controls
+{
+    public enum ThemePreset
+    {
+        Theme,
+        Font,
+        Color,
+    }
+}

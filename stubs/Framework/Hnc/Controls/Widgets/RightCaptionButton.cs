@@ -1,0 +1,10 @@
+// Stand-in for Hnc.Controls.Widgets.RightCaptionButton of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Widgets
+{
+    public class RightCaptionButton : global::Hnc.Controls.Widgets.Widget
+    {
+        public string RightCaption { get; set; }
+        public bool IsChecked { get; set; }
+        public string Caption { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for Hnc.Controls.Widgets.Shape of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Widgets
+{
+    public class Shape
+    {
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for HncOfficeModule.HncCloudServiceUtilProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HncOfficeModule
+{
+    public class HncCloudServiceUtilProxy
+    {
+        public bool FindSession() { return default(bool); }
+        public HncCloudServiceUtilProxy() { }
+        public HncCloudServiceUtilProxy(object cLOUD_TYPE_YANDEXDISK) { }
+        public void Dispose() { }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for HwordAppModule.ParameterIndex of the native engine wrapper: a plain type that returns neutral values.
+namespace HwordAppModule
+{
+    public static class ParameterIndex
+    {
+        public const int cmd_nullParameterIndex = 1;
+    }
+}
