@@ -46,7 +46,7 @@ namespace Hnc.Controls
 
         public bool IsOption(string option)
         {
-            return false;
+            return GetOption(option) != 0;
         }
 
         private readonly System.Collections.Generic.Dictionary<string, int> m_Options = new System.Collections.Generic.Dictionary<string, int>();
@@ -55,6 +55,6 @@ namespace Hnc.Controls
         {
             m_Options[option] = value;
         }
-        public int GetOption(string arg0) { return default(int); }
+        public int GetOption(string arg0) { int value; return m_Options.TryGetValue(arg0, out value) ? value : 0; }
     }
 }

@@ -17,7 +17,8 @@ namespace Hnc.Office.Util
         public int GetFileTemplateTabIndex() { return default(int); }
         public global::System.Collections.Generic.List<string> GetRecentSymbols(string appName) { return default(global::System.Collections.Generic.List<string>); }
         public object GetColors(string appName, string id) { return default(object); }
-        public global::Hnc.Office.Util.RecentFileListInfos GetRecentFileListInfos(object arg0) { return default(global::Hnc.Office.Util.RecentFileListInfos); }
-        public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData> GetRecentFileListInfos(object arg0, object arg1) { return default(global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData>); }
+        // The recent-file list handed to this stand-in; GetRecentFileListInfos gives it back.
+        public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData> RecentFiles { get; set; }
+        public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData> GetRecentFileListInfos(object arg0, object arg1) { return RecentFiles; }
     }
 }
