@@ -34,5 +34,6 @@ namespace HwordAppModule
         SELTYPE_PICTURE,
         SELTYPE_DRAWING,
         SELTYPE_SHAPE,
+        PictureObjSel,
     }
 }

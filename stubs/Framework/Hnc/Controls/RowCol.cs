@@ -3,6 +3,5 @@ namespace Hnc.Controls
 {
     public class RowCol : global::Hnc.Controls.Widgets.Widget
     {
-        public bool IsEnabled { get; set; }
     }
 }

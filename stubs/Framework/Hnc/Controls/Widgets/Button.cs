@@ -31,8 +31,6 @@ namespace Hnc.Controls.Widgets
         private object m_FontColorValue;
         public bool IsFlip { get; set; }
         public bool IsElipsis { get; set; }
-        public void Clear() { }
-        public void Add(string arg0, string arg1, object arg2, string arg3) { }
         public void Add(global::Hnc.Controls.Widgets.Widget nameBtn, string arg1) { }
         public bool IsEventLock { get; set; }
         public bool IsContentEnabled { get; set; }

@@ -5,6 +5,5 @@ namespace Hnc.Controls.Widgets
     {
         public string RightCaption { get; set; }
         public bool IsChecked { get; set; }
-        public string Caption { get; set; }
     }
 }
