@@ -19,12 +19,12 @@ namespace Hnc.Controls
             None,
             VISIBLE,
             GONE,
-        Visibility_Hidden,
-        Visibility_Default,
-        Invisible,
-        HIDDEN,
-        visible,
-        hidden,
+            Visibility_Hidden,
+            Visibility_Default,
+            Invisible,
+            HIDDEN,
+            visible,
+            hidden,
         }
 
         public enum VertAlign
@@ -33,9 +33,9 @@ namespace Hnc.Controls
             VertAlignCenter,
             VertAlignBottom,
         }
-        public static global::Hnc.Controls.AttrType.Visibility VISIBILITY_ENABLED { get; set; }
-        public static global::Hnc.Controls.AttrType.Visibility VISIBILITY_DISABLED { get; set; }
-        public static global::Hnc.Controls.AttrType.Visibility Visibility_Collapsed { get; set; }
-        public static global::Hnc.Controls.AttrType.Visibility Visibility_Visible { get; set; }
+        public const global::Hnc.Controls.AttrType.Visibility VISIBILITY_ENABLED = Visibility.Visible;
+        public const global::Hnc.Controls.AttrType.Visibility VISIBILITY_DISABLED = Visibility.Collapsed;
+        public const global::Hnc.Controls.AttrType.Visibility Visibility_Collapsed = Visibility.Collapsed;
+        public const global::Hnc.Controls.AttrType.Visibility Visibility_Visible = Visibility.Visible;
     }
 }

@@ -12,5 +12,5 @@ namespace Hnc.Controls
         Toolbar,
         SubPanel,
         Zoom,
-        HCIL,        ANY,    }
+        HCIL,        ANY    }
 }
