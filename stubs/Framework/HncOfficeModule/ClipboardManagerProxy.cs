@@ -1,8 +1,10 @@
-// Stand-in for HncOfficeModule.ClipboardManagerProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncOfficeModule.ClipboardManagerProxy of the native engine wrapper: the office clipboard; a plain type that returns neutral values (an empty clipboard).
 namespace HncOfficeModule
 {
     public class ClipboardManagerProxy
     {
-        public static global::HncParameterSetModule.HncAction GetInstance() { return default(global::HncParameterSetModule.HncAction); }
+        private static readonly ClipboardManagerProxy instance = new ClipboardManagerProxy();
+        public static ClipboardManagerProxy GetInstance() { return instance; }
+        public int GetItemCount() { return default(int); }
     }
 }

@@ -30,6 +30,5 @@ namespace HncParameterSetModule
         private readonly int setId;
         public int GetSetId() { return setId; }
         public bool GetDefault(global::HncParameterSetModule.HncParameterSet set) { return default(bool); }
-        public int GetItemCount() { return default(int); }
     }
 }

@@ -240,11 +240,5 @@ namespace HncParameterSetModule
             object v = Get(id);
             return v == null ? 0f : Convert.ToSingle(v);
         }
-        public global::Hnc.Controls.Widgets.ColorInfo ToColorInfo() { return default(global::Hnc.Controls.Widgets.ColorInfo); }
-        public int OPTION_scalingItemSet { get; set; }
-        public int AX_yValueAxis { get; set; }
-        public int AX_xValueAxis { get; set; }
-        public int OPTION_orientationScalingItemSet { get; set; }
-        public int AX_valueAxis { get; set; }
     }
 }

@@ -1,10 +1,10 @@
 // Stand-in for Hnc.Office.Util.ParameterSetUtil of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Office.Util
 {
-    public class ParameterSetUtil
+    public static class ParameterSetUtil
     {
         public static object ToColorSchemeParameterSet(global::Hnc.Controls.Widgets.ColorScheme colorScheme) { return default(object); }
         public static global::Hnc.Controls.Widgets.ColorScheme ToColorScheme(global::HncParameterSetModule.HncParameterSet colorSchemeSpace) { return default(global::Hnc.Controls.Widgets.ColorScheme); }
-        public static global::Hnc.Controls.Widgets.ColorInfo ToColorInfo(global::HncParameterSetModule.HncParameterSet set) { return default(global::Hnc.Controls.Widgets.ColorInfo); }
+        public static global::Hnc.Controls.Widgets.ColorInfo ToColorInfo(this global::HncParameterSetModule.HncParameterSet set) { return default(global::Hnc.Controls.Widgets.ColorInfo); }
     }
 }
