@@ -10,5 +10,7 @@ namespace HncOfficeModule
         public object GetNetfficeDriveUrl() { return default(object); }
         public bool IsConfigExist(string arg0, string arg1) { return default(bool); }
         public bool FindSessionByNetfficeDriveUrl() { return default(bool); }
+        public string GetAccountName() { return default(string); }
+        public bool IsCustomNetffice() { return default(bool); }
     }
 }

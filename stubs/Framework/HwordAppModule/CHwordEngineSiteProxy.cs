@@ -22,5 +22,7 @@ namespace HwordAppModule
         public void SetOnlineAutoSave(bool arg0) { }
         public void SetColorProperty(uint id, global::HncParameterSetModule.HncParameterSet set) { }
         public void ResetFontCategoryList() { }
+        public global::HncParameterSetModule.HncParameterSet GetColorProperty(uint pROPERTY_CELL_ALPHA) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public int GetMacroVisibility() { return default(int); }
     }
 }

@@ -36,5 +36,10 @@ namespace HwordAppModule
         public void ConvertBetweenFileAndJson(string filePath) { }
         public void Save(string filePath, string saveExt, uint arg2) { }
         public global::HwordAppModule.Blocks Blocks { get; set; }
+        public bool IsTracking() { return default(bool); }
+        public int GetSelectedWordCount(global::HwordAppModule.HwordFrameProxy frameProxy, bool isShowTotalDocStatistics) { return default(int); }
+        public int GetWordCount(bool isShowTotalDocStatistics) { return default(int); }
+        public int GetTotalPage() { return default(int); }
+        public int GetPrintOption() { return default(int); }
     }
 }

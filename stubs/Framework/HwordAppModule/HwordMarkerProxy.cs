@@ -83,5 +83,34 @@ namespace HwordAppModule
         public int GetSelectedChartForm() { return default(int); }
         public global::HncParameterSetModule.HncParameterSet GetShapeList() { return default(global::HncParameterSetModule.HncParameterSet); }
         public bool IsLineShapeType() { return default(bool); }
+        public bool IsInFrame() { return default(bool); }
+        public int GetChartStyleIndex() { return default(int); }
+        public bool IsShapeHandlerMultiSelected() { return default(bool); }
+        public uint GetTrackChangeAuthorColor(string strAuthor) { return default(uint); }
+        public string GetTrackChangeAuthorList() { return default(string); }
+        public bool IsPagePortrait() { return default(bool); }
+        public void GetCurrentPageSize(ref int width, ref int height, int arg2) { }
+        public bool? IsCheckedAuthor(string caption) { return default(bool?); }
+        public int GetCurrentStyleIndex() { return default(int); }
+        public bool? IsHightLightMouseMode() { return default(bool?); }
+        public int GetCharShapeHighlightIndex() { return default(int); }
+        public bool GetCurrentNumberingLibraryIndex(ref int numType, ref int selectIndex) { return default(bool); }
+        public global::System.Array GetNumberingLibrary(int historyType) { return default(global::System.Array); }
+        public bool IsQFormatStyle(int styleIndex) { return default(bool); }
+        public bool IsNumberingInSelection() { return default(bool); }
+        public int GetNumberingLevel() { return default(int); }
+        public bool IsSetTextBorders() { return default(bool); }
+        public bool? CheckBorderStatusSet(int frameProperty) { return default(bool?); }
+        public bool IsInlineShape() { return default(bool); }
+        public bool IsRTL() { return default(bool); }
+        public bool IsActivatedNumbering(int arg0) { return default(bool); }
+        public bool HasSelection() { return default(bool); }
+        public bool CanEditTable() { return default(bool); }
+        public bool IsHeaderFooterMode() { return default(bool); }
+        public bool CanInsertTable() { return default(bool); }
+        public bool IsTableDrawState() { return default(bool); }
+        public bool IsTableDeleteState() { return default(bool); }
+        public int GetFFDataType() { return default(int); }
+        public bool IsDoNotShadeFormData() { return default(bool); }
     }
 }

@@ -13,5 +13,5 @@ namespace HwordAppModule
         STORY_TYPE_FOOTNOTE,
         ENDNOTE,
         FOOTNOTE,
-        TABLE_TITLE_BOX,        HEADER_FOOTER,        GLSARY,        ST_MacroMain,        ST_EndNoteMain,        ST_FootNoteMain    }
+        TABLE_TITLE_BOX,        HEADER_FOOTER,        GLSARY,        ST_MacroMain,        ST_EndNoteMain,        ST_FootNoteMain    ,        FormulaContainer,        Toc,        CommentText,        Endnote,        Footnote,        HeaderOrFooter,        eScriptFootnote,        stoEndNote,        stoFootNote,        stoFooter,        stoHeader,        hwdSTEndnote,        hwdSTFootnote,        hwdSTMain,        STORYTYPE_ENDNOTE}
 }

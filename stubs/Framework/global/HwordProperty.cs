@@ -2,4 +2,5 @@
 public enum HwordProperty
 {
         eMToM,
+        ThaiDistrabute,
 }

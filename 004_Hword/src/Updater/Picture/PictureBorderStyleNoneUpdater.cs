@@ -1,4 +1,4 @@
-using Hwd;
+using HwordAppModule;
 using Hword;
 
 namespace Hword.Updater.Picture

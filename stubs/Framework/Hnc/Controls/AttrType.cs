@@ -19,7 +19,7 @@ namespace Hnc.Controls
             None,
             VISIBLE,
             GONE,
-        Enabled        ,        Visibility_Show,        Visibility_Hide}
+        Enabled        ,        Visibility_Show,        Visibility_Hide,            Visibility_Hidden,            Visibility_Default,            Invisible,            HIDDEN,            visible,            hidden}
 
         public enum VertAlign
         {
@@ -28,5 +28,9 @@ namespace Hnc.Controls
             VertAlignBottom,
         Center,
         }
+        public const global::Hnc.Controls.AttrType.Visibility VISIBILITY_ENABLED = Visibility.Visible;
+        public const global::Hnc.Controls.AttrType.Visibility VISIBILITY_DISABLED = Visibility.Collapsed;
+        public const global::Hnc.Controls.AttrType.Visibility Visibility_Collapsed = Visibility.Collapsed;
+        public const global::Hnc.Controls.AttrType.Visibility Visibility_Visible = Visibility.Visible;
     }
 }

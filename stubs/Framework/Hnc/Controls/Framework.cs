@@ -46,7 +46,7 @@ namespace Hnc.Controls
 
         public bool IsOption(string option)
         {
-            return false;
+            return GetOption(option) != 0;
         }
 
         private readonly System.Collections.Generic.Dictionary<string, int> m_Options = new System.Collections.Generic.Dictionary<string, int>();
@@ -58,5 +58,6 @@ namespace Hnc.Controls
         public void WarningMessage(string text3, string dlgCaption) { }
         public int InfoMessage(string text1, string caption1, int messageButtonYesNo) { return default(int); }
         public void InfoMessage(string text, string caption) { }
+        public int GetOption(string arg0) { int value; return m_Options.TryGetValue(arg0, out value) ? value : 0; }
     }
 }

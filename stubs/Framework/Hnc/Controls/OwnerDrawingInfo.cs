@@ -13,5 +13,6 @@ namespace Hnc.Controls
         public int GroupIndex { get; set; }
 
         public Data Data { get; set; }
+        public OwnerDrawingInfo() { }
     }
 }

@@ -17,5 +17,6 @@ namespace Hnc.Controls.Manager
         }
         public static global::Hnc.Controls.Image GetFullPathImage(string path) { return default(global::Hnc.Controls.Image); }
         public void AddOwnerDraw(int arg0, int groupIndex, int dataSourceIndex, global::Hnc.Controls.Data data) { }
+        public void AddOwnerDraw(int arg0, object groupIndex, object dataSourceIndex, object data) { }
     }
 }

@@ -32,5 +32,15 @@ namespace Hnc.Controls.Widgets
         public int SelectedIndex { get; set; }
         public int FontSize { get; set; }
         public bool BorderVisibility { get; set; }
+        public global::System.Windows.Media.Color FontColor { get { return m_FontColorValue == null ? default(global::System.Windows.Media.Color) : (global::System.Windows.Media.Color)m_FontColorValue; } set { m_FontColorValue = value; } }
+        private object m_FontColorValue;
+        public bool IsFlip { get; set; }
+        public bool IsElipsis { get; set; }
+        public void Add(global::Hnc.Controls.Widgets.Widget nameBtn, string arg1) { }
+        public bool IsEventLock { get; set; }
+        public bool IsContentEnabled { get; set; }
+        public bool IsSupportMnemonic { get; set; }
+        public void HideMnemonic() { }
+        public global::Hnc.Controls.ButtonStyle ButtonStyle { get; set; }
     }
 }

@@ -14,5 +14,5 @@ namespace Hnc.Controls.Widgets
         Tx2,
         Bg1,
         Tx1,
-        ForeLight1,        ForeDark2,        Background2,        Text2,        Background1,        Text1,        TextColor1,        BackgroundColor1    }
+        ForeLight1,        ForeDark2,        Background2,        Text2,        Background1,        Text1,        TextColor1,        BackgroundColor1    ,        Scheme13,        Scheme12,        Scheme11,        Scheme10,        Scheme9,        Scheme8,        Scheme6,        Scheme7,        Scheme4,        Scheme5}
 }

@@ -87,5 +87,7 @@ namespace Hnc.Controls.Widgets
         public event global::System.EventHandler ItemClick;
         public int GetFirstItemIndex(string item) { return default(int); }
         public List() { }
+        public global::Hnc.Controls.ListItemStyle Style { get; set; }
+        public int? RowCount { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace Hnc.Controls.Widgets
 {
     public class Separator : global::Hnc.Controls.Widgets.Widget
     {
+        public Separator() { }
+        public Separator(global::Hnc.Controls.Engine controlEngine) { }
     }
 }

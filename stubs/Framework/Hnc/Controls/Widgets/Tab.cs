@@ -21,5 +21,6 @@ namespace Hnc.Controls.Widgets
 
         public TabItem PrevSelectedTabItem { get; set; }
         public global::Hnc.Controls.Widgets.Widget GetAt(int index) { return default(global::Hnc.Controls.Widgets.Widget); }
+        public bool IsEventLock { get; set; }
     }
 }

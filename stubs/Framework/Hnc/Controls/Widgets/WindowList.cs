@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Hnc.Controls.Widgets
 {
-    public class WindowList
+    public class WindowList: global::Hnc.Controls.Widgets.Widget
     {
         public WindowList(global::Hnc.Controls.Engine engine) { }
         public List<WindowListItem> Children { get; } = new List<WindowListItem>();

@@ -27,5 +27,9 @@ namespace Hnc.Office.Util
         public void AddWebAddress(string address) { }
         public global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<int, int>> GetShapes(string arg0) { return default(global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<int, int>>); }
         public object GetColors(string appName, string key) { return default(object); }
+        public global::System.Collections.Generic.List<string> GetRecentSymbols(string appName) { return default(global::System.Collections.Generic.List<string>); }
+        // The recent-file list handed to this stand-in; GetRecentFileListInfos gives it back.
+        public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData> RecentFiles { get; set; }
+        public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData> GetRecentFileListInfos(object arg0, object arg1) { return RecentFiles; }
     }
 }

@@ -1,0 +1,10 @@
+// Stand-in for HncOfficeModule.ClipboardManagerProxy of the native engine wrapper: the office clipboard; a plain type that returns neutral values (an empty clipboard).
+namespace HncOfficeModule
+{
+    public class ClipboardManagerProxy
+    {
+        private static readonly ClipboardManagerProxy instance = new ClipboardManagerProxy();
+        public static ClipboardManagerProxy GetInstance() { return instance; }
+        public int GetItemCount() { return default(int); }
+    }
+}
