@@ -16,13 +16,13 @@ namespace Hword.Actor
             var converter = new ParameterSetConverter(0, SetId);
 
             // 테두리(Circle type)
-            converter.Add(6, 5, 513, 5, false, ParameterSetConverter.ConvertDir.BOTH);
+            converter.Add(6, 5, 513, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
 
             // 글꼴(Font name)
-            converter.Add(3, 1, 512, 1, false, ParameterSetConverter.ConvertDir.BOTH);
+            converter.Add(3, 1, 512, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
 
             // 테두리 몸체(Body type) int
-            converter.Add(4, 5, 514, 5, false, ParameterSetConverter.ConvertDir.BOTH);
+            converter.Add(4, 5, 514, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
 
             return converter;
         }

@@ -23,7 +23,7 @@ namespace Hword.Actor
             // Copies dialog item 0 to engine item 513 in both directions.
             var converter = new ParameterSetConverter(0, SetId);
 
-            converter.Add(0, 1, 513, 1, false, ParameterSetConverter.ConvertDir.BOTH);
+            converter.Add(0, 1, 513, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
 
             return converter;
         }

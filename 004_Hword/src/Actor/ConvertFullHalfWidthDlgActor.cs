@@ -20,32 +20,32 @@ namespace Hword.Actor
 				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_FullToHalfEng, // 0
 				6,
 				(int)HwordDefine.FifParameterSetConvertWidthDlg_FullToHalfEng, // 512
-				6, false, ParameterSetConverter.ConvertDir.Both );
+				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 			converter.Add(
 				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_FullToHalfKatakana, // 1
 				6,
 				(int)HwordDefine.FifParameterSetConvertWidthDlg_FullToHalfKatakana, // 513
-				6, false, ParameterSetConverter.ConvertDir.Both );
+				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 			converter.Add(
 				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_FullToHalfNumber, // 3
 				6,
 				(int)HwordDefine.FifParameterSetConvertWidthDlg_FullToHalfNumber, // 515
-				6, false, ParameterSetConverter.ConvertDir.Both );
+				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 			converter.Add(
 				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_HalfToFullHangul, // 2
 				6,
 				(int)HwordDefine.FifParameterSetConvertWidthDlg_HalfToFullHangul, // 514
-				6, false, ParameterSetConverter.ConvertDir.Both );
+				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 			converter.Add(
 				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_HalfToFullKatakana, // 4
 				6,
 				(int)HwordDefine.FifParameterSetConvertWidthDlg_HalfToFullKatakana, // 516
-				6, false, ParameterSetConverter.ConvertDir.Both );
+				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 			converter.Add(
 				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_HalfToFullNumber, // 5
 				6,
 				(int)HwordDefine.FifParameterSetConvertWidthDlg_HalfToFullNumber, // 517
-				6, false, ParameterSetConverter.ConvertDir.Both );
+				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 
 			return converter;
 		}

@@ -17,10 +17,10 @@ namespace Hword.Actor
             // through these mappings.
             ParameterSetConverter c = new ParameterSetConverter((int)HncSetId.SET_DIALOG_INPUT, this.SetId);
             c.Add((int)HncSetId.SET_DIALOG_INPUT, (int)SimpleInputItem.TEXT,
-                (int)HncTextSetId.SET_TEXT, (int)HncTextItem.TEXT, false, ParameterSetConverter.ConvertDir.MemberToDlg);
+                (int)HncTextSetId.SET_TEXT, (int)HncTextItem.TEXT, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.MemberToDlg);
             // Set id 2 is the dialog-side set that receives the font name.
             c.Add(2, (int)SimpleInputItem.RADIO,
-                (int)HncTextFontSetId.SET_FONT, (int)HncTextFontItem.NAME, false, ParameterSetConverter.ConvertDir.MemberToDlg);
+                (int)HncTextFontSetId.SET_FONT, (int)HncTextFontItem.NAME, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.MemberToDlg);
             return c;
         }
 

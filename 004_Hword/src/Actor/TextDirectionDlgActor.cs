@@ -15,10 +15,10 @@ namespace Hword.Actor
         {
             var converter = new ParameterSetConverter(0, SetId);
             
-            converter.Add(0, 4, 512, 4, false, ParameterSetConverter.ConvertDir.BOTH);
-            converter.Add(2, 4, 513, 4, false, ParameterSetConverter.ConvertDir.BOTH);
-            converter.Add(3, 32769, 514, 32769, false, ParameterSetConverter.ConvertDir.BOTH);
-            converter.Add(4, 32769, 515, 32769, false, ParameterSetConverter.ConvertDir.BOTH);
+            converter.Add(0, 4, 512, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+            converter.Add(2, 4, 513, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+            converter.Add(3, 32769, 514, 32769, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+            converter.Add(4, 32769, 515, 32769, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
 
             return converter;
         }

@@ -47,10 +47,10 @@ namespace Hword.Actor
                 // Each Add pairs a dialog item with an engine item, together with the type code of
                 // each, and copies the value in both directions. If you change a type code here,
                 // change the matching one on the other side too.
-                converter.Add((int)Hword.Dlg.SavePDFSettingDlg_Params.SS_WIDTH, 8, (int)Hwp.SavePDFSetting4_Params.WIDTH, 8, false, ParameterSetConverter.ConvertDir.BOTH);
-                converter.Add((int)Hword.Dlg.SavePDFSettingDlg_Params.SS_HEIGH, 1, (int)Hwp.SavePDFSetting4_Params.EMF, 1, false, ParameterSetConverter.ConvertDir.BOTH);
-                converter.Add((int)Hword.Dlg.SavePDFSettingDlg_Params.EDBT_RANGE, 6, (int)Hwp.SavePDFSetting4_Params.FONT_EMBEDDING, 6, false, ParameterSetConverter.ConvertDir.BOTH);
-                converter.Add((int)Hword.Dlg.SavePDFSettingDlg_Params.PSI_PASSWORD, 4, (int)Hwp.SavePDFSetting4_Params.REQUIRED_PASSWORD, 4, false, ParameterSetConverter.ConvertDir.BOTH);
+                converter.Add((int)Hword.Dlg.SavePDFSettingDlg_Params.SS_WIDTH, 8, (int)Hwp.SavePDFSetting4_Params.WIDTH, 8, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+                converter.Add((int)Hword.Dlg.SavePDFSettingDlg_Params.SS_HEIGH, 1, (int)Hwp.SavePDFSetting4_Params.EMF, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+                converter.Add((int)Hword.Dlg.SavePDFSettingDlg_Params.EDBT_RANGE, 6, (int)Hwp.SavePDFSetting4_Params.FONT_EMBEDDING, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+                converter.Add((int)Hword.Dlg.SavePDFSettingDlg_Params.PSI_PASSWORD, 4, (int)Hwp.SavePDFSetting4_Params.REQUIRED_PASSWORD, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
 
                 return converter;
             }
@@ -715,38 +715,38 @@ namespace Hword.Actor
 		{
 			var converter = new ParameterSetConverter(0, this.SetId);
 
-			converter.Add((int)HwordDocProperty_Params.LAST_MODIFIED_BY,		1, (int)DocProperty_Params.lastModifiedBy,			1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.REVISION_NUMBER,		1, (int)DocProperty_Params.revisionNumber,			1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.KEYWORDS,				1, (int)DocProperty_Params.keywords,				1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.COMMENTS,				1, (int)DocProperty_Params.comments,				1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.TITLE,					1, (int)DocProperty_Params.title,					1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.SUBJECT,				1, (int)DocProperty_Params.subject,					1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.AUTHOR,				1, (int)DocProperty_Params.author,					1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.COMPANY,				1, (int)DocProperty_Params.company,					1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.MANAGER,				1, (int)DocProperty_Params.manager,					1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.CATEGORY,				1, (int)DocProperty_Params.category,				1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.HYPERLINK_BASE,		1, (int)DocProperty_Params.hyperlinkBase,			1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.CREATION_DATE,			1, (int)DocProperty_Params.creationDate,			1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.MODIFIED_DATE,			1, (int)DocProperty_Params.modifiedDate,			1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.LAST_SAVE_DATE,		1, (int)DocProperty_Params.lastSaveDate,			1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.PRINT_DATE,			1, (int)DocProperty_Params.printDate,				1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.PAGE_NUM,				4, (int)DocProperty_Params.pageNum,					4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.WORD_NUM,				4, (int)DocProperty_Params.wordNum,					4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.CHAR_NUM,				4, (int)DocProperty_Params.charNum,					4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.CHAR_SPACE_NUM,		4, (int)DocProperty_Params.charSpaceNum,			4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.PARA_NUM,				4, (int)DocProperty_Params.paraNum,					4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.LINE_NUM,				4, (int)DocProperty_Params.lineNum,					4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.ASIAN_CHAR_NUM,		4, (int)DocProperty_Params.asianCharNum,			4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.NON_ASIAN_WORD_NUM,	4, (int)DocProperty_Params.nonAsianWordNum,			4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.TOTAL_PAGE_NUM,		4, (int)DocProperty_Params.totalPageNum,			4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.TOTAL_WORD_NUM,		4, (int)DocProperty_Params.totalWordNum,			4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.TOTAL_CHAR_NUM,		4, (int)DocProperty_Params.totalCharNum,			4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.TOTAL_CHAR_SPACE_NUM,	4, (int)DocProperty_Params.totalCharSpaceNum,		4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.TOTAL_PARA_NUM,		4, (int)DocProperty_Params.totalParaNum,			4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.TOTAL_LINE_NUM,		4, (int)DocProperty_Params.totalLineNum,			4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.TOTAL_ASIAN_CHAR_NUM,	4, (int)DocProperty_Params.totalAsianCharNum,		4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.TOTAL_NON_ASIAN_WORD_NUM, 4, (int)DocProperty_Params.totalNonAsianWordNum,	4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)HwordDocProperty_Params.SHOW_TOTAL_DOC_STATISTICS, 6, (int)DocProperty_Params.showTotalDocStatistics, 6, false, ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.LAST_MODIFIED_BY,		1, (int)DocProperty_Params.lastModifiedBy,			1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.REVISION_NUMBER,		1, (int)DocProperty_Params.revisionNumber,			1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.KEYWORDS,				1, (int)DocProperty_Params.keywords,				1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.COMMENTS,				1, (int)DocProperty_Params.comments,				1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.TITLE,					1, (int)DocProperty_Params.title,					1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.SUBJECT,				1, (int)DocProperty_Params.subject,					1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.AUTHOR,				1, (int)DocProperty_Params.author,					1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.COMPANY,				1, (int)DocProperty_Params.company,					1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.MANAGER,				1, (int)DocProperty_Params.manager,					1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.CATEGORY,				1, (int)DocProperty_Params.category,				1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.HYPERLINK_BASE,		1, (int)DocProperty_Params.hyperlinkBase,			1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.CREATION_DATE,			1, (int)DocProperty_Params.creationDate,			1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.MODIFIED_DATE,			1, (int)DocProperty_Params.modifiedDate,			1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.LAST_SAVE_DATE,		1, (int)DocProperty_Params.lastSaveDate,			1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.PRINT_DATE,			1, (int)DocProperty_Params.printDate,				1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.PAGE_NUM,				4, (int)DocProperty_Params.pageNum,					4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.WORD_NUM,				4, (int)DocProperty_Params.wordNum,					4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.CHAR_NUM,				4, (int)DocProperty_Params.charNum,					4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.CHAR_SPACE_NUM,		4, (int)DocProperty_Params.charSpaceNum,			4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.PARA_NUM,				4, (int)DocProperty_Params.paraNum,					4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.LINE_NUM,				4, (int)DocProperty_Params.lineNum,					4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.ASIAN_CHAR_NUM,		4, (int)DocProperty_Params.asianCharNum,			4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.NON_ASIAN_WORD_NUM,	4, (int)DocProperty_Params.nonAsianWordNum,			4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.TOTAL_PAGE_NUM,		4, (int)DocProperty_Params.totalPageNum,			4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.TOTAL_WORD_NUM,		4, (int)DocProperty_Params.totalWordNum,			4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.TOTAL_CHAR_NUM,		4, (int)DocProperty_Params.totalCharNum,			4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.TOTAL_CHAR_SPACE_NUM,	4, (int)DocProperty_Params.totalCharSpaceNum,		4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.TOTAL_PARA_NUM,		4, (int)DocProperty_Params.totalParaNum,			4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.TOTAL_LINE_NUM,		4, (int)DocProperty_Params.totalLineNum,			4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.TOTAL_ASIAN_CHAR_NUM,	4, (int)DocProperty_Params.totalAsianCharNum,		4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.TOTAL_NON_ASIAN_WORD_NUM, 4, (int)DocProperty_Params.totalNonAsianWordNum,	4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)HwordDocProperty_Params.SHOW_TOTAL_DOC_STATISTICS, 6, (int)DocProperty_Params.showTotalDocStatistics, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
 			return converter;
 		}
 
@@ -903,8 +903,8 @@ namespace Hword.Actor
 		{
 			var converter = new ParameterSetConverter(0, this.SetId);
 
-			converter.Add((int)Hword.Dlg.DocPassword_Params.PASSWORD,				1,	(int)HwordActor.FileSave_Params.DOC_PASSWD,				1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)Hword.Dlg.DocPassword_Params.CONFIRM_PASSWORD,		1,	(int)HwordActor.FileSave_Params.REPEAT_PASSWORD,	1, false, ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.DocPassword_Params.PASSWORD,				1,	(int)HwordActor.FileSave_Params.DOC_PASSWD,				1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.DocPassword_Params.CONFIRM_PASSWORD,		1,	(int)HwordActor.FileSave_Params.REPEAT_PASSWORD,	1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
 
 			return converter;
 		}
@@ -937,10 +937,10 @@ namespace Hword.Actor
 
 			// The ids are the same on both sides, so values are copied item for item. User
 			// passwords use type code 1 and owner passwords use 5.
-			converter.Add((int)Hword.Dlg.PdfDocPassword_Params.PDFUSERPW,		1, (int)Hword.Dlg.PdfDocPassword_Params.PDFUSERPW,			1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)Hword.Dlg.PdfDocPassword_Params.CONFIRMuserpw,	1, (int)Hword.Dlg.PdfDocPassword_Params.CONFIRMuserpw,		1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)Hword.Dlg.PdfDocPassword_Params.PDFOWNERPW,		5, (int)Hword.Dlg.PdfDocPassword_Params.PDFOWNERPW,			5, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)Hword.Dlg.PdfDocPassword_Params.PDFOWNERPWREPEAT,5, (int)Hword.Dlg.PdfDocPassword_Params.PDFOWNERPWREPEAT,	5, false, ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.PdfDocPassword_Params.PDFUSERPW,		1, (int)Hword.Dlg.PdfDocPassword_Params.PDFUSERPW,			1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.PdfDocPassword_Params.CONFIRMuserpw,	1, (int)Hword.Dlg.PdfDocPassword_Params.CONFIRMuserpw,		1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.PdfDocPassword_Params.PDFOWNERPW,		5, (int)Hword.Dlg.PdfDocPassword_Params.PDFOWNERPW,			5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.PdfDocPassword_Params.PDFOWNERPWREPEAT,5, (int)Hword.Dlg.PdfDocPassword_Params.PDFOWNERPWREPEAT,	5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
 
 			return converter;
 		}

@@ -43,11 +43,11 @@ namespace Hword.Actor
 
 			// The setting name and search path use type code 6, the code index uses 1, and the
 			// rule and mode use 4. Each is copied in both directions.
-			converter.Add((int)Hword.Dlg.ConvertBrailleSettingDlg_Params.ENCRYPTION_SETTING_NAME, 6, (int)Hwp.ConvertBraille_Params.ENCRYPTION_SETTING_NAME, 6, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)Hword.Dlg.ConvertBrailleSettingDlg_Params.ENCRYPTION_TYPE_LIST, 1, (int)Hwp.ConvertBraille_Params.ENCRYPTION_CODE_INDEX, 1, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)Hword.Dlg.ConvertBrailleSettingDlg_Params.TRANSLATION_RULE, 4, (int)Hwp.ConvertBraille_Params.TRANSLATION_RULE, 4, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)Hword.Dlg.ConvertBrailleSettingDlg_Params.SEARCH_PATH, 6, (int)Hwp.ConvertBraille_Params.SEARCH_PATH, 6, false, ParameterSetConverter.ConvertDir.BOTH);
-			converter.Add((int)Hword.Dlg.ConvertBrailleSettingDlg_Params.EXECUTION_MODE_LIST, 4, (int)Hwp.ConvertBraille_Params.EXECUTION_MODE, 4, false, ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.ConvertBrailleSettingDlg_Params.ENCRYPTION_SETTING_NAME, 6, (int)Hwp.ConvertBraille_Params.ENCRYPTION_SETTING_NAME, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.ConvertBrailleSettingDlg_Params.ENCRYPTION_TYPE_LIST, 1, (int)Hwp.ConvertBraille_Params.ENCRYPTION_CODE_INDEX, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.ConvertBrailleSettingDlg_Params.TRANSLATION_RULE, 4, (int)Hwp.ConvertBraille_Params.TRANSLATION_RULE, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.ConvertBrailleSettingDlg_Params.SEARCH_PATH, 6, (int)Hwp.ConvertBraille_Params.SEARCH_PATH, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+			converter.Add((int)Hword.Dlg.ConvertBrailleSettingDlg_Params.EXECUTION_MODE_LIST, 4, (int)Hwp.ConvertBraille_Params.EXECUTION_MODE, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
 
 			return converter;
 		}

@@ -6,5 +6,6 @@ namespace HncOfficeModule
         public bool IsLogined() { return default(bool); }
         public void Logout() { }
         public bool CheckValidSession() { return default(bool); }
+        public void Login() { }
     }
 }

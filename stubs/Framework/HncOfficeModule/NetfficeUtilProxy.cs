@@ -8,5 +8,11 @@ namespace HncOfficeModule
         public bool IsUsable() { return default(bool); }
         public void NetfficeLogout() { }
         public object GetNetfficeDriveUrl() { return default(object); }
+        public bool IsUsable(string arg0) { return default(bool); }
+        public bool FindSessionByNetfficeDriveUrl() { return default(bool); }
+        public int FileExists(string webDirName, string webFileName) { return default(int); }
+        public global::HncOfficeModule.NetfficeDriveRootItem GetNetfficeDriveRootItem() { return default(global::HncOfficeModule.NetfficeDriveRootItem); }
+        public int IsSessionValid() { return default(int); }
+        public bool IsConfigExist(string arg0, string arg1) { return default(bool); }
     }
 }

@@ -9,5 +9,7 @@ namespace HncOfficeModule
         {
             return path;
         }
+        public static bool NetfficeFileExist(object currentWebFilePath, global::HncOfficeModule.NetfficeUtilProxy netfficeUtilProxy) { return default(bool); }
+        public static bool IsWebPath(object pathName) { return default(bool); }
     }
 }

@@ -126,5 +126,6 @@ namespace HncParameterSetModule
             Put(index, value);
         }
         public HncParameterArray() : this(0) { }
+        public global::HncParameterSetModule.HncParameterArray GetItemArray(int i) { return default(global::HncParameterSetModule.HncParameterArray); }
     }
 }

@@ -240,5 +240,8 @@ namespace HncParameterSetModule
             object v = Get(id);
             return v == null ? 0f : Convert.ToSingle(v);
         }
+        public void GetDifference(global::HncParameterSetModule.HncParameterSet defaultCharSet) { }
+        public static int InitialValue { get; set; }
+        public static global::HncParameterSetModule.ParamType ParamType { get; set; }
     }
 }

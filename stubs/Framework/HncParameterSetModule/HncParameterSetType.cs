@@ -7,5 +7,6 @@ namespace HncParameterSetModule
     {
         FT_INT = 5,
         FT_DOUBLE = 9,
+        Int,
     }
 }

@@ -10,5 +10,8 @@ namespace HwordAppModule
         public bool IsLicenseExpired() { return true; }
         public bool CheckActionEnable(int actionId) { return default(bool); }
         public void FlushClipboard(global::HwordAppModule.HwordMarkerProxy arg0) { }
+        public int GetMacroSecurity() { return default(int); }
+        public bool IsAvailableClipboard(uint arg0) { return default(bool); }
+        public global::System.Collections.Generic.List<ClipboardData> GetClipboardDatas() { return default(global::System.Collections.Generic.List<ClipboardData>); }
     }
 }

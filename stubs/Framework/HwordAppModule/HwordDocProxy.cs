@@ -34,5 +34,16 @@ namespace HwordAppModule
         public void RemoveDocument(global::HwordAppModule.HwordDocProxy docProxy) { }
         public bool CheckWritePassword(string password) { return default(bool); }
         public void ConvertBetweenFileAndJson(string filePath) { }
+        public void SetPrintOption(int arg0) { }
+        public int GetPrintOption() { return default(int); }
+        public global::HncParameterSetModule.HncParameterSet GetStatisticInfo(global::HncParameterSetModule.HncParameterSet engineSet) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public string GetLocalFilePath() { return default(string); }
+        public void SetReadOnlyFile(bool arg0) { }
+        public void SetDocStatus(uint arg0) { }
+        public bool SaveHtml(string strPath, bool arg1) { return default(bool); }
+        public bool Save(string tempPath, string arg1, uint arg2) { return default(bool); }
+        public bool SaveAsPdf(string resultPath) { return default(bool); }
+        public object MaxPageWidth { get; set; }
+        public global::HwordAppModule.Blocks Blocks { get; set; }
     }
 }

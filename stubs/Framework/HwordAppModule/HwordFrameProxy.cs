@@ -50,5 +50,11 @@ namespace HwordAppModule
         public void SetActiveView(object arg0) { }
         public global::HwordAppModule.HwordTranslateManagerProxy GetTranslateManager() { return default(global::HwordAppModule.HwordTranslateManagerProxy); }
         public string EnumPrinterInfoList() { return default(string); }
+        public bool IsURILocalPath(string strPath) { return default(bool); }
+        public float ComputeZoomMultiPage(int row, int col) { return default(float); }
+        public int ComputeZoomFitText() { return default(int); }
+        public int ComputeZoomFitWidth() { return default(int); }
+        public int ComputeZoomFitPage() { return default(int); }
+        public bool SaveVfsFile(global::HwordAppModule.HwordDocProxy doc, string strPath, string strType, uint dwFlags) { return default(bool); }
     }
 }

@@ -46,5 +46,35 @@ namespace HwordAppModule
         public bool IsComment() { return default(bool); }
         public bool IsTOCExist() { return default(bool); }
         public global::HwordAppModule.StoryType GetStoryType() { return default(global::HwordAppModule.StoryType); }
+        public void ApplyThemeLibrary(global::HwordAppModule.HwordFrameProxy frameProxy, int arg1, int index) { }
+        public void UpdateTOC(bool arg0) { }
+        public void CheckBookmarkInTOC(ref bool existBookmarkInTOCFormat, ref bool hasBookmarkInToc) { }
+        public bool IsValidTOC() { return default(bool); }
+        public void SetSingleHanjaMode(bool arg0) { }
+        public void SkipCurrentHangul(bool alwaysSingleHanja) { }
+        public void ConvertCurrentHangulTo(int semanticInfo, string selectedHanja) { }
+        public bool IsInDefaultSemanticInfo() { return default(bool); }
+        public bool IsCurrentHangulJamo() { return default(bool); }
+        public string GetCurrentHangul(bool arg0) { return default(string); }
+        public void EndHangulConvertion() { }
+        public System.Enum StartHangulConvertion() { return default(System.Enum); }
+        public void EndHanjaConvertion() { }
+        public void ConvertHanjaToHangul() { }
+        public void InformHangulForHanja(char toBeChange) { }
+        public bool FindHanjaForMultipleHangul(ref int backupCharPos) { return default(bool); }
+        public bool StartHanjaConvertion(bool isAlwaysShow, int replaceOption, bool isInsertedByDefault, bool userConvertSetSelected) { return default(bool); }
+        public int GetMacroSize() { return default(int); }
+        public void SetMouseModeHighLight(bool arg0) { }
+        public void SetCharShapeHighlightIndex(int arg0) { }
+        public int GetSelectionType() { return default(int); }
+        public void ChangeFFDDListItem(string name) { }
+        public string GetCaptionLabel(string label, int arg1) { return default(string); }
+        public bool IsValidPrintRange(object range) { return default(bool); }
+        public string GetSelectedText() { return default(string); }
+        public void GotoWhatNumber(object selectedIndexOfList, int arg1, int arg2) { }
+        public string[] GetBookmarkNames(bool arg0, bool arg1) { return default(string[]); }
+        public void GotoBookmark(object selectedBookmarkName) { }
+        public void DeleteBookmark(object selectedBookmarkName) { }
+        public void InsertBookmark(string bookmarkName) { }
     }
 }

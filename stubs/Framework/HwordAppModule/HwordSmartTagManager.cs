@@ -6,5 +6,6 @@ namespace HwordAppModule
         public static global::HwordAppModule.HwordSmartTagManager Inst { get; set; }
         public void CloseSmartTag(global::System.IntPtr arg0, bool arg1) { }
         public void UpdateSmartTagPos(global::System.IntPtr arg0, bool arg1) { }
+        public void Show(global::System.IntPtr arg0, System.Enum mimeType) { }
     }
 }

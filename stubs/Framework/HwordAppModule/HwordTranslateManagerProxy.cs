@@ -17,5 +17,25 @@ namespace HwordAppModule
         public void OnTranslateShowTooltip(bool arg0) { }
         public void SetTranslateLanguageCode(int selectedIndex) { }
         public string[] GetTranslateLanguage(int curDocSelectIndex) { return default(string[]); }
+        public void OnAccountSetting() { }
+        public void OnRefreshTranslationCapacity() { }
+        public void OnExpertTranslation() { }
+        public void SetDocumentLanguageCode(int idx) { }
+        public void OnTranslateStart() { }
+        public void OnTranslateHelp() { }
+        public void SelectTranslationItem(object storyType, object itemId) { }
+        public void SetApplyDefaultFormat(bool arg0) { }
+        public void OnAllApplyPreParagraph() { }
+        public void OnAllApplyPostParagraph() { }
+        public void OnAllApplyAsComment() { }
+        public void OnApplyAsComment(object storyType, object itemId) { }
+        public void OnApplyCopy(object storyType, object itemId) { }
+        public void OnApplyPostParagraph(object storyType, object itemId) { }
+        public void OnApplyPreParagraph(object storyType, object itemId) { }
+        public void OnApplyPostText(object storyType, object itemId) { }
+        public void OnApplyPreText(object storyType, object itemId) { }
+        public void OnApplyOverwrite(object storyType, object itemId) { }
+        public void OnPreviousHistory() { }
+        public void OnReserveAction(int translateReserveType) { }
     }
 }

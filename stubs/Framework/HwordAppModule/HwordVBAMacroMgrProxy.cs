@@ -3,5 +3,6 @@ namespace HwordAppModule
 {
     public class HwordVBAMacroMgrProxy
     {
+        public bool GetVBAList(global::HwordAppModule.HwordFrameProxy frameProxy, global::System.Collections.Generic.List<string> names) { return default(bool); }
     }
 }

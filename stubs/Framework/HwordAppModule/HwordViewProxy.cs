@@ -14,5 +14,6 @@ namespace HwordAppModule
         public global::System.IntPtr InitNativeView(int arg0, global::System.IntPtr arg1, int arg2, int arg3, global::System.Windows.Interop.HwndHost arg4) { return default(global::System.IntPtr); }
         public HwordViewProxy() { }
         public HwordViewProxy(global::HwordAppModule.HwordFrameProxy frameProxy, global::HwordAppModule.HwordDocProxy doc) { }
+        public void SetDrawContent(bool arg0) { }
     }
 }

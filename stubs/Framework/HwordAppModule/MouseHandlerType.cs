@@ -5,5 +5,6 @@ namespace HwordAppModule
     {
         NORMAL,
         DefaultHandler,
+        MHT_SNGL_SELECT_MODE,
     }
 }

@@ -94,21 +94,21 @@ namespace Hword.Actor.Edit
             // and on execute.
             ParameterSetConverter convert = new ParameterSetConverter(0, SetId);
 
-            convert.Add(Find_Replace_Mode.Find, (uint)HncHwpType.PIT_BSTR, (uint)HncKeyEnum.KEY_StringSearch_STRING, (uint)HncHwpType.PIT_BSTR, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.Replace, (uint)HncHwpType.PIT_BSTR, (uint)HncKeyEnum.KEY_StringSearch_REPLACE, (uint)HncHwpType.PIT_BSTR, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.MatchCase, (uint)HncHwpType.PIT_UI, (uint)HncKeyEnum.KEY_StringSearch_MATCHCASE, (uint)HncHwpType.PIT_UI, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.WholeWordOnly, (uint)HncHwpType.PIT_UI, (uint)HncKeyEnum.KEY_StringSearch_WHOLE_WORD, (uint)HncHwpType.PIT_UI, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.Direction, (uint)HncHwpType.PIT_SI32, (uint)HncKeyEnum.KEY_StringSearch_DIRECTION, (uint)HncHwpType.PIT_SI32, false, ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.Find, (uint)HncHwpType.PIT_BSTR, (uint)HncKeyEnum.KEY_StringSearch_STRING, (uint)HncHwpType.PIT_BSTR, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.Replace, (uint)HncHwpType.PIT_BSTR, (uint)HncKeyEnum.KEY_StringSearch_REPLACE, (uint)HncHwpType.PIT_BSTR, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.MatchCase, (uint)HncHwpType.PIT_UI, (uint)HncKeyEnum.KEY_StringSearch_MATCHCASE, (uint)HncHwpType.PIT_UI, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.WholeWordOnly, (uint)HncHwpType.PIT_UI, (uint)HncKeyEnum.KEY_StringSearch_WHOLE_WORD, (uint)HncHwpType.PIT_UI, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.Direction, (uint)HncHwpType.PIT_SI32, (uint)HncKeyEnum.KEY_StringSearch_DIRECTION, (uint)HncHwpType.PIT_SI32, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
             // The search-list entries and several option entries carry whole nested sets rather
             // than scalar values.
-            convert.Add(Find_Replace_Mode.BringMedicalSearchList, ParameterSetItemType, (uint)HncKeyEnum.KEY_StringSearch_Set, ParameterSetItemType, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.BringChSearchList, ParameterSetItemType, (uint)HncKeyEnum.KEY_StringSearch_DefaultSet, ParameterSetItemType, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.BringKoreanSearchList, ParameterSetItemType, (uint)HncKeyEnum.KEY_StringSearch_Set2, ParameterSetItemType, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.IsSearchAll, (uint)HncHwpType.PIT_SI32, (uint)HncKeyEnum.KEY_StringSearch_SEARCH_ALL, (uint)HncHwpType.PIT_SI32, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.IsMedicalUnits, ParameterSetItemType, (uint)HncKeyEnum.KEY_StringSearch_STRING_MEDICAL_RECORD_MODE, ParameterSetItemType, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.IsSpecialCharacters, ParameterSetItemType, (uint)HncKeyEnum.KEY_CH_Special, ParameterSetItemType, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.IsCharacterWidth, ParameterSetItemType, (uint)HncKeyEnum.KEY_CH_Divid_Han_Cap, ParameterSetItemType, false, ParameterSetConverter.ConvertDir.ConvertBoth);
-            convert.Add(Find_Replace_Mode.IsSimilarCharacters, (uint)HncHwpType.PIT_SI32, (uint)HncKeyEnum.KEY_CH_Similar, (uint)HncHwpType.PIT_SI32, false, ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.BringMedicalSearchList, ParameterSetItemType, (uint)HncKeyEnum.KEY_StringSearch_Set, ParameterSetItemType, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.BringChSearchList, ParameterSetItemType, (uint)HncKeyEnum.KEY_StringSearch_DefaultSet, ParameterSetItemType, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.BringKoreanSearchList, ParameterSetItemType, (uint)HncKeyEnum.KEY_StringSearch_Set2, ParameterSetItemType, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.IsSearchAll, (uint)HncHwpType.PIT_SI32, (uint)HncKeyEnum.KEY_StringSearch_SEARCH_ALL, (uint)HncHwpType.PIT_SI32, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.IsMedicalUnits, ParameterSetItemType, (uint)HncKeyEnum.KEY_StringSearch_STRING_MEDICAL_RECORD_MODE, ParameterSetItemType, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.IsSpecialCharacters, ParameterSetItemType, (uint)HncKeyEnum.KEY_CH_Special, ParameterSetItemType, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.IsCharacterWidth, ParameterSetItemType, (uint)HncKeyEnum.KEY_CH_Divid_Han_Cap, ParameterSetItemType, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
+            convert.Add(Find_Replace_Mode.IsSimilarCharacters, (uint)HncHwpType.PIT_SI32, (uint)HncKeyEnum.KEY_CH_Similar, (uint)HncHwpType.PIT_SI32, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ConvertBoth);
 
             return convert;
         }

@@ -25,36 +25,36 @@ namespace Hword.Actor.Format
 			// here are translated without custom code.
 			ParameterSetConverter conv = new ParameterSetConverter(0, SetId);
 
-			conv.Add(0, 1, 513, 1, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(1, 10, 516, 10, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(2, 1, 514, 1, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(3, 1, 515, 1, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(4, 10, 541, 10, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(7, 3, 518, 3, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(8, 3, 519, 3, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(9, 3, 517, 3, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(10, 2, 538, 2, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(11, 5, 537, 5, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(12, 4, 524, 4, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(13, 4, 525, 4, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(15, 4, 526, 4, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(16, 4, 527, 4, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(27, 4, 528, 4, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(20, 4, 529, 4, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(21, 4, 530, 4, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(17, 4, 534, 4, false, ParameterSetConverter.ConvertDir.All);
+			conv.Add(0, 1, 513, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(1, 10, 516, 10, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(2, 1, 514, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(3, 1, 515, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(4, 10, 541, 10, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(7, 3, 518, 3, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(8, 3, 519, 3, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(9, 3, 517, 3, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(10, 2, 538, 2, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(11, 5, 537, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(12, 4, 524, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(13, 4, 525, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(15, 4, 526, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(16, 4, 527, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(27, 4, 528, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(20, 4, 529, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(21, 4, 530, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(17, 4, 534, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
 
 			// Items 23 and 26 use type 32768 on both sides, unlike the integer-typed pairs around
 			// them.
-			conv.Add(23, 32768, 523, 32768, false, ParameterSetConverter.ConvertDir.All);
+			conv.Add(23, 32768, 523, 32768, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
 
-			conv.Add(24, 4, 520, 4, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(25, 4, 522, 4, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(26, 32768, 521, 32768, false, ParameterSetConverter.ConvertDir.All);
+			conv.Add(24, 4, 520, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(25, 4, 522, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(26, 32768, 521, 32768, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
 
-			conv.Add(28, 5, 543, 5, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(29, 5, 544, 5, false, ParameterSetConverter.ConvertDir.All);
-			conv.Add(30, 5, 545, 5, false, ParameterSetConverter.ConvertDir.All);
+			conv.Add(28, 5, 543, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(29, 5, 544, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+			conv.Add(30, 5, 545, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
 			return conv;
 		}
 

@@ -436,28 +436,28 @@ namespace Hword.Actor.Style
                 512,       // id to dlg
                 HncParameterSet.InitialValue,                // type to dlg
                 false,                                    // pointer
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.SimpleStylePropertiesvDefinition.Name,    // id to engine
                 HncParameterSet.InitialValue,                // type to engine
                 513,         // id to dlg
                 HncParameterSet.InitialValue,                // type to dlg
                 false,                                    // pointer
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.SimpleStylePropertiesvDefinition.AutomaticUpdate,    // id to engine
                 HncParameterSet.ParamType.InitialValue,                // type to engine
                 514,         // id to dlg
                 HncParameterSet.ParamType.InitialValue,                // type to dlg
                 false,                                    // pointer
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.SimpleStylePropertiesvDefinition.Action,    // id to engine
                 HncParameterSet.ParamType.SubItemSet,                // type to engine
                 515,             // id to dlg
                 HncParameterSet.ParamType.SubItemSet,                // type to dlg
                 false,                                    // pointer
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
             return converter;
         }
 
@@ -496,28 +496,28 @@ namespace Hword.Actor.Style
                 513,       // id to dlg
                 HncParameterSet.InitialValue,                // type to dlg
                 false,                                    // pointer
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.SimpleStylePropertiesvDefinition.Index, // id to engine
                 HncParameterSet.InitialValue,                // type to engine
                 512,    // id to dlg
                 HncParameterSet.InitialValue,                // type to dlg
                 false,                                    // pointer
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.SimpleStylePropertiesvDefinition.AutomaticUpdate,    // id to engine
                 HncParameterSet.ParamType.InitialValue,                // type to engine
                 514,    // id to dlg
                 HncParameterSet.ParamType.InitialValue,                // type to dlg
                 false,                                    // pointer
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.SimpleStylePropertiesvDefinition.Action,    // id to engine
                 HncParameterSet.ParamType.SubItemSet,                // type to engine
                 515,         // id to dlg
                 HncParameterSet.ParamType.SubItemSet,                // type to dlg
                 false,                                    // pointer
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
              
             return converter;
@@ -911,14 +911,14 @@ namespace Hword.Actor.Style
                 512,         // id to dlg
                 HncParameterSet.InitialValue,                // type to dlg
                 false,                                    // pointer
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.RenameDefinition.Name,    // id to engine
                 HncParameterSet.ParamType.InitialValue,                // type to engine
                 514,         // id to dlg
                 HncParameterSet.ParamType.InitialValue,                // type to dlg
                 false,                                    // pointer
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             return converter;
         }
@@ -1015,56 +1015,56 @@ namespace Hword.Actor.Style
                             512,          // id to dlg
                             HncParameterSet.ParamType.UInt,                // type to dlg
                             false,                                      // pointer
-                            ParameterSetConverter.ConvertDir.ToEngine);
+                            Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.WSStyleOptionDefinition.ModifiedParaStyleFlag,     // id to engine
                             HncParameterSet.ParamType.UInt,                // type to engine
                             514,          // id to dlg
                             HncParameterSet.ParamType.UInt,                // type to dlg
                             false,                                      // pointer
-                            ParameterSetConverter.ConvertDir.ToEngine);
+                            Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.WSStyleOptionDefinition.MetricFlag,     // id to engine
                             HncParameterSet.ParamType.UInt,                // type to engine
                             515,          // id to dlg
                             HncParameterSet.ParamType.UInt,                // type to dlg
                             false,                                      // pointer
-                            ParameterSetConverter.ConvertDir.ToEngine);
+                            Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.WSStyleOptionDefinition.ManualParaStyleFlag,     // id to engine
                             HncParameterSet.ParamType.UInt,                // type to engine
                             526,          // id to dlg
                             HncParameterSet.ParamType.UInt,                // type to dlg
                             false,                                      // pointer
-                            ParameterSetConverter.ConvertDir.ToEngine);
+                            Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.WSStyleOptionDefinition.ManualCharStyleFlag,     // id to engine
                             HncParameterSet.ParamType.UInt,                // type to engine
                             521,          // id to dlg
                             HncParameterSet.ParamType.UInt,                // type to dlg
                             false,                                      // pointer
-                            ParameterSetConverter.ConvertDir.ToEngine);
+                            Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.WSStyleOptionDefinition.FormatStyleShowCount,     // id to engine
                             HncParameterSet.ParamType.UInt,                // type to engine
                             520,          // id to dlg
                             HncParameterSet.ParamType.UInt,                // type to dlg
                             false,                                      // pointer
-                            ParameterSetConverter.ConvertDir.ToEngine);
+                            Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.WSStyleOptionDefinition.NumberingLevelFlag,     // id to engine
                             HncParameterSet.ParamType.UInt,                // type to engine
                             522,          // id to dlg
                             HncParameterSet.ParamType.UInt,                // type to dlg
                             false,                                      // pointer
-                            ParameterSetConverter.ConvertDir.ToEngine);
+                            Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             converter.Add(HwordActionWrapperModule.Style.WSStyleOptionDefinition.QFormatRecommendFlag,     // id to engine
                             HncParameterSet.ParamType.UInt,                // type to engine
                             517,          // id to dlg
                             HncParameterSet.ParamType.UInt,                // type to dlg
                             false,                                      // pointer
-                            ParameterSetConverter.ConvertDir.ToEngine);
+                            Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             // Engine item 8 has no named definition here; it maps to dialog item 527.
             converter.Add(8,     // id to engine
@@ -1072,7 +1072,7 @@ namespace Hword.Actor.Style
                             527,          // id to dlg
                             HncParameterSet.ParamType.UInt,                // type to dlg
                             false,                                      // pointer
-                            ParameterSetConverter.ConvertDir.ToEngine);
+                            Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             return converter;
         }

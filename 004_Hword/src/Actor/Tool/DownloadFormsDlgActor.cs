@@ -23,7 +23,7 @@ namespace Hword.Actor.Tool
         {
             ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
 
-            converter.Add(0, 1, (int)File.PathName, 1, false, ParameterSetConverter.ConvertDir.Both);
+            converter.Add(0, 1, (int)File.PathName, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             return converter;
         }

@@ -25,7 +25,7 @@ namespace Hword.Actor.Tool
             ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
 
             // Only item 0 of the dialog maps to engine item 512.
-            converter.Add(0, 1, 512, 1, false, ParameterSetConverter.ConvertDir.Both);
+            converter.Add(0, 1, 512, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             return converter;
         }

@@ -11,11 +11,11 @@ namespace Hword.Actor.Tool
             // Dialog items 0 to 4 map to engine items 513, 514, 516, 517 and 515 in both
             // directions.
             ParameterSetConverter it = new ParameterSetConverter(0, SetId);
-            it.Add(0, 4, 513, 4, false, ParameterSetConverter.ConvertDir.BOTH);
-            it.Add(1, 4, 514, 4, false, ParameterSetConverter.ConvertDir.BOTH);
-            it.Add(2, 4, 516, 4, false, ParameterSetConverter.ConvertDir.BOTH);
-            it.Add(3, 4, 517, 4, false, ParameterSetConverter.ConvertDir.BOTH);
-            it.Add(4, 4, 515, 4, false, ParameterSetConverter.ConvertDir.BOTH);   
+            it.Add(0, 4, 513, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+            it.Add(1, 4, 514, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+            it.Add(2, 4, 516, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+            it.Add(3, 4, 517, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
+            it.Add(4, 4, 515, 4, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);   
             return it;
         }
         protected override void OnUpdateDlgSet(HncParameterSetModule.HncParameterSet dlgSet)

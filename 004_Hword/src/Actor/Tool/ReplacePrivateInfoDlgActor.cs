@@ -24,24 +24,24 @@ namespace Hword.Actor.Tool
 
             // Item 11 is mapped first with type 3 on both sides, while the rest of the dialog
             // items use type 1 except item 8, which uses type 6.
-            converter.Add(11, 3, 525, 3, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add( 0, 1, 513, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add( 1, 1, 514, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add( 2, 1, 521, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add( 3, 1, 515, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add( 4, 1, 516, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add( 5, 1, 517, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add( 6, 1, 520, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add( 7, 1, 519, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add( 8, 6, 518, 6, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(13, 1, 529, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(14, 1, 530, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add(15, 1, 531, 1, false, ParameterSetConverter.ConvertDir.Both);
+            converter.Add(11, 3, 525, 3, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add( 0, 1, 513, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add( 1, 1, 514, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add( 2, 1, 521, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add( 3, 1, 515, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add( 4, 1, 516, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add( 5, 1, 517, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add( 6, 1, 520, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add( 7, 1, 519, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add( 8, 6, 518, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(13, 1, 529, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(14, 1, 530, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add(15, 1, 531, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             // Items 10 and 9 are added after the others and in reverse order, so the converter's
             // entry order does not follow the dialog item ids.
-            converter.Add(10, 1, 523, 1, false, ParameterSetConverter.ConvertDir.Both);
-            converter.Add( 9, 1, 522, 1, false, ParameterSetConverter.ConvertDir.Both);
+            converter.Add(10, 1, 523, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
+            converter.Add( 9, 1, 522, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both);
 
             return converter;
         }

@@ -12,7 +12,7 @@ namespace Hword.Actor.Tool
         protected override IParameterSetConverter OnCreateParameterSetConverter()
         {
             ParameterSetConverter it = new ParameterSetConverter(0, 40960);
-            it.Add(0, 1, 40961, 1, false, ParameterSetConverter.ConvertDir.BOTH);
+            it.Add(0, 1, 40961, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BOTH);
             return it;
         }
 

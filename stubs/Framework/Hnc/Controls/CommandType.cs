@@ -5,5 +5,13 @@ namespace Hnc.Controls
     {
         COMMANDTYPE_UNKNOWN,
         COMMANDTYPE_IMMEDIATE,
+        IncreaseAbruptly,
+        Decrease,
+        Increase,
+        Direct,
+        Excute,
+        Checked,
+        Normal,
+        CloseView,
     }
 }

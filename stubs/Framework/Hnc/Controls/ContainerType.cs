@@ -8,5 +8,7 @@ namespace Hnc.Controls
         Dialog,
         None,
         Xml000026,
-        HCIL,        ANY    }
+        HCIL,        ANY,
+        Unknown,
+    }
 }

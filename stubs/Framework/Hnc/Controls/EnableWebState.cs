@@ -5,5 +5,7 @@ namespace Hnc.Controls
     {
         Cancel,
         ConnectError,
+        No,
+        Error,
     }
 }

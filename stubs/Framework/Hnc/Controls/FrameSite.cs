@@ -15,5 +15,14 @@ namespace Hnc.Controls
         public bool CheckDRMExecute(global::Hnc.Controls.Command command) { return default(bool); }
         public object GetCommand(string arg0) { return default(object); }
         public global::System.IntPtr GetSystemDialogHandle(object currentFrame) { return default(global::System.IntPtr); }
+        public bool IsNotifyUnLicenseFont { get; set; }
+        public bool IsCategoryFontNameCombo { get; set; }
+        public int MaxRecentFontCount { get; set; }
+        public bool HasRecentFontName { get; set; }
+        public bool IsFontNamePreview { get; set; }
+        public bool IsShowRecentFileList { get; set; }
+        public int MaxRecentFileCount { get; set; }
+        public void ChangeSkin(string prevSkinName, bool arg1) { }
+        public bool UseOtherAppRecentFileList { get; set; }
     }
 }

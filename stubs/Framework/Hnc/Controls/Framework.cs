@@ -55,5 +55,6 @@ namespace Hnc.Controls
         {
             m_Options[option] = value;
         }
+        public int WarningMessageUsingKey(string arg0, string arg1, int arg2, global::System.IntPtr? arg3, int arg4, string arg5) { return default(int); }
     }
 }

@@ -57,5 +57,6 @@ namespace Hnc.Controls
         }
         public int Height { get; set; }
         public int Width { get; set; }
+        public bool SavePng(object newFileName) { return default(bool); }
     }
 }

@@ -39,5 +39,6 @@ namespace Hnc.Controls
         public static void Show(global::Hnc.Controls.Engine controlEngine, string arg1, string arg2, global::Hnc.Controls.MessageBox.ButtonStyle arg3, global::Hnc.Controls.MessageBox.IconStyle notify, object arg5) { }
         public static global::Hnc.Controls.MessageBox.Result Show(global::Hnc.Controls.Engine controlEngine, string msg, object appName, object base_YesNo, object icon_Question) { return default(global::Hnc.Controls.MessageBox.Result); }
         public static void Show(global::Hnc.Controls.Engine controlEngine, string arg1, string arg2, object button_OK, object notify, object arg5) { }
+        public static global::Hnc.Controls.MessageBox.Result Show(global::Hnc.Controls.Engine controlEngine, string resString, string appName, global::Hnc.Controls.MessageBox.ButtonStyle yesNo) { return default(global::Hnc.Controls.MessageBox.Result); }
     }
 }

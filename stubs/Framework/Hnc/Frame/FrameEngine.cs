@@ -42,5 +42,9 @@ namespace Hnc.Frame
         public void StartVCServiceHost() { }
         public void Exit() { }
         public global::Hnc.Frame.FrameManager FrameManager { get; set; }
+        public bool GetEnableSmartTools() { return default(bool); }
+        public event System.Action<object> actorUpdateHandler;
+        public void SetActorUpdateHandler(System.Action<object> smartToolsActorUpdater) { }
+        public bool IsConnectedStatus() { return default(bool); }
     }
 }

@@ -15,5 +15,7 @@ namespace Hnc.Frame
         public void DisableAllFrames() { }
         public event System.EventHandler<global::System.EventArgs> AllFrameClosed;
         public event System.EventHandler<global::System.EventArgs> FirstFrameLoaded;
+        public int GetCount() { return default(int); }
+        public bool isAsyncAllClose { get; set; }
     }
 }

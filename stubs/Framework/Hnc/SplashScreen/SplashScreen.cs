@@ -9,5 +9,6 @@ namespace Hnc.SplashScreen
         public void Hide() { }
         public void ChangeSplashImage() { }
         public void Close() { }
+        public static string GetImageUri(string appName, string uxXmlName, string defaultUxXmlName, string cultureName, bool arg4, string exeDir, string arg6) { return default(string); }
     }
 }

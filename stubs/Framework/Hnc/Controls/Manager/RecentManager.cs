@@ -7,5 +7,6 @@ namespace Hnc.Controls.Manager
         public string XmlToData(object arg0, string attribute) { return default(string); }
         public object DataToXml(string element, string attribute, string arg2) { return default(object); }
         public bool GetLauncherDontShowAgain(string appName) { return default(bool); }
+        public global::System.Collections.Generic.List<string> GetRecentSymbols(string appName) { return default(global::System.Collections.Generic.List<string>); }
     }
 }

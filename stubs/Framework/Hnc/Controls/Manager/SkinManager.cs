@@ -11,5 +11,11 @@ namespace Hnc.Controls.Manager
         }
 
         public System.Collections.IDictionary Dic { get; private set; }
+        public static string AppSystemTheme { get; set; }
+        public static global::Hnc.Controls.Manager.ThemeType ThemeType { get; set; }
+        public static object GetAppSystemTheme() { return default(object); }
+        public static string DarkTheme { get; set; }
+        public static string LightGrayTheme { get; set; }
+        public static string DramezaTheme { get; set; }
     }
 }

@@ -20,5 +20,7 @@ namespace Hnc.Controls.Native
         {
             return false;
         }
+        public static void ShellExecute(global::System.IntPtr zero, string arg1, object officeHoneyPotUrl, object arg3, object arg4, object sW_SHOWNORMAL) { }
+        public static global::Hnc.Controls.ShowCommands ShowCommands { get; set; }
     }
 }

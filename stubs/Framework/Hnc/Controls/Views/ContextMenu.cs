@@ -25,5 +25,10 @@ namespace Hnc.Controls.Views
         public int FindIndexById(string arg0) { return default(int); }
         public global::Hnc.Controls.Widgets.MenuItemBase GetAt(int arg0) { return default(global::Hnc.Controls.Widgets.MenuItemBase); }
         public int FindIndexByCommandName(string arg0) { return default(int); }
+        public bool StaysOpen { get; set; }
+        public global::System.Windows.Controls.Primitives.PlacementMode Placement { get { return m_PlacementValue == null ? default(global::System.Windows.Controls.Primitives.PlacementMode) : (global::System.Windows.Controls.Primitives.PlacementMode)m_PlacementValue; } set { m_PlacementValue = value; } }
+        private object m_PlacementValue;
+        public global::System.Windows.UIElement PlacementTarget { get { return m_PlacementTargetValue == null ? default(global::System.Windows.UIElement) : (global::System.Windows.UIElement)m_PlacementTargetValue; } set { m_PlacementTargetValue = value; } }
+        private object m_PlacementTargetValue;
     }
 }

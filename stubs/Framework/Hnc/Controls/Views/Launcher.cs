@@ -9,5 +9,8 @@ namespace Hnc.Controls.Views
         public void Update(int arg0) { }
         public void Show(object arg0, bool arg1) { }
         public event global::System.EventHandler Closed;
+        public bool ContainBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType) { return default(bool); }
+        public void CategoryFocus(object name) { }
+        public void SetBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType, global::Hnc.Controls.ViewAllAppsPanel arg1) { }
     }
 }

@@ -23,5 +23,6 @@ namespace Hnc.Controls.Views
         public void LoadSerializedWorkspace() { }
         public void SaveSerializableWorkspaceInfo() { }
         public virtual void NotifySizeChanged() { }
+        public bool OnBeforeShowVisibilityStatus() { return default(bool); }
     }
 }

@@ -134,5 +134,6 @@ namespace Hnc.Controls.Widgets
         private System.Delegate m_EditGotFocusedHandlers;
         public event global::System.Windows.RoutedEventHandler EditLostFocused { add { m_EditLostFocusedHandlers = System.Delegate.Combine(m_EditLostFocusedHandlers, value); } remove { m_EditLostFocusedHandlers = System.Delegate.Remove(m_EditLostFocusedHandlers, value); } }
         private System.Delegate m_EditLostFocusedHandlers;
+        public bool IsEditing { get; set; }
     }
 }

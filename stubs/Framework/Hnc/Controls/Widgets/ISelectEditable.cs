@@ -5,5 +5,6 @@ namespace Hnc.Controls.Widgets
 {
     public interface ISelectEditable : ISelectable, ITextable
     {
+        string Id { get; set; }
     }
 }

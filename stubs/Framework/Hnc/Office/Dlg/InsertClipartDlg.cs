@@ -16,6 +16,8 @@ namespace Hnc.Office.Dlg
             Search,
             ClipartContentDown,
             DrawArtContentDown,
+        Shared,
+        Standard,
         }
 
         public interface IInsertClipartSite
@@ -54,5 +56,6 @@ namespace Hnc.Office.Dlg
         public View SharedImageList { get; set; }
         public View DownloadDrawArtImageList { get; set; }
         public View DownloadSharedImageList { get; set; }
+        public object DownloadImageList { get; set; }
     }
 }

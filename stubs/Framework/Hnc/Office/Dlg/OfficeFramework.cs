@@ -104,5 +104,7 @@ namespace Hnc.Office.Dlg
         public void InfoMessageUsingKey(string arg0, string arg1, int arg2, global::System.IntPtr? arg3, int arg4, string arg5) { }
         public void InfoMessageUsingKey(string arg0) { }
         public int ShowMessageBox(string text, string caption, int arg2, object arg3, int arg4, string arg5) { return default(int); }
+        public int ShowMessageBox(string arg0) { return default(int); }
+        public void Update(uint arg0, bool arg1) { }
     }
 }

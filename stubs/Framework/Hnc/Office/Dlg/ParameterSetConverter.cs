@@ -13,6 +13,14 @@ namespace Hnc.Office.Dlg
         {
             DlgToEngine = 1,
             EngineToDlg = 2,
+            ToEngine = 1,
+            MemberToDlg = 2,
+            BOTH = 3,
+            Both = 3,
+            All = 3,
+            AllCase = 3,
+            BothDir = 3,
+            ConvertBoth = 3,
         }
 
         private sealed class Mapping

@@ -6,5 +6,7 @@ namespace Hnc.Office.Dlg
         public SpellingDlg() { }
         public SpellingDlg(global::Hnc.Frame.FrameEngine arg0) { }
         public void ResetSpellingDlg() { }
+        public void Init(object arg0) { }
+        public object spellingSite { get; set; }
     }
 }

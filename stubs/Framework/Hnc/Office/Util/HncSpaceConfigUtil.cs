@@ -4,5 +4,9 @@ namespace Hnc.Office.Util
     public class HncSpaceConfigUtil
     {
         public static void Logout(global::Hnc.Controls.Engine controlEngine) { }
+        public static bool HasHncSpaceConfigManager(global::Hnc.Controls.Engine controlEngine) { return default(bool); }
+        public static bool ResetConfigs(global::Hnc.Controls.Engine controlEngine) { return default(bool); }
+        public static bool UploadConfigs(global::Hnc.Controls.Engine controlEngine) { return default(bool); }
+        public static bool DownloadConfigs(global::Hnc.Controls.Engine controlEngine) { return default(bool); }
     }
 }

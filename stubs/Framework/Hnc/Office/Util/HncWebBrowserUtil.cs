@@ -5,5 +5,6 @@ namespace Hnc.Office.Util
     {
         public static void Close() { }
         public static void Shutdown() { }
+        public static bool IsUsable(string arg0) { return default(bool); }
     }
 }

@@ -5,5 +5,6 @@ namespace Hnc.Office.Util
     {
         public static void HncDownloadInternalAddin(string arg0) { }
         public static bool HncExistInternalAddin(string arg0) { return default(bool); }
+        public static global::System.IntPtr HncLoadInternalAddinModule(string arg0, string arg1, bool arg2) { return default(global::System.IntPtr); }
     }
 }

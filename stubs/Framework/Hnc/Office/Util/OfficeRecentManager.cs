@@ -15,5 +15,10 @@ namespace Hnc.Office.Util
         public void ClearFramePosition(string arg0) { }
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
+        public void ClearTFCLastDirPath(object arg0) { }
+        public void AddRecentFileList(object recentFileData) { }
+        public void ClearRecentFileList() { }
+        public object GetRecentFileListInfos() { return default(object); }
+        public void AddColor(string appName, global::Hnc.Controls.Widgets.ColorInfo currentColor, int arg2, string id) { }
     }
 }

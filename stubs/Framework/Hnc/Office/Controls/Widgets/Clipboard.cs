@@ -3,5 +3,6 @@ namespace Hnc.Office.Controls.Widgets
 {
     public class Clipboard : global::Hnc.Controls.Widgets.Widget
     {
+        public int SelectedIndex { get; set; }
     }
 }

@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Controls.CaptureWindowImpl of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class CaptureWindowImpl
+    {
+        public static object GetImage(global::Hnc.Controls.FrameWindowImpl framewindow, global::Hnc.Controls.Engine engine) { return default(object); }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Controls.CommonDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class CommonDlg
+    {
+        public static global::Hnc.Controls.TALRETEC_FD_SAVEASTYPE_ALLFORMAT TALRETEC_FD_SAVEASTYPE_ALLFORMAT { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.ConvertKoreanDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class ConvertKoreanDlg : global::Hnc.Office.Dlg.ParameterSetDlg
+    {
+        public bool ShowDialog() { return default(bool); }
+        public global::HncParameterSetModule.HncParameterSet Set { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Controls.CurrentFileInfo of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class CurrentFileInfo
+    {
+        public string FullName { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Hnc.Controls.HncToolsConnectionDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class HncToolsConnectionDlg
+    {
+        public object QRCodeType { get; set; }
+        public bool? ShowDialog() { return default(bool?); }
+        public HncToolsConnectionDlg() { }
+        public HncToolsConnectionDlg(global::Hnc.Controls.Engine controlEngine, global::Hnc.Frame.FrameEngine frameEngine, string appId) { }
+    }
+}

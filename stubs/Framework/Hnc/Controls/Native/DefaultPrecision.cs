@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Controls.Native.DefaultPrecision of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Native
+{
+    public class DefaultPrecision
+    {
+        public static int GetDefaultPrecision(object t) { return default(int); }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Hnc.Controls.NetfficeLoginWebViewDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class NetfficeLoginWebViewDlg
+    {
+        public bool? ShowDialog() { return default(bool?); }
+        public NetfficeLoginWebViewDlg() { }
+        public NetfficeLoginWebViewDlg(global::Hnc.Controls.Engine engine) { }
+        public static bool IsUsable() { return default(bool); }
+    }
+}

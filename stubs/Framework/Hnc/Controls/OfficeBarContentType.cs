@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.OfficeBarContentType of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class OfficeBarContentType
+    {
+        public static uint StyleModify { get; set; }
+        public static uint StyleAdd { get; set; }
+    }
+}

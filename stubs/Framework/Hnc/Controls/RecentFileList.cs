@@ -1,0 +1,10 @@
+// Stand-in for Hnc.Controls.RecentFileList of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class RecentFileList
+    {
+        public global::Hnc.Controls.CurrentFileInfo CurrentFileInfo { get; set; }
+        public string CurrentWebFilePath { get; set; }
+        public global::Hnc.Controls.SelectedData SelectedData { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.ViewAllAppsPanel of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class ViewAllAppsPanel
+    {
+        public ViewAllAppsPanel() { }
+        public ViewAllAppsPanel(global::Hnc.Controls.Engine controlEngine) { }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Controls.Views.MacroProtectionSetting of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Views
+{
+    public class MacroProtectionSetting
+    {
+        public static int SelectedSecurityLevel { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.Views.MacroSecurity of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Views
+{
+    public class MacroSecurity
+    {
+        public static int REST { get; set; }
+        public static int LOW { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Controls.Views.ScriptType of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls.Views
+{
+    public class ScriptType
+    {
+        public static int VBA { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Hnc.Office.Dlg.OcrConversionSettingsDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Dlg
+{
+    public class OcrConversionSettingsDlg
+    {
+        public static System.Enum Type { get; set; }
+    }
+}

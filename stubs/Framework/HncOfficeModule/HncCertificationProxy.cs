@@ -1,0 +1,9 @@
+// Stand-in for HncOfficeModule.HncCertificationProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HncOfficeModule
+{
+    public class HncCertificationProxy
+    {
+        public bool ValidateProductID() { return default(bool); }
+        public bool InvalidateProductID() { return default(bool); }
+    }
+}

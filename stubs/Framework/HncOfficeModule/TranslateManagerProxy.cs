@@ -1,0 +1,8 @@
+// Stand-in for HncOfficeModule.TranslateManagerProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HncOfficeModule
+{
+    public class TranslateManagerProxy
+    {
+        public static global::HncOfficeModule.TRANSLATE_STATE TRANSLATE_STATE { get; set; }
+    }
+}

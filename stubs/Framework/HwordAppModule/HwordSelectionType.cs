@@ -1,0 +1,8 @@
+// Stand-in for HwordAppModule.HwordSelectionType of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class HwordSelectionType
+    {
+        public static int HwordSelectionTypePicPen { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for HwordAppModule.TranslateData of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HwordAppModule
+{
+    public class TranslateData
+    {
+        public object itemId { get; set; }
+        public object storyType { get; set; }
+    }
+}
