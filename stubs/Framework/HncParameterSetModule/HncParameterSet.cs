@@ -242,6 +242,11 @@ namespace HncParameterSetModule
         }
         public void GetDifference(global::HncParameterSetModule.HncParameterSet defaultCharSet) { }
         public static int InitialValue { get; set; }
-        public static global::HncParameterSetModule.ParamType ParamType { get; set; }
+        public enum ParamType
+        {
+            SubItemSet = global::HncParameterSetModule.ParamType.SubItemSet,
+            InitialValue = global::HncParameterSetModule.ParamType.InitialValue,
+            UInt = global::HncParameterSetModule.ParamType.UInt,
+        }
     }
 }

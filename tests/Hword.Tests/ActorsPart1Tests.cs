@@ -1,0 +1,109 @@
+using System.Reflection;
+using Hnc.Controls;
+using Hnc.Office.Dlg;
+using Hword.Actor;
+using HncParameterSetModule;
+using Xunit;
+
+namespace Hword.Tests
+{
+    /// <summary>
+    /// Actors of the top of Actor/ and of Launcher, View, Tool, Format, Style, Edit, Equation,
+    /// DicSearch and Translate: each group reached from a command name through the command factory
+    /// and the actor factory, then the rules the dialog actors compute in their converters.
+    /// </summary>
+    public class ActorsPart1Tests
+    {
+        /// <summary>The command the table makes for the name, and the actor the framework looks up for it.</summary>
+        private static IActor ActorOf(string commandName)
+        {
+            Command command = new HwordCommandFactory().Create(commandName);
+            return new HwordActorFactory().Create((command.Actor ?? command.Name) + "Actor");
+        }
+
+        private static IParameterSetConverter ConverterOf(string commandName)
+        {
+            object actor = ActorOf(commandName);
+            MethodInfo create = actor.GetType().GetMethod("OnCreateParameterSetConverter", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (IParameterSetConverter)create.Invoke(actor, null);
+        }
+
+        [Fact]
+        public void ViewCommandsReachTheirActors()
+        {
+            Assert.Equal("NewWindowActor", ActorOf("NewWindow").GetType().Name);
+            Assert.Equal("ToggleToolBoxActor", ActorOf("ToggleToolBox").GetType().Name);
+        }
+
+        [Fact]
+        public void ToolCommandsReachTheirActors()
+        {
+            Assert.Equal("ShowFieldShadingActor", ActorOf("ShowFieldShading").GetType().Name);
+            Assert.Equal("TranslateActor", ActorOf("Translate").GetType().Name);
+        }
+
+        [Fact]
+        public void FormatCommandsReachTheirActors()
+        {
+            Assert.Equal("BoldActor", ActorOf("Bold").GetType().Name);
+            Assert.Equal("DropCapOptionDlgActor", ActorOf("DropCapOptionDlg").GetType().Name);
+        }
+
+        [Fact]
+        public void EditCommandsReachTheirActors()
+        {
+            Assert.Equal("ClipboardPasteActor", ActorOf("ClipboardPaste").GetType().Name);
+            Assert.Equal("SelectionDlgActor", ActorOf("SelectionDlg").GetType().Name);
+        }
+
+        [Fact]
+        public void EquationGalleryMapsItsIdsAndRefusesOthers()
+        {
+            IActor actor = ActorOf("EquationMatrixUI");
+            MethodInfo groupIndex = actor.GetType().GetMethod("OnGetGroupIndex", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            Assert.Equal(3, groupIndex.Invoke(actor, new object[] { "IDC_MatricesWidthBrackets" }));
+            Assert.Equal(-1, groupIndex.Invoke(actor, new object[] { "IDC_Unknown" }));
+        }
+
+        [Fact]
+        public void ConvertCaseRenumbersBothWays()
+        {
+            IParameterSetConverter converter = ConverterOf("ConvertCaseDlg");
+            HncParameterSet engineSet = new HncParameterSet(0);
+            engineSet.SetInt(512, 4, 2);
+
+            HncParameterSet dlgSet = converter.ToDlgSet(engineSet);
+            Assert.Equal(0, dlgSet.GetUInt(0));
+
+            dlgSet.SetInt(0, 4, 4);
+            Assert.Equal(0, converter.ToEngineSet(dlgSet).GetUInt(512));
+        }
+
+        [Fact]
+        public void DropCapPositionBecomesOneFlagAndMissingLinesShowThree()
+        {
+            IParameterSetConverter converter = ConverterOf("DropCapOptionDlg");
+            HncParameterSet engineSet = new HncParameterSet(0);
+            engineSet.SetInt(512, 3, 1);
+
+            HncParameterSet dlgSet = converter.ToDlgSet(engineSet);
+            Assert.Equal(new[] { 0, 1, 0 }, new[] { dlgSet.GetInt(0), dlgSet.GetInt(1), dlgSet.GetInt(2) });
+            Assert.Equal(3, dlgSet.GetInt(3));
+
+            Assert.Equal(2, converter.ToEngineSet(new HncParameterSet(0)).GetInt(512));
+        }
+
+        [Fact]
+        public void FitTextTruncatesTheWidthAndFixesTheUpperLimit()
+        {
+            IParameterSetConverter converter = ConverterOf("FitTextDlg");
+
+            Assert.Equal(31635f, converter.ToDlgSet(new HncParameterSet(0)).GetFloat(3));
+
+            HncParameterSet dlgSet = new HncParameterSet(0);
+            dlgSet.SetFloat(0, 10, 12.9f);
+            Assert.Equal(12, converter.ToEngineSet(dlgSet).GetInt(512));
+        }
+    }
+}
