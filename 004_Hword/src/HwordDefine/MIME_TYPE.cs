@@ -49,6 +49,7 @@ namespace HwordDefine
         /// </summary>
         FILENAME = 0x0011,
         CLIP_PROPERTIES = 0x0012,
+        IMAGE_BMP = BITMAP,
     };
 
 }

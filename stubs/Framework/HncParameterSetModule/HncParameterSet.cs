@@ -242,6 +242,16 @@ namespace HncParameterSetModule
         }
         public void GetDifference(global::HncParameterSetModule.HncParameterSet defaultCharSet) { }
         public static int InitialValue { get; set; }
+        public uint GetUInt(uint id)
+        {
+            return unchecked((uint)GetUInt((int)id));
+        }
+
+        public void SetInt(uint id, uint type, int value)
+        {
+            SetInt((int)id, (int)type, value);
+        }
+
         public enum ParamType
         {
             SubItemSet = global::HncParameterSetModule.ParamType.SubItemSet,

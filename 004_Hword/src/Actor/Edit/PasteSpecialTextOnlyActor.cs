@@ -5,6 +5,7 @@ using Hnc.Controls.Views;
 using Hword.Dlg;
 
 using HncParameterSetModule;
+using HwordAppModule;
 
 namespace Hword.Actor.Edit
 {
