@@ -3,5 +3,6 @@ namespace HncOfficeModule
 {
     public class UrlPath
     {
+        public int Length { get; set; }
     }
 }

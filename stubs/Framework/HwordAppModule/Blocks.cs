@@ -3,5 +3,6 @@ namespace HwordAppModule
 {
     public class Blocks
     {
+        public void Clear() { }
     }
 }

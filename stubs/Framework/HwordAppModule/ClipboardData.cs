@@ -3,5 +3,8 @@ namespace HwordAppModule
 {
     public class ClipboardData
     {
+        public string Desc { get; set; }
+        public uint Tymed { get; set; }
+        public uint Cf { get; set; }
     }
 }

@@ -7,5 +7,12 @@ namespace HwordAppModule
         public void CloseSmartTag(global::System.IntPtr arg0, bool arg1) { }
         public void UpdateSmartTagPos(global::System.IntPtr arg0, bool arg1) { }
         public void Show(global::System.IntPtr arg0, System.Enum mimeType) { }
+        public enum SmartTagActorStep
+        {
+            None,
+            Undo,
+        }
+        public SmartTagActorStep RunSmartTagActor { get; set; }
+        public System.Enum LastPasteMimeType { get; set; }
     }
 }
