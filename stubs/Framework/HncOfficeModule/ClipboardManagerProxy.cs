@@ -6,5 +6,8 @@ namespace HncOfficeModule
         private static readonly ClipboardManagerProxy instance = new ClipboardManagerProxy();
         public static ClipboardManagerProxy GetInstance() { return instance; }
         public int GetItemCount() { return default(int); }
+        public void OpenItem(int nSelectIndex) { }
+        public void DeleteAllItems() { }
+        public void DeleteItem(int nSelectIndex) { }
     }
 }

@@ -7,5 +7,10 @@ namespace HncOfficeModule
         public HncCloudServiceUtilProxy() { }
         public HncCloudServiceUtilProxy(object cLOUD_TYPE_YANDEXDISK) { }
         public void Dispose() { }
+        public void Logout() { }
+        public object GetAccountId() { return default(object); }
+        public bool IsExistItem(object currentWebFilePath) { return default(bool); }
+        public bool InitProtocolModule() { return default(bool); }
+        public HncCloudServiceUtilProxy(global::HncOfficeModule.CloudServiceType serviceType) { }
     }
 }

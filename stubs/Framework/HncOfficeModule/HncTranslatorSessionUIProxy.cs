@@ -8,5 +8,6 @@ namespace HncOfficeModule
         public bool CheckValidSession() { return default(bool); }
         public void UpdateSession() { }
         public void Dispose() { }
+        public void Login() { }
     }
 }

@@ -12,5 +12,9 @@ namespace HncOfficeModule
         public bool FindSessionByNetfficeDriveUrl() { return default(bool); }
         public string GetAccountName() { return default(string); }
         public bool IsCustomNetffice() { return default(bool); }
+        public bool IsUsable(string arg0) { return default(bool); }
+        public int FileExists(string webDirName, string webFileName) { return default(int); }
+        public global::HncOfficeModule.NetfficeDriveRootItem GetNetfficeDriveRootItem() { return default(global::HncOfficeModule.NetfficeDriveRootItem); }
+        public int IsSessionValid() { return default(int); }
     }
 }

@@ -293,5 +293,13 @@ namespace HncParameterSetModule
         public void SetItemSet(uint id, HncParameterSet value) { SetItemSet((int)id, value); }
 
         public HncParameterSet GetItemSet(uint id) { return GetItemSet((int)id); }
+        public static int InitialValue { get; set; }
+
+        public enum ParamType
+        {
+            SubItemSet = global::HncParameterSetModule.ParamType.SubItemSet,
+            InitialValue = global::HncParameterSetModule.ParamType.InitialValue,
+            UInt = global::HncParameterSetModule.ParamType.UInt,
+        }
     }
 }

@@ -11,5 +11,8 @@ namespace HwordAppModule
         public bool CheckActionEnable(int actionId) { return default(bool); }
         public void FlushClipboard(global::HwordAppModule.HwordMarkerProxy arg0) { }
         public bool IsOverwriteMode() { return default(bool); }
+        public int GetMacroSecurity() { return default(int); }
+        public bool IsAvailableClipboard(uint arg0) { return default(bool); }
+        public global::System.Collections.Generic.List<ClipboardData> GetClipboardDatas() { return default(global::System.Collections.Generic.List<ClipboardData>); }
     }
 }

@@ -41,5 +41,13 @@ namespace HwordAppModule
         public int GetWordCount(bool isShowTotalDocStatistics) { return default(int); }
         public int GetTotalPage() { return default(int); }
         public int GetPrintOption() { return default(int); }
+        public void SetPrintOption(int arg0) { }
+        public global::HncParameterSetModule.HncParameterSet GetStatisticInfo(global::HncParameterSetModule.HncParameterSet engineSet) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public string GetLocalFilePath() { return default(string); }
+        public void SetReadOnlyFile(bool arg0) { }
+        public void SetDocStatus(uint arg0) { }
+        public bool SaveHtml(string strPath, bool arg1) { return default(bool); }
+        public bool SaveAsPdf(string resultPath) { return default(bool); }
+        public object MaxPageWidth { get; set; }
     }
 }

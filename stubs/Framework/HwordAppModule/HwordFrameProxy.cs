@@ -51,5 +51,11 @@ namespace HwordAppModule
         public global::HwordAppModule.HwordTranslateManagerProxy GetTranslateManager() { return default(global::HwordAppModule.HwordTranslateManagerProxy); }
         public string EnumPrinterInfoList() { return default(string); }
         public void OnDlgRealTimeSearch() { }
+        public bool IsURILocalPath(string strPath) { return default(bool); }
+        public float ComputeZoomMultiPage(int row, int col) { return default(float); }
+        public int ComputeZoomFitText() { return default(int); }
+        public int ComputeZoomFitWidth() { return default(int); }
+        public int ComputeZoomFitPage() { return default(int); }
+        public bool SaveVfsFile(global::HwordAppModule.HwordDocProxy doc, string strPath, string strType, uint dwFlags) { return default(bool); }
     }
 }

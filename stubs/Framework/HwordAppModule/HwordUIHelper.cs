@@ -73,5 +73,11 @@ namespace HwordAppModule
         public int GetChartTextDirection() { return default(int); }
         public global::HncParameterSetModule.HncParameterSet GetParameterSet(object pRM_TABLE_BORDERCOLOR, int arg1, int arg2) { return default(global::HncParameterSetModule.HncParameterSet); }
         public int GetCurTableStyleIndex(int groupIndex) { return default(int); }
+        public string GetDateString(string arg0) { return default(string); }
+        public string GetUserInfo(object uSER_TITLE) { return default(string); }
+        public global::HncParameterSetModule.HncParameterSet GetImageBrush(int arg0, string path) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public void SerializePrintSettingData(global::HncParameterSetModule.HncParameterSet _ParameterSrt, bool arg1) { }
+        public string[] GetProductFolderInfo() { return default(string[]); }
+        public string[] GetProductInfo() { return default(string[]); }
     }
 }

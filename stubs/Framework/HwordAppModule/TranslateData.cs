@@ -5,5 +5,6 @@ namespace HwordAppModule
     {
         public int itemId { get; set; }
         public string strTranslatedText { get; set; }
+        public object storyType { get; set; }
     }
 }

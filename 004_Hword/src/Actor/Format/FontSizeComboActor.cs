@@ -41,7 +41,7 @@ namespace Hword.Actor.Format
             }
 
             string strText = Hnc.Controls.Native.UnitTypeConverter.ValueToString(widget.Cur,
-                            Hnc.Controls.Native.UnitType.T, widget.BaseUnit, Hnc.Controls.Native.DefaultPrecision.GetDefaultPrecision(Hnc.Controls.Native.UnitType.T),
+                            Hnc.Controls.UnitType.T, widget.BaseUnit, Hnc.Controls.Native.DefaultPrecision.GetDefaultPrecision(Hnc.Controls.UnitType.T),
                                     widget.Ratio);
 
             // An empty converted string leaves the size at 0.

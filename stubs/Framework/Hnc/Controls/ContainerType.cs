@@ -10,5 +10,5 @@ namespace Hnc.Controls
         Xml000026,
         ComboList,
         Hword,
-        HCIL,        ANY    ,        Solo,        Menu,        BoundedImageTextLabel,        BoundedImageLabel,        Flat,        Toolbar,        SubPanel,        Zoom}
+        HCIL,        ANY    ,        Solo,        Menu,        BoundedImageTextLabel,        BoundedImageLabel,        Flat,        Toolbar,        SubPanel,        Zoom,        Unknown}
 }

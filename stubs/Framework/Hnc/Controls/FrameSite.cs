@@ -17,5 +17,13 @@ namespace Hnc.Controls
         public global::System.IntPtr GetSystemDialogHandle(object currentFrame) { return default(global::System.IntPtr); }
         public bool UseTempFileRecentFileList { get; set; }
         public bool UseOtherAppRecentFileList { get; set; }
+        public bool IsNotifyUnLicenseFont { get; set; }
+        public bool IsCategoryFontNameCombo { get; set; }
+        public int MaxRecentFontCount { get; set; }
+        public bool HasRecentFontName { get; set; }
+        public bool IsFontNamePreview { get; set; }
+        public bool IsShowRecentFileList { get; set; }
+        public int MaxRecentFileCount { get; set; }
+        public void ChangeSkin(string prevSkinName, bool arg1) { }
     }
 }

@@ -59,5 +59,6 @@ namespace Hnc.Controls
         public int InfoMessage(string text1, string caption1, int messageButtonYesNo) { return default(int); }
         public void InfoMessage(string text, string caption) { }
         public int GetOption(string arg0) { int value; return m_Options.TryGetValue(arg0, out value) ? value : 0; }
+        public int WarningMessageUsingKey(string arg0, string arg1, int arg2, global::System.IntPtr? arg3, int arg4, string arg5) { return default(int); }
     }
 }

@@ -61,5 +61,6 @@ namespace Hnc.Controls
         public bool IsValid { get; set; }
         public global::System.Windows.Threading.DispatcherOperation DispatcherOperation { get; set; }
         public static void ResetDispatcherOperation(global::Hnc.Controls.Image image) { }
+        public bool SavePng(object newFileName) { return default(bool); }
     }
 }

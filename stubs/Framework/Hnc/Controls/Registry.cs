@@ -24,5 +24,9 @@ namespace Hnc.Controls
         public void CreateSubKey(string path) { }
 
         public void Close() { }
+        public void SetValue(string arg0, string lastLabel) { }
+        public Registry() { }
+        public Registry(string arg0, bool arg1, object hKEY_CURRENT_USER) { }
+        public object HKEY_CURRENT_USER { get; set; }
     }
 }

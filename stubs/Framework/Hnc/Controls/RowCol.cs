@@ -3,5 +3,7 @@ namespace Hnc.Controls
 {
     public class RowCol : global::Hnc.Controls.Widgets.Widget
     {
+        public int RowCount { get; set; }
+        public int ColCount { get; set; }
     }
 }

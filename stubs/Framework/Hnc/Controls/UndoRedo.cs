@@ -5,5 +5,6 @@ namespace Hnc.Controls
     {
         public void AddItem(string item) { }
         public global::Hnc.Controls.Impl GetImpl() { return default(global::Hnc.Controls.Impl); }
+        public int SelectedIndex { get; set; }
     }
 }

@@ -24,5 +24,7 @@ namespace Hnc.Controls
         UT_MM,
         UT_CM,
         UT_CH,
-        UnitLengthLine,        UnitLength,        Px,        Pc,        In,        CM,        MM,        Pt,        Percent,        Character    }
+        UnitLengthLine,        UnitLength,        Px,        Pc,        In,        CM,        MM,        Pt,        Percent,        Character,
+        T,
+    }
 }

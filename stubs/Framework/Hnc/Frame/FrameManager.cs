@@ -16,5 +16,6 @@ namespace Hnc.Frame
         public event System.EventHandler<global::System.EventArgs> AllFrameClosed;
         public event System.EventHandler<global::System.EventArgs> FirstFrameLoaded;
         public int GetCount() { return default(int); }
+        public bool isAsyncAllClose { get; set; }
     }
 }

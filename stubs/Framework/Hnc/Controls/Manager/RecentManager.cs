@@ -8,5 +8,7 @@ namespace Hnc.Controls.Manager
         /// <summary>Callers hand the result to IniManager.AddData, so the neutral value is empty rather than null.</summary>
         public static string DataToXml(string element, string attribute, string data) { return string.Empty; }
         public bool GetLauncherDontShowAgain(string appName) { return default(bool); }
+        public string XmlToData(object arg0, string attribute) { return default(string); }
+        public global::System.Collections.Generic.List<string> GetRecentSymbols(string appName) { return default(global::System.Collections.Generic.List<string>); }
     }
 }

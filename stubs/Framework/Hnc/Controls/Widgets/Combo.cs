@@ -140,5 +140,6 @@ namespace Hnc.Controls.Widgets
         public double MinWidth { get; set; }
         public void BindSelect(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { }
         public bool IsDropDownOpen { get; set; }
+        public bool IsEditing { get; set; }
     }
 }

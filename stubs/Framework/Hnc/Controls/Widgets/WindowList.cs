@@ -9,5 +9,6 @@ namespace Hnc.Controls.Widgets
         public List<WindowListItem> Children { get; } = new List<WindowListItem>();
         public void SetWindowList(string path, string caption, bool isSelected, bool arg3, bool arg4) { }
         public void Clear() { Children.Clear(); }
+        public string SelectedId { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace Hnc.Office.Dlg
         public AboutDlg(Engine engine) : base(engine, null)
         {
         }
+        public AboutDlg() { }
     }
 }

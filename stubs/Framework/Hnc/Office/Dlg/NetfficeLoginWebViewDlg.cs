@@ -5,5 +5,6 @@ namespace Hnc.Office.Dlg
     {
         public NetfficeLoginWebViewDlg(global::Hnc.Controls.Engine engine) : base(engine) { }
         public static bool IsUsable() { return default(bool); }
+        public NetfficeLoginWebViewDlg() { }
     }
 }

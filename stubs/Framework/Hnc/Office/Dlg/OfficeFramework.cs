@@ -107,5 +107,7 @@ namespace Hnc.Office.Dlg
         public int GetOption(string arg0) { return default(int); }
         public void ErrorMessage(string str, string caption, int buttons, object owner, int arg4) { }
         public int WarningMessage(string str, string caption, int buttons, object owner, int arg4) { return default(int); }
+        public int ShowMessageBox(string arg0) { return default(int); }
+        public void Update(uint arg0, bool arg1) { }
     }
 }

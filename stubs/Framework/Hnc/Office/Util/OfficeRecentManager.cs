@@ -31,5 +31,10 @@ namespace Hnc.Office.Util
         // The recent-file list handed to this stand-in; GetRecentFileListInfos gives it back.
         public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData> RecentFiles { get; set; }
         public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData> GetRecentFileListInfos(object arg0, object arg1) { return RecentFiles; }
+        public void ClearTFCLastDirPath(object arg0) { }
+        public void AddRecentFileList(object recentFileData) { }
+        public void ClearRecentFileList() { }
+        public object GetRecentFileListInfos() { return default(object); }
+        public void AddColor(string appName, global::Hnc.Controls.Widgets.ColorInfo currentColor, int arg2, string id) { }
     }
 }
