@@ -1,5 +1,4 @@
 using HncParameterSetModule;
-using HwordApp;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HwordAppModule;

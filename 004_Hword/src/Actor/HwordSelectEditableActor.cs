@@ -1,5 +1,4 @@
 using Hnc.Controls;
-using Hnc.Controls.Paper;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
 using Hword.Actor;

@@ -4,9 +4,6 @@ namespace Hword.Actor
     using Hnc.Controls;
     using Hnc.Office.Dlg;
     using HncParameterSetModule;
-    using Hnc.Office.UI;
-    using HncFormatModule;
-    using Hnc.Foundation.Common.Drawing;
 
 
     internal class InsertPictureDlgActor : HwordDlgActor

@@ -1508,5 +1508,47 @@ namespace HwordDefine
         {
             HNC_TRANSLUCENTBRUSH_TILEMODE_DIFAULT = 0,
         }
+    
+
+        /// <summary>
+        /// 그림 가로 정렬 (left, center, right come first, then inside and outside for book layout)
+        /// </summary>
+        public enum HorizontalAlignment
+        {
+            PICTURE_HORIZONTAL_ALIGNMENT_LEFT = 0,
+            PICTURE_HORIZONTAL_ALIGNMENT_INSIDE = 3,
+            PICTURE_HORIZONTAL_ALIGNMENT_OUTSIDE = 4,
+        }
+
+        /// <summary>
+        /// 그림 세로 정렬
+        /// </summary>
+        public enum VerticalAlignment
+        {
+            PICTURE_VERTICAL_ALIGNMENT_TOP = 0,
+            PICTURE_VERTICAL_ALIGNMENT_MIDDLE = 1,
+            PICTURE_VERTICAL_ALIGNMENT_BOTTOM = 2,
+            PICTURE_VERTICAL_ALIGNMENT_INSIDE = 3,
+            PICTURE_VERTICAL_ALIGNMENT_OUTSIDE = 4,
+        }
+
+        /// <summary>
+        /// 그림 위치 지정 방식
+        /// </summary>
+        public enum PictureCommonPositionMode
+        {
+            POSITION_ABSOLUTE = 0,
+            POSITION_RELATIVE = 1,
+        }
+
+        /// <summary>
+        /// 개체 배치 속성의 항목 아이디
+        /// </summary>
+        public enum FramePropertyId
+        {
+            ALLOW_OVERLAP = 512,
+            LOCK_ANCHOR,
+            LAYOUT_IN_CELL,
+        }
     }
 }

@@ -5,5 +5,6 @@ namespace HncOfficeModule
     {
         public UIEngineResSite() { }
         public UIEngineResSite(global::Hnc.Controls.Engine controlEngine) { }
+        public string GetTextureImage(int patternIndex) { return default(string); }
     }
 }

@@ -240,5 +240,45 @@ namespace HncParameterSetModule
             object v = Get(id);
             return v == null ? 0f : Convert.ToSingle(v);
         }
+
+        public HncParameterSet(uint setId) : this((int)setId) { }
+
+        public void SetInt(int id, uint type, int value)
+        {
+            Put(id, (int)type, value);
+        }
+
+        public void SetFloat(int id, uint type, float value)
+        {
+            Put(id, (int)type, value);
+        }
+
+        public void SetItemSet(uint id, HncParameterSet value)
+        {
+            SetItemSet((int)id, value);
+        }
+
+        public void SetInt(uint id, uint type, int value)
+        {
+            Put((int)id, (int)type, value);
+        }
+
+        public enum ParamType
+        {
+            InitialValue,
+            SubItemSet,
+            UInt,
+        }
+
+        public enum ParamLineJoinType
+        {
+            RoundJoin,
+            BeveledJoin,
+        }
+
+        public enum ParamQueryKey
+        {
+            AP_BRUSH_GRADIENT_ANGLE,
+        }
     }
 }

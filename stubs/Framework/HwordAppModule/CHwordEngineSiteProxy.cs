@@ -20,5 +20,6 @@ namespace HwordAppModule
         public void NotifyDocumentOpened(string arg0, global::System.IntPtr viewHandle) { }
         public void NotifyDocumentPreview(string filePath, object arg1) { }
         public void SetOnlineAutoSave(bool arg0) { }
+        public void SetColorProperty(uint arg0, global::HncParameterSetModule.HncParameterSet parameterSet) { }
     }
 }

@@ -46,5 +46,18 @@ namespace HwordAppModule
         public bool IsComment() { return default(bool); }
         public bool IsTOCExist() { return default(bool); }
         public global::HwordAppModule.StoryType GetStoryType() { return default(global::HwordAppModule.StoryType); }
+        public bool IsShapeCropMode() { return default(bool); }
+        public global::System.IntPtr GetSelectedImageBitmap() { return default(global::System.IntPtr); }
+        public bool SelectShape(int index) { return default(bool); }
+        public int GetTableSelectionState() { return default(int); }
+        public bool CanInsertTable() { return default(bool); }
+        public global::HwordAppModule.SelectionType GetSelectionType() { return default(global::HwordAppModule.SelectionType); }
+        public void CheckAllAuthor(bool arg0) { }
+        public bool IsCheckedAuthor(string arg0) { return default(bool); }
+        public string GetTrackChangeAuthorList() { return default(string); }
+        public void UpdateMailmergeFields() { }
+        public global::HncParameterSetModule.HncParameterSet GetMailMergeConnectionInfo() { return default(global::HncParameterSetModule.HncParameterSet); }
+        public void CloseMailMergeRecordDatabase() { }
+        public uint GetMailMergeRecordCount() { return default(uint); }
     }
 }

@@ -1,6 +1,7 @@
 using System.Text;
 using HncParameterSetModule;
 using Hnc.Controls;
+using static Hword.HwordApp;
 using Hnc.Controls.Widgets;
 using HwordAppModule;
 

@@ -17,18 +17,18 @@ namespace Hword.Actor.Chart
             // both ways.
             ParameterSetConverter pConverter = new ParameterSetConverter(0, SetId);
 
-            pConverter.Add(0, 1, 40961, 1, false, ParameterSetConverter.ConvertDir.BothDir);
-            pConverter.Add(1, 10, 40963, 10, false, ParameterSetConverter.ConvertDir.BothDir);
-            pConverter.Add(2, 1, 40962, 1, false, ParameterSetConverter.ConvertDir.BothDir);
-            pConverter.Add(3, 1, 40972, 1, false, ParameterSetConverter.ConvertDir.BothDir);
-            pConverter.Add(4, 6, 40965, 6, false, ParameterSetConverter.ConvertDir.BothDir);
-            pConverter.Add(5, 6, 40964, 6, false, ParameterSetConverter.ConvertDir.BothDir);
-            pConverter.Add(6, 6, 40966, 6, false, ParameterSetConverter.ConvertDir.BothDir);
-            pConverter.Add(7, 6, 40973, 6, false, ParameterSetConverter.ConvertDir.BothDir);
-            pConverter.Add(8, 32768, 40967, 32768, false, ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(0, 1, 40961, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(1, 10, 40963, 10, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(2, 1, 40962, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(3, 1, 40972, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(4, 6, 40965, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(5, 6, 40964, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(6, 6, 40966, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(7, 6, 40973, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(8, 32768, 40967, 32768, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
 
-            pConverter.Add(10, 6, 40971, 6, false, ParameterSetConverter.ConvertDir.BothDir);
-            pConverter.Add(11, 10, 40970, 10, false, ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(10, 6, 40971, 6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
+            pConverter.Add(11, 10, 40970, 10, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.BothDir);
 
             return pConverter;
         }

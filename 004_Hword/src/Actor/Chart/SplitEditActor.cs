@@ -27,7 +27,7 @@ namespace Hword.Actor.Chart
 
             // If the sender id matches none of the three, or the cast fails, 0 is sent.
             double valueEdit = 0;
-            if (args.Sender.Id == "IDC_SplitEdit1")
+            if ((args.Sender as Hnc.Controls.Views.View)?.Id == "IDC_SplitEdit1")
             {
                 INumberEditable num = args.Sender as INumberEditable;
                 if (num != null)
@@ -35,7 +35,7 @@ namespace Hword.Actor.Chart
                     valueEdit = System.Convert.ToDouble(num.Value);
                 }
             } 
-            else if (args.Sender.Id == "IDC_SplitEdit2")
+            else if ((args.Sender as Hnc.Controls.Views.View)?.Id == "IDC_SplitEdit2")
             {
                 ITextEditable text = args.Sender as ITextEditable;
                 if (text != null && text.Text != null)
@@ -53,7 +53,7 @@ namespace Hword.Actor.Chart
                     }
                 }
             }
-            else if (args.Sender.Id == "IDC_SplitSpin")
+            else if ((args.Sender as Hnc.Controls.Views.View)?.Id == "IDC_SplitSpin")
             {
                 INumberEditable spin = args.Sender as INumberEditable;
                 if (spin != null)
@@ -69,17 +69,17 @@ namespace Hword.Actor.Chart
             HncParameterSetModule.HncParameterSet dpSet = new HncParameterSetModule.HncParameterSet(40969);
             // The same id tests choose both the split code and the value key, so each control
             // writes its own key; these ids must match the ones above.
-            if (args.Sender.Id == "IDC_SplitEdit1")
+            if ((args.Sender as Hnc.Controls.Views.View)?.Id == "IDC_SplitEdit1")
             {
                 dpSet.SetInt(40972, 9, 3);
                 dpSet.SetDouble(40973, 11, valueEdit);
             }
-            else if (args.Sender.Id == "IDC_SplitEdit2")
+            else if ((args.Sender as Hnc.Controls.Views.View)?.Id == "IDC_SplitEdit2")
             {
                 dpSet.SetInt(40972, 9, 4);
                 dpSet.SetDouble(40974, 11, valueEdit);
             }
-            else if (args.Sender.Id == "IDC_SplitSpin")
+            else if ((args.Sender as Hnc.Controls.Views.View)?.Id == "IDC_SplitSpin")
             {
                 dpSet.SetInt(40972, 9, 2);
                 dpSet.SetDouble(40975, 11, valueEdit);

@@ -1,6 +1,5 @@
 namespace Hword.Actor.Format
 {
-    using Hnc.Office.UI;
     using Hnc.Controls;
     using Hnc.Controls.Widgets;
     using HncParameterSetModule;

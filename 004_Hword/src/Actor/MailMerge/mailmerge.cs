@@ -139,7 +139,7 @@ namespace Hword.Actor.MailMerge
 
             if (!string.IsNullOrEmpty(errMsg))
             {
-                MessageBox.Show(errMsg, HwordApp.PathManager.AppName);
+                System.Windows.MessageBox.Show(errMsg, HwordApp.PathManager.AppName);
             }
         }
 
@@ -174,7 +174,7 @@ namespace Hword.Actor.MailMerge
                 HwordActionWrapperModule.MailMerge.MailMergeId.FileName, 
                 (uint)HncParameterSet.ParamType.InitialValue, 
                 false, 
-                ParameterSetConverter.ConvertDir.ToEngine);
+                Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.ToEngine);
 
             return converter;
         }

@@ -22,7 +22,7 @@ namespace Hword.Actor.Page
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
             if (frame == null) return false;
 
-            View.List list = args.Sender as View.List;
+            Hnc.Controls.Widgets.List list = args.Sender as Hnc.Controls.Widgets.List;
 
             if (list == null || list.Id == null) return false;
 

@@ -1,7 +1,9 @@
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
+using HwordOEMPropertyModule;
 using System.Windows;
 
 namespace Hword.Actor.Page

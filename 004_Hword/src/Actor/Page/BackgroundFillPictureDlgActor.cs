@@ -1,8 +1,10 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using HwordDefine;
+using HwordOEMPropertyModule;
 using Microsoft.Win32;
 using System;
 using System.Windows;

@@ -1,6 +1,7 @@
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using System;
 using System.Windows;

@@ -1,4 +1,5 @@
 using Hnc.Controls;
+using HncPropertyModule;
 using HwordAppModule;
 using System.Windows;
 

@@ -9,6 +9,7 @@ using Hword.Util;
 using HwordAppModule;
 using HncParameterSetModule;
 using Hnc.Office.Dlg;
+using HncOfficeModule;
 
 namespace Hword.Actor.Review
 {
@@ -72,27 +73,27 @@ namespace Hword.Actor.Review
                           MwParamId.DlgPictureCompressDlgId_PictureCompressSizePercent,
                           (int)EValueType.PARAMETER_VALUE_INTEGER,
                           false,
-                          ParameterSetConverter.ConvertDir.AllCase);
+                          Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.AllCase);
             converter.Add(MwParamId.DlgPictureCompressDlgId_CompressChecked,
                           (int)EValueType.PARAMETER_VALUE_INTEGER,
                           MwParamId.DlgPictureCompressDlgId_CompressChecked,
                           (int)EValueType.PARAMETER_VALUE_INTEGER,
                           false,
-                          ParameterSetConverter.ConvertDir.AllCase);
+                          Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.AllCase);
         
             converter.Add(MwParamId.DlgPictureCompressDlgId_IDC_Original_Print,
                           (int)EValueType.PARAMETER_VALUE_INTEGER,
                           MwParamId.DlgPictureCompressDlgId_IDC_Original_Print,
                           (int)EValueType.PARAMETER_VALUE_INTEGER,
                           false,
-                          ParameterSetConverter.ConvertDir.AllCase);
+                          Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.AllCase);
             // Id 514 is carried through with the same identity mapping as the named ids above.
             converter.Add(514,
                           (int)EValueType.PARAMETER_VALUE_INTEGER,
                           514,
                           (int)EValueType.PARAMETER_VALUE_INTEGER,
                           false,
-                          ParameterSetConverter.ConvertDir.AllCase);
+                          Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.AllCase);
 
             return converter;
         }
@@ -670,8 +671,9 @@ namespace Hword.Actor.Review
         /// Finds the spin by id two levels up from the sender, so the sender must be nested exactly
         /// that deep in the crop panel; any missing link gives 0.
         /// </summary>
-        private float GetValue(Hnc.Controls.Views.View view, string id)
+        private float GetValue(object sender, string id)
         {
+            Widget view = sender as Widget;
             if (view == null)
             {
                 return 0.0f;
@@ -730,8 +732,9 @@ namespace Hword.Actor.Review
         /// Same lookup as the decrease handler; a missing sender, parent, grandparent or spin gives
         /// 0.
         /// </summary>
-        private float GetValue(Hnc.Controls.Views.View view, string id)
+        private float GetValue(object sender, string id)
         {
+            Widget view = sender as Widget;
             if (view == null)
             {
                 return 0.0f;

@@ -1,5 +1,6 @@
 using Hnc.Controls;
 using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 using System.Windows;
 

@@ -2,6 +2,7 @@ using Hnc.Office.Dlg;
 using HncParameterSetModule;
 using HwordAppModule;
 using HwordDefine;
+using HwordOEMPropertyModule;
 
 namespace Hword.Actor.Review
 {

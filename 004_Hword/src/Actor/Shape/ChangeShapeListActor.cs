@@ -53,8 +53,8 @@ namespace Hword.Actor.Shape
             // Group 7 needs one more run through ActorManager after the type change.
             if (num == 7)
             {
-                HwordCommand command = HwordApp.CommandManager.GetCommand("SetActionDlg");
-                result = HwordApp.ActorManager.Run(args.Sender, null);
+                HwordCommand command = HwordApp.CommandManager.GetCommand("SetActionDlg") as HwordCommand;
+                result = HwordApp.ActorManager.Run(args.Sender as Widget, null);
             }
             return result;
         }

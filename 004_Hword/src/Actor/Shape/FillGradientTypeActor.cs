@@ -42,7 +42,7 @@ namespace Hword.Actor.Shape
             if (args == null)
                 return false;
 
-            Widget widget = args.Sender;
+            Widget widget = args.Sender as Widget;
             if (widget == null)
                 return false;
 

@@ -54,8 +54,9 @@ namespace Hword.Actor.Shape
         /// Returns 0 when the grandparent view or the named Spin cannot be found. In that case a
         /// margin of 0 is sent for that side.
         /// </summary>
-        private float GetValue(Hnc.Controls.Views.View view, string id)
+        private float GetValue(object sender, string id)
         {
+            Widget view = sender as Widget;
             if (view == null)
             {
                 return 0;
@@ -128,8 +129,9 @@ namespace Hword.Actor.Shape
             return result;
         }
 
-        private float GetValue(Hnc.Controls.Views.View view, string id)
+        private float GetValue(object sender, string id)
         {
+            Widget view = sender as Widget;
             if (view == null)
             {
                 return 0;

@@ -3,6 +3,7 @@ using System.Text;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 
 namespace Hword.Actor.Shape

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using HncParameterSetModule;
+using HncPropertyModule;
 using HwordAppModule;
 
 namespace Hword.Actor.Shape

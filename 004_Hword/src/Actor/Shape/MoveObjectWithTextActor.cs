@@ -1,3 +1,4 @@
+using HwordAppModule;
 using Hnc.Controls.Widgets;
 using Hnc.Controls;
 

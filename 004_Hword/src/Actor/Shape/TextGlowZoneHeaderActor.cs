@@ -1,3 +1,4 @@
+using HwordAppModule;
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 using Hword.Util;

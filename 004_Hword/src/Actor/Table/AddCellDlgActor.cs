@@ -14,7 +14,7 @@ namespace Hword.Actor.Table
         {
             ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
             converter.Add(0, 4, 512, 4, false,
-                          ParameterSetConverter.ConvertDir.All);
+                          Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
 
             return converter;
         }

@@ -12,7 +12,7 @@ namespace Hword.Actor.Table
         protected override IParameterSetConverter OnCreateParameterSetConverter()
         {
             ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
-            converter.Add(0, 5, 512, 5, false, ParameterSetConverter.ConvertDir.All);
+            converter.Add(0, 5, 512, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
             return converter;
         }
 

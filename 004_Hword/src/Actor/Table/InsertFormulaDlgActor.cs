@@ -20,8 +20,8 @@ namespace Hword.Actor.Table
         protected override IParameterSetConverter OnCreateParameterSetConverter()
         {
             ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
-            converter.Add(0, 1, 512, 1, false, ParameterSetConverter.ConvertDir.All);
-            converter.Add(3, 1, 513, 1, false, ParameterSetConverter.ConvertDir.All);
+            converter.Add(0, 1, 512, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+            converter.Add(3, 1, 513, 1, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
             return converter;
         }
 

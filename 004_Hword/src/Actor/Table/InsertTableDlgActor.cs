@@ -15,11 +15,11 @@ namespace Hword.Actor.Table
         protected override IParameterSetConverter OnCreateParameterSetConverter()
         {
             ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
-            converter.Add(0, 5, 512, 5, false, ParameterSetConverter.ConvertDir.All);
-            converter.Add(1, 5, 513, 5, false, ParameterSetConverter.ConvertDir.All);
-            converter.Add(2, 5, 514, 5, false, ParameterSetConverter.ConvertDir.All);
-            converter.Add(4, 5, 515, 5, false, ParameterSetConverter.ConvertDir.All);
-            converter.Add(5, 5, 516, 5, false, ParameterSetConverter.ConvertDir.All);
+            converter.Add(0, 5, 512, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+            converter.Add(1, 5, 513, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+            converter.Add(2, 5, 514, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+            converter.Add(4, 5, 515, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
+            converter.Add(5, 5, 516, 5, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
             return converter;
         }
 

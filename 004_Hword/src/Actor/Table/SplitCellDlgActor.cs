@@ -15,9 +15,9 @@ namespace Hword.Actor.Table
         {
             ParameterSetConverter converter = new ParameterSetConverter(0, SetId);
             converter.Add(0, 5, 512, 5, false,
-                          ParameterSetConverter.ConvertDir.All);
+                          Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
             converter.Add(1, 5, 513, 5, false,
-                          ParameterSetConverter.ConvertDir.All);
+                          Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.All);
 
             return converter;
         }

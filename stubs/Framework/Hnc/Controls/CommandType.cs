@@ -5,5 +5,14 @@ namespace Hnc.Controls
     {
         COMMANDTYPE_UNKNOWN,
         COMMANDTYPE_IMMEDIATE,
+        AlertDialog,
+        Click,
+        Execute,
+        Keyboard,
+        List,
+        Previous,
+        Previw,
+        Style,
+        Update,
     }
 }

@@ -44,5 +44,10 @@ namespace Hnc.Controls.Manager
             global::Hnc.Controls.Command command = CommandManager == null ? null : CommandManager.GetCommand(commandName);
             return command != null && Run(command, null);
         }
+
+        public bool Run(string commandName)
+        {
+            return Run(commandName, null);
+        }
     }
 }

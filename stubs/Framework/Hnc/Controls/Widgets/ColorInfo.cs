@@ -40,5 +40,6 @@ namespace Hnc.Controls.Widgets
         public global::System.Windows.Media.Color ArgbValue { get { return m_ArgbValueValue == null ? default(global::System.Windows.Media.Color) : (global::System.Windows.Media.Color)m_ArgbValueValue; } set { m_ArgbValueValue = value; } }
         private object m_ArgbValueValue;
         public global::Hnc.Controls.Widgets.ColorInfoType Type { get; set; }
+        public global::Hnc.Controls.Widgets.ColorScheme ColorSchemeRef { get; set; }
     }
 }

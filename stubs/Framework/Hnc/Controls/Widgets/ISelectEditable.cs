@@ -5,5 +5,7 @@ namespace Hnc.Controls.Widgets
 {
     public interface ISelectEditable : ISelectable, ITextable
     {
+        global::Hnc.Controls.Data GetItemAt(int selectedIndex);
+        string Id { get; set; }
     }
 }

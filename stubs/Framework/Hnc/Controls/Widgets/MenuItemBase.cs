@@ -11,5 +11,6 @@ namespace Hnc.Controls.Widgets
         }
 
         public bool? IsChecked { get; set; }
+        public int Tag { get; set; }
     }
 }

@@ -15,5 +15,7 @@ namespace Hnc.Controls.Widgets
         public int SelectedIndex { get; set; }
 
         public string Text { get; set; }
+
+        public Data GetItemAt(int index) { return null; }
     }
 }

@@ -13,6 +13,13 @@ namespace Hnc.Office.Dlg
         {
             DlgToEngine = 1,
             EngineToDlg = 2,
+            Both = DlgToEngine | EngineToDlg,
+            BOTH = DlgToEngine | EngineToDlg,
+            BothDir = DlgToEngine | EngineToDlg,
+            All = DlgToEngine | EngineToDlg,
+            AllCase = DlgToEngine | EngineToDlg,
+            ToEngine = DlgToEngine,
+            MemberToDlg = EngineToDlg,
         }
 
         private sealed class Mapping
@@ -42,6 +49,12 @@ namespace Hnc.Office.Dlg
             m_Mappings.Add(new Mapping { DlgId = dlgId, DlgType = dlgType, EngineId = engineId, EngineType = engineType, Flag = flag, Dir = dir });
         }
 
+        /// <summary>Without a direction the item is converted both ways.</summary>
+        public void Add(int dlgId, int dlgType, int engineId, int engineType, bool flag)
+        {
+            Add(dlgId, dlgType, engineId, engineType, flag, ConvertDir.DlgToEngine | ConvertDir.EngineToDlg);
+        }
+
         /// <summary>Items the source set lacks are left out of the new set.</summary>
         public HncParameterSet ToDlgSet(HncParameterSet engineSet)
         {
@@ -61,6 +74,11 @@ namespace Hnc.Office.Dlg
                     if ((m.Dir & ConvertDir.DlgToEngine) != 0)
                         dlgSet.CopyItem(m.DlgId, engineSet, m.EngineId, m.EngineType);
             return engineSet;
+        }
+
+        public void Add(int dlgId, uint dlgType, int engineId, uint engineType, bool flag, ConvertDir dir)
+        {
+            Add(dlgId, (int)dlgType, engineId, (int)engineType, flag, dir);
         }
     }
 }

@@ -15,5 +15,9 @@ namespace Hnc.Office.Util
         public void ClearFramePosition(string arg0) { }
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
+        public void AddShape(string arg0, int groupIndex, int itemIndex) { }
+        public global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<int, int>> GetShapes(string arg0) { return default(global::System.Collections.Generic.List<global::System.Collections.Generic.KeyValuePair<int, int>>); }
+        public void AddColor(string appName, global::Hnc.Controls.Widgets.ColorInfo colorInfo, int arg2) { }
+        public void AddColor(string appName, global::Hnc.Controls.Widgets.ColorInfo currentColor, int arg2, string id) { }
     }
 }

@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.RowCol of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Controls
+{
+    public class RowCol
+    {
+        public int RowCount { get; set; }
+        public int ColCount { get; set; }
+    }
+}

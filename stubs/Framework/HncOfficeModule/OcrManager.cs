@@ -1,0 +1,9 @@
+// Stand-in for HncOfficeModule.OcrManager of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+namespace HncOfficeModule
+{
+    public class OcrManager
+    {
+        public static global::HncOfficeModule.OcrManager Instance { get; set; }
+        public bool ImportTextFromBitmap(global::Hnc.Controls.Engine controlEngine, global::System.IntPtr bitmap) { return default(bool); }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for HncParameterSetModule.EValueType of the native engine wrapper: ids and values the callers name; the numbers are free (no caller compares them with a literal).
+namespace HncParameterSetModule
+{
+    public enum EValueType
+    {
+        PARAMETER_VALUE_INTEGER,
+        PARAMETER_VALUE_FLOAT,
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Hozo.Paint.Image.ImageParaIdProperty of the native drawing engine wrapper: item ids of picture-edit parameter sets.
+namespace Hozo.Paint.Image
+{
+    public enum ImageParaIdProperty
+    {
+        PIMAGE_PARA_ID_SOFT_EDGE,
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for HwordAppModule.BrushType of the native engine wrapper: ids and values the callers name; the numbers are free (no caller compares them with a literal).
+namespace HwordAppModule
+{
+    public enum BrushType
+    {
+        BreshTypeSolid,
+        BreshTypeGradient,
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for HwordAppModule.EValue of the native engine wrapper: ids and values the callers name; the numbers are free (no caller compares them with a literal).
+namespace HwordAppModule
+{
+    public enum EValue
+    {
+        MwSomeDeleteCell,
+        MwDeleteCol,
+        MwDeleteRow,
+        MwDeleteTable,
+        MwInsertTable,
+        MwTextToTable,
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for HwordAppModule.HwordWidgetEventType of the native engine wrapper: ids and values the callers name; the numbers are free (no caller compares them with a literal).
+namespace HwordAppModule
+{
+    public enum HwordWidgetEventType
+    {
+        InvalidValue = -1,
+    }
+}
