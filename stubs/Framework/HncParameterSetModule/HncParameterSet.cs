@@ -265,9 +265,9 @@ namespace HncParameterSetModule
 
         public enum ParamType
         {
-            InitialValue,
-            SubItemSet,
-            UInt,
+            SubItemSet = global::HncParameterSetModule.ParamType.SubItemSet,
+            InitialValue = global::HncParameterSetModule.ParamType.InitialValue,
+            UInt = global::HncParameterSetModule.ParamType.UInt,
         }
 
         public enum ParamLineJoinType

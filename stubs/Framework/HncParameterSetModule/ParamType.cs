@@ -6,5 +6,8 @@ namespace HncParameterSetModule
     public enum ParamType
     {
         PST_Integer = 5,
+        SubItemSet,
+        InitialValue,
+        UInt,
     }
 }

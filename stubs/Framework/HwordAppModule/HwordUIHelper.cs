@@ -8,7 +8,7 @@ namespace HwordAppModule
         public string GetStyleName(int styleIndex, bool arg1, bool arg2) { return default(string); }
         public bool DBConnectorOpen(string path, string arg1) { return default(bool); }
         public global::HncParameterSetModule.HncParameterSet GetRecentBrush(int index, bool arg1) { return default(global::HncParameterSetModule.HncParameterSet); }
-        public global::HncParameterSetModule.HncParameterSet GetImageBrush(int arg0, string @string) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public global::HncParameterSetModule.HncParameterSet GetImageBrush(int arg0, string path) { return default(global::HncParameterSetModule.HncParameterSet); }
         public bool ContainsInnerShadow() { return default(bool); }
         public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType pICTURE_PARAMETER_SET) { return default(global::HncParameterSetModule.HncParameterSet); }
         public bool Is3DChart() { return default(bool); }

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.HwordWidgetEventType of the native engine wrapper: ids and values the callers name; the numbers are free (no caller compares them with a literal).
+// Stand-in for HwordAppModule.HwordWidgetEventType of the native engine wrapper: InvalidValue is the index an event carries when nothing is selected (-1, as list indexes below 0 are).
 namespace HwordAppModule
 {
     public enum HwordWidgetEventType

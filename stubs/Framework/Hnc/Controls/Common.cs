@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Common of the native engine wrapper: ids and values the callers name; the numbers are free (no caller compares them with a literal).
+// Stand-in for Hnc.Controls.Common of the outside UI framework: widget ids the callers compare with a sender's Id; each id is its own name.
 namespace Hnc.Controls
 {
     public static class Common

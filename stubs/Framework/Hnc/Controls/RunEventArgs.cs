@@ -10,6 +10,6 @@ namespace Hnc.Controls
         public RunEventArgs(object engine, global::Hnc.Controls.Command cmd, global::Hnc.Controls.CommandType commandType, object args) { Command = cmd; CommandType = commandType; }
         public RunEventArgs(global::Hnc.Controls.Engine engine, object cmd, global::System.Collections.Generic.Dictionary<string, string> args, global::Hnc.Controls.CommandType commandType) { Command = cmd as global::Hnc.Controls.Command; CommandType = commandType; }
         public global::System.Collections.Generic.List<object> AddedDatas { get; set; } = new global::System.Collections.Generic.List<object>();
-        public object PreviewDatas { get; set; }
+        public global::System.Collections.Generic.List<object> PreviewDatas { get; set; }
     }
 }

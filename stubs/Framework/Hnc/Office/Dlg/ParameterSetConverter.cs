@@ -13,13 +13,13 @@ namespace Hnc.Office.Dlg
         {
             DlgToEngine = 1,
             EngineToDlg = 2,
-            Both = DlgToEngine | EngineToDlg,
-            BOTH = DlgToEngine | EngineToDlg,
-            BothDir = DlgToEngine | EngineToDlg,
-            All = DlgToEngine | EngineToDlg,
-            AllCase = DlgToEngine | EngineToDlg,
-            ToEngine = DlgToEngine,
-            MemberToDlg = EngineToDlg,
+            ToEngine = 1,
+            MemberToDlg = 2,
+            BOTH = 3,
+            Both = 3,
+            All = 3,
+            AllCase = 3,
+            BothDir = 3,
         }
 
         private sealed class Mapping
