@@ -137,6 +137,28 @@ namespace Hword.Tests
             Assert.Equal(5, back.GetInt(1));
         }
 
+        private static HncParameterSet ListSet(string actorName, int itemIndex)
+        {
+            object actor = new HwordActorFactory().Create(actorName);
+            MethodInfo get = actor.GetType().GetMethod("OnGetParameterSet", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (HncParameterSet)get.Invoke(actor, new object[] { 0, itemIndex });
+        }
+
+        [Fact]
+        public void PositionListsMapTheirIndexToAlignmentValues()
+        {
+            // Book layout offers inside and outside first; other indexes are stored as they are.
+            Assert.Equal((int)HwordDefine.HwordCoreDef.HorizontalAlignment.PICTURE_HORIZONTAL_ALIGNMENT_OUTSIDE,
+                ListSet("HorizontalBookLayoutComboActor", 1).GetInt(516));
+            Assert.Equal(7, ListSet("HorizontalBookLayoutComboActor", 7).GetInt(516));
+
+            Assert.Equal((int)HwordDefine.HwordCoreDef.VerticalAlignment.PICTURE_VERTICAL_ALIGNMENT_BOTTOM,
+                ListSet("VerticalFitnessComboActor", 2).GetInt(520));
+
+            // The wrap-style list stores its index unmapped.
+            Assert.Equal(4, ListSet("WrappingTextActor", 4).GetInt(538));
+        }
+
         [Fact]
         public void ShapeMapsTurnGroupAndItemIntoOneIndex()
         {
