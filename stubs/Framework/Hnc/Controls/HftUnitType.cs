@@ -1,8 +1,8 @@
-// Stand-in for Hnc.Controls.HftUnitType of the outside UI framework: ids and values the callers name; the numbers are free (no caller compares them with a literal).
+// Stand-in for Hnc.Controls.HftUnitType of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls
 {
-    public enum HftUnitType
+    public class HftUnitType
     {
-        Pt,
+        public static int Pt { get; set; }
     }
 }
