@@ -59,5 +59,6 @@ namespace HwordAppModule
         public global::HncParameterSetModule.HncParameterSet GetMailMergeConnectionInfo() { return default(global::HncParameterSetModule.HncParameterSet); }
         public void CloseMailMergeRecordDatabase() { }
         public uint GetMailMergeRecordCount() { return default(uint); }
+        public int GetSelectedChartForm() { return default(int); }
     }
 }

@@ -13,5 +13,6 @@ namespace HwordAppModule
         public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType pICTURE_PARAMETER_SET) { return default(global::HncParameterSetModule.HncParameterSet); }
         public bool Is3DChart() { return default(bool); }
         public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType parameterType, int groupIndex, int itemIndex) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public int GetChartSeriesCount() { return default(int); }
     }
 }

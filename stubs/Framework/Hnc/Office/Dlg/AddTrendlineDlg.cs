@@ -1,0 +1,12 @@
+// Stand-in for Hnc.Office.Dlg.AddTrendlineDlg of the outside framework: the dialog that asks which chart series gets a trendline; a plain dialog.
+using Hnc.Controls;
+
+namespace Hnc.Office.Dlg
+{
+    public class AddTrendlineDlg : ParameterSetDlg
+    {
+        public AddTrendlineDlg(Engine engine, int setId, bool isTrendline) : base(engine, null)
+        {
+        }
+    }
+}
