@@ -11,6 +11,6 @@ namespace Hnc.Controls.Native
         {
             return value.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        public static string ValueToString(double arg0, global::Hnc.Controls.UnitType unit, double baseUnit, int precision, double ratio, object arg5) { return default(string); }
+        public static string ValueToString(double value, global::Hnc.Controls.UnitType unit, double baseUnit, int precision, double ratio, object format) { return ValueToString(value, unit, baseUnit, precision, ratio); }
     }
 }
