@@ -1511,7 +1511,7 @@ namespace HwordDefine
     
 
         /// <summary>
-        /// 그림 가로 정렬 (left, center, right come first, then inside and outside for book layout)
+        /// Horizontal picture alignment: the list offers left, center and right first, then inside and outside (book layout).
         /// </summary>
         public enum HorizontalAlignment
         {
@@ -1521,7 +1521,7 @@ namespace HwordDefine
         }
 
         /// <summary>
-        /// 그림 세로 정렬
+        /// Vertical picture alignment, in the order of the vertical position list.
         /// </summary>
         public enum VerticalAlignment
         {
@@ -1533,7 +1533,7 @@ namespace HwordDefine
         }
 
         /// <summary>
-        /// 그림 위치 지정 방식
+        /// Whether a picture position is absolute or relative.
         /// </summary>
         public enum PictureCommonPositionMode
         {
@@ -1542,7 +1542,7 @@ namespace HwordDefine
         }
 
         /// <summary>
-        /// 개체 배치 속성의 항목 아이디
+        /// Item ids of the object layout properties (overlap, anchor lock, layout in cell).
         /// </summary>
         public enum FramePropertyId
         {
