@@ -1581,5 +1581,46 @@ namespace HwordDefine
         {
             GlowStyleRadius_8 = 8,
         }
+
+        /// <summary>
+        /// Horizontal picture alignment: the list offers left, center and right first, then inside and outside (book layout).
+        /// </summary>
+        public enum HorizontalAlignment
+        {
+            PICTURE_HORIZONTAL_ALIGNMENT_LEFT = 0,
+            PICTURE_HORIZONTAL_ALIGNMENT_INSIDE = 3,
+            PICTURE_HORIZONTAL_ALIGNMENT_OUTSIDE = 4,
+        }
+
+        /// <summary>
+        /// Vertical picture alignment, in the order of the vertical position list.
+        /// </summary>
+        public enum VerticalAlignment
+        {
+            PICTURE_VERTICAL_ALIGNMENT_TOP = 0,
+            PICTURE_VERTICAL_ALIGNMENT_MIDDLE = 1,
+            PICTURE_VERTICAL_ALIGNMENT_BOTTOM = 2,
+            PICTURE_VERTICAL_ALIGNMENT_INSIDE = 3,
+            PICTURE_VERTICAL_ALIGNMENT_OUTSIDE = 4,
+        }
+
+        /// <summary>
+        /// Whether a picture position is absolute or relative.
+        /// </summary>
+        public enum PictureCommonPositionMode
+        {
+            POSITION_ABSOLUTE = 0,
+            POSITION_RELATIVE = 1,
+        }
+
+        /// <summary>
+        /// Item ids of the object layout properties (overlap, anchor lock, layout in cell).
+        /// </summary>
+        public enum FramePropertyId
+        {
+            ALLOW_OVERLAP = 512,
+            LOCK_ANCHOR,
+            LAYOUT_IN_CELL,
+        }
     }
 }

@@ -3,6 +3,7 @@ namespace HncOfficeModule
 {
     public class OcrManager
     {
-        public static global::HwordAppModule.IHwordFrameSiteProxy Instance { get; set; }
+        public static global::HncOfficeModule.OcrManager Instance { get; set; }
+        public bool ImportTextFromBitmap(global::Hnc.Controls.Engine controlEngine, global::System.IntPtr bitmap) { return default(bool); }
     }
 }

@@ -301,5 +301,21 @@ namespace HncParameterSetModule
             InitialValue = global::HncParameterSetModule.ParamType.InitialValue,
             UInt = global::HncParameterSetModule.ParamType.UInt,
         }
+
+        public void SetFloat(int id, uint type, float value)
+        {
+            Put(id, (int)type, value);
+        }
+
+        public enum ParamLineJoinType
+        {
+            RoundJoin,
+            BeveledJoin,
+        }
+
+        public enum ParamQueryKey
+        {
+            AP_BRUSH_GRADIENT_ANGLE,
+        }
     }
 }

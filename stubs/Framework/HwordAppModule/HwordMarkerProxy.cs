@@ -139,5 +139,13 @@ namespace HwordAppModule
         public void GotoBookmark(object selectedBookmarkName) { }
         public void DeleteBookmark(object selectedBookmarkName) { }
         public void InsertBookmark(string bookmarkName) { }
+        public bool IsShapeCropMode() { return default(bool); }
+        public global::System.IntPtr GetSelectedImageBitmap() { return default(global::System.IntPtr); }
+        public bool SelectShape(int index) { return default(bool); }
+        public int GetTableSelectionState() { return default(int); }
+        public void CheckAllAuthor(bool arg0) { }
+        public void UpdateMailmergeFields() { }
+        public global::HncParameterSetModule.HncParameterSet GetMailMergeConnectionInfo() { return default(global::HncParameterSetModule.HncParameterSet); }
+        public void CloseMailMergeRecordDatabase() { }
     }
 }

@@ -79,5 +79,6 @@ namespace HwordAppModule
         public void SerializePrintSettingData(global::HncParameterSetModule.HncParameterSet _ParameterSrt, bool arg1) { }
         public string[] GetProductFolderInfo() { return default(string[]); }
         public string[] GetProductInfo() { return default(string[]); }
+        public global::HncParameterSetModule.HncParameterSet GetRecentBrush(int index, bool arg1) { return default(global::HncParameterSetModule.HncParameterSet); }
     }
 }

@@ -19,7 +19,7 @@ namespace Hword.Actor.MailMerge
 			{
 				return false;
 			}
-			Edit edit = args.Sender as Edit;
+			Hnc.Controls.Widgets.Edit edit = args.Sender as Hnc.Controls.Widgets.Edit;
 			if (edit == null || edit.Text.Length == 0)
 			{
 				return false;

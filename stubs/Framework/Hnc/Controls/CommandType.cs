@@ -13,5 +13,5 @@ namespace Hnc.Controls
         Checked,
         Normal,
         CloseView,
-    }
+        AlertDialog,        Click,        Execute,        Keyboard,        List,        Previous,        Previw,        Style,        Update    }
 }

@@ -7,5 +7,6 @@ namespace Hnc.Controls.Widgets
     {
         event global::System.EventHandler Commanding;
         bool IsEnabled { get; set; }
+        global::Hnc.Controls.Data GetItemAt(int selectedIndex);
     }
 }

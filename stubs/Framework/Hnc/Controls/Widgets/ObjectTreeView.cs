@@ -8,5 +8,6 @@ namespace Hnc.Controls.Widgets
         public global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.ObjectTreeViewItem> SelectedItems { get; set; } = new global::System.Collections.Generic.List<global::Hnc.Controls.Widgets.ObjectTreeViewItem>();
         public void RemoveAllItem() { }
         public bool IsEventLock { get; set; }
+        public global::Hnc.Controls.Widgets.TreeViewItem SelectedItem { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace Hnc.Controls.Widgets
         public global::Hnc.Controls.TreeViewItemStyle Style { get; set; }
         public ObjectTreeViewItem() { }
         public ObjectTreeViewItem(global::Hnc.Controls.Engine engine) { }
+        public ObjectTreeViewItem(object engine) { }
     }
 }

@@ -19,5 +19,7 @@ namespace Hnc.Controls.Widgets
         public void BindSelect(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { }
         public void SetEnable(int i, bool isEnable) { }
         public global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio> GetSiblings() { return default(global::System.Collections.Generic.IList<global::Hnc.Controls.Widgets.Radio>); }
+
+        public Data GetItemAt(int index) { return null; }
     }
 }

@@ -70,5 +70,16 @@ namespace Hnc.Office.Dlg
                         dlgSet.CopyItem(m.DlgId, engineSet, m.EngineId, m.EngineType);
             return engineSet;
         }
+
+        /// <summary>Without a direction the item is converted both ways.</summary>
+        public void Add(int dlgId, int dlgType, int engineId, int engineType, bool flag)
+        {
+            Add(dlgId, dlgType, engineId, engineType, flag, ConvertDir.DlgToEngine | ConvertDir.EngineToDlg);
+        }
+
+        public void Add(int dlgId, uint dlgType, int engineId, uint engineType, bool flag, ConvertDir dir)
+        {
+            Add(dlgId, (int)dlgType, engineId, (int)engineType, flag, dir);
+        }
     }
 }

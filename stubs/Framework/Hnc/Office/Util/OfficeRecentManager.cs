@@ -36,5 +36,7 @@ namespace Hnc.Office.Util
         public void ClearRecentFileList() { }
         public object GetRecentFileListInfos() { return default(object); }
         public void AddColor(string appName, global::Hnc.Controls.Widgets.ColorInfo currentColor, int arg2, string id) { }
+        public void AddShape(string arg0, int groupIndex, int itemIndex) { }
+        public void AddColor(string appName, global::Hnc.Controls.Widgets.ColorInfo colorInfo, int arg2) { }
     }
 }
