@@ -147,5 +147,9 @@ namespace HwordAppModule
         public void UpdateMailmergeFields() { }
         public global::HncParameterSetModule.HncParameterSet GetMailMergeConnectionInfo() { return default(global::HncParameterSetModule.HncParameterSet); }
         public void CloseMailMergeRecordDatabase() { }
+        public void SortMailMergeRecords() { }
+        public void SetMailMergeOrderInfo(string keyName, bool ascending, int slot) { }
+        public void SetMailMergeQuery(string query) { }
+        public bool IsInsertablePageChapterNumber(int chapterType) { return default(bool); }
     }
 }

@@ -32,6 +32,11 @@ namespace Hnc.Controls
             No,
             OK        }
 
+        public static Result Show(Engine engine, string text, string caption, ButtonStyle buttons, IconStyle icon, object owner, object doNotShowKey, int flag)
+        {
+            return Show(engine, text, caption, buttons, icon);
+        }
+
         public static Result Show(Engine engine, string text, string caption, ButtonStyle buttons, IconStyle icon)
         {
             return Result.None;
