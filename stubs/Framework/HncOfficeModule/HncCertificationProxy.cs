@@ -5,5 +5,6 @@ namespace HncOfficeModule
     {
         public bool ValidateProductID() { return default(bool); }
         public bool InvalidateProductID() { return default(bool); }
+        public void Dispose() { }
     }
 }

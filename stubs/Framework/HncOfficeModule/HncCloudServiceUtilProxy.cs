@@ -10,5 +10,6 @@ namespace HncOfficeModule
         public bool InitProtocolModule() { return default(bool); }
         public HncCloudServiceUtilProxy() { }
         public HncCloudServiceUtilProxy(global::HncOfficeModule.CloudServiceType serviceType) { }
+        public void Dispose() { }
     }
 }

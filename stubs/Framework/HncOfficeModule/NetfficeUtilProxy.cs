@@ -14,5 +14,6 @@ namespace HncOfficeModule
         public global::HncOfficeModule.NetfficeDriveRootItem GetNetfficeDriveRootItem() { return default(global::HncOfficeModule.NetfficeDriveRootItem); }
         public int IsSessionValid() { return default(int); }
         public bool IsConfigExist(string arg0, string arg1) { return default(bool); }
+        public void Dispose() { }
     }
 }

@@ -7,5 +7,6 @@ namespace Hnc.Controls
         public bool? ShowDialog() { return default(bool?); }
         public HncToolsConnectionDlg() { }
         public HncToolsConnectionDlg(global::Hnc.Controls.Engine controlEngine, global::Hnc.Frame.FrameEngine frameEngine, string appId) { }
+        public void Dispose() { }
     }
 }

@@ -7,5 +7,6 @@ namespace Hnc.Controls
         public NetfficeLoginWebViewDlg() { }
         public NetfficeLoginWebViewDlg(global::Hnc.Controls.Engine engine) { }
         public static bool IsUsable() { return default(bool); }
+        public void Dispose() { }
     }
 }

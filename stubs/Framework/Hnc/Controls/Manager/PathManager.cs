@@ -16,16 +16,16 @@ namespace Hnc.Controls.Manager
         public static bool IsRtlCulture(string cultureName) { return default(bool); }
         public static string DefaultUxXmlName { get; set; }
         public static string GetRealCultureName(object arg0, global::Hnc.Controls.Manager.ThemeInfo themeInfo, string appName, string versionName) { return default(string); }
-        public object SummaryAnythingServerUrl { get; set; }
-        public object DramezaDocsSubscriptionUrl { get; set; }
+        public string SummaryAnythingServerUrl { get; set; }
+        public string DramezaDocsSubscriptionUrl { get; set; }
         public static string SharedDataDir { get; set; }
         public string NetfficeServerUrl { get; set; }
         public string SkinName { get; set; }
-        public object YandexDiskServerUrl { get; set; }
-        public object GoogleDriveServerUrl { get; set; }
-        public object DropboxServerUrl { get; set; }
-        public object OfficeHoneyPotUrl { get; set; }
+        public string YandexDiskServerUrl { get; set; }
+        public string GoogleDriveServerUrl { get; set; }
+        public string DropboxServerUrl { get; set; }
+        public string OfficeHoneyPotUrl { get; set; }
         public string AppDataRecentDir { get; set; }
-        public object VersionName { get; set; }
+        public string VersionName { get; set; }
     }
 }

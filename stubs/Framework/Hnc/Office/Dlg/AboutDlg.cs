@@ -7,5 +7,6 @@ namespace Hnc.Office.Dlg
         public global::HncParameterSetModule.HncParameterSet Set { get; set; }
         public AboutDlg() { }
         public AboutDlg(global::Hnc.Controls.Engine controlEngine) { }
+        public void Dispose() { }
     }
 }
