@@ -267,7 +267,7 @@ namespace Hword.Actor
             {
                 // 다른 이름으로 저장시 상태 플래그를 정상문서로 표시한다.
                 // 실패시 원 상태로 복구한다.
-                uint nOldDocStatus = document.GetDocStatus();
+                uint nOldDocStatus = (uint)document.GetDocStatus();
                 // A Save As always marks the document normal first and restores the old status if
                 // writing fails.
                 document.SetDocStatus((int)HwordDefine.RW_STATUS_MASK.RW_STATUS_NORMAL);
@@ -281,7 +281,7 @@ namespace Hword.Actor
 
             if (!bBackupFile)
             {
-                uint nDocError = document.GetDocLastError();
+                uint nDocError = (uint)document.GetDocLastError();
                 if (nDocError == (int)HwordDefine.IDS_HWD_DOC_ERROR_STATUS.IDS_HWD_DOC_ERROR_STATUS_READ_FAIL) // 읽기전용
                 {
                     // 읽기전용으로 저장할 수 없습니다.

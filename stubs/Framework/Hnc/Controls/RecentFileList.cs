@@ -5,6 +5,6 @@ namespace Hnc.Controls
     {
         public global::Hnc.Controls.CurrentFileInfo CurrentFileInfo { get; set; }
         public string CurrentWebFilePath { get; set; }
-        public global::Hnc.Controls.SelectedData SelectedData { get; set; }
+        public global::Hnc.Controls.Manager.RecentFileListInfo SelectedData { get; set; }
     }
 }

@@ -16,9 +16,12 @@ namespace Hnc.Office.Util
         public void AddFileTemplateTabIndex(int arg0) { }
         public int GetFileTemplateTabIndex() { return default(int); }
         public void ClearTFCLastDirPath(object arg0) { }
-        public void AddRecentFileList(object recentFileData) { }
-        public void ClearRecentFileList() { }
-        public object GetRecentFileListInfos() { return default(object); }
+        private readonly global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileListInfo> m_RecentFiles = new global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileListInfo>();
+        /// <summary>Keeps the entry in the list that GetRecentFileListInfos hands out.</summary>
+        public void AddRecentFileList(global::Hnc.Controls.Manager.RecentFileListInfo recentFileData) { m_RecentFiles.Add(recentFileData); }
+        public void ClearRecentFileList() { m_RecentFiles.Clear(); }
+        /// <summary>A copy of the kept entries.</summary>
+        public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileListInfo> GetRecentFileListInfos() { return new global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileListInfo>(m_RecentFiles); }
         public void AddColor(string appName, global::Hnc.Controls.Widgets.ColorInfo currentColor, int arg2, string id) { }
     }
 }
