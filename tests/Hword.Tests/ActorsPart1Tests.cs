@@ -1,6 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using Hnc.Controls;
+using Hnc.Controls.Manager;
 using Hnc.Office.Dlg;
+using Hnc.Office.Util;
 using Hword.Actor;
 using HncParameterSetModule;
 using Xunit;
@@ -104,6 +109,50 @@ namespace Hword.Tests
             HncParameterSet dlgSet = new HncParameterSet(0);
             dlgSet.SetFloat(0, 10, 12.9f);
             Assert.Equal(12, converter.ToEngineSet(dlgSet).GetInt(512));
+        }
+
+        [Fact]
+        public void LogicalUnitsConvertWithTheProgramsInchFactor()
+        {
+            Assert.Equal(2.5396825, ActorUtil.LogicalToCm(914400), 7);
+            Assert.Equal(25.396825, ActorUtil.LogicalToMm(914400), 6);
+            Assert.Equal(914400, ActorUtil.CmToLogical(ActorUtil.LogicalToCm(914400)), 6);
+        }
+
+        [Fact]
+        public void RecentFileCleanUpDropsMissingFilesAndTheirShortcuts()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "a1recent" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string kept = Path.Combine(dir, "kept.docx");
+                File.WriteAllText(kept, "x");
+                string missing = Path.Combine(dir, "missing.docx");
+                string shortcut = dir + "missing.docx.lnk";
+                File.WriteAllText(shortcut, "x");
+
+                Engine engine = new Engine { RecentManager = new OfficeRecentManager() };
+                engine.PathManager.AppName = "Hword";
+                engine.PathManager.AppDataRecentDir = dir;
+                engine.RecentManager.AddRecentFileList(new RecentFileListInfo { PathName = kept, AppName = "Hword" });
+                engine.RecentManager.AddRecentFileList(new RecentFileListInfo { PathName = missing, AppName = "Hword" });
+                engine.RecentManager.AddRecentFileList(new RecentFileListInfo { PathName = missing, AppName = "OtherApp" });
+
+                IActor actor = ActorOf("DeleteNonFile");
+                MethodInfo run = actor.GetType().GetMethod("OnRun", BindingFlags.Instance | BindingFlags.NonPublic);
+                run.Invoke(actor, new object[] { new RunEventArgs { Engine = engine } });
+
+                List<RecentFileListInfo> left = engine.RecentManager.GetRecentFileListInfos();
+                Assert.Equal(2, left.Count);
+                Assert.Contains(left, e => e.PathName == kept);
+                Assert.Contains(left, e => e.AppName == "OtherApp");
+                Assert.False(File.Exists(shortcut));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }
