@@ -106,5 +106,6 @@ namespace Hnc.Office.Dlg
         public int ShowMessageBox(string text, string caption, int arg2, object arg3, int arg4, string arg5) { return default(int); }
         public int ShowMessageBox(string arg0) { return default(int); }
         public void Update(uint arg0, bool arg1) { }
+        public int ShowMessageBox(string text, string caption, int type) { return default(int); }
     }
 }
