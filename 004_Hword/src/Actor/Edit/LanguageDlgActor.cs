@@ -1,6 +1,7 @@
 using System;
 
 using Hnc.Controls;
+using Hnc.Office.Dlg.Other_Dlg;
 
 namespace Hword.Actor.Edit
 {

@@ -1,5 +1,5 @@
-// Stand-in for Hnc.Controls.CommonDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
-namespace Hnc.Controls
+// Stand-in for Hnc.Office.Dlg.CommonDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Dlg
 {
     public class CommonDlg
     {

@@ -1,5 +1,5 @@
-// Stand-in for Hnc.Controls.NetfficeLoginWebViewDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
-namespace Hnc.Controls
+// Stand-in for Hnc.Office.Dlg.NetfficeLoginWebViewDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Dlg
 {
     public class NetfficeLoginWebViewDlg
     {

@@ -1,5 +1,5 @@
-// Stand-in for Hnc.Controls.ConvertKoreanDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
-namespace Hnc.Controls
+// Stand-in for Hnc.Office.Dlg.ConvertKoreanDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Dlg
 {
     public class ConvertKoreanDlg : global::Hnc.Office.Dlg.ParameterSetDlg
     {

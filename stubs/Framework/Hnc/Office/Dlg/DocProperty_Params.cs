@@ -1,5 +1,5 @@
-// Stand-in for Hnc.Controls.DocProperty_Params of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
-namespace Hnc.Controls
+// Stand-in for Hnc.Office.Dlg.DocProperty_Params of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Dlg
 {
     public class DocProperty_Params
     {

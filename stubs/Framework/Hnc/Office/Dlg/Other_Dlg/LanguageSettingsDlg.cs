@@ -1,5 +1,5 @@
-// Stand-in for Hnc.Controls.LanguageSettingsDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
-namespace Hnc.Controls
+// Stand-in for Hnc.Office.Dlg.Other_Dlg.LanguageSettingsDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Dlg.Other_Dlg
 {
     public class LanguageSettingsDlg
     {
