@@ -4,6 +4,7 @@ using System.Windows.Input;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 using Hnc.Controls.Widgets;
+using Hnc.Office.Controls.Native;
 using Hnc.Office.Controls.Widgets;
 
 namespace Hword.Actor.DicSearch
@@ -91,7 +92,7 @@ namespace Hword.Actor.DicSearch
 			}
 		}
 
-		private static View FindControl( string id, bool descendant )
+		private static Hnc.Controls.Views.View FindControl( string id, bool descendant )
 		{
 			return HwordApp.FrameManager.CurrentFrame.WorkspaceManager.Find( id, descendant );
 		}

@@ -1,4 +1,5 @@
 using Hnc.Controls;
+using Hnc.Office.Controls.Native;
 
 namespace Hword.Actor.DicSearch
 {
