@@ -103,6 +103,14 @@ namespace HwordDefine
 
         public const int SCREEN_RATIO_BASE = 30000;
 
+        /// <summary>
+        /// Zoom type written to the document's zoom property; MULTIPAGE is HwordDefine.ZoomType.ZoomMultipage.
+        /// </summary>
+        public enum ZoomType
+        {
+            ZOOM_MULTIPAGE = 4,
+        }
+
 
     }
 

@@ -14,7 +14,7 @@ namespace Hword.Actor.DicSearch
 				return false;
 			}
 
-			if ( Search( args.Sender ) )
+			if ( Search( args.Sender as Hnc.Controls.Widgets.Widget ) )
 			{
 				return true;
 			}

@@ -17,7 +17,7 @@ namespace Hword.Actor.DicSearch
 
 			if ( this.searchWordCombo.IsEditing )
 			{
-				if ( Search( args.Sender ) )
+				if ( Search( args.Sender as Hnc.Controls.Widgets.Widget ) )
 				{
 					return true;
 				}

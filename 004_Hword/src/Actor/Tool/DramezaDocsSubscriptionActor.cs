@@ -18,7 +18,7 @@ namespace Hword.Actor.Tool
             if (args == null)
                 return false;
 
-            NativeMethods.ShellExecute(new IntPtr(0), "open", args.Engine.PathManager.DramezaDocsSubscriptionUrl, null, null, ShowCommands.SW_SHOWNORMAL);
+            NativeMethods.ShellExecute(new IntPtr(0), "open", args.Engine.PathManager.DramezaDocsSubscriptionUrl, null, null, NativeMethods.ShowCommands.SW_SHOWNORMAL);
             args.Engine.Framework.InfoMessageUsingKey("IDS_DramezaDocsSubscriptionMsg");
 
             return true;

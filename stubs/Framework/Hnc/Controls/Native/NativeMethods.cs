@@ -20,7 +20,11 @@ namespace Hnc.Controls.Native
         {
             return false;
         }
-        public static void ShellExecute(global::System.IntPtr zero, string arg1, object officeHoneyPotUrl, object arg3, object arg4, object sW_SHOWNORMAL) { }
-        public static global::Hnc.Controls.ShowCommands ShowCommands { get; set; }
+        public static void ShellExecute(global::System.IntPtr hwnd, string operation, string file, string parameters, string directory, ShowCommands showCommand) { }
+        public enum ShowCommands
+        {
+            SW_HIDE = 0,
+            SW_SHOWNORMAL = 1,
+        }
     }
 }

@@ -6,5 +6,6 @@ namespace Hnc.Office.Dlg
         public void ShowDialog() { }
         public HncToolsQRCodeDlg() { }
         public HncToolsQRCodeDlg(global::Hnc.Controls.Engine controlEngine, global::Hnc.Frame.FrameEngine frameEngine, object qRCodeType, string appId) { }
+        public void Dispose() { }
     }
 }

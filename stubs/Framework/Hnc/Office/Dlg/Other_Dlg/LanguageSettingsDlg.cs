@@ -6,5 +6,6 @@ namespace Hnc.Office.Dlg.Other_Dlg
         public void ShowDialog() { }
         public LanguageSettingsDlg() { }
         public LanguageSettingsDlg(global::Hnc.Controls.Engine engine) { }
+        public void Dispose() { }
     }
 }
