@@ -252,6 +252,11 @@ namespace HncParameterSetModule
             SetInt((int)id, (int)type, value);
         }
 
+        public void SetUInt(uint id, long type, long value)
+        {
+            SetUInt((int)id, type, value);
+        }
+
         public enum ParamType
         {
             SubItemSet = global::HncParameterSetModule.ParamType.SubItemSet,

@@ -50,6 +50,11 @@ namespace Hnc.Office.Dlg
             m_Mappings.Add(new Mapping { DlgId = dlgId, DlgType = dlgType, EngineId = engineId, EngineType = engineType, Flag = flag, Dir = dir });
         }
 
+        public void Add(long dlgId, long dlgType, long engineId, long engineType, bool flag, ConvertDir dir)
+        {
+            Add((int)dlgId, (int)dlgType, (int)engineId, (int)engineType, flag, dir);
+        }
+
         /// <summary>Items the source set lacks are left out of the new set.</summary>
         public HncParameterSet ToDlgSet(HncParameterSet engineSet)
         {
