@@ -7,5 +7,6 @@ namespace HwordAppModule
         public static bool OnGroupItemSelected(global::HwordAppModule.HwordFrameProxy frameProxy, int nCtrlID, int groupIndex, int itemIndex) { return default(bool); }
         public static void OnListChange(global::HwordAppModule.HwordFrameProxy frameProxy, int selectedIndex, int actionId) { }
         public static void OnComboBoxSelChange(global::HwordAppModule.HwordFrameProxy frameProxy, global::Hnc.Controls.Widgets.SpinCombo combo, int actionId) { }
+        public static void OnComboBoxSelChange(global::HwordAppModule.HwordFrameProxy frameProxy, global::Hnc.Controls.Widgets.Combo combo, int actionId) { }
     }
 }

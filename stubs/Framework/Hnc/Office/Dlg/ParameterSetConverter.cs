@@ -55,6 +55,12 @@ namespace Hnc.Office.Dlg
             Add((int)dlgId, (int)dlgType, (int)engineId, (int)engineType, flag, dir);
         }
 
+        /// <summary>A mapping in both directions, without the flag.</summary>
+        public void Add(int dlgId, int dlgType, int engineId, int engineType)
+        {
+            Add(dlgId, dlgType, engineId, engineType, false, ConvertDir.DlgToEngine | ConvertDir.EngineToDlg);
+        }
+
         /// <summary>Items the source set lacks are left out of the new set.</summary>
         public HncParameterSet ToDlgSet(HncParameterSet engineSet)
         {
