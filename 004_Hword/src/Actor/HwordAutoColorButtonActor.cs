@@ -39,7 +39,7 @@ namespace Hword.Actor
             }
             else
             {
-                uint rgb = (uint)val_obj_set.GetUInt(1);
+                int rgb = val_obj_set.GetUInt(1);
                 ColorSet = HwordParameterSetUtil.ToAutoColorParameterSet(rgb);
             }
 

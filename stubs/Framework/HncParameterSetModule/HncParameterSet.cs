@@ -257,6 +257,13 @@ namespace HncParameterSetModule
             SetUInt((int)id, type, value);
         }
 
+        public HncParameterSet(uint setId) : this((int)setId) { }
+
+        public void SetItemArray(uint id, HncParameterArray value)
+        {
+            SetItemArray((int)id, value);
+        }
+
         public enum ParamType
         {
             SubItemSet = global::HncParameterSetModule.ParamType.SubItemSet,
