@@ -98,7 +98,8 @@ namespace HwordDefine
             PROPERTY_WORKSPACE_FILL_GRADIENT,
             PROPERTY_WORKSPACE_LINE_GRADIENT,
             PROPERTY_WORKSPACE_TEXT_FILL_GRADIENT,
-            PROPERTY_HYPERLINK_DLG_LASTTAB_INDEX
+            PROPERTY_HYPERLINK_DLG_LASTTAB_INDEX,
+            PROPERTY_UNDERLINE_COLOR
         }
 
         public const int SCREEN_RATIO_BASE = 30000;
@@ -223,6 +224,7 @@ namespace HwordDefine
         HANGUL_HANJA_CARET_HANJA = 2,
         HANGUL_HANJA_RANGE = 3,
         HANGUL_HANJA_NO_CHARACTERS = 4,
+        HANGUL_HANJA_NOT_RESULT = 5,
     }
 
     public enum FrameModeFlag

@@ -49,7 +49,7 @@ namespace Hword.Actor.Format
 
             // When the text has no underline, a second action sets item 520 to 2 after the colour
             // is applied, and its result replaces the base result.
-            UnderLineType type = uiHelper.GetCurrentUnderlineIndex();
+            UnderLineType type = (UnderLineType)uiHelper.GetCurrentUnderlineIndex();
             if (type == UnderLineType.Nothing)
             {
                 HncParameterSet parameterSet = new HncParameterSet(1);

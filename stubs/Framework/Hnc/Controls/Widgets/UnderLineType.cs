@@ -1,8 +1,8 @@
-// Stand-in for Hnc.Controls.Widgets.UnderLineType of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.Widgets.UnderLineType of the outside UI framework: the underline kinds of the underline list; Nothing is no underline.
 namespace Hnc.Controls.Widgets
 {
-    public class UnderLineType
+    public enum UnderLineType
     {
-        public static global::Hnc.Controls.Widgets.UnderLineType Nothing { get; set; }
+        Nothing = 0,
     }
 }
