@@ -14,7 +14,7 @@ namespace Hword.Actor.Format
         /// </summary>
         protected override bool OnRun(RunEventArgs args)
         {
-            Widget widget = args.Sender;
+            Widget widget = args.Sender as Widget;
             if (null == widget)
             {
                 return false;

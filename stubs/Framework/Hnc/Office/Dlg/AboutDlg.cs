@@ -3,7 +3,7 @@ namespace Hnc.Office.Dlg
 {
     public class AboutDlg
     {
-        public object ShowDialog() { return default(object); }
+        public bool? ShowDialog() { return default(bool?); }
         public global::HncParameterSetModule.HncParameterSet Set { get; set; }
         public AboutDlg() { }
         public AboutDlg(global::Hnc.Controls.Engine controlEngine) { }

@@ -6,5 +6,6 @@ namespace Hnc.Office.Dlg
         public void ShowDialog() { }
         public WebQnADlg() { }
         public WebQnADlg(global::Hnc.Controls.Engine controlEngine) { }
+        public void Dispose() { }
     }
 }
