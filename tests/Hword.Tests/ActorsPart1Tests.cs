@@ -45,6 +45,7 @@ namespace Hword.Tests
         {
             Assert.Equal("ShowFieldShadingActor", ActorOf("ShowFieldShading").GetType().Name);
             Assert.Equal("TranslateActor", ActorOf("Translate").GetType().Name);
+            Assert.Equal("DerivativeActor", ActorOf("Derivative").GetType().Name);
         }
 
         [Fact]
@@ -52,6 +53,7 @@ namespace Hword.Tests
         {
             Assert.Equal("BoldActor", ActorOf("Bold").GetType().Name);
             Assert.Equal("DropCapOptionDlgActor", ActorOf("DropCapOptionDlg").GetType().Name);
+            Assert.Equal("ToggleParaNumberActor", ActorOf("ToggleParaNumber").GetType().Name);
         }
 
         [Fact]
