@@ -56,5 +56,6 @@ namespace HwordAppModule
         public int ComputeZoomFitWidth() { return default(int); }
         public int ComputeZoomFitPage() { return default(int); }
         public bool SaveVfsFile(global::HwordAppModule.HwordDocProxy doc, string strPath, string strType, uint dwFlags) { return default(bool); }
+        public global::HwordAppModule.HwordDocProxy GetActiveDocProxy() { return default(global::HwordAppModule.HwordDocProxy); }
     }
 }
