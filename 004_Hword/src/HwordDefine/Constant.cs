@@ -104,6 +104,14 @@ namespace HwordDefine
 
         public const int SCREEN_RATIO_BASE = 30000;
 
+        /// <summary>
+        /// Zoom type written to the document's zoom property; MULTIPAGE is HwordDefine.ZoomType.ZoomMultipage.
+        /// </summary>
+        public enum ZoomType
+        {
+            ZOOM_MULTIPAGE = 4,
+        }
+
 
         /// <summary>
         /// Item ids of the parameter set (ParameterType.PT_Word) that describes the selected
@@ -230,6 +238,7 @@ namespace HwordDefine
         HANGUL_HANJA_CARET_HANJA = 2,
         HANGUL_HANJA_RANGE = 3,
         HANGUL_HANJA_NO_CHARACTERS = 4,
+        HANGUL_HANJA_NOT_RESULT = 5,
     }
 
     public enum FrameModeFlag

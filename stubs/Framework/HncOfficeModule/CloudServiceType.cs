@@ -4,5 +4,10 @@ namespace HncOfficeModule
     public enum CloudServiceType
     {
         GoogleDrive,
-        CLOUD_TYPE_DROPBOX,        CLOUD_TYPE_GOOGLEDRIVE,        CLOUD_TYPE_YANDEXDISK    }
+        CLOUD_TYPE_DROPBOX,
+        CLOUD_TYPE_GOOGLEDRIVE,
+        CLOUD_TYPE_YANDEXDISK,
+        Dropbox,
+        YandexDisk,
+    }
 }

@@ -16,5 +16,6 @@ namespace HncOfficeModule
         public int FileExists(string webDirName, string webFileName) { return default(int); }
         public global::HncOfficeModule.NetfficeDriveRootItem GetNetfficeDriveRootItem() { return default(global::HncOfficeModule.NetfficeDriveRootItem); }
         public int IsSessionValid() { return default(int); }
+        public void Dispose() { }
     }
 }

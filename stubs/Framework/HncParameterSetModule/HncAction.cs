@@ -35,5 +35,8 @@ namespace HncParameterSetModule
         public int HWDACTION_findandreplace_replace { get; set; }
         public int HWDACTION_findandreplace_find { get; set; }
         public int GetItemCount() { return default(int); }
+        public void OpenItem(int nSelectIndex) { }
+        public void DeleteAllItems() { }
+        public void DeleteItem(int nSelectIndex) { }
     }
 }

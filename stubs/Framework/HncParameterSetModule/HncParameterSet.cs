@@ -317,5 +317,10 @@ namespace HncParameterSetModule
         {
             AP_BRUSH_GRADIENT_ANGLE,
         }
+
+        public void SetItemArray(uint id, HncParameterArray value)
+        {
+            SetItemArray((int)id, value);
+        }
     }
 }

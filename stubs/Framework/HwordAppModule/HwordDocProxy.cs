@@ -34,7 +34,7 @@ namespace HwordAppModule
         public void RemoveDocument(global::HwordAppModule.HwordDocProxy docProxy) { }
         public bool CheckWritePassword(string password) { return default(bool); }
         public void ConvertBetweenFileAndJson(string filePath) { }
-        public void Save(string filePath, string saveExt, uint arg2) { }
+        public bool Save(string tempPath, string arg1, uint arg2) { return default(bool); }
         public global::HwordAppModule.Blocks Blocks { get; set; }
         public bool IsTracking() { return default(bool); }
         public int GetSelectedWordCount(global::HwordAppModule.HwordFrameProxy frameProxy, bool isShowTotalDocStatistics) { return default(int); }

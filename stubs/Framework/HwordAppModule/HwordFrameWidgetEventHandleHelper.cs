@@ -8,5 +8,6 @@ namespace HwordAppModule
         public static bool OnListChange(global::HwordAppModule.HwordFrameProxy frameProxy, int selectedIndex, int actionId) { return default(bool); }
         public static void OnComboBoxSelChange(global::HwordAppModule.HwordFrameProxy frameProxy, global::Hnc.Controls.Widgets.SpinCombo combo, int actionId) { }
         public static bool OnSpinChange(global::HwordAppModule.HwordFrameProxy frameProxy, int actionId, double arg2) { return default(bool); }
+        public static void OnComboBoxSelChange(global::HwordAppModule.HwordFrameProxy frameProxy, global::Hnc.Controls.Widgets.Combo combo, int actionId) { }
     }
 }

@@ -91,7 +91,7 @@ namespace Hword.Actor.DicSearch
 			}
 		}
 
-		private static View FindControl( string id, bool descendant )
+		private static Hnc.Controls.Views.View FindControl( string id, bool descendant )
 		{
 			return HwordApp.FrameManager.CurrentFrame.WorkspaceManager.Find( id, descendant );
 		}

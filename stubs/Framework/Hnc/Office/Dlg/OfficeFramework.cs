@@ -109,5 +109,6 @@ namespace Hnc.Office.Dlg
         public int WarningMessage(string str, string caption, int buttons, object owner, int arg4) { return default(int); }
         public int ShowMessageBox(string arg0) { return default(int); }
         public void Update(uint arg0, bool arg1) { }
+        public int ShowMessageBox(string text, string caption, int type) { return default(int); }
     }
 }

@@ -81,5 +81,16 @@ namespace Hnc.Office.Dlg
         {
             Add(dlgId, (int)dlgType, engineId, (int)engineType, flag, dir);
         }
+
+        public void Add(long dlgId, long dlgType, long engineId, long engineType, bool flag, ConvertDir dir)
+        {
+            Add((int)dlgId, (int)dlgType, (int)engineId, (int)engineType, flag, dir);
+        }
+
+        /// <summary>A mapping in both directions, without the flag.</summary>
+        public void Add(int dlgId, int dlgType, int engineId, int engineType)
+        {
+            Add(dlgId, dlgType, engineId, engineType, false, ConvertDir.DlgToEngine | ConvertDir.EngineToDlg);
+        }
     }
 }

@@ -33,10 +33,13 @@ namespace Hnc.Office.Util
         public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileData> GetRecentFileListInfos(object arg0, object arg1) { return RecentFiles; }
         public void ClearTFCLastDirPath(object arg0) { }
         public void AddRecentFileList(object recentFileData) { }
-        public void ClearRecentFileList() { }
-        public object GetRecentFileListInfos() { return default(object); }
+        public void ClearRecentFileList() { m_RecentFiles.Clear(); }
+        public global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileListInfo> GetRecentFileListInfos() { return new global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileListInfo>(m_RecentFiles); }
         public void AddColor(string appName, global::Hnc.Controls.Widgets.ColorInfo currentColor, int arg2, string id) { }
         public void AddShape(string arg0, int groupIndex, int itemIndex) { }
         public void AddColor(string appName, global::Hnc.Controls.Widgets.ColorInfo colorInfo, int arg2) { }
+        private readonly global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileListInfo> m_RecentFiles = new global::System.Collections.Generic.List<global::Hnc.Controls.Manager.RecentFileListInfo>();
+        /// <summary>Keeps the entry in the list that GetRecentFileListInfos hands out.</summary>
+        public void AddRecentFileList(global::Hnc.Controls.Manager.RecentFileListInfo recentFileData) { m_RecentFiles.Add(recentFileData); }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for Hnc.Controls.HncToolsConnectionDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
-namespace Hnc.Controls
+// Stand-in for Hnc.Office.Dlg.HncToolsConnectionDlg of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+namespace Hnc.Office.Dlg
 {
     public class HncToolsConnectionDlg
     {
@@ -7,5 +7,6 @@ namespace Hnc.Controls
         public bool? ShowDialog() { return default(bool?); }
         public HncToolsConnectionDlg() { }
         public HncToolsConnectionDlg(global::Hnc.Controls.Engine controlEngine, global::Hnc.Frame.FrameEngine frameEngine, string appId) { }
+        public void Dispose() { }
     }
 }
