@@ -30,13 +30,6 @@ namespace Hnc.Office.Dlg
             void SetLists(TabType type);
             Image GetImage(String path);
             string GetAppDirectory(TabType type, bool isUserData = false);
-            void AddCategory(String sectionName, String categoryName, String fullPath);
-            void DeleteCategory();
-            void DeleteItem();
-            bool IsExistItemName(String itemName);
-            void RenameItem(String newKeywords, String curKeywords);
-            String GetCategoryPath(String categoryName);
-            void ModifyCategory(String modifyCatName, String modifyPathName);
             void SetSelectMouseMode();
         }
 

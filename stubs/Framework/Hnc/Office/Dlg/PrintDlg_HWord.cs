@@ -3,5 +3,10 @@ namespace Hnc.Office.Dlg
 {
     public class PrintDlg_HWord
     {
+        public class CheckPrintRangeEventArgs : global::System.EventArgs
+        {
+            public string rangeText;
+            public bool result;
+        }
     }
 }

@@ -8,5 +8,8 @@ namespace Hnc.Office.Dlg
         public void ResetSpellingDlg() { }
         public void Init(object arg0) { }
         public object spellingSite { get; set; }
+        public interface ISpellDlgSite
+        {
+        }
     }
 }

@@ -4,5 +4,8 @@ namespace Hnc.Office.Dlg
     public class ZoomDlg_Hword : global::Hnc.Office.Dlg.ParameterSetDlg
     {
         public global::Hnc.Controls.IActor DlgSite { get; set; }
+        public interface IZoomDlgSite
+        {
+        }
     }
 }
