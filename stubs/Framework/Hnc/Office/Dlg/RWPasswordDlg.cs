@@ -1,0 +1,12 @@
+// Stand-in for Hnc.Office.Dlg.RWPasswordDlg of the outside framework: a dialog that the Hword command table names and no class of the program holds; a plain dialog found by DlgFactory.
+using Hnc.Controls;
+
+namespace Hnc.Office.Dlg
+{
+    public class RWPasswordDlg : ParameterSetDlg
+    {
+        public RWPasswordDlg(Engine engine) : base(engine, null)
+        {
+        }
+    }
+}

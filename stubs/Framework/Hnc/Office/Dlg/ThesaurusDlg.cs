@@ -1,0 +1,12 @@
+// Stand-in for Hnc.Office.Dlg.ThesaurusDlg of the outside framework: a dialog that the Hword command table names and no class of the program holds; a plain dialog found by DlgFactory.
+using Hnc.Controls;
+
+namespace Hnc.Office.Dlg
+{
+    public class ThesaurusDlg : ParameterSetDlg
+    {
+        public ThesaurusDlg(Engine engine) : base(engine, null)
+        {
+        }
+    }
+}
