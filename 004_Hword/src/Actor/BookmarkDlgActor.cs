@@ -102,7 +102,7 @@ namespace Hword.Actor
 
         private string[] GetBookmarkNames(bool orderedByName, bool includeHiddenBookmark)
         {
-            return this.HwordApp.Marker.GetBookmarkNames(orderedByName, includeHiddenBookmark);
+            return HwordFrameManager.Instance.ActiveFrame.Marker.GetBookmarkNames(orderedByName, includeHiddenBookmark);
         }
     }
 }

@@ -11,5 +11,6 @@ namespace HncOfficeModule
         }
         public static bool NetfficeFileExist(object currentWebFilePath, global::HncOfficeModule.NetfficeUtilProxy netfficeUtilProxy) { return default(bool); }
         public static bool IsWebPath(object pathName) { return default(bool); }
+        public static string AddNumDuplicatedName(string path) { return path; }
     }
 }

@@ -8,6 +8,7 @@ namespace HwordAppModule
         public int GetHelpInfo() { return default(int); }
         public bool IsErrorHelp() { return default(bool); }
         public void OnExit() { }
+        public void Dispose() { }
         public global::System.Collections.Generic.IList<string> GetSuggestionWordList() { return default(global::System.Collections.Generic.IList<string>); }
         public int GetSuggestionCount() { return default(int); }
         public int GetErrorDepthType() { return default(int); }

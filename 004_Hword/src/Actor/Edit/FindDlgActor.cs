@@ -34,7 +34,7 @@ namespace Hword.Actor.Edit
 
             // If a modeless find dialog is already open, it is brought forward and no second
             // dialog is created.
-            Dialog modelessDlg = HwordApp.ControlEngine.DlgManager.GetModeless(command.DlgName);
+            Dialog modelessDlg = HwordApp.ControlEngine.DlgManager.GetModeless(command.DlgName) as Dialog;
             if (modelessDlg != null)
             {
                 modelessDlg.Show();

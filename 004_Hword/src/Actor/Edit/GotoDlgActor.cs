@@ -18,7 +18,7 @@ namespace Hword.Actor.Edit
             bool isFirstTime = base.OnInit(command);
 
             // If a modeless go-to dialog is already open, it is reshown and initialisation stops.
-            Dialog modelessDlg = HwordApp.ControlEngine.DlgManager.GetModeless(command.DlgName);
+            Dialog modelessDlg = HwordApp.ControlEngine.DlgManager.GetModeless(command.DlgName) as Dialog;
             if (modelessDlg != null)
             {
                 modelessDlg.Show();

@@ -96,7 +96,7 @@ namespace Hword.Actor.Edit
 			{
 				// An existing file of the same name gets a numbered name instead of being
 				// overwritten.
-				resultPath = PathUtil.AddNumDuplicatedName( resultPath );
+				resultPath = HncOfficeModule.PathUtil.AddNumDuplicatedName( resultPath );
 			}
 
 			// 다른이름으로 저장하기 HAction 실행

@@ -73,7 +73,7 @@ namespace Hword.Actor.Format
                 uint iBorder = 0;
                 if (engineSet.ItemExist(516))
                 {
-                    iBorder = engineSet.GetUInt(516);
+                    iBorder = (uint)engineSet.GetUInt(516);
                 }
                 // Border is read from engine item 516 here but written back to 515 in ToEngineSet;
                 // the ids differ by direction.
@@ -97,7 +97,7 @@ namespace Hword.Actor.Format
                 string strRange = dlgSet.GetString(0);
                 engineSet.SetString(514, strRange);
 
-                uint iBorder = dlgSet.GetUInt(3);
+                uint iBorder = (uint)dlgSet.GetUInt(3);
                 engineSet.SetUInt(515, 6, iBorder);
 
                 return engineSet;

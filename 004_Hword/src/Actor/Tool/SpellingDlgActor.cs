@@ -228,7 +228,7 @@ namespace Hword.Actor.Tool
             // IsInit is read before base.OnInit, which can change it.
             var bIsInit = IsInit;
 
-            Dialog dlgModeless = HwordApp.ControlEngine.DlgManager.GetModeless(command.DlgName);
+            Dialog dlgModeless = HwordApp.ControlEngine.DlgManager.GetModeless(command.DlgName) as Dialog;
             // An existing modeless instance is brought to the front, and init stops so no second
             // one is created.
             if (dlgModeless != null)

@@ -1,0 +1,11 @@
+// Stand-in for Hnc.Frame.DialogResult of the outside UI framework: the answers of a message box (system ID values).
+namespace Hnc.Frame
+{
+    public enum DialogResult
+    {
+        OK = 1,
+        CANCEL = 2,
+        YES = 6,
+        NO = 7
+    }
+}
