@@ -26,7 +26,7 @@ namespace Hword.Actor
 			}
 			else
 			{
-				HwordFrame frame = HwordFrameManager.Instance.CreateFrame( Define.Define.FrameModeFlag.FileOpen );
+				HwordFrame frame = HwordFrameManager.Instance.CreateFrame( HwordDefine.FrameModeFlag.FileOpen );
 				if( frame == null )
 				{
 					return false;
@@ -38,7 +38,7 @@ namespace Hword.Actor
 					return false;
 				}
 
-				frame.ShowFrame();
+				frame.ShowFrame(true);
 			}
 
 			return true;

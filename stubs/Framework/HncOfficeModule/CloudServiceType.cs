@@ -9,5 +9,6 @@ namespace HncOfficeModule
         CLOUD_TYPE_YANDEXDISK,
         Dropbox,
         YandexDisk,
+        YANDEX,
     }
 }

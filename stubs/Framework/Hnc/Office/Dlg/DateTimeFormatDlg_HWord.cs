@@ -8,5 +8,7 @@ namespace Hnc.Office.Dlg
         public DateTimeFormatDlg_HWord(Engine engine) : base(engine, null)
         {
         }
+        public delegate string ConvertDateTimeStringDelegate(int langCode, string dateFormat, bool isAutoUpdate);
+        public event ConvertDateTimeStringDelegate ConvertDateTimeStringDelegator;
     }
 }
