@@ -12,6 +12,9 @@ namespace Hnc.Office.Dlg
         public int defaultFileTypeIndex { get; set; }
         public NetworkFileDlg(global::Hnc.Controls.Engine engine, global::Hnc.Office.Dlg.NetworkFileDlg.NetworkFileDlgType type, global::HncOfficeModule.CloudServiceType serviceType) : base(engine) { }
         public virtual void AddFilter(string filter) { }
+        public void SetDefaultFileName(string fileName) { }
+        public void SetDefaultExt(string ext) { }
+        public string GetPathName() { return default(string); }
         public virtual void OnInit() { }
     }
 }
