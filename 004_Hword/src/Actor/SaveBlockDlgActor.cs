@@ -241,7 +241,7 @@ namespace Hword.Actor
 
             if (!bBackupFile)
             {
-                uint nDocError = document.GetDocLastError();
+                uint nDocError = (uint)document.GetDocLastError();
                 if (nDocError == (int)HwordDefine.IDS_HWD_DOC_ERROR_STATUS.IDS_HWD_DOC_ERROR_STATUS_READ_FAIL) // 읽기전용
                 {
                     // 읽기전용으로 저장할 수 없습니다.

@@ -13,6 +13,8 @@ namespace Hnc.Office.Dlg
             Open,
             Save,
             OpenAs,
+            OPEN,
+            SAVE,
         }
 
         protected int defaultFileTypeIndex;
@@ -32,5 +34,9 @@ namespace Hnc.Office.Dlg
         public virtual void OnSelectionChangedFileTypeCombo(object sender, EventArgs e) { }
         public virtual void AddFilter(string filter) { }
         public virtual void OnInit() { }
+        public bool IsUsable() { return false; }
+        public void SetDefaultFileName(string fileName) { }
+        public void SetDefaultExt(string ext) { }
+        public string GetPathName() { return null; }
     }
 }
