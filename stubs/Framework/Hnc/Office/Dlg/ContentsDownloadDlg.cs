@@ -6,5 +6,6 @@ namespace Hnc.Office.Dlg
         public ContentsDownloadDlg(global::Hnc.Controls.Engine engine) : base(engine) { }
         public virtual void OnComplateDownload(global::System.Collections.Generic.IList<global::Hnc.Office.Dlg.Item> items) { }
         public static bool IsUsable() { return default(bool); }
+        public string savePath { get; set; }
     }
 }
