@@ -4,7 +4,6 @@ using HncParameterSetModule;
 using Hnc.Controls.Views;
 
 // 문서 보안 다이얼로그 체크
-using DocAuthCheckParameterSetConvert = Hword.ParameterSetConvert.ToolDocAuthCheckParameterSetConvert;
 
 namespace Hword.Actor.Tool
 {

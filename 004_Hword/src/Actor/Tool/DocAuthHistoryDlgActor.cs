@@ -4,7 +4,6 @@ using HncParameterSetModule;
 using Hnc.Controls.Views;
 
 // 문서 보안 히스토리 다이얼로그
-using DocAuthHistoryDlgParameterSetConvert = Hword.ParameterSetConvert.ToolDocAuthHistoryDlgParameterSetConvert;
 
 namespace Hword.Actor.Tool
 {

@@ -4,7 +4,6 @@ using HncParameterSetModule;
 using Hnc.Controls.Views;
 
 // 문서 보안 등록 다이얼로그
-using DocAuthRegisterDlgParameterSetConvert = Hword.ParameterSetConvert.ToolDocAuthRegisterDlgParameterSetConvert;
 
 namespace Hword.Actor.Tool
 {

@@ -4,7 +4,6 @@ using HncParameterSetModule;
 using Hnc.Controls.Views;
 
 // 문서 보안 업데이트 다이얼로그
-using DocAuthUpdateDlgParameterSetConvert = Hword.ParameterSetConvert.ToolDocAuthUpdateDlgParameterSetConvert;
 
 
 namespace Hword.Actor.Tool

@@ -6,7 +6,6 @@ using Hnc.Controls.Views;
 using HncParameterSetModule;
 using Hword;
 using HwordAppModule;
-using ZoomDlgParameterSetConvert = Hword.ParameterSetConvert.ViewZoomDlgParameterSetConvert;
 
 namespace Hword.Actor.View
 {
@@ -44,17 +43,17 @@ namespace Hword.Actor.View
                 case 7:    // 쪽 전체
                     {
                         // The engine gives a ratio, so 0.8347 rounds to 83 percent.
-                        percent = (int)(Math.Round(frameProxy.ComputeZoomFitPage() * 100));
+                        percent = (int)(Math.Round((double)frameProxy.ComputeZoomFitPage() * 100));
                         break;
                     }
                 case 6: // 폭 맞춤
                     {
-                        percent = (int)(Math.Round(frameProxy.ComputeZoomFitWidth() * 100));
+                        percent = (int)(Math.Round((double)frameProxy.ComputeZoomFitWidth() * 100));
                         break;
                     }
                 case 8:  // 본문 맞춤
                     {
-                        percent = (int)(Math.Round(frameProxy.ComputeZoomFitText() * 100));
+                        percent = (int)(Math.Round((double)frameProxy.ComputeZoomFitText() * 100));
                         break;
                     }
             }
