@@ -1,5 +1,4 @@
 using Hword.Dlg;
-using Hword.Parameter;
 using Hword.Util;
 using HncParameterSetModule;
 using Hnc.Office.Dlg;

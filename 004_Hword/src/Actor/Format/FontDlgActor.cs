@@ -1,5 +1,4 @@
 using Hword.Dlg;
-using Hword.Dlg.UI;
 using Hnc.Office.Dlg;
 
 

@@ -1,7 +1,6 @@
 using System.Text;
 
 using Hword.Dlg;
-using Hword.Parameter;
 using Hword.Util;
 using HncParameterSetModule;
 using Hnc.Office.Dlg;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using HncParameterSetModule;
-using Hword.ApiWrapper;
 
 namespace Hword.Actor.Format
 {

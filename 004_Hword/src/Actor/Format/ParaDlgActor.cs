@@ -1,6 +1,5 @@
 using Hnc.Office.Dlg;
 using Hword.Dlg;
-using Hword.Dlg.UI;
 using HwordDefine;
 
 

@@ -1,5 +1,4 @@
 using Hnc.Office.Dlg;
-using Hword.Dlg.UI;
 
 
 namespace Hword.Actor.Format

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using Hnc.Controls;
 using Hnc.Office;
 using Hnc.Office.Dlg;
-using Word = Hnc.Word;
 
 using Hword.Dlg;
 using HncParameterSetModule;

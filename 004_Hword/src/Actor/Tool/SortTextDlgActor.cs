@@ -1,6 +1,5 @@
 using Hnc.Office.Dlg;
 using HncParameterSetModule;
-using Word = Hnc.Word;
 using System.Collections.Generic;
 using Hnc.Controls;
 
