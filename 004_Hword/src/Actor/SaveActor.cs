@@ -338,7 +338,7 @@ namespace Hword.Actor
             {
                 // The status is set to normal before a full save and put back if the save fails;
                 // block saves leave it and skip the backup.
-                uint nOldDocStatus = document.GetDocStatus();
+                uint nOldDocStatus = (uint)document.GetDocStatus();
                 if ((nSavedAttribute & HwordDefine.SaveAttr.BLOCK) == 0)
                 {
                     HwordUtil.CreateBackupFile(strPath);
@@ -353,7 +353,7 @@ namespace Hword.Actor
 
             if (!isBlock)
             {
-                uint nDocError = document.GetDocLastError();
+                uint nDocError = (uint)document.GetDocLastError();
                 // A password error shows no message here, and the save still returns false.
                 if (nDocError == (int)HwordDefine.IDS_HWD_DOC_ERROR_STATUS.IDS_HWD_DOC_ERROR_STATUS_READ_FAIL) // 읽기전용
                 {

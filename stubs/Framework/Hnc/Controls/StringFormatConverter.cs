@@ -4,5 +4,6 @@ namespace Hnc.Controls
     public class StringFormatConverter
     {
         public static string ToCSharpFormat(string arg0, object[] arg1) { return default(string); }
+        public static string ToCSharpFormat(string format, object arg) { return default(string); }
     }
 }

@@ -104,6 +104,7 @@ namespace Hnc.Office.Dlg
         public void InfoMessageUsingKey(string arg0, string arg1, int arg2, global::System.IntPtr? arg3, int arg4, string arg5) { }
         public void InfoMessageUsingKey(string arg0) { }
         public void InfoMessage(string text) { }
+        public int WarningMessage(string text, string caption, object buttons) { return default(int); }
         public int ShowMessageBox(string text, string caption, int arg2, object arg3, int arg4, string arg5) { return default(int); }
         public int GetOption(string arg0) { return default(int); }
         public void ErrorMessage(string str, string caption, int buttons, object owner, int arg4) { }
