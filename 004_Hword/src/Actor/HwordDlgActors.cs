@@ -48,7 +48,7 @@ namespace Hword.Actor
             // initialisation and not again on later runs.
             var initExist = IsInit;
             // An existing modeless dialog is brought forward instead of building a second one.
-            var dlg = HwordApp.ControlEngine.DlgManager.GetModeless(command.DlgName);
+            var dlg = HwordApp.ControlEngine.DlgManager.GetModeless(command.DlgName) as Hnc.Controls.Views.Dialog;
             if (dlg != null)
             {
                 dlg.Show();
@@ -284,7 +284,7 @@ namespace Hword.Actor
                 // the system count is not clamped, so a negative value there only shortens the
                 // loop. Example: user 2, system 3 gives indexes 0-1 from the user section and 2-4
                 // mapped to system indexes 0-2.
-                int userItemCount = Math.Max(clipartManager.GetItemIdCount(Dlg.UserSectionName), 0);
+                int userItemCount = Math.Max((int)clipartManager.GetItemIdCount(Dlg.UserSectionName), 0);
                 int sysItemCount = clipartManager.GetItemIdCount(Dlg.SysSectionName);
                 int itemCount = userItemCount + sysItemCount;
                 string itemPath = "";
@@ -392,11 +392,11 @@ namespace Hword.Actor
             /// </summary>
             public bool InitKeySearch()
             {
-                bool bkeyWord = (bool)HwordApp.Instance.AppProperty.GetProperty(FrameProperty.PROPERTY_INIT_SEARCH_KEYWORD);
+                bool bkeyWord = (bool)HwordApp.Instance.AppProperty.GetProperty(HwordDefine.Default.FrameProperty.PROPERTY_INIT_SEARCH_KEYWORD);
                 if(bkeyWord == false)
                 {
-                    bkeyWord = ClipartUtilProxy.InitKeySearch(1);
-                    HwordApp.Instance.AppProperty.SetProperty(FrameProperty.PROPERTY_INIT_SEARCH_KEYWORD, bkeyWord);
+                    bkeyWord = HwpEngineWrapper.ClipartUtilProxy.InitKeySearch(1);
+                    HwordApp.Instance.AppProperty.SetProperty(HwordDefine.Default.FrameProperty.PROPERTY_INIT_SEARCH_KEYWORD, bkeyWord);
                 }
 
                 return true;

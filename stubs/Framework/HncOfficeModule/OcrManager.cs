@@ -5,5 +5,6 @@ namespace HncOfficeModule
     {
         public static global::HncOfficeModule.OcrManager Instance { get; set; }
         public bool ImportTextFromBitmap(global::Hnc.Controls.Engine controlEngine, global::System.IntPtr bitmap) { return default(bool); }
+        public bool ExcuteHocr(global::Hnc.Controls.Engine controlEngine, global::Hnc.Office.Dlg.OcrConversionSettingsDlg.Type type, string commandName) { return default(bool); }
     }
 }

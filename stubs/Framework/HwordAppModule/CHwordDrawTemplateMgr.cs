@@ -13,5 +13,6 @@ namespace HwordAppModule
         public bool LoadCategory() { return default(bool); }
         public void SetSectionName(string sysSectionName, string userSectionName) { }
         public void SetPath(string systemDir, string userDir) { }
+        public void Dispose() { }
     }
 }

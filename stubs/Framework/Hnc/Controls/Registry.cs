@@ -7,6 +7,7 @@ namespace Hnc.Controls
         {
             CurrentUser,
             LocalMachine,
+            HKEY_CURRENT_USER,
         }
 
         public Registry(string path, bool writable, RootKeyType rootKey)

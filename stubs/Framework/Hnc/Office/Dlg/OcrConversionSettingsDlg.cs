@@ -3,6 +3,10 @@ namespace Hnc.Office.Dlg
 {
     public class OcrConversionSettingsDlg
     {
-        public static System.Enum Type { get; set; }
+        public enum Type
+        {
+            PAGE,
+            FilePickerMode
+        }
     }
 }

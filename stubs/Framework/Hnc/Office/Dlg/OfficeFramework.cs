@@ -96,6 +96,7 @@ namespace Hnc.Office.Dlg
         public void WarningMessage(string strContent, string strTitle, int mB_OK, object arg3, int arg4, string arg5) { }
         public int InfoMessage(string strContent, string strTitle, int type, object arg3, int arg4, string arg5) { return default(int); }
         public void Toast(string toast) { }
+        public void Toast(string toast, bool arg1) { }
         public int WarningMessage(string strMsg, string arg1, int mESSAGE_BUTTONS_YESNO) { return default(int); }
         public void RemoveAppSplashDelegate() { }
         public void ErrorMessageUsingKey(string arg0) { }
