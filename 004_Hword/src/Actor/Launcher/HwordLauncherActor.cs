@@ -32,7 +32,7 @@ namespace Hword.Actor.Launcher
 
             if (args.Sender != null)
             {
-                frame.Launcher.CategoryFocus(args.Sender.CommandRef.Name);
+                frame.Launcher.CategoryFocus((args.Sender as Hnc.Controls.Views.View).CommandRef.Name);
             }
 
             // A panel already held by the launcher is reused instead of being built again.
@@ -57,11 +57,11 @@ namespace Hword.Actor.Launcher
                 case LauncherBodyType.LB_NETOFFICE:
                     // When the web browser cannot be used, no panel is created and the command
                     // returns false.
-                    if (!HncWebBrowserUtil.IsUsable("IDS_NetfficeDlg"))
+                    if (!Hnc.Office.Util.HncWebBrowserUtil.IsUsable("IDS_NetfficeDlg"))
                         return false;
 
                     HwordContentsDownloadPanel panel = new HwordContentsDownloadPanel(HwordApp.ControlEngine);
-                    panel.SpecificUrl = Hnc.Office.Util.DramezaAssetWrapper.GetPublicFontUrl(HwordApp.ControlEngine);
+                    panel.SpecificUrl = Hnc.Office.Util.DramezaAssetWrapper.GetPublicFontUrl(HwordApp.ControlEngine) as string;
                     frame.Launcher.SetBodyPanel(bodyType, panel);
                     break;
 

@@ -13,5 +13,6 @@ namespace Hnc.Controls.Views
         public bool ContainBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType) { return default(bool); }
         public void CategoryFocus(object name) { }
         public void SetBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType, global::Hnc.Controls.ViewAllAppsPanel arg1) { }
+        public void SetBodyPanel(global::Hnc.Controls.Native.LauncherBodyType bodyType, global::Hnc.Controls.Views.View panel) { }
     }
 }

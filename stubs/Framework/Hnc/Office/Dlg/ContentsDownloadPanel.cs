@@ -5,6 +5,7 @@ namespace Hnc.Office.Dlg
     {
         public ContentsDownloadPanel(global::Hnc.Controls.Engine engine) : base(engine) { }
         public virtual void OpenTemplate(string savePath) { }
+        public string SpecificUrl { get; set; }
         public virtual void OnComplateDownload(global::System.Collections.Generic.IList<global::Hnc.Office.Dlg.Item> items) { }
     }
 }
