@@ -17,34 +17,34 @@ namespace Hword.Actor
 			ParameterSetConverter converter = new ParameterSetConverter( 0, SetId );
 			// 변환방법 수정
 			converter.Add(
-				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_FullToHalfEng, // 0
+				(int)Define.Define.FifParameterSetFullHalfWidthConvertDlg_FullToHalfEng, // 0
 				6,
-				(int)HwordDefine.FifParameterSetConvertWidthDlg_FullToHalfEng, // 512
+				(int)Define.Define.FifParameterSetConvertWidthDlg_FullToHalfEng, // 512
 				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 			converter.Add(
-				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_FullToHalfKatakana, // 1
+				(int)Define.Define.FifParameterSetFullHalfWidthConvertDlg_FullToHalfKatakana, // 1
 				6,
-				(int)HwordDefine.FifParameterSetConvertWidthDlg_FullToHalfKatakana, // 513
+				(int)Define.Define.FifParameterSetConvertWidthDlg_FullToHalfKatakana, // 513
 				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 			converter.Add(
-				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_FullToHalfNumber, // 3
+				(int)Define.Define.FifParameterSetFullHalfWidthConvertDlg_FullToHalfNumber, // 3
 				6,
-				(int)HwordDefine.FifParameterSetConvertWidthDlg_FullToHalfNumber, // 515
+				(int)Define.Define.FifParameterSetConvertWidthDlg_FullToHalfNumber, // 515
 				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 			converter.Add(
-				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_HalfToFullHangul, // 2
+				(int)Define.Define.FifParameterSetFullHalfWidthConvertDlg_HalfToFullHangul, // 2
 				6,
-				(int)HwordDefine.FifParameterSetConvertWidthDlg_HalfToFullHangul, // 514
+				(int)Define.Define.FifParameterSetConvertWidthDlg_HalfToFullHangul, // 514
 				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 			converter.Add(
-				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_HalfToFullKatakana, // 4
+				(int)Define.Define.FifParameterSetFullHalfWidthConvertDlg_HalfToFullKatakana, // 4
 				6,
-				(int)HwordDefine.FifParameterSetConvertWidthDlg_HalfToFullKatakana, // 516
+				(int)Define.Define.FifParameterSetConvertWidthDlg_HalfToFullKatakana, // 516
 				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 			converter.Add(
-				(int)HwordDefine.FifParameterSetFullHalfWidthConvertDlg_HalfToFullNumber, // 5
+				(int)Define.Define.FifParameterSetFullHalfWidthConvertDlg_HalfToFullNumber, // 5
 				6,
-				(int)HwordDefine.FifParameterSetConvertWidthDlg_HalfToFullNumber, // 517
+				(int)Define.Define.FifParameterSetConvertWidthDlg_HalfToFullNumber, // 517
 				6, false, Hnc.Office.Dlg.ParameterSetConverter.ConvertDir.Both );
 
 			return converter;
