@@ -7,11 +7,27 @@ namespace Hword.Actor
     using Hword.Util;
 
     /// <summary>
-    /// Applies the automatic text colour, keeping the last RGB stored under the text colour
-    /// property.
+    /// Applies the automatic colour (the text colour unless a subclass names another), keeping
+    /// the last RGB stored under its property.
     /// </summary>
     internal class HwordAutoColorButtonActor : HwordFrameActor
     {
+        // The property that remembers the last colour and the engine item the colour is set to;
+        // the text colour unless a subclass names another (the underline colour).
+        private readonly HwordDefine.Default.FrameProperty colorProperty;
+        private readonly int colorItemId;
+
+        public HwordAutoColorButtonActor()
+            : this(HwordDefine.Default.FrameProperty.PROPERTY_TEXT_COLOR, HwordDefine.HwordSetId.HWORDSETID_CHAR_SHAPE.HWORDITID_CHAR_SHAPE_COLOR)
+        {
+        }
+
+        public HwordAutoColorButtonActor(HwordDefine.Default.FrameProperty property, HwordDefine.HwordSetId.HWORDSETID_CHAR_SHAPE itemId)
+        {
+            colorProperty = property;
+            colorItemId = (int)itemId;
+        }
+
         protected override bool OnRun(RunEventArgs args)
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
@@ -28,7 +44,7 @@ namespace Hword.Actor
 
             // 当前的颜色
             object val_obj = HwordApp.Instance.AppProperty.GetProperty(
-                  HwordDefine.Default.FrameProperty.PROPERTY_TEXT_COLOR);
+                  colorProperty);
             HncParameterSet val_obj_set =
                 val_obj as HncParameterSet;
             HncParameterSet ColorSet = null;
@@ -44,7 +60,7 @@ namespace Hword.Actor
             }
 
             HncParameterSet modify_value = new HncParameterSet(1);
-            modify_value.SetItemSet(523, ColorSet);
+            modify_value.SetItemSet(colorItemId, ColorSet);
 
             bool result = modify_action.Execute(modify_value);
             // The colour is stored only after success and not during a preview, so preview runs do
@@ -56,7 +72,7 @@ namespace Hword.Actor
                     modify_value.GetSetID());
                 modify_value.Clone(engine_last_value);
                 HwordApp.Instance.AppProperty.SetProperty(
-                    HwordDefine.Default.FrameProperty.PROPERTY_TEXT_COLOR,
+                    colorProperty,
                     engine_last_value);
             }
             modify_value.Dispose();
