@@ -96,6 +96,7 @@ namespace Hnc.Office.Dlg
         public void WarningMessage(string strContent, string strTitle, int mB_OK, object arg3, int arg4, string arg5) { }
         public int InfoMessage(string strContent, string strTitle, int type, object arg3, int arg4, string arg5) { return default(int); }
         public void Toast(string toast) { }
+        public void Toast(string toast, bool arg1) { }
         public int WarningMessage(string strMsg, string arg1, int mESSAGE_BUTTONS_YESNO) { return default(int); }
         public void RemoveAppSplashDelegate() { }
         public void ErrorMessageUsingKey(string arg0) { }
@@ -103,6 +104,8 @@ namespace Hnc.Office.Dlg
         public void WarningMessage(string msg, string capt) { }
         public void InfoMessageUsingKey(string arg0, string arg1, int arg2, global::System.IntPtr? arg3, int arg4, string arg5) { }
         public void InfoMessageUsingKey(string arg0) { }
+        public void InfoMessage(string text) { }
+        public int WarningMessage(string text, string caption, object buttons) { return default(int); }
         public int ShowMessageBox(string text, string caption, int arg2, object arg3, int arg4, string arg5) { return default(int); }
         public int GetOption(string arg0) { return default(int); }
         public void ErrorMessage(string str, string caption, int buttons, object owner, int arg4) { }
