@@ -105,5 +105,27 @@ namespace Hword.Tests
 
             Assert.False(widget.IsEnabled);
         }
+
+        [Fact]
+        public void PasteSpecialButtonsFollowTheLastPasteType()
+        {
+            Button textOnly = new Button(null);
+            Button original = new Button(null);
+            HwordUpdater textOnlyUpdater = (HwordUpdater)new HwordUpdaterFactory().Create("PasteSpecialTextOnlyUpdater");
+            HwordUpdater originalUpdater = (HwordUpdater)new HwordUpdaterFactory().Create("PasteSpecialOriginalUpdater");
+            MethodInfo onUpdate = typeof(HwordUpdater).GetMethod("OnUpdate", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            HwordSmartTagManager.Inst.Show(IntPtr.Zero, HwordDefine.MIME_TYPE.TEXT_PLAIN);
+            onUpdate.Invoke(textOnlyUpdater, new object[] { textOnly, 0 });
+            onUpdate.Invoke(originalUpdater, new object[] { original, 0 });
+            Assert.True(textOnly.IsChecked);
+            Assert.False(original.IsChecked);
+
+            HwordSmartTagManager.Inst.Show(IntPtr.Zero, HwordDefine.MIME_TYPE.DOCX);
+            onUpdate.Invoke(textOnlyUpdater, new object[] { textOnly, 0 });
+            onUpdate.Invoke(originalUpdater, new object[] { original, 0 });
+            Assert.False(textOnly.IsChecked);
+            Assert.True(original.IsChecked);
+        }
     }
 }
