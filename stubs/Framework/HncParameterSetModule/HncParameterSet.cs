@@ -322,5 +322,9 @@ namespace HncParameterSetModule
         {
             SetItemArray((int)id, value);
         }
+        public void SetInt(uint id, uint type, uint value)
+        {
+            SetInt((int)id, (int)type, unchecked((int)value));
+        }
     }
 }

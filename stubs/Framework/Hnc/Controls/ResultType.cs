@@ -1,0 +1,9 @@
+// Stand-in for Hnc.Controls.ResultType of the outside UI framework: the result codes an actor returns from its steps.
+namespace Hnc.Controls
+{
+    public enum ResultType
+    {
+        Fail,
+        Success,
+    }
+}
