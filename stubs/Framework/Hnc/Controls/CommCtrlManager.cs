@@ -1,8 +1,11 @@
-// Stand-in for Hnc.Controls.CommCtrlManager of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.CommCtrlManager of the outside UI framework: the manager of the cloud
+// communication in progress. Plain: nothing is ever communicating.
 namespace Hnc.Controls
 {
     public class CommCtrlManager
     {
-        public static global::HwordAppModule.IHwordFrameSiteProxy Instance { get; set; }
+        public static CommCtrlManager Instance { get; } = new CommCtrlManager();
+        public bool IsCommunicating() { return false; }
+        public void MsgCommunicatingNetfficeLogin() { }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Hnc.Controls.RecentFileList of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls
 {
-    public class RecentFileList
+    public class RecentFileList : global::Hnc.Controls.Widgets.Widget
     {
         public global::Hnc.Controls.CurrentFileInfo CurrentFileInfo { get; set; }
         public string CurrentWebFilePath { get; set; }

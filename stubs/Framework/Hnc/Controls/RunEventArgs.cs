@@ -4,7 +4,7 @@ namespace Hnc.Controls
     public class RunEventArgs : global::System.EventArgs
     {
         public global::Hnc.Controls.CommandType CommandType { get; set; }
-        public object Sender { get; set; }
+        public global::Hnc.Controls.Views.View Sender { get; set; }
         public global::Hnc.Controls.Command Command { get; set; }
         public RunEventArgs() { }
         public RunEventArgs(object engine, global::Hnc.Controls.Command cmd, global::Hnc.Controls.CommandType commandType, object args) { Command = cmd; CommandType = commandType; }

@@ -1,14 +1,12 @@
 // Stand-in for Hnc.Controls.Widgets.ObjectTreeViewItem of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls.Widgets
 {
-    public class ObjectTreeViewItem
+    public class ObjectTreeViewItem : Widget
     {
-        public bool IsEnabled { get; set; }
         public int Tag { get; set; }
         public bool IsExpanded { get; set; }
         public bool Editable { get; set; }
         public bool IsChecked { get; set; }
-        public string Caption { get; set; }
         public global::Hnc.Controls.TreeViewItemStyle Style { get; set; }
         public ObjectTreeViewItem() { }
         public ObjectTreeViewItem(global::Hnc.Controls.Engine engine) { }
