@@ -62,6 +62,7 @@ namespace Hword
             OpenHyperlink,
             ChangeImage,
             FileOpenMailmerge,
+            FileConvertBetweenFileAndJson,
         }
 
         #endregion Member Variable

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Hnc.Controls;
 using Hword;
-using static Hword.HwordDefine;
+using HwordDefine;
 
 namespace Hword.Actor
 {
@@ -13,7 +13,7 @@ namespace Hword.Actor
     {
         protected override bool OnRun(RunEventArgs args)
         {
-            HwordDocProxy proxy = HwordFrameManager.Instance.ActiveFrame.Document;
+            HwordAppModule.HwordDocProxy proxy = HwordFrameManager.Instance.ActiveFrame.Document;
             string initDirectory = string.Empty;
             // An unsaved document has an empty path, so the dialog opens with no initial
             // directory.

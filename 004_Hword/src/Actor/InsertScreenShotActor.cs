@@ -41,7 +41,7 @@ namespace Hword.Actor
             
             if (image == null)
                 return false;
-            var newFileName = Hnc.Office.Util.PathUtil.GetTempGuidFileName("png");
+            var newFileName = Hnc.Util.PathUtil.GetTempGuidFileName("png");
             // The engine takes the picture from a file path, so the in-memory image must be
             // written to disk first.
             if (image.SavePng(newFileName) == false) return false;

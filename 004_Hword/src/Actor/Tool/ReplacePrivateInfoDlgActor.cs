@@ -62,7 +62,7 @@ namespace Hword.Actor.Tool
             // always uses what is on screen now.
             HncParameterSet paramSet = ParameterSetConverter.ToEngineSet(this.Dlg.Set);
 
-            HncAction action = frame.CreateAction((int)ActionId.REPLACE_PRIVATE_INFO_FIND);
+            HncAction action = frame.CreateAction((int)HwordAppModule.ActionId.REPLACE_PRIVATE_INFO_FIND);
             action.Execute(paramSet);
             // The action is disposed right after running; it is created anew for every click and
             // never kept between calls.
@@ -86,7 +86,7 @@ namespace Hword.Actor.Tool
                 return;
 
             HncParameterSet paramSet = ParameterSetConverter.ToEngineSet(this.Dlg.Set);
-            HncAction action = frame.CreateAction((int)ActionId.REPLACE_PRIVATE_INFO_REPLACE);
+            HncAction action = frame.CreateAction((int)HwordAppModule.ActionId.REPLACE_PRIVATE_INFO_REPLACE);
             action.Execute(paramSet);
             action.Dispose();
         }
@@ -107,7 +107,7 @@ namespace Hword.Actor.Tool
                 return;
 
             HncParameterSet paramSet = ParameterSetConverter.ToEngineSet(this.Dlg.Set);
-            HncAction action = frame.CreateAction((int)ActionId.REPLACE_PRIVATE_INFO_REPLACE_ALL);
+            HncAction action = frame.CreateAction((int)HwordAppModule.ActionId.REPLACE_PRIVATE_INFO_REPLACE_ALL);
             action.Execute(paramSet);
             action.Dispose();
         }

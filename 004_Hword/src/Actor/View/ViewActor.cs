@@ -434,7 +434,7 @@ namespace Hword.Actor.View
                     1);
             }
 
-            bool ret = frame.ExecuteSetAction((int)ActionId.CONFIG_DISPLAY, set);
+            bool ret = frame.ExecuteSetAction((int)HwordAppModule.ActionId.CONFIG_DISPLAY, set);
 
             // The set is disposed after the action runs whatever it returned.
             set.Dispose();

@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class CaptureWindowImpl
     {
-        public static object GetImage(global::Hnc.Controls.FrameWindowImpl framewindow, global::Hnc.Controls.Engine engine) { return default(object); }
+        public static global::Hnc.Controls.Image GetImage(global::Hnc.Controls.FrameWindowImpl framewindow, global::Hnc.Controls.Engine engine) { return null; }
     }
 }

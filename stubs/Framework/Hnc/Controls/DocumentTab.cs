@@ -40,7 +40,7 @@ namespace Hnc.Controls
         protected virtual void Dispose(bool disposing) { }
         public void Dispose() { Dispose(true); }
         public global::Hnc.Controls.Engine Engine { get; set; }
-        public void SplitColumn(float arg0) { }
+        public void SplitColumn(double arg0) { }
         public void SplitRow(double arg0) { }
         public global::System.Windows.FrameworkElement GetNativeImpl() { return default(global::System.Windows.FrameworkElement); }
         public global::System.Windows.Controls.Grid ActiveView { get { return m_ActiveViewValue == null ? default(global::System.Windows.Controls.Grid) : (global::System.Windows.Controls.Grid)m_ActiveViewValue; } set { m_ActiveViewValue = value; } }
