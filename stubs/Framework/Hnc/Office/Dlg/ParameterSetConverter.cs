@@ -92,5 +92,10 @@ namespace Hnc.Office.Dlg
         {
             Add(dlgId, dlgType, engineId, engineType, false, ConvertDir.DlgToEngine | ConvertDir.EngineToDlg);
         }
+
+        public void Add(int dlgId, HncParameterSet.ParamType dlgType, int engineId, HncParameterSet.ParamType engineType, bool flag, ConvertDir dir)
+        {
+            Add(dlgId, (int)dlgType, engineId, (int)engineType, flag, dir);
+        }
     }
 }
