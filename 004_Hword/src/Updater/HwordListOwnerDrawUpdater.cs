@@ -265,5 +265,13 @@ namespace Hword.Updater
 
             return true;
         }
+
+        // Thumbnail sizes of the bullet, numbering and level-change galleries.
+        protected const int BULLET_LIBRARY_WIDTH = 68;
+        protected const int BULLET_LIBRARY_HEIGHT = 68;
+        protected const int NUMBERING_LIBRARY_WIDTH = 108;
+        protected const int NUMBERING_LIBRARY_HEIGHT = 108;
+        protected const int NUMBERING_LEVELCHANGE_WIDTH = 224;
+        protected const int NUMBERING_LEVELCHANGE_HEIGH = 24;
     }
 }

@@ -11,6 +11,8 @@ namespace HwordAppModule
         HwordSelectionTypePicPen,
         ShapeTextSelection,        IssDrawing,        PICTURE_SELECT,        WholeShape,        SelectionTypeChart,        ObjectPicture,        ST_SHAPE,        SELECTION_OBJECT,
         ObjectOLE,
-        ObjectVideo
+        ObjectVideo,
+        TextSel,
+        TableSel
     }
 }

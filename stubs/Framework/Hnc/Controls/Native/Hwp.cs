@@ -23,5 +23,46 @@ namespace Hnc.Controls.Native
         {
             RS_PicAll,
         }
+
+        public const global::HwordAppModule.SelectionType TextSel = global::HwordAppModule.SelectionType.TextSel;
+        public const global::HwordAppModule.SelectionType TableSel = global::HwordAppModule.SelectionType.TableSel;
+
+        public const uint Automatic = 0xFF000000;
+
+        public const int BulletHistory = 0;
+        public const int BulletLibrary = 1;
+        public const int NumberingHistory = 2;
+        public const int BasicNumberingLibrary = 3;
+        public const int OutlineBulletingHistory = 4;
+        public const int OutlinebulletingLibrary = 5;
+
+        public const int Bullet = 0;
+
+        public const int DoBulletSelectUI = 1;
+        public const int DoOutlineNumberingSelectUI = 2;
+
+        public enum TextFillType
+        {
+            NoneFill,
+        }
+
+        public enum HighlightColorType
+        {
+            hctYellow,
+            hctGreen,
+            hctCyan,
+            hctMagenta,
+            hctRed,
+            hctBlue,
+            hctDarkRed,
+            hctDarkYellow,
+            hctDarkGreen,
+            hctDarkMagenta,
+            hctDarkBlue,
+            hctDarkCyan,
+            hctGray50,
+            hctGray25,
+            hctBlack,
+        }
     }
 }
