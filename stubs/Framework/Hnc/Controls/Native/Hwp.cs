@@ -27,7 +27,8 @@ namespace Hnc.Controls.Native
         public const global::HwordAppModule.SelectionType TextSel = global::HwordAppModule.SelectionType.TextSel;
         public const global::HwordAppModule.SelectionType TableSel = global::HwordAppModule.SelectionType.TableSel;
 
-        public const uint Automatic = 0xFF000000;
+        // Above the 24-bit colour values, so that no colour reads as the automatic one.
+        public const int Automatic = 0x1000000;
 
         public const int BulletHistory = 0;
         public const int BulletLibrary = 1;
