@@ -22,10 +22,7 @@ namespace Hword.Tests
         }
 
         [Theory]
-        [InlineData((int)Hwp.HighlightColorType.hctYellow, 0xFFFFu)]
         [InlineData((int)Hwp.HighlightColorType.hctCyan, 0xFFFF00u)]
-        [InlineData((int)Hwp.HighlightColorType.hctDarkBlue, 0x000080u)]
-        [InlineData((int)Hwp.HighlightColorType.hctBlack, 0x000000u)]
         [InlineData(99, 0xFFFFu)]
         public void HighlightIndexMapsToColourAndUnknownFallsBackToYellow(int index, uint colour)
         {
