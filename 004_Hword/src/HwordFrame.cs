@@ -4066,5 +4066,13 @@ namespace Hword
         {
             return FrameProxy.EnumPrinterInfoList();
         }
+
+        /// <summary>
+        /// Opens a file chosen in an open dialog: a plain document open, as OpenFile does.
+        /// </summary>
+        public bool OpenDocument(string filePath, OpenType openType)
+        {
+            return OpenDocument(filePath, openType, OpenAttr.DOCUMENT_OPEN, false);
+        }
     }
 }

@@ -359,6 +359,16 @@ namespace Hword.Actor {
         protected HncParameterSetModule.HncAction Action { get; set; }
 
         bool disposed;
+
+        /// <summary>
+        /// Item ids of the engine's file save set that the password dialog fills: the document
+        /// password and its repeat.
+        /// </summary>
+        public enum FileSave_Params
+        {
+            DOC_PASSWD,
+            REPEAT_PASSWORD,
+        }
     }
 
 }

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using Hnc.Controls;
 using Hnc.Controls.Views;
+using Hnc.Controls.Native;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
 
@@ -188,7 +189,7 @@ namespace Hword.Actor
 
             if (bResult == false)
             {
-                uint error = doc.GetDocLastError();
+                uint error = (uint)doc.GetDocLastError();
                 // Error 17 gets the read-only warning. Error 18 shows no message at all. Every
                 // other code gets the generic save-failure warning.
                 if (error == 17)

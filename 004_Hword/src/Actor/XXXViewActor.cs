@@ -1,7 +1,9 @@
 using System;
 using Hnc.Controls;
+using Hnc.Controls.Native;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
+using HncOfficeModule;
 
 namespace Hword.Actor
 {

@@ -6,5 +6,8 @@ namespace HwordAppModule
         UserInfo_Company,
         UserInfo_Manager,
         UserInfo_Name,
+        USER_TITLE,
+        USER_HANTEXT,
+        USER_NAME,
     }
 }

@@ -23,5 +23,57 @@ namespace Hnc.Controls.Native
         {
             RS_PicAll,
         }
+
+        // The engine's item ids of its Print parameter set (values free: the code passes them as ids).
+        public static class Print_Params
+        {
+            public const int PD_PRINT_TARGET = 0;
+            public const int PROP_NAME_PRINT_PAGE_OPTION = 1;
+            public const int DRV_PROP_NAME_SCALE = 2;
+            public const int PD_PAPER_SIDE = 3;
+            public const int PD_DIRECTION = 4;
+            public const int PD_PRINT_FIT_TO_PAGE = 5;
+            public const int PD_PRINT_MMPREVIEW = 6;
+            public const int PD_PRINT_MMPREVIEW_ENTRY_RATE = 7;
+            public const int PD_PRINT_MMPREVIEW_ENTRY_AA = 8;
+            public const int SS_PRINT_SPREADSHEETPREVIEW_ENTRY = 9;
+            public const int SS_PRINT_SPREADSHEETPREVIEW_ENTRY_HYPERLINK = 10;
+            public const int SS_PRINT_SPREADSHEETPREVIEW_ENTRY_MAXROW = 11;
+            public const int SS_PRINT_SPREADSHEETPREVIEW_ENTRY_DIRECTION = 12;
+            public const int SS_PRINT_SPREADSHEETPREVIEW_ENTRY_ORDER = 13;
+            public const int SS_MMPREVIEW_RANGEAUTOCAL = 14;
+            public const int SS_MMPREVIEW_DIRECTION = 15;
+            public const int DG_PICTURELENGTH = 16;
+            public const int PD_FOSTCARD_PRINT_RANGE = 17;
+            public const int DRV_PROP_NAME_PRINTER_SELECT = 18;
+            public const int DG_PRINT_FILE_NAME = 19;
+            public const int SS_PRINT_RANGE_COMBINE = 20;
+            public const int WM_COPY_OUR_AGENCY = 21;
+            public const int WM_COPY_DEPARTMENT = 22;
+            public const int WM_COPY_NUMBER = 23;
+            public const int DRV_PROP_NAME_PRINTCOUNT = 24;
+            public const int PD_PRINT_TO_FILE = 25;
+            public const int PD_PRINT_COLLATE = 26;
+            public const int PD_PRINT_REVERSE = 27;
+        }
+
+        // The engine's item ids of its PDF save setting set.
+        public enum SavePDFSetting4_Params
+        {
+            WIDTH,
+            EMF,
+            FONT_EMBEDDING,
+            REQUIRED_PASSWORD,
+        }
+
+        // The engine's item ids of its braille conversion set.
+        public enum ConvertBraille_Params
+        {
+            ENCRYPTION_SETTING_NAME,
+            ENCRYPTION_CODE_INDEX,
+            TRANSLATION_RULE,
+            SEARCH_PATH,
+            EXECUTION_MODE,
+        }
     }
 }

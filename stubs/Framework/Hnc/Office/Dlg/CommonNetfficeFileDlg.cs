@@ -15,6 +15,7 @@ namespace Hnc.Office.Dlg
             OpenAs,
             OPEN,
             SAVE,
+            SAVEFILE_DLG,
         }
 
         protected int defaultFileTypeIndex;
