@@ -6,7 +6,9 @@ using Hnc.Controls;
 using Hnc.Controls.Manager;
 using Hnc.Office.Dlg;
 using Hnc.Office.Util;
+using Hnc.Controls.Native;
 using Hword.Actor;
+using Hword.Dlg;
 using HncParameterSetModule;
 using Xunit;
 
@@ -38,6 +40,9 @@ namespace Hword.Tests
         {
             Assert.Equal("NewWindowActor", ActorOf("NewWindow").GetType().Name);
             Assert.Equal("ToggleToolBoxActor", ActorOf("ToggleToolBox").GetType().Name);
+            Assert.Equal("SplitScreenVertActor", ActorOf("SplitScreenVert").GetType().Name);
+            Assert.Equal("Zoom100Actor", ActorOf("Zoom100").GetType().Name);
+            Assert.Equal("InsertScreenShotActor", ActorOf("InsertScreenShot").GetType().Name);
         }
 
         [Fact]
@@ -54,6 +59,8 @@ namespace Hword.Tests
             Assert.Equal("BoldActor", ActorOf("Bold").GetType().Name);
             Assert.Equal("DropCapOptionDlgActor", ActorOf("DropCapOptionDlg").GetType().Name);
             Assert.Equal("ToggleParaNumberActor", ActorOf("ToggleParaNumber").GetType().Name);
+            Assert.Equal("FormatStyleListActor", ActorOf("FormatStyleList").GetType().Name);
+            Assert.Equal("StyleRenameDlgActor", ActorOf("StyleRenameDlg").GetType().Name);
         }
 
         [Fact]
@@ -61,6 +68,38 @@ namespace Hword.Tests
         {
             Assert.Equal("ClipboardPasteActor", ActorOf("ClipboardPaste").GetType().Name);
             Assert.Equal("SelectionDlgActor", ActorOf("SelectionDlg").GetType().Name);
+        }
+
+        [Fact]
+        public void FileAndPrintCommandsReachTheirActors()
+        {
+            Assert.Equal("PrintDlgActor", ActorOf("PrintDlg").GetType().Name);
+            Assert.Equal("DocStatisticsDlgActor", ActorOf("DocStatisticsDlg").GetType().Name);
+            Assert.Equal("SavePdfSettingActor", ActorOf("SavePdfSetting").GetType().Name);
+            Assert.IsAssignableFrom(ActorOf("OpenDlg").GetType(), ActorOf("OpenButton"));
+        }
+
+        [Fact]
+        public void PrintWriteBackTurnsFlagsIntoIntsAndLetsTheLaterCopyCountWin()
+        {
+            HncParameterSet dlgSet = new HncParameterSet(0);
+            dlgSet.SetUInt((int)PrintDlg_HWord_Params.PRINT_COLLATE, 9, 1);
+            dlgSet.SetString((int)PrintDlg_HWord_Params.PRINT_COPIES, "2");
+            dlgSet.SetString((int)PrintDlg_HWord_Params.PROP_NAME_PRINT_COPIES, "3");
+
+            HncParameterSet engineSet = ConverterOf("PrintDlg").ToEngineSet(dlgSet);
+            Assert.Equal(1, engineSet.GetInt(Hwp.Print_Params.PD_PRINT_COLLATE));
+            Assert.False(engineSet.ItemExist(Hwp.Print_Params.PD_PRINT_REVERSE));
+            Assert.Equal("3", engineSet.GetString(Hwp.Print_Params.DRV_PROP_NAME_PRINTCOUNT));
+        }
+
+        [Fact]
+        public void StylePaneOptionHideBuiltInNameGoesToEngineItem527()
+        {
+            HncParameterSet dlgSet = new HncParameterSet(0);
+            dlgSet.SetInt((int)WSStyleOptionDlg.ItemId.IDC_CHECK_HideBuiltinName, (int)HncParameterSet.ParamType.UInt, 1);
+
+            Assert.Equal(1, ConverterOf("StyleWSOption").ToEngineSet(dlgSet).GetInt(527));
         }
 
         [Fact]
