@@ -135,15 +135,5 @@ namespace Hword.Dlg
                 HwordApp.ActorManager.Run("SaveOptionDlg", null);
             }
         }
-
-        /// <summary>
-        /// The framework's file type index, open to the actors that pick the type before showing
-        /// the dialog (SaveAsPDFDlgActor).
-        /// </summary>
-        public new int defaultFileTypeIndex
-        {
-            get { return base.defaultFileTypeIndex; }
-            set { base.defaultFileTypeIndex = value; }
-        }
     }
 }

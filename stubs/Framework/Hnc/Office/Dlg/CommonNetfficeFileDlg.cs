@@ -18,7 +18,7 @@ namespace Hnc.Office.Dlg
             SAVEFILE_DLG,
         }
 
-        protected int defaultFileTypeIndex;
+        public int defaultFileTypeIndex;
         protected NetfficeDlgType netfficeType;
         protected Button passwordButton;
         protected Button saveOptionButton;
