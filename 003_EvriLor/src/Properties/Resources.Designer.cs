@@ -50,5 +50,16 @@ namespace EvriLor.Properties
         internal static string UpdatePage_UpdateButton_Check { get { return Get("UpdatePage_UpdateButton_Check"); } }
         internal static string UpdatePage_UpdateButton_Start { get { return Get("UpdatePage_UpdateButton_Start"); } }
         internal static string UpdatePage_Update_State_Rollback { get { return Get("UpdatePage_Update_State_Rollback"); } }
+        internal static string UpdatePage_ResStr_Error_BadSerial { get { return Get("UpdatePage_ResStr_Error_BadSerial"); } }
+        internal static string UpdatePage_ResStr_Error_CannotCreateEngine { get { return Get("UpdatePage_ResStr_Error_CannotCreateEngine"); } }
+        internal static string UpdatePage_ResStr_Error_ExecuteBrowser { get { return Get("UpdatePage_ResStr_Error_ExecuteBrowser"); } }
+        internal static string UpdatePage_ResStr_Error_ExecuteBrowserRetry { get { return Get("UpdatePage_ResStr_Error_ExecuteBrowserRetry"); } }
+        internal static string UpdatePage_ResStr_Error_NoUpdateInfo { get { return Get("UpdatePage_ResStr_Error_NoUpdateInfo"); } }
+        internal static string UpdatePage_ResStr_Error_RollbackTargetInUse { get { return Get("UpdatePage_ResStr_Error_RollbackTargetInUse"); } }
+        internal static string UpdatePage_ResStr_Error_UpdateTargetInUse { get { return Get("UpdatePage_ResStr_Error_UpdateTargetInUse"); } }
+        internal static string UpdatePage_ResStr_Error_UserFull { get { return Get("UpdatePage_ResStr_Error_UserFull"); } }
+        internal static string UpdatePage_Str_Question_HwpxFormatChange { get { return Get("UpdatePage_Str_Question_HwpxFormatChange"); } }
+        internal static string UpdatePage_Str_Question_SelfUpdate { get { return Get("UpdatePage_Str_Question_SelfUpdate"); } }
+        internal static string UpdatePage_Str_Question_UserAbort { get { return Get("UpdatePage_Str_Question_UserAbort"); } }
     }
 }

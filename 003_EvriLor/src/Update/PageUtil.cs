@@ -13,8 +13,15 @@ namespace EvriLor.Update
             {
                 case UpdateServerResult.OK:
                 case UpdateServerResult.OK_Delay:
-                case UpdateServerResult.OK_SelfUpdate:
                     return Properties.Resources.UpdatePage_Str_PageMessage_UpdateExist;
+                case UpdateServerResult.OK_SelfUpdate:
+                    return Properties.Resources.UpdatePage_Str_Question_SelfUpdate;
+                case UpdateServerResult.UserAbortCheck:
+                    return Properties.Resources.UpdatePage_Str_Question_UserAbort;
+                case UpdateServerResult.Notice_Hwpx_File_Format_Change:
+                    return Properties.Resources.UpdatePage_Str_Question_HwpxFormatChange;
+                case UpdateServerResult.NO:
+                    return Properties.Resources.UpdatePage_ResStr_Error_NoUpdateInfo;
                 case UpdateServerResult.Success_No_Update:
                     return Properties.Resources.UpdatePage_Str_PageMessage_NoUpdate;
                 case UpdateServerResult.Error_UserAbort:
@@ -27,8 +34,23 @@ namespace EvriLor.Update
                 case UpdateServerResult.Error_Process_Packet00:
                 case UpdateServerResult.Error_Packet:
                     return Properties.Resources.UpdatePage_ResStr_Error_UnknownUpdateServer;
+                case UpdateServerResult.Error_Bad_Serial:
+                case UpdateServerResult.Error_Bad_Serial_OR_Key:
+                    return Properties.Resources.UpdatePage_ResStr_Error_BadSerial;
+                case UpdateServerResult.Error_User_Full:
+                    return Properties.Resources.UpdatePage_ResStr_Error_UserFull;
+                case UpdateServerResult.Error_No_Exit_Update_Target:
+                    return Properties.Resources.UpdatePage_ResStr_Error_UpdateTargetInUse;
+                case UpdateServerResult.Error_No_Exit_Update_Target_NoAbort:
+                    return Properties.Resources.UpdatePage_ResStr_Error_RollbackTargetInUse;
+                case UpdateServerResult.Error_Excute_IExplore:
+                    return Properties.Resources.UpdatePage_ResStr_Error_ExecuteBrowser;
+                case UpdateServerResult.Error_Excute_IExplore_NoAbort:
+                    return Properties.Resources.UpdatePage_ResStr_Error_ExecuteBrowserRetry;
+                case UpdateServerResult.Error_Cannot_Create_Update_Engnie:
+                    return Properties.Resources.UpdatePage_ResStr_Error_CannotCreateEngine;
                 default:
-                    // Results without a text of their own are shown by name.
+                    // Results the page never shows (Not_Set, OK_OnlySelfUpdate, OK_Terminate, OK_Download, NO_Complete) keep their name.
                     return result.ToString();
             }
         }
