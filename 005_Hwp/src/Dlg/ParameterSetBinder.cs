@@ -37,6 +37,7 @@ namespace Hwp.Dlg
 		private readonly ParameterSetBinder m_Parent;
 		private readonly int m_SubsetItemID;
 		private Func<HncParameterSet> m_SetSource;
+		private HncParameterSet m_NewSubset;
 
 		/// <summary>
 		/// The set is read through setSource each time, so a binder made before its dialog got
@@ -70,8 +71,9 @@ namespace Hwp.Dlg
 				HncParameterSet subset = parentSet.GetItemSet(m_SubsetItemID);
 				if (subset == null)
 				{
-					subset = new HncParameterSet(m_SubsetItemID);
-					parentSet.SetItemSet(m_SubsetItemID, subset);
+					if (m_NewSubset == null)
+						m_NewSubset = new HncParameterSet(m_SubsetItemID);
+					subset = m_NewSubset;
 				}
 				return subset;
 			}
@@ -181,6 +183,12 @@ namespace Hwp.Dlg
 					Load(binding, set);
 			}
 
+			if (saveAndValidate && set == m_NewSubset && set.GetItemCount() > 0)
+			{
+				m_Parent.Set.SetItemSet(m_SubsetItemID, set);
+				m_NewSubset = null;
+			}
+
 			foreach (ParameterSetBinder sub in m_SubsetBinders)
 				sub.UpdateData(saveAndValidate);
 
@@ -222,6 +230,11 @@ namespace Hwp.Dlg
 			}
 		}
 
+		private static int ItemTypeOf(HncParameterSet set, int itemId)
+		{
+			return set.ItemExist(itemId) ? set.GetItemType(itemId) : 5;
+		}
+
 		private void Save(Binding binding, HncParameterSet set)
 		{
 			if (binding.Kind == BindKind.GroupButtons)
@@ -231,7 +244,7 @@ namespace Hwp.Dlg
 					AbstractControl button = GetControl(binding.GroupIDs[i]);
 					if (button != null && button.IsValid() && button.IsChecked == true)
 					{
-						set.SetInt(binding.ItemID, 5, i);
+						set.SetInt(binding.ItemID, ItemTypeOf(set, binding.ItemID), i);
 						break;
 					}
 				}
@@ -246,7 +259,7 @@ namespace Hwp.Dlg
 			{
 				case BindKind.Checkable:
 					if (control.IsChecked.HasValue)
-						set.SetInt(binding.ItemID, 5, control.IsChecked.Value ? 1 : 0);
+						set.SetInt(binding.ItemID, ItemTypeOf(set, binding.ItemID), control.IsChecked.Value ? 1 : 0);
 					break;
 				case BindKind.Rangeable:
 					if (control.IsDontCare)
@@ -257,7 +270,7 @@ namespace Hwp.Dlg
 						set.SetInt(binding.ItemID, binding.ItemType, (int)Math.Round(control.Value));
 					break;
 				case BindKind.Selectable:
-					set.SetInt(binding.ItemID, 5, control.SelectedIndex);
+					set.SetInt(binding.ItemID, ItemTypeOf(set, binding.ItemID), control.SelectedIndex);
 					break;
 			}
 		}
