@@ -169,10 +169,7 @@ namespace Hwp.Dlg
                             : HncBaseModule.ExplorerStyleFileDlg.CTRL_STATE.CHECKED;
 
                         SetControlState((uint)Control.ADJUST_TABLE_CELL, state);
-                        // This flips the stored flag rather than setting it, so its value after
-                        // this branch depends on what it held before the click, not on the box
-                        // drawn as checked just above.
-                        isAdjustTableCell = !isAdjustTableCell;
+                        isAdjustTableCell = state == HncBaseModule.ExplorerStyleFileDlg.CTRL_STATE.CHECKED;
                     }
                     else
                     {

@@ -32,8 +32,6 @@ namespace Hwp.Dlg
 			{
 				HncParameterSet dlgSet = new HncParameterSet(dlgSetId);
 				
-				// The history list is read from engine item 40961 but written back under 40960 in
-				// ToEngineSet.
 				HncParameterArray hmalEngineEarList = engineSet.GetItemArray(40961);
 				
 				if (hmalEngineEarList != null)
@@ -111,7 +109,7 @@ namespace Hwp.Dlg
 						PiHncmalHistoryEarray.SetItemSet(i, PsiHistoryInfoList);
 					}
 					
-					engineSet.SetItemArray(40960, PiHncmalHistoryEarray);
+					engineSet.SetItemArray(40961, PiHncmalHistoryEarray);
 				}
 				
 				// Items 4 and 5 are always written, whether or not a list exists.

@@ -136,18 +136,17 @@ namespace Hwp.Dlg
 		{
 			var inSet = CreateManagedParameterSet(1);
 
-			// count of history
-			inSet.SetInt(1, 5, list.Count);
+			// count of history: at most 20 names are kept
+			int count = Math.Min(list.Count, 20);
+			inSet.SetInt(1, 5, count);
 			
-			if (list.Count > 0)
+			if (count > 0)
 			{
-				var histItemArray = new HncParameterArray(list.Count);
+				var histItemArray = new HncParameterArray(count);
 				
 				inSet.SetItemArray(2, histItemArray);
 				
-				// At most 20 names are written, but the array and the count are both sized to
-				// list.Count. With 25 entries, slots 20 to 24 stay unset.
-				for (int i=0 ; i<list.Count && i<20 ; i++)
+				for (int i=0 ; i<count ; i++)
 					histItemArray.SetString(i, list[i]);
 			}
 

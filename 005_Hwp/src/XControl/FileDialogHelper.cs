@@ -107,12 +107,9 @@ namespace Hwp.XControl
                     cnt = 0;
                     for (int i = 0; i < dlg.GetPathCount(); i++)
                     {
-                        // The check is a substring test on the joined path string, so a path
-                        // contained inside an earlier one is also dropped. Slot numbers follow the
-                        // loop index, so a skipped path leaves a gap.
-                        if (!paths.Contains(dlg.GetPathName(i)))
+                        if (!("|" + paths).Contains("|" + dlg.GetPathName(i) + "|"))
                         {
-                            itemSet.SetString(1 + i, dlg.GetPathName(i));
+                            itemSet.SetString(1 + cnt, dlg.GetPathName(i));
                             paths += dlg.GetPathName(i) + "|";
                             cnt++;
                         }

@@ -292,11 +292,11 @@ namespace Hwp.XControl
                         }
                     }
 
-                    // A failure code already written to slot 1 is kept; otherwise the last row's
-                    // index is returned, not the index of the inserted item.
+                    // A failure code already written to slot 1 is kept; otherwise the inserted
+                    // row's index is returned (the last row's for a sub-item).
                     if (!result.ItemExist(1))
                     {
-                        result.SetInt(1, (int)HncParameterType.hncTypeInt, (int)(m_ListView.RowCount - 1));
+                        result.SetInt(1, (int)HncParameterType.hncTypeInt, subItemIndex > 0 ? m_ListView.RowCount - 1 : subContainerIndex);
                     }
                 }
                 else
