@@ -58,7 +58,7 @@ namespace Hwp.Dlg.Tests
 
             dlgSet.SetInt(4, 5, 1);
             var back = converter.ToEngineSet(dlgSet);
-            Assert.Equal("word", back.GetItemArray(40960).GetItemSet(0).GetString(40963));
+            Assert.Equal("word", back.GetItemArray(40961).GetItemSet(0).GetString(40963));
             Assert.Equal(1, back.GetInt(40965));
             Assert.Equal(2, back.GetInt(40966));
         }

@@ -30,6 +30,7 @@ namespace Hwp.Dlg.Tests
         }
     }
 
+    [Collection("SplitCellPage")]
     public class PageTests
     {
         static readonly Engine engine = new Engine();

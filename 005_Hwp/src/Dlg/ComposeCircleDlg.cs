@@ -138,7 +138,7 @@ namespace Hwp.Dlg
 			UpdateData();
 
 			OldEncloseType = EncloseType;
-			OldCharCompose = InsideComposeText;
+			OldCharCompose = EncloseInsideShape.IsChecked == true;
 
 			base.OnOK();
 		}

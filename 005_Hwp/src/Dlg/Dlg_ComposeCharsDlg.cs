@@ -118,8 +118,6 @@ namespace Hwp.Dlg
                 // Without a stored value, the last confirmed choice is used.
                 EncloseInsideShape.IsChecked = OldCharCompose;
             }
-            // Read once here; later toggles do not change this value, so OnOK saves the state from
-            // when the dialog opened.
             InsideComposeText = EncloseInsideShape.IsChecked ?? false;
             EncloseInsideShape.Commanding += UpdateData_Commanding;
         }
@@ -285,7 +283,7 @@ namespace Hwp.Dlg
             // Writes the final control values before the base class completes OK.
             UpdateData();
             OldEncloseType = EncloseType;
-            OldCharCompose = InsideComposeText;
+            OldCharCompose = EncloseInsideShape.IsChecked ?? false;
 
             base.OnOK();
         }

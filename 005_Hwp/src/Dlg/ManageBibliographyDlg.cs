@@ -345,10 +345,9 @@ namespace Hwp.Dlg
                
                 if (bibSet.ItemExist(ChangeStateID))
                 {
-                    // 3 is ChangeValue.remove. The scan stops at the first removed entry, so
-                    // entries after it are not checked for a duplicate GUID or tag.
+                    // 3 is ChangeValue.remove. A removed entry is skipped.
                     if (3 == bibSet.GetUInt(ChangeStateID))
-                        break;
+                        continue;
                 }
 
                 if (bibSet.ItemExist(TagID))

@@ -227,8 +227,7 @@ namespace Hwp.Dlg
 			HncParameterSetModule.HncParameterArray Pagenums =
 				new HncParameterSetModule.HncParameterArray(SectionList.RowCount);
 			// Builds one flag per row. At index 0 every row gets 1; otherwise rows get 1 only
-			// where selected. With selection {1,3} over 5 rows this writes 0,1,0,1 and leaves row
-			// 4 unset. It assumes SelectedIndexes is ascending.
+			// where selected. With selection {1,3} over 5 rows this writes 0,1,0,1,0.
 			if(GetRangeType() == 0)
 			{
 				for (; compareIndex < SectionList.RowCount; compareIndex++)
@@ -237,12 +236,8 @@ namespace Hwp.Dlg
 			else
 			{
 				IList<int> selectedIndex = SectionList.SelectedIndexes;
-				foreach (int i in selectedIndex)
-				{
-					for (; i > compareIndex; compareIndex++)
-						Pagenums.SetInt(compareIndex, 6, 0);
-					Pagenums.SetInt(compareIndex++, 6, 1);
-				}
+				for (; compareIndex < SectionList.RowCount; compareIndex++)
+					Pagenums.SetInt(compareIndex, 6, selectedIndex.Contains(compareIndex) ? 1 : 0);
 			}
 
 			Set.SetItemArray(ScsPageNumberTypeArray, Pagenums);

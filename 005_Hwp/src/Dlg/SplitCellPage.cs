@@ -16,15 +16,13 @@ namespace Hwp.Dlg
         private AbstractControl m_cSpinRows;
         private AbstractControl m_cCheckMerge;
 
-        // static data
-        private static uint uflags;
+        // static data: the first page starts with 4 (binary 100): rows checked, columns and
+        // equal height unchecked.
+        private static uint uflags = 4;
 
         //  Constructor
         public SplitCellPage()
         {
-            // Every new page resets the remembered choice to 4 (binary 100): rows checked, columns
-            // and equal height unchecked.
-            uflags = 4;
         }
 
         // 각종 컨트롤을 초기화 한다.

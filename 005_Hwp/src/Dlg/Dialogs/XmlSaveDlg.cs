@@ -96,10 +96,8 @@ namespace Hwp.Dlg.Dialogs
 		private void xmlFileName_TextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e)
 		{
 			String xmlName = xmlFileName.Text;
-            // The last dot may fall in a folder name when the file has no extension, so
-            // "c:\x.y\doc" becomes "c:\x.xsl".
             int dotValue = xmlName.LastIndexOf(".", System.StringComparison.Ordinal);
-			if (dotValue == -1)
+			if (dotValue == -1 || dotValue < xmlName.LastIndexOf('\\'))
 			{
 				// With no dot the whole text is kept and ".xsl" is appended.
 				dotValue = xmlFileName.Text.Length;
