@@ -431,9 +431,9 @@ namespace Hword.Actor
                 var uiHelper = activeFrame.FrameProxy.GetUIHelper();
 
                 // Only the header/footer image action with a selection of type 210 and a path in
-                // item 512 takes this branch; the set is swapped for an image brush and the action
-                // id becomes 55121 for this call and for every later insert through this site,
-                // because the field itself is overwritten.
+                // item 512 takes this branch; the set is swapped for an image brush and this call
+                // runs action 55121.
+                var actionID = cuurentActionID;
                 if (cuurentActionID == 55567
                         && (int)selType == 210
                         && engSet.ItemExist(512))
@@ -449,12 +449,12 @@ namespace Hword.Actor
                     {
                         return; // 그림 삽입 실패
                     }
-                    cuurentActionID = 55121;
+                    actionID = 55121;
 
                 }
 
                 // The toast is shown after the action is run without checking its result.
-                activeFrame.ExecuteSetAction(cuurentActionID, engSet);
+                activeFrame.ExecuteSetAction(actionID, engSet);
                 HwordApp.Framework.Toast(HwordApp.StringManager.GetString("IDS_T_InsertClipart"), false);
 
                 // The engine set is released here, whether it came from the converter or from

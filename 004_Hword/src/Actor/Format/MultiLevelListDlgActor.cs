@@ -200,8 +200,7 @@ namespace Hword.Actor.Format
 
                 for (int i = 0; i < iCount; i++)
                 {
-                    // Unlike SetParameterItemSet, the set is not written back to the array, so the
-                    // result depends on GetItemSet returning a live reference.
+                    // As in SetParameterItemSet, the edited copy is written back to the array.
                     HncParameterSet aLevelPara = arrayParam.GetItemSet(i);
 
                     double dbxLevel = dbxCoordinateExtern + (dbxCoordinateInter * i);
@@ -209,6 +208,7 @@ namespace Hword.Actor.Format
 
                     double dbyLevel = dbyCoordinateExtern + (dbxCoordinateInter * i);
                     aLevelPara.SetInt(518, 5, (int)dbyLevel);
+                    arrayParam.SetItemSet(i, aLevelPara);
                 }
             }
             return true;
@@ -262,8 +262,9 @@ namespace Hword.Actor.Format
                 // 设置级别信息列表中的字体参数
                 if (pRetSet != null)
                 {
-                    // The font is set on paraSet, which is not written back to the array here.
+                    // The font is set on paraSet, which is then written back to the array.
                     paraSet.SetItemSet(513, pRetSet);
+                    arrayParam.SetItemSet(level, paraSet);
                     pRetSet.Dispose();
                     pRetSet = null;
                     return true;

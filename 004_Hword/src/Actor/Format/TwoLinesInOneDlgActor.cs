@@ -109,13 +109,12 @@ namespace Hword.Actor.Format
                     {
                         int iBracketType = dlgSet.GetInt(2);
 
-                        // Dialog type 0 to 3 becomes engine 2 to 5, unlike ToDlgSet, which reads
-                        // engine 1 to 4 as types 0 to 3.
-                        engineSet.SetInt(513, 5, iBracketType + 2);
+                        // Dialog type 0 to 3 goes back to engine 1 to 4, the kinds ToDlgSet reads.
+                        engineSet.SetInt(513, 5, iBracketType + 1);
                     }
                     else
                     {
-                        engineSet.SetInt(513, 5, 1);
+                        engineSet.SetInt(513, 5, 0);
                     }
                 }
                 else

@@ -349,10 +349,8 @@ namespace Hword.Actor.View
                                     return true;
                             }
                         }
-                        // Typed ratios must be 10 to 500 percent. The check also runs after a mode
-                        // name match, where percent is still 0, so a typed mode name is dropped
-                        // here before reaching the engine.
-                        if (percent < 10 || percent > 500)
+                        // Typed ratios must be 10 to 500 percent; a typed mode name keeps ratio 0.
+                        if (zoomType == 0 && (percent < 10 || percent > 500))
                             return true;
                         // The engine takes a ratio, not a percent: 150 becomes 1.5.
                         percent /= 100;
