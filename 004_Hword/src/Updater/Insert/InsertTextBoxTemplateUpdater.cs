@@ -63,9 +63,8 @@ namespace Hword.Updater.Insert
 					break;
 			}
 
-			// Because && binds tighter than ||, a content control that cannot be edited enables
-			// the gallery regardless of the earlier checks.
-			isEnable = isEnable && !marker.IsInMathContainer() || !marker.CanEditContentControl();
+			// A math container or a content control that cannot be edited disables the gallery too.
+			isEnable = isEnable && !marker.IsInMathContainer() && marker.CanEditContentControl();
 			
 			return isEnable;
 		}

@@ -219,8 +219,8 @@ namespace Hword.Updater.Shape
     }
 
     /// <summary>
-    /// Width and length both read item 567, so the end arrow's index always falls on the diagonal
-    /// of the grid: 0, 4 or 8.
+    /// Reads item 567 as the end arrow's width and item 566 as its length, the two items after the
+    /// start arrow's 565 and 564.
     /// </summary>
     class ArrowSizeEndUpdater : ArrowSizeUpdater
     {
@@ -236,9 +236,9 @@ namespace Hword.Updater.Shape
 
         protected override int GetArrowLength(HncParameterSet set)
         {
-            if (set.ItemExist(567))
+            if (set.ItemExist(566))
             {
-                return (int)set.GetUInt(567);
+                return (int)set.GetUInt(566);
             }
 
             return -1;
