@@ -88,10 +88,11 @@ namespace Hword.Tests
             Assert.Equal(-1, index(start, shape));
             Assert.Equal(-1, index(start, new HncParameterSet()));
 
-            // End arrow: both come from item 567, so the index stays on the diagonal.
+            // End arrow: width is item 567, length item 566.
             HncParameterSet end = new HncParameterSet();
             end.SetUInt(567, 0, 2);
-            Assert.Equal(8, index(Make("ArrowSizeEnd"), end));
+            end.SetUInt(566, 0, 0);
+            Assert.Equal(6, index(Make("ArrowSizeEnd"), end));
         }
     }
 }
