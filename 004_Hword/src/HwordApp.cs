@@ -641,6 +641,19 @@ namespace Hword
                     }
                     break;
 
+                /* For Pdf Printing */
+                case CommandParser.ShellCommandType.PrintPdfEx:
+                    var pdfFrame = HwordFrameManager.Instance.CreateFrame();
+                    if (pdfFrame != null)
+                    {
+                        if (pdfFrame.OpenDocument(commandParser.SourcePath, 1, 0))
+                        {
+                            pdfFrame.PrintPdfExFromShell();
+                        }
+                        pdfFrame.CloseFrame();
+                    }
+                    break;
+
                 /* For Auto TempleteOpen */
                 case CommandParser.ShellCommandType.FileTempleteOpen:
 

@@ -41,7 +41,7 @@ namespace Hword.Tests
             Assert.Equal("Printer", parser.PrinterName);
             Assert.Equal("Driver", parser.PrinterDriver);
             Assert.Equal("Port", parser.PrinterPort);
-            Assert.Equal(new[] { "a.docx", null, null, null }, parser.SourcePaths);
+            Assert.Equal(new[] { "a.docx" }, parser.SourcePaths);
         }
 
         [Fact]
@@ -60,6 +60,20 @@ namespace Hword.Tests
             Assert.Equal("out.pdf", parser.OutputPath);
             Assert.Equal("in.docx", parser.SourcePath);
             Assert.True(parser.PrintDefaultSetting);
+        }
+
+        [Fact]
+        public void OptionsGoToTheirOwnKeyAndLeaveOnlyTheFilesToOpen()
+        {
+            Assert.Equal(new[] { "a.docx" }, Parse("a.docx", "/o_o:out.pdf").SourcePaths);
+
+            CommandParser parser = Parse("/pt", "a.docx", "/o_pp:COM3", "/o_pn:Printer", "/o_pdr:Driver", "/o_pf:1");
+            Assert.Equal("COM3", parser.PrinterPort);
+            Assert.Equal("Printer", parser.PrinterName);
+            Assert.Equal("Driver", parser.PrinterDriver);
+            Assert.Equal("1", parser.PrintFootnote);
+            Assert.Equal(new[] { "a.docx" }, parser.SourcePaths);
+            Assert.Equal("b.docx", Parse("/p", "/o_p:b.docx").SourcePath);
         }
 
         [Fact]

@@ -1,8 +1,9 @@
-// Stand-in for HncOfficeModule.VfsConnecterProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncOfficeModule.VfsConnecterProxy of the native engine wrapper: no other program holds a file, so
+// every path connects (1, the engine's non-zero answer for a connected path).
 namespace HncOfficeModule
 {
     public class VfsConnecterProxy
     {
-        public int ConnectPath(string filePath) { return default(int); }
+        public int ConnectPath(string filePath) { return 1; }
     }
 }

@@ -1,5 +1,8 @@
-// Stand-in for HncParameterSetModule.HncAction of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for HncParameterSetModule.HncAction of the outside framework / native engine wrappers: the
+// stand-in engine runs every action; it keeps, per action id, a copy of the set last executed, and
+// GetDefault of that action fills a set with it.
 using System;
+using System.Collections.Generic;
 
 namespace HncParameterSetModule
 {
@@ -14,8 +17,19 @@ namespace HncParameterSetModule
 
         public bool Execute(HncParameterSet set)
         {
-            return false;
+            HncParameterSet copy = null;
+            if (set != null)
+            {
+                copy = new HncParameterSet(set.GetSetID());
+                set.Clone(copy);
+            }
+            lock (lastExecuted)
+                lastExecuted[ActionID] = copy;
+            return true;
         }
+
+        /// <summary>The set each action id was last executed with (null when it was run without one).</summary>
+        private static readonly Dictionary<int, HncParameterSet> lastExecuted = new Dictionary<int, HncParameterSet>();
 
         public void Dispose()
         {
@@ -29,7 +43,14 @@ namespace HncParameterSetModule
         public HncAction() { }
         private readonly int setId;
         public int GetSetId() { return setId; }
-        public bool GetDefault(global::HncParameterSetModule.HncParameterSet set) { return default(bool); }
+        public bool GetDefault(global::HncParameterSetModule.HncParameterSet set)
+        {
+            HncParameterSet last;
+            lock (lastExecuted)
+                if (set != null && lastExecuted.TryGetValue(ActionID, out last) && last != null)
+                    last.Clone(set);
+            return true;
+        }
         public int HWDACTION_viewoption_zoom { get; set; }
         public int HWDACTION_findandreplace_replaceall { get; set; }
         public int HWDACTION_findandreplace_replace { get; set; }

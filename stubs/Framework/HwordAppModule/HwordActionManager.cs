@@ -1,5 +1,7 @@
 // Stand-in for HwordAppModule.HwordActionManager of the native engine wrapper: the engine's table of
-// actions. A plain stand-in: one instance, no action is known, no flags are reported.
+// actions. A plain stand-in: one instance, no action is known, no flags are reported. As an engine
+// that did the step, it creates the action asked for, runs an action, and hands every action a
+// parameter set.
 namespace HwordAppModule
 {
     public class HwordActionManager
@@ -7,11 +9,11 @@ namespace HwordAppModule
         private static readonly HwordActionManager instance = new HwordActionManager();
         public static global::HwordAppModule.HwordActionManager GetInstance() { return instance; }
         public void GetActionFlag(int actionId, ref uint actorFlags, ref uint actorFlagsEx) { }
-        public global::HncParameterSetModule.HncAction CreateAction(global::HwordAppModule.HwordMarkerProxy marker, global::HwordAppModule.HwordViewProxy view, global::HwordAppModule.HwordDocProxy document, int actionID) { return default(global::HncParameterSetModule.HncAction); }
-        public bool ExecuteAction(global::HwordAppModule.HwordMarkerProxy marker, global::HwordAppModule.HwordViewProxy view, global::HwordAppModule.HwordDocProxy document, uint actionId) { return default(bool); }
+        public global::HncParameterSetModule.HncAction CreateAction(global::HwordAppModule.HwordMarkerProxy marker, global::HwordAppModule.HwordViewProxy view, global::HwordAppModule.HwordDocProxy document, int actionID) { return new global::HncParameterSetModule.HncAction(actionID); }
+        public bool ExecuteAction(global::HwordAppModule.HwordMarkerProxy marker, global::HwordAppModule.HwordViewProxy view, global::HwordAppModule.HwordDocProxy document, uint actionId) { return true; }
         public bool UpdateAction(global::HwordAppModule.HwordMarkerProxy marker, global::HwordAppModule.HwordViewProxy view, global::HwordAppModule.HwordDocProxy document, int actionID, ref bool enable, ref bool check) { return default(bool); }
         public bool IsEnabledAction(global::HwordAppModule.HwordMarkerProxy marker, global::HwordAppModule.HwordViewProxy view, global::HwordAppModule.HwordDocProxy document, int actionId) { return default(bool); }
         public bool IsExitsAction(int actionId) { return default(bool); }
-        public bool HasParam(int actionId) { return default(bool); }
+        public bool HasParam(int actionId) { return true; }
     }
 }

@@ -21,8 +21,8 @@ namespace Talretec.Static
         }
 
         /// <summary>
-        /// Keys for "/o_&lt;key&gt;&lt;value&gt;" options. They are matched with Contains in array
-        /// order, so "p:" is tested before "pn:", "pp:" and "pf:".
+        /// Keys for "/o_&lt;key&gt;&lt;value&gt;" options. A key matches only right after "o_", so
+        /// "p:" does not match "pn:", "pp:" or "pf:".
         /// </summary>
         private CommandMapping[] CommandMappings = new CommandMapping[]
         {
@@ -368,16 +368,13 @@ namespace Talretec.Static
         {
             Boolean result = false;
             string preParam = "o_";
-            // The "o_" test uses Contains, not StartsWith. The value starts after the length of
-            // "o_" plus the key, so the switch must begin with "o_<key>".
-            if (param.Contains(preParam) == true)
+            // The switch must begin with "o_<key>"; the value follows the key.
+            if (param.StartsWith(preParam, StringComparison.Ordinal) == true)
             {
                 foreach (var item in CommandMappings)
                 {
-                    if (param.Contains(item.itemStr) == true)
+                    if (param.Substring(preParam.Length).StartsWith(item.itemStr, StringComparison.Ordinal) == true)
                     {
-                        // Example: "o_pn:MyPrinter" matches "p:" first by Contains (inside "pn:"),
-                        // so it is stored as FilePath with data "n:MyPrinter".
                         var temp = param.Substring(preParam.Length + item.itemStr.Length);
                         ParseCommandLineParamData(item.item, temp);
 
@@ -422,20 +419,17 @@ namespace Talretec.Static
 
         private string[] GetParameters(CommandType type)
         {
-            // The array is sized to all items, not only the matching ones, so the slots after the
-            // last match are null.
-            string[] param = new string[CommandItems.Count];
+            List<string> param = new List<string>();
 
-            int index = 0;
             foreach (CommandItem command in this.CommandItems)
             {
                 if (command.Type == type)
                 {
-                    param[index++] = command.Data;
+                    param.Add(command.Data);
                 }
             }
 
-            return param;
+            return param.ToArray();
         }
 
         /// <summary>

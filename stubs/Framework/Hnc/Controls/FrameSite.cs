@@ -3,16 +3,25 @@ using System;
 
 namespace Hnc.Controls
 {
-    // The host frame's settings that dialogs read and change.
+    // The host frame's settings that dialogs read and change. Its DRM check hands on to the program's
+    // AppDRMManager registered on the command table, with the current frame; with none registered the
+    // framework has no rule and allows.
     public class FrameSite
     {
+        /// <summary>The command table whose AppDRMManager the DRM check asks; the frame engine sets it.</summary>
+        public global::Hnc.Frame.CommandManager CommandManager { get; set; }
+
         public bool IsBallonTip { get; set; }
 
         public bool IsShowToastTip { get; set; }
         public global::System.IntPtr GetSystemDialogHandle(global::Hnc.Controls.Views.FrameWindow currentFrame) { return default(global::System.IntPtr); }
-        public bool CheckDRMExecute(global::Hnc.Controls.Command command, object arg1) { return default(bool); }
+        public bool CheckDRMExecute(global::Hnc.Controls.Command command, object arg1)
+        {
+            global::Hnc.Frame.IAppDRMManager drmManager = CommandManager == null ? null : CommandManager.AppDRMManager;
+            return drmManager == null || drmManager.CheckExecute(command, arg1 as global::Hnc.Controls.Views.FrameWindow ?? CurrentFrame);
+        }
         public global::Hnc.Controls.Views.FrameWindow CurrentFrame { get; set; }
-        public bool CheckDRMExecute(global::Hnc.Controls.Command command) { return default(bool); }
+        public bool CheckDRMExecute(global::Hnc.Controls.Command command) { return CheckDRMExecute(command, null); }
         public object GetCommand(string arg0) { return default(object); }
         public global::System.IntPtr GetSystemDialogHandle(object currentFrame) { return default(global::System.IntPtr); }
         public bool UseTempFileRecentFileList { get; set; }

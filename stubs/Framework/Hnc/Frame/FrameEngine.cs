@@ -33,6 +33,7 @@ namespace Hnc.Frame
             UxXmlLoader = new global::Hnc.Frame.Loader.UxXmlLoader();
             DataSourceManager = new global::Hnc.Controls.DataSourceManager();
             ControlEngine.ActorManager.CommandManager = CommandManager;
+            ControlEngine.FrameSite.CommandManager = CommandManager;
         }
         /// <summary>The stand-in has nothing to load, so its start always succeeds.</summary>
         public virtual bool Init(string productName, string versionName, string appName, string uxXmlName = null, string skinName = null, string cultureName = null, string helpMainUrl = null) { return true; }
