@@ -1,4 +1,6 @@
 // Stand-in for HwordAppModule.HwordDocProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// As an engine that did the step, it creates a document, opens and saves; an opened file's path is kept unless the
+// open makes a new document from a template (OpenAttr TEMPLATEFILE_OPEN 0x1, NEWDOCUMENT_OPEN 0x2), which has none.
 namespace HwordAppModule
 {
     public class HwordDocProxy
@@ -22,7 +24,12 @@ namespace HwordAppModule
         public int GetMailMergeType() { return default(int); }
         public string GetMailMergeQuery() { return default(string); }
         public int GetDocLastError() { return default(int); }
-        public bool Open(global::HwordAppModule.HwordFrameProxy frameProxy, string filePath, string strRPassword, int arg3, int lngCodeConvert) { return default(bool); }
+        public bool Open(global::HwordAppModule.HwordFrameProxy frameProxy, string filePath, string strRPassword, int arg3, int lngCodeConvert)
+        {
+            if ((arg3 & 0x3) == 0)
+                SetFilePath(filePath);
+            return true;
+        }
         public void SetDRMAuthority(uint arg0) { }
         public void AddFrame(global::HwordAppModule.HwordFrameProxy frameProxy) { }
         public uint GetDocumentType() { return default(uint); }
@@ -30,11 +37,11 @@ namespace HwordAppModule
         public string GetFilePath() { return default(string); }
         public int GetDRMAuthority() { return default(int); }
         public bool GetReadOnlyMode() { return default(bool); }
-        public global::HwordAppModule.HwordDocProxy CreateDocumentProxy() { return default(global::HwordAppModule.HwordDocProxy); }
+        public global::HwordAppModule.HwordDocProxy CreateDocumentProxy() { return new global::HwordAppModule.HwordDocProxy(); }
         public void RemoveDocument(global::HwordAppModule.HwordDocProxy docProxy) { }
         public bool CheckWritePassword(string password) { return default(bool); }
         public void ConvertBetweenFileAndJson(string filePath) { }
-        public bool Save(string tempPath, string arg1, uint arg2) { return default(bool); }
+        public bool Save(string tempPath, string arg1, uint arg2) { return true; }
         public global::HwordAppModule.Blocks Blocks { get; set; }
         public bool IsTracking() { return default(bool); }
         public int GetSelectedWordCount(global::HwordAppModule.HwordFrameProxy frameProxy, bool isShowTotalDocStatistics) { return default(int); }

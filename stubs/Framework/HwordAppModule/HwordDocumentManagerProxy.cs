@@ -1,8 +1,10 @@
-// Stand-in for HwordAppModule.HwordDocumentManagerProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HwordAppModule.HwordDocumentManagerProxy of the native engine wrapper: its one document manager, through
+// which the code creates and removes documents.
 namespace HwordAppModule
 {
     public class HwordDocumentManagerProxy
     {
-        public static global::HwordAppModule.HwordDocProxy GetInst() { return default(global::HwordAppModule.HwordDocProxy); }
+        private static readonly global::HwordAppModule.HwordDocProxy inst = new global::HwordAppModule.HwordDocProxy();
+        public static global::HwordAppModule.HwordDocProxy GetInst() { return inst; }
     }
 }

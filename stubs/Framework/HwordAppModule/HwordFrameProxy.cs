@@ -1,4 +1,5 @@
 // Stand-in for HwordAppModule.HwordFrameProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// As an engine that did the step, it finds every file a sound zip needing no repair, and takes a rooted path for a local one.
 namespace HwordAppModule
 {
     public class HwordFrameProxy
@@ -11,7 +12,7 @@ namespace HwordAppModule
         public void SetDocument(global::HwordAppModule.HwordDocProxy doc) { }
         public bool OpenMailMergeOutLook(global::HwordAppModule.HwordDocProxy doc, ref string strOut) { return default(bool); }
         public bool OpenMailMergeData(global::HwordAppModule.HwordDocProxy newDocument) { return default(bool); }
-        public bool OpenRepairZip(string filePath, ref string strCrFilePath) { return default(bool); }
+        public bool OpenRepairZip(string filePath, ref string strCrFilePath) { return true; }
         public void NotifyUnLicenseFont() { }
         public void RegisterFilePath(string filePath) { }
         public string OpenVfsFile(string openFilePath) { return default(string); }
@@ -42,7 +43,9 @@ namespace HwordAppModule
         public void OnLocationChanged() { }
         public void SetFrameSite(global::HwordAppModule.IHwordFrameSiteProxy arg0) { }
         public void Dispose() { }
-        public global::HwordAppModule.HwordUIHelper GetUIHelper() { return default(global::HwordAppModule.HwordUIHelper); }
+        private readonly global::HwordAppModule.HwordUIHelper uiHelper = new global::HwordAppModule.HwordUIHelper();
+        /// <summary>The frame's UI helper, which the engine holds for it.</summary>
+        public global::HwordAppModule.HwordUIHelper GetUIHelper() { return uiHelper; }
         public void LoadAutoSaveFiles() { }
         public void UpdateAllWindow() { }
         public string GetServerFileId() { return default(string); }
@@ -51,7 +54,7 @@ namespace HwordAppModule
         public global::HwordAppModule.HwordTranslateManagerProxy GetTranslateManager() { return default(global::HwordAppModule.HwordTranslateManagerProxy); }
         public string EnumPrinterInfoList() { return default(string); }
         public void OnDlgRealTimeSearch() { }
-        public bool IsURILocalPath(string strPath) { return default(bool); }
+        public bool IsURILocalPath(string strPath) { return !string.IsNullOrEmpty(strPath) && global::System.IO.Path.IsPathRooted(strPath); }
         public float ComputeZoomMultiPage(int row, int col) { return default(float); }
         public int ComputeZoomFitText() { return default(int); }
         public int ComputeZoomFitWidth() { return default(int); }

@@ -12,7 +12,9 @@ namespace HwordAppModule
         public void RequestDrawingCache() { }
         public void SetFrameTheme(int arg0) { }
         public void ApplyInsertedInputFormat() { }
-        public global::HwordAppModule.HwordStatusManagerProxy GetStatusManagerProxy() { return default(global::HwordAppModule.HwordStatusManagerProxy); }
+        private readonly global::HwordAppModule.HwordStatusManagerProxy statusManager = new global::HwordAppModule.HwordStatusManagerProxy();
+        /// <summary>The document status of this marker's view, which the engine holds for it.</summary>
+        public global::HwordAppModule.HwordStatusManagerProxy GetStatusManagerProxy() { return statusManager; }
         public void MakeContentLayout(bool arg0) { }
         public void SetMouseMode(global::HwordAppModule.MouseHandlerType defaultHandler) { }
         public global::System.IntPtr DrawPreviewStyle(global::HncParameterSetModule.HncParameterSet paraSet, int arg1, int arg2, bool isPreset, string presetText) { return default(global::System.IntPtr); }

@@ -1,22 +1,31 @@
 // Stand-in for Hnc.Controls.DocumentTab of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// It keeps the tab items added to it, and creates a plain WPF grid as its element when asked for one.
 namespace Hnc.Controls
 {
     public class DocumentTab
     {
+        private readonly global::System.Collections.Generic.List<global::Hnc.Controls.Views.DocumentTabItem> m_Items = new global::System.Collections.Generic.List<global::Hnc.Controls.Views.DocumentTabItem>();
+        // Held as object so that the tab can be made where WPF does not load.
+        private object m_NativeImpl;
         public bool EnablePageScroll { get; set; }
         public bool EnableTopBottomDocMenu { get; set; }
         public bool EnableTabArea { get; set; }
         public int SelectedIndex { get; set; }
-        public void Add(global::Hnc.Controls.Views.DocumentTabItem item, bool arg1) { }
+        public void Add(global::Hnc.Controls.Views.DocumentTabItem item, bool arg1)
+        {
+            m_Items.Add(item);
+            if (arg1)
+                SelectedIndex = m_Items.Count - 1;
+        }
         public bool IsEnabled { get; set; }
-        public void Remove(global::Hnc.Controls.Views.DocumentTabItem tabItem) { }
+        public void Remove(global::Hnc.Controls.Views.DocumentTabItem tabItem) { m_Items.Remove(tabItem); }
         public void MergeRow() { }
         public void MergeColumn() { }
         public global::Hnc.Controls.ScrollBar GetHorizScrollBar(int arg0) { return default(global::Hnc.Controls.ScrollBar); }
         public global::Hnc.Controls.ScrollBar GetVertScrollBar(int arg0) { return default(global::Hnc.Controls.ScrollBar); }
         public void SetScrollBarToolTip(string pageInfo) { }
-        public global::Hnc.Controls.Views.DocumentTabItem GetAt(int i) { return default(global::Hnc.Controls.Views.DocumentTabItem); }
-        public int TabCount { get; set; }
+        public global::Hnc.Controls.Views.DocumentTabItem GetAt(int i) { return i >= 0 && i < m_Items.Count ? m_Items[i] : null; }
+        public int TabCount { get { return m_Items.Count; } }
         public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> HorzScrollbar2Scrolling { add { m_HorzScrollbar2ScrollingHandlers = System.Delegate.Combine(m_HorzScrollbar2ScrollingHandlers, value); } remove { m_HorzScrollbar2ScrollingHandlers = System.Delegate.Remove(m_HorzScrollbar2ScrollingHandlers, value); } }
         private System.Delegate m_HorzScrollbar2ScrollingHandlers;
         public event System.EventHandler<global::System.Windows.Controls.Primitives.ScrollEventArgs> HorzScrollbar1Scrolling { add { m_HorzScrollbar1ScrollingHandlers = System.Delegate.Combine(m_HorzScrollbar1ScrollingHandlers, value); } remove { m_HorzScrollbar1ScrollingHandlers = System.Delegate.Remove(m_HorzScrollbar1ScrollingHandlers, value); } }
@@ -42,7 +51,12 @@ namespace Hnc.Controls
         public global::Hnc.Controls.Engine Engine { get; set; }
         public void SplitColumn(double arg0) { }
         public void SplitRow(double arg0) { }
-        public global::System.Windows.FrameworkElement GetNativeImpl() { return default(global::System.Windows.FrameworkElement); }
+        public global::System.Windows.FrameworkElement GetNativeImpl()
+        {
+            if (m_NativeImpl == null)
+                m_NativeImpl = new global::System.Windows.Controls.Grid();
+            return (global::System.Windows.FrameworkElement)m_NativeImpl;
+        }
         public global::System.Windows.Controls.Grid ActiveView { get { return m_ActiveViewValue == null ? default(global::System.Windows.Controls.Grid) : (global::System.Windows.Controls.Grid)m_ActiveViewValue; } set { m_ActiveViewValue = value; } }
         private object m_ActiveViewValue;
         public global::System.Windows.Controls.Grid GetPreAppView(global::System.Windows.Controls.Grid arg0) { return default(global::System.Windows.Controls.Grid); }

@@ -34,6 +34,7 @@ namespace Hnc.Frame
             DataSourceManager = new global::Hnc.Controls.DataSourceManager();
             ControlEngine.ActorManager.CommandManager = CommandManager;
             ControlEngine.FrameSite.CommandManager = CommandManager;
+            FrameManager.Engine = ControlEngine;
         }
         /// <summary>The stand-in has nothing to load, so its start always succeeds.</summary>
         public virtual bool Init(string productName, string versionName, string appName, string uxXmlName = null, string skinName = null, string cultureName = null, string helpMainUrl = null) { return true; }

@@ -1,8 +1,27 @@
 // Stand-in for Hnc.Controls.Views.FrameWindow of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// One that the frame manager creates has its bars, panels and launcher; closing it asks Closing, then runs its close callback.
 namespace Hnc.Controls.Views
 {
     public class FrameWindow : global::Hnc.Controls.Views.IView
     {
+        public FrameWindow() { }
+
+        internal FrameWindow(global::Hnc.Controls.Engine engine, System.Action<FrameWindow> onClosed)
+        {
+            Engine = engine;
+            m_OnClosed = onClosed;
+            TitleBar = new TitleBar();
+            MenuBar = new MenuBar();
+            ToolBoxPanel = new ToolBoxPanel();
+            ToolBarPanel = new ToolBarPanel();
+            StatusBarPanel = new StatusBarPanel();
+            WorkspaceManager = new WorkspaceManager();
+            Launcher = new Launcher();
+            Dispatcher = global::System.Windows.Threading.Dispatcher.CurrentDispatcher;
+        }
+
+        private readonly System.Action<FrameWindow> m_OnClosed;
+
         public Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
         public enum UpdatePriority
@@ -81,7 +100,19 @@ namespace Hnc.Controls.Views
         public void ActivateFrame() { }
         public global::System.IntPtr GetWindowHandle(bool arg0 = false) { return default(global::System.IntPtr); }
         public void UpdateLayout() { }
-        public void Close() { }
+        public void Close()
+        {
+            if (disposed)
+                return;
+            global::System.ComponentModel.CancelEventArgs args = new global::System.ComponentModel.CancelEventArgs();
+            if (Closing != null)
+                Closing(this, args);
+            if (args.Cancel)
+                return;
+            disposed = true;
+            if (m_OnClosed != null)
+                m_OnClosed(this);
+        }
         public void Activate() { }
         public global::System.Windows.WindowState WindowState { get { return m_WindowStateValue == null ? default(global::System.Windows.WindowState) : (global::System.Windows.WindowState)m_WindowStateValue; } set { m_WindowStateValue = value; } }
         private object m_WindowStateValue;
