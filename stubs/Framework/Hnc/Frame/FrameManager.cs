@@ -1,6 +1,6 @@
 // Stand-in for Hnc.Frame.FrameManager of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
-// It creates frame windows and keeps the open ones: the newest is the current frame (also the engine's), and
-// AllFrameClosed is raised when the last one closes.
+// It creates frame windows and keeps the open ones: the newest is the current frame (also the engine's); FirstFrameLoaded
+// is raised when the first one has loaded, and AllFrameClosed when the last one closes.
 namespace Hnc.Frame
 {
     public class FrameManager
@@ -9,6 +9,8 @@ namespace Hnc.Frame
         internal global::Hnc.Controls.Engine Engine { get; set; }
 
         private readonly global::System.Collections.Generic.List<global::Hnc.Controls.Views.FrameWindow> frames = new global::System.Collections.Generic.List<global::Hnc.Controls.Views.FrameWindow>();
+
+        private bool firstFrameLoaded;
 
         private void SetCurrentFrame(global::Hnc.Controls.Views.FrameWindow frame)
         {
@@ -22,7 +24,12 @@ namespace Hnc.Frame
         public event System.EventHandler<global::System.EventArgs> UxXmlChanged;
         public global::Hnc.Controls.Views.FrameWindow CreateFrame(System.Action<global::Hnc.Controls.Views.FrameWindow> onClosed, bool arg1, bool arg2, bool arg3)
         {
-            global::Hnc.Controls.Views.FrameWindow frame = new global::Hnc.Controls.Views.FrameWindow(Engine, closed =>
+            global::Hnc.Controls.Views.FrameWindow frame = new global::Hnc.Controls.Views.FrameWindow(Engine, loaded =>
+            {
+                if (!firstFrameLoaded && FirstFrameLoaded != null)
+                    FirstFrameLoaded(loaded, global::System.EventArgs.Empty);
+                firstFrameLoaded = true;
+            }, closed =>
             {
                 frames.Remove(closed);
                 if (onClosed != null)

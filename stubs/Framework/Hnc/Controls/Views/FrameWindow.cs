@@ -1,14 +1,16 @@
 // Stand-in for Hnc.Controls.Views.FrameWindow of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
-// One that the frame manager creates has its bars, panels and launcher; closing it asks Closing, then runs its close callback.
+// One that the frame manager creates has its bars, panels, launcher and native border; it is loaded when first shown, and
+// closing it asks Closing, then runs its close callback.
 namespace Hnc.Controls.Views
 {
     public class FrameWindow : global::Hnc.Controls.Views.IView
     {
         public FrameWindow() { }
 
-        internal FrameWindow(global::Hnc.Controls.Engine engine, System.Action<FrameWindow> onClosed)
+        internal FrameWindow(global::Hnc.Controls.Engine engine, System.Action<FrameWindow> onLoaded, System.Action<FrameWindow> onClosed)
         {
             Engine = engine;
+            m_OnLoaded = onLoaded;
             m_OnClosed = onClosed;
             TitleBar = new TitleBar();
             MenuBar = new MenuBar();
@@ -18,9 +20,12 @@ namespace Hnc.Controls.Views
             WorkspaceManager = new WorkspaceManager();
             Launcher = new Launcher();
             Dispatcher = global::System.Windows.Threading.Dispatcher.CurrentDispatcher;
+            m_NativeImpl = new PopupBorder { Dispatcher = Dispatcher };
         }
 
+        private System.Action<FrameWindow> m_OnLoaded;
         private readonly System.Action<FrameWindow> m_OnClosed;
+        private readonly PopupBorder m_NativeImpl;
 
         public Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
@@ -45,7 +50,16 @@ namespace Hnc.Controls.Views
         public void ToggleToolArea() { }
         public bool ToolAreaExpanded { get; set; }
         public void ShowToolBar(bool arg0) { }
-        public void Show() { }
+        public void Show()
+        {
+            System.Action<FrameWindow> onLoaded = m_OnLoaded;
+            m_OnLoaded = null;
+            if (onLoaded == null)
+                return;
+            if (Loaded != null)
+                Loaded(this);
+            onLoaded(this);
+        }
         public bool disposed { get; set; }
         public global::Hnc.Controls.Views.MainMenuItem FindMenuItem(string selectedMenuTabId) { return default(global::Hnc.Controls.Views.MainMenuItem); }
         public void SelectMenuTab(global::Hnc.Controls.MainMenuItemStyle picture, bool arg1) { }
@@ -95,7 +109,7 @@ namespace Hnc.Controls.Views
         public global::Hnc.Controls.Engine Engine { get; set; }
         public void ShowStatusBar(bool arg0) { }
         public global::Hnc.Controls.Views.StatusBarPanel StatusBarPanel { get; set; }
-        public global::Hnc.Controls.Views.PopupBorder GetNativeImpl() { return default(global::Hnc.Controls.Views.PopupBorder); }
+        public global::Hnc.Controls.Views.PopupBorder GetNativeImpl() { return m_NativeImpl; }
         public global::Hnc.Controls.Views.Launcher Launcher { get; set; }
         public void ActivateFrame() { }
         public global::System.IntPtr GetWindowHandle(bool arg0 = false) { return default(global::System.IntPtr); }
