@@ -1,8 +1,32 @@
 // Stand-in for Hnc.Controls.Views.FrameWindow of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// One that the frame manager creates has its bars, panels, launcher and native border; it is loaded when first shown, and
+// closing it asks Closing, then runs its close callback.
 namespace Hnc.Controls.Views
 {
     public class FrameWindow : global::Hnc.Controls.Views.IView
     {
+        public FrameWindow() { }
+
+        internal FrameWindow(global::Hnc.Controls.Engine engine, System.Action<FrameWindow> onLoaded, System.Action<FrameWindow> onClosed)
+        {
+            Engine = engine;
+            m_OnLoaded = onLoaded;
+            m_OnClosed = onClosed;
+            TitleBar = new TitleBar();
+            MenuBar = new MenuBar();
+            ToolBoxPanel = new ToolBoxPanel();
+            ToolBarPanel = new ToolBarPanel();
+            StatusBarPanel = new StatusBarPanel();
+            WorkspaceManager = new WorkspaceManager();
+            Launcher = new Launcher();
+            Dispatcher = global::System.Windows.Threading.Dispatcher.CurrentDispatcher;
+            m_NativeImpl = new PopupBorder { Dispatcher = Dispatcher };
+        }
+
+        private System.Action<FrameWindow> m_OnLoaded;
+        private readonly System.Action<FrameWindow> m_OnClosed;
+        private readonly PopupBorder m_NativeImpl;
+
         public Hnc.Controls.AttrType.Visibility Visibility { get; set; }
 
         public enum UpdatePriority
@@ -26,7 +50,16 @@ namespace Hnc.Controls.Views
         public void ToggleToolArea() { }
         public bool ToolAreaExpanded { get; set; }
         public void ShowToolBar(bool arg0) { }
-        public void Show() { }
+        public void Show()
+        {
+            System.Action<FrameWindow> onLoaded = m_OnLoaded;
+            m_OnLoaded = null;
+            if (onLoaded == null)
+                return;
+            if (Loaded != null)
+                Loaded(this);
+            onLoaded(this);
+        }
         public bool disposed { get; set; }
         public global::Hnc.Controls.Views.MainMenuItem FindMenuItem(string selectedMenuTabId) { return default(global::Hnc.Controls.Views.MainMenuItem); }
         public void SelectMenuTab(global::Hnc.Controls.MainMenuItemStyle picture, bool arg1) { }
@@ -76,12 +109,24 @@ namespace Hnc.Controls.Views
         public global::Hnc.Controls.Engine Engine { get; set; }
         public void ShowStatusBar(bool arg0) { }
         public global::Hnc.Controls.Views.StatusBarPanel StatusBarPanel { get; set; }
-        public global::Hnc.Controls.Views.PopupBorder GetNativeImpl() { return default(global::Hnc.Controls.Views.PopupBorder); }
+        public global::Hnc.Controls.Views.PopupBorder GetNativeImpl() { return m_NativeImpl; }
         public global::Hnc.Controls.Views.Launcher Launcher { get; set; }
         public void ActivateFrame() { }
         public global::System.IntPtr GetWindowHandle(bool arg0 = false) { return default(global::System.IntPtr); }
         public void UpdateLayout() { }
-        public void Close() { }
+        public void Close()
+        {
+            if (disposed)
+                return;
+            global::System.ComponentModel.CancelEventArgs args = new global::System.ComponentModel.CancelEventArgs();
+            if (Closing != null)
+                Closing(this, args);
+            if (args.Cancel)
+                return;
+            disposed = true;
+            if (m_OnClosed != null)
+                m_OnClosed(this);
+        }
         public void Activate() { }
         public global::System.Windows.WindowState WindowState { get { return m_WindowStateValue == null ? default(global::System.Windows.WindowState) : (global::System.Windows.WindowState)m_WindowStateValue; } set { m_WindowStateValue = value; } }
         private object m_WindowStateValue;
