@@ -386,12 +386,11 @@ namespace Hword
                 }
                 else if (type == Type.FileSaveHTM)
                 {
-                    // FileSaveHTM maps to "html" and FileSaveHTML to "htm".
-                    defaultExt = "html";
+                    defaultExt = "htm";
                 }
                 else if (type == Type.FileSaveHTML)
                 {
-                    defaultExt = "htm";
+                    defaultExt = "html";
                 }
                 else
                 {

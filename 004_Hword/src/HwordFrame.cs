@@ -2478,8 +2478,7 @@ namespace Hword
             }
 
             // The frame is locked (wait cursor, updates ignored) for opens into the current frame,
-            // or when there is no document. Every exit after this point must unlock it; some early
-            // returns below leave it locked.
+            // or when there is no document. Every exit after this point must unlock it.
             if (openType == OpenType.OPEN_CURFRAME)
                 SetFrameEventLock(true);
 
@@ -2534,10 +2533,16 @@ namespace Hword
             {
                 NetfficeUtilProxy module = new NetfficeUtilProxy();
                 if (!module.IsUsable())
+                {
+                    SetFrameEventLock(false);
                     return false;
+                }
 
                 if (!module.InitProtocolModule())
+                {
+                    SetFrameEventLock(false);
                     return false;
+                }
 
                 if (module.IsFileLocked(filePath))
                 {
@@ -2546,7 +2551,10 @@ namespace Hword
                     Hnc.Controls.MessageBox.Result result = Hnc.Controls.MessageBox.Show(HwordApp.ControlEngine, msg, HwordApp.ControlEngine.StringManager.AppName,
                         Hnc.Controls.MessageBox.ButtonStyle.Base_YesNo, Hnc.Controls.MessageBox.IconStyle.Icon_Question);
                     if (result != Hnc.Controls.MessageBox.Result.Yes)
+                    {
+                        SetFrameEventLock(false);
                         return false;
+                    }
 
                     isLockFileAndOpenReadOnlyMode = true;
                 }
@@ -2555,6 +2563,7 @@ namespace Hword
                 if (string.IsNullOrEmpty(tempFilepath))
                 {
                     ShowFileNotFoundMessage(filePath);
+                    SetFrameEventLock(false);
                     return false;
                 }
                 openFilePath = tempFilepath;
@@ -3488,9 +3497,8 @@ namespace Hword
                 else
                 {
                     string filepath = doc.GetFilePath();
-                    // Substring(1) drops the dot. An extension-less path makes Substring(1) throw
-                    // on the empty string.
-                    string ext = Path.GetExtension(filepath).Substring(1).ToUpper();
+                    // TrimStart drops the dot; an extension-less path gives an empty extension.
+                    string ext = Path.GetExtension(filepath).TrimStart('.').ToUpper();
 
                     // 해당 FileDlg 출력
                     if (ext == "DOC" || ext == "DOT")

@@ -1087,8 +1087,6 @@ namespace Hword.Dlg
                 int type = Set.GetInt((int)ItemId.IDC_COMBO_ShadeApplyTo);
                 shadeApplytoCombo.SelectedIndex = GetApplyToIndex(type);
                 shadeApplytoCombo.Commanding += ApplyToShade_Commanding;
-                // This overwrites the page-border target with the shading target value.
-                mApplyToPageBorder = type;
             }
             #endregion
         }

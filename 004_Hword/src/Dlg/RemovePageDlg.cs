@@ -70,9 +70,9 @@ namespace Hword.Dlg
 					int pageRangeStart = 0;
 					int pageRangeEnd = 0;
 
-					// Input is split on '-': "5" removes one page, "-7" runs from page 0 to 7,
-					// "3-" leaves the end at 0, "3-7" is a full range. Any other count of parts is
-					// rejected.
+					// Input is split on '-': "5" removes one page, "-7" runs from page 1 to 7,
+					// "3-" runs from page 3 to the last page, "3-7" is a full range. Any other count
+					// of parts is rejected.
 					string[] arrTextRange = strEdit.Split( new char[] { '-' } );
 					try
 					{
@@ -87,6 +87,7 @@ namespace Hword.Dlg
 						{
 							if ( arrTextRange[0].Length == 0 )
 							{
+								pageRangeStart = 1;
 								pageRangeEnd = int.Parse( arrTextRange[1] );
 								// A zero end page means "to the last page", so "-0" and "3-0" both
 								// extend to TotalPageNumber.
@@ -95,9 +96,8 @@ namespace Hword.Dlg
 							}
 							else if ( arrTextRange[1].Length == 0 )
 							{
-								// With "3-" the end stays 0, which fails the start > end check
-								// below, so an open end is always rejected.
 								pageRangeStart = int.Parse( arrTextRange[0] );
+								pageRangeEnd = TotalPageNumber;
 							}
 							else
 							{
@@ -114,8 +114,7 @@ namespace Hword.Dlg
 						}
 
 						// Start must be at least 1, the end no later than TotalPageNumber, and
-						// start no greater than end; "-7" therefore fails because its start stays
-						// 0.
+						// start no greater than end.
 						if ( pageRangeStart <= 0 || pageRangeEnd > TotalPageNumber || pageRangeStart > pageRangeEnd )
 						{
 							HwordApp.Framework.InfoMessageUsingKey( "IDS_PAGE_REMOVE_ERROR_RANGE" );

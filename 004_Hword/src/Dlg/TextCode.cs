@@ -261,11 +261,10 @@ namespace Hword.Dlg
                     int readSize = 1024 > sr.BaseStream.Length ? (int)sr.BaseStream.Length : 1024;
                     char[] charBuffers = new char[readSize];
 
+                    int readCount = 0;
                     if (readSize > 0)
-                        sr.Read(charBuffers, 0, charBuffers.Length - 1);
-                    // The string is built from the whole array, so any slots the read did not fill
-                    // stay as '\0' characters.
-                    previewBuf = new string(charBuffers);
+                        readCount = sr.Read(charBuffers, 0, charBuffers.Length);
+                    previewBuf = new string(charBuffers, 0, readCount);
                     sr.Close();
                 }
 
