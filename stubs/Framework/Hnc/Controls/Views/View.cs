@@ -115,6 +115,13 @@ namespace Hnc.Controls.Views
 
         public event EventHandler Commanding;
 
+        /// <summary>Raises Commanding, as the view does when the user acts on it (the layout loader's controls call it).</summary>
+        internal void RaiseCommanding()
+        {
+            if (Commanding != null)
+                Commanding(this, EventArgs.Empty);
+        }
+
         // Handlers are kept as a Delegate so that the view loads where WPF does not.
         private Delegate m_KeyDownHandlers;
 

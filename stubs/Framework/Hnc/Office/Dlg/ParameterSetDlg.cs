@@ -1,5 +1,10 @@
-// Stand-in for Hnc.Office.Dlg.ParameterSetDlg of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Office.Dlg.ParameterSetDlg of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls,
+// and a stand-in for the framework's layout loader: it reads the dialog's layout (ux/<uxXmlPath> beside the dialog's assembly, a list of
+// views by widget type and id) and makes a plain widget of each, and on Windows shows them in the plainest WPF controls with OK and Cancel.
 using System;
+using System.IO;
+using System.Xml;
+using Hnc.Controls.Views;
 using Hnc.Controls;
 using HncParameterSetModule;
 
@@ -83,7 +88,131 @@ namespace Hnc.Office.Dlg
         public bool IsDisposed { get; set; }
         public ParameterSetDlg() : base(null) { }
         public void InitComponent() { }
-        public global::Hnc.Controls.Widgets.Widget Find(string id) { return default(global::Hnc.Controls.Widgets.Widget); }
+
+        /// <summary>The view with the id, the layout loaded first; a view that is not there is traced.</summary>
+        public override View Find(string id, bool recursive = true)
+        {
+            LoadLayout();
+            View view = base.Find(id, recursive);
+            if (view == null)
+                System.Diagnostics.Trace.WriteLine("ParameterSetDlg: no view '" + id + "' in " + UxXmlPath);
+            return view;
+        }
+
+        public global::Hnc.Controls.Widgets.Widget Find(string id) { return Find(id, true) as global::Hnc.Controls.Widgets.Widget; }
+
+        private bool m_IsLayoutLoaded;
+
+        // Namespaces that a layout element's name is looked up in, then the dialog's own namespace.
+        private static readonly string[] s_ViewNamespaces = { "Hnc.Controls.Widgets.", "Hnc.Controls.Panels.", "Hnc.Controls.Views.", "Hnc.Office.Controls.Widgets." };
+
+        /// <summary>
+        /// Reads the layout once: each element of ux/UxXmlPath (beside the assembly of the dialog's type) is a view
+        /// whose element name is its type and whose id attribute is its id; it is added after the children already there.
+        /// </summary>
+        private void LoadLayout()
+        {
+            if (m_IsLayoutLoaded || string.IsNullOrEmpty(UxXmlPath))
+                return;
+            m_IsLayoutLoaded = true;
+            string path = Path.Combine(Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "ux"), UxXmlPath);
+            if (!File.Exists(path))
+                return;
+            XmlDocument document = new XmlDocument();
+            document.Load(path);
+            foreach (XmlNode node in document.DocumentElement.ChildNodes)
+            {
+                if (node.NodeType != XmlNodeType.Element)
+                    continue;
+                Type type = null;
+                foreach (string ns in s_ViewNamespaces)
+                    type = type ?? typeof(View).Assembly.GetType(ns + node.Name);
+                type = type ?? GetType().Assembly.GetType(GetType().Namespace + "." + node.Name);
+                if (type == null || !typeof(View).IsAssignableFrom(type))
+                    throw new InvalidDataException(path + ": no view type " + node.Name);
+                View view = type.GetConstructor(new[] { typeof(Engine) }) != null
+                    ? (View)Activator.CreateInstance(type, Engine)
+                    : (View)Activator.CreateInstance(type);
+                view.Engine = Engine;
+                view.Id = node.Attributes["id"].Value;
+                Children.Add(view);
+            }
+        }
+
+        /// <summary>
+        /// The dialog's window (Windows only): each view of the layout as the plainest WPF control of its kind, bound
+        /// to the widget, then OK and Cancel, which end the dialog through OnOK and OnCancel.
+        /// </summary>
+        protected override object CreateNativeImpl()
+        {
+            LoadLayout();
+            System.Windows.Window window = new System.Windows.Window { Title = Title, SizeToContent = System.Windows.SizeToContent.WidthAndHeight };
+            System.Windows.Controls.StackPanel panel = new System.Windows.Controls.StackPanel { Margin = new System.Windows.Thickness(8) };
+            System.Collections.Generic.List<System.Windows.Data.BindingExpressionBase> bindings = new System.Collections.Generic.List<System.Windows.Data.BindingExpressionBase>();
+            // After the program has acted on a view: the controls show the widgets anew, and the window closes once the dialog ended.
+            Action acted = () =>
+            {
+                foreach (System.Windows.Data.BindingExpressionBase binding in bindings)
+                    binding.UpdateTarget();
+                if (DialogResult.HasValue)
+                    window.Close();
+            };
+            Func<System.Windows.FrameworkElement, System.Windows.DependencyProperty, View, string, System.Windows.FrameworkElement> bind = (control, property, view, path) =>
+            {
+                bindings.Add(control.SetBinding(property, new System.Windows.Data.Binding(path) { Source = view, Mode = System.Windows.Data.BindingMode.TwoWay, UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged }));
+                return control;
+            };
+            foreach (View view in Children)
+            {
+                View widget = view;
+                System.Windows.FrameworkElement control = null;
+                System.Collections.IEnumerable items = null;
+                if (widget is Hnc.Controls.Widgets.Edit)
+                    control = bind(new Hnc.Controls.Native.EditImpl(), System.Windows.Controls.TextBox.TextProperty, widget, "Text");
+                else if (widget is Hnc.Controls.Widgets.Spin)
+                    control = bind(new Hnc.Controls.Native.SpinImpl(), System.Windows.Controls.TextBox.TextProperty, widget, "Cur");
+                else if (widget is Hnc.Controls.Widgets.Check || widget is Hnc.Controls.Widgets.Radio)
+                {
+                    System.Windows.Controls.Primitives.ToggleButton toggle = widget is Hnc.Controls.Widgets.Radio ? new Hnc.Controls.Native.RadioButtonImpl { GroupName = widget.Id } : (System.Windows.Controls.Primitives.ToggleButton)new System.Windows.Controls.CheckBox();
+                    toggle.Content = widget.Caption ?? widget.Id;
+                    toggle.Click += (sender, e) => { widget.RaiseCommanding(); acted(); };
+                    control = bind(toggle, System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty, widget, "IsChecked");
+                }
+                else if (widget is Hnc.Controls.Widgets.Combo || widget is Hnc.Controls.Widgets.List)
+                {
+                    items = widget is Hnc.Controls.Widgets.Combo ? ((Hnc.Controls.Widgets.Combo)widget).ItemsSource : ((Hnc.Controls.Widgets.List)widget).ItemsSource;
+                    System.Windows.Controls.Primitives.Selector selector = widget is Hnc.Controls.Widgets.Combo ? new Hnc.Controls.Native.ComboImpl { IsEditable = ((Hnc.Controls.Widgets.Combo)widget).IsEditable } : (System.Windows.Controls.Primitives.Selector)new Hnc.Controls.Native.ListImpl();
+                    selector.DisplayMemberPath = "Caption";
+                    selector.ItemsSource = items;
+                    control = bind(selector, System.Windows.Controls.Primitives.Selector.SelectedIndexProperty, widget, "SelectedIndex");
+                    selector.SelectionChanged += (sender, e) => { widget.RaiseCommanding(); acted(); };
+                }
+                else if (widget is Hnc.Controls.Widgets.Button)
+                {
+                    System.Windows.Controls.Button button = new System.Windows.Controls.Button { Content = widget.Caption ?? widget.Id };
+                    button.Click += (sender, e) => { widget.RaiseCommanding(); acted(); };
+                    control = button;
+                }
+                else if (widget is Hnc.Controls.Widgets.Label)
+                    control = bind(new System.Windows.Controls.Label(), System.Windows.Controls.ContentControl.ContentProperty, widget, "Text");
+                if (control == null)
+                    continue;
+                control.Margin = new System.Windows.Thickness(2);
+                bind(control, System.Windows.UIElement.IsEnabledProperty, widget, "IsEnabled");
+                widget.SetNativeImpl(control);
+                panel.Children.Add(control);
+            }
+            System.Windows.Controls.StackPanel buttons = new System.Windows.Controls.StackPanel { Orientation = System.Windows.Controls.Orientation.Horizontal, HorizontalAlignment = System.Windows.HorizontalAlignment.Right };
+            System.Windows.Controls.Button ok = new System.Windows.Controls.Button { Content = "OK", IsDefault = true, MinWidth = 75, Margin = new System.Windows.Thickness(2) };
+            ok.Click += (sender, e) => { OnOK(); acted(); };
+            System.Windows.Controls.Button cancel = new System.Windows.Controls.Button { Content = "Cancel", IsCancel = true, MinWidth = 75, Margin = new System.Windows.Thickness(2) };
+            cancel.Click += (sender, e) => { OnCancel(); acted(); };
+            buttons.Children.Add(ok);
+            buttons.Children.Add(cancel);
+            panel.Children.Add(buttons);
+            window.Content = panel;
+            return window;
+        }
         public void ShowWindow() { }
         public void HideWindow(bool arg0) { }
         protected virtual void OnSizeChanged() { }
