@@ -1,5 +1,9 @@
-// Stand-in for Hnc.Controls.Views.Dialog of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Controls.Views.Dialog of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls,
+// and for the framework's layout loader: a dialog reads its layout (ux/<uxXmlPath> beside the assembly of the dialog's type, a list of
+// views by type and id) and makes a plain widget of each, which Find returns.
 using System;
+using System.IO;
+using System.Xml;
 
 namespace Hnc.Controls.Views
 {
@@ -92,7 +96,61 @@ namespace Hnc.Controls.Views
         {
         }
         public Dialog() : base(null) { }
-        public Dialog(global::Hnc.Controls.Engine engine, string arg1) : base(engine) { }
+        public Dialog(global::Hnc.Controls.Engine engine, string uxXmlPath) : base(engine)
+        {
+            UxXmlPath = uxXmlPath;
+        }
+
+        public string UxXmlPath { get; private set; }
+
+        /// <summary>The view with the id, the layout loaded first; a view that is not there is traced.</summary>
+        public override View Find(string id, bool recursive = true)
+        {
+            LoadLayout();
+            View view = base.Find(id, recursive);
+            if (view == null)
+                System.Diagnostics.Trace.WriteLine("Dialog: no view '" + id + "' in " + UxXmlPath);
+            return view;
+        }
+
+        private bool m_IsLayoutLoaded;
+
+        // Namespaces that a layout element's name is looked up in, then the dialog's own namespace.
+        private static readonly string[] s_ViewNamespaces = { "Hnc.Controls.Widgets.", "Hnc.Controls.Panels.", "Hnc.Controls.Views.", "Hnc.Office.Controls.Widgets." };
+
+        /// <summary>
+        /// Reads the layout once: each element of ux/UxXmlPath (beside the assembly of the dialog's type) is a view
+        /// whose element name is its type and whose id attribute is its id; it is added after the children already there.
+        /// </summary>
+        protected void LoadLayout()
+        {
+            if (m_IsLayoutLoaded || string.IsNullOrEmpty(UxXmlPath))
+                return;
+            m_IsLayoutLoaded = true;
+            string path = Path.Combine(Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "ux"), UxXmlPath);
+            if (!File.Exists(path))
+                return;
+            XmlDocument document = new XmlDocument();
+            document.Load(path);
+            foreach (XmlNode node in document.DocumentElement.ChildNodes)
+            {
+                if (node.NodeType != XmlNodeType.Element)
+                    continue;
+                Type type = null;
+                foreach (string ns in s_ViewNamespaces)
+                    type = type ?? typeof(View).Assembly.GetType(ns + node.Name);
+                type = type ?? GetType().Assembly.GetType(GetType().Namespace + "." + node.Name);
+                if (type == null || !typeof(View).IsAssignableFrom(type))
+                    throw new InvalidDataException(path + ": no view type " + node.Name);
+                View view = type.GetConstructor(new[] { typeof(Engine) }) != null
+                    ? (View)Activator.CreateInstance(type, Engine)
+                    : (View)Activator.CreateInstance(type);
+                view.Engine = Engine;
+                view.Id = node.Attributes["id"].Value;
+                Children.Add(view);
+            }
+        }
+
         protected virtual void OnActivated() { }
         protected virtual void OnInitDialog() { }
         protected virtual void OnOK() { }

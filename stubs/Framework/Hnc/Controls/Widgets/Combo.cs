@@ -4,7 +4,7 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Combo : Widget, ITextEditable, ISelectable
+    public class Combo : Widget, ITextEditable, ISelectEditable
     {
         public Combo(Engine engine) : base(engine)
         {

@@ -4,7 +4,7 @@ using Hnc.Controls.Views;
 
 namespace Hnc.Controls.Widgets
 {
-    public class Spin : Widget, IRangeable
+    public class Spin : Widget, IRangeable, INumberEditable
     {
         public Spin(Engine engine) : base(engine)
         {

@@ -1,9 +1,6 @@
-// Stand-in for Hnc.Office.Dlg.ParameterSetDlg of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls,
-// and a stand-in for the framework's layout loader: it reads the dialog's layout (ux/<uxXmlPath> beside the dialog's assembly, a list of
-// views by widget type and id) and makes a plain widget of each, and on Windows shows them in the plainest WPF controls with OK and Cancel.
+// Stand-in for Hnc.Office.Dlg.ParameterSetDlg of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// On Windows its window shows the views of its layout (see Dialog) in the plainest WPF controls, with OK and Cancel.
 using System;
-using System.IO;
-using System.Xml;
 using Hnc.Controls.Views;
 using Hnc.Controls;
 using HncParameterSetModule;
@@ -12,12 +9,9 @@ namespace Hnc.Office.Dlg
 {
     public class ParameterSetDlg : Hnc.Controls.Views.Dialog
     {
-        public ParameterSetDlg(Engine engine, string uxXmlPath) : base(engine)
+        public ParameterSetDlg(Engine engine, string uxXmlPath) : base(engine, uxXmlPath)
         {
-            UxXmlPath = uxXmlPath;
         }
-
-        public string UxXmlPath { get; private set; }
 
         public HncParameterSet Set { get; set; }
 
@@ -88,56 +82,7 @@ namespace Hnc.Office.Dlg
         public bool IsDisposed { get; set; }
         public ParameterSetDlg() : base(null) { }
         public void InitComponent() { }
-
-        /// <summary>The view with the id, the layout loaded first; a view that is not there is traced.</summary>
-        public override View Find(string id, bool recursive = true)
-        {
-            LoadLayout();
-            View view = base.Find(id, recursive);
-            if (view == null)
-                System.Diagnostics.Trace.WriteLine("ParameterSetDlg: no view '" + id + "' in " + UxXmlPath);
-            return view;
-        }
-
         public global::Hnc.Controls.Widgets.Widget Find(string id) { return Find(id, true) as global::Hnc.Controls.Widgets.Widget; }
-
-        private bool m_IsLayoutLoaded;
-
-        // Namespaces that a layout element's name is looked up in, then the dialog's own namespace.
-        private static readonly string[] s_ViewNamespaces = { "Hnc.Controls.Widgets.", "Hnc.Controls.Panels.", "Hnc.Controls.Views.", "Hnc.Office.Controls.Widgets." };
-
-        /// <summary>
-        /// Reads the layout once: each element of ux/UxXmlPath (beside the assembly of the dialog's type) is a view
-        /// whose element name is its type and whose id attribute is its id; it is added after the children already there.
-        /// </summary>
-        private void LoadLayout()
-        {
-            if (m_IsLayoutLoaded || string.IsNullOrEmpty(UxXmlPath))
-                return;
-            m_IsLayoutLoaded = true;
-            string path = Path.Combine(Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "ux"), UxXmlPath);
-            if (!File.Exists(path))
-                return;
-            XmlDocument document = new XmlDocument();
-            document.Load(path);
-            foreach (XmlNode node in document.DocumentElement.ChildNodes)
-            {
-                if (node.NodeType != XmlNodeType.Element)
-                    continue;
-                Type type = null;
-                foreach (string ns in s_ViewNamespaces)
-                    type = type ?? typeof(View).Assembly.GetType(ns + node.Name);
-                type = type ?? GetType().Assembly.GetType(GetType().Namespace + "." + node.Name);
-                if (type == null || !typeof(View).IsAssignableFrom(type))
-                    throw new InvalidDataException(path + ": no view type " + node.Name);
-                View view = type.GetConstructor(new[] { typeof(Engine) }) != null
-                    ? (View)Activator.CreateInstance(type, Engine)
-                    : (View)Activator.CreateInstance(type);
-                view.Engine = Engine;
-                view.Id = node.Attributes["id"].Value;
-                Children.Add(view);
-            }
-        }
 
         /// <summary>
         /// The dialog's window (Windows only): each view of the layout as the plainest WPF control of its kind, bound
