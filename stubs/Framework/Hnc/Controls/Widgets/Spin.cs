@@ -81,7 +81,12 @@ namespace Hnc.Controls.Widgets
         public void Select(int start, int length)
         {
         }
-        public double Value { get; set; }
+        /// <summary>The current value, the same as Cur.</summary>
+        public double Value
+        {
+            get { return Cur; }
+            set { Cur = value; }
+        }
         public object Increase { get; set; }
         public event global::System.Windows.RoutedEventHandler GotFocused { add { m_GotFocusedHandlers = System.Delegate.Combine(m_GotFocusedHandlers, value); } remove { m_GotFocusedHandlers = System.Delegate.Remove(m_GotFocusedHandlers, value); } }
         private System.Delegate m_GotFocusedHandlers;

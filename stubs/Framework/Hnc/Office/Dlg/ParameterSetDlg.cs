@@ -92,13 +92,21 @@ namespace Hnc.Office.Dlg
         {
             LoadLayout();
             System.Windows.Window window = new System.Windows.Window { Title = Title, SizeToContent = System.Windows.SizeToContent.WidthAndHeight };
-            System.Windows.Controls.StackPanel panel = new System.Windows.Controls.StackPanel { Margin = new System.Windows.Thickness(8) };
+            System.Windows.Controls.StackPanel panel = new System.Windows.Controls.StackPanel();
             System.Collections.Generic.List<System.Windows.Data.BindingExpressionBase> bindings = new System.Collections.Generic.List<System.Windows.Data.BindingExpressionBase>();
-            // After the program has acted on a view: the controls show the widgets anew, and the window closes once the dialog ended.
-            Action acted = () =>
+            // After the user acted on a view (null: on OK or Cancel): the view raises Commanding to the program, the controls
+            // show the widgets anew and the window closes once the dialog ended; not while the window is built or already acting.
+            bool acting = false;
+            Action<View> acted = view =>
             {
+                if (acting || !window.IsLoaded)
+                    return;
+                acting = true;
+                if (view != null)
+                    view.RaiseCommanding();
                 foreach (System.Windows.Data.BindingExpressionBase binding in bindings)
                     binding.UpdateTarget();
+                acting = false;
                 if (DialogResult.HasValue)
                     window.Close();
             };
@@ -111,7 +119,6 @@ namespace Hnc.Office.Dlg
             {
                 View widget = view;
                 System.Windows.FrameworkElement control = null;
-                System.Collections.IEnumerable items = null;
                 if (widget is Hnc.Controls.Widgets.Edit)
                     control = bind(new Hnc.Controls.Native.EditImpl(), System.Windows.Controls.TextBox.TextProperty, widget, "Text");
                 else if (widget is Hnc.Controls.Widgets.Spin)
@@ -120,38 +127,36 @@ namespace Hnc.Office.Dlg
                 {
                     System.Windows.Controls.Primitives.ToggleButton toggle = widget is Hnc.Controls.Widgets.Radio ? new Hnc.Controls.Native.RadioButtonImpl { GroupName = widget.Id } : (System.Windows.Controls.Primitives.ToggleButton)new System.Windows.Controls.CheckBox();
                     toggle.Content = widget.Caption ?? widget.Id;
-                    toggle.Click += (sender, e) => { widget.RaiseCommanding(); acted(); };
+                    toggle.Click += (sender, e) => acted(widget);
                     control = bind(toggle, System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty, widget, "IsChecked");
                 }
                 else if (widget is Hnc.Controls.Widgets.Combo || widget is Hnc.Controls.Widgets.List)
                 {
-                    items = widget is Hnc.Controls.Widgets.Combo ? ((Hnc.Controls.Widgets.Combo)widget).ItemsSource : ((Hnc.Controls.Widgets.List)widget).ItemsSource;
                     System.Windows.Controls.Primitives.Selector selector = widget is Hnc.Controls.Widgets.Combo ? new Hnc.Controls.Native.ComboImpl { IsEditable = ((Hnc.Controls.Widgets.Combo)widget).IsEditable } : (System.Windows.Controls.Primitives.Selector)new Hnc.Controls.Native.ListImpl();
                     selector.DisplayMemberPath = "Caption";
-                    selector.ItemsSource = items;
+                    selector.ItemsSource = widget is Hnc.Controls.Widgets.Combo ? ((Hnc.Controls.Widgets.Combo)widget).ItemsSource : ((Hnc.Controls.Widgets.List)widget).ItemsSource;
                     control = bind(selector, System.Windows.Controls.Primitives.Selector.SelectedIndexProperty, widget, "SelectedIndex");
-                    selector.SelectionChanged += (sender, e) => { widget.RaiseCommanding(); acted(); };
+                    selector.SelectionChanged += (sender, e) => acted(widget);
                 }
                 else if (widget is Hnc.Controls.Widgets.Button)
                 {
                     System.Windows.Controls.Button button = new System.Windows.Controls.Button { Content = widget.Caption ?? widget.Id };
-                    button.Click += (sender, e) => { widget.RaiseCommanding(); acted(); };
+                    button.Click += (sender, e) => acted(widget);
                     control = button;
                 }
                 else if (widget is Hnc.Controls.Widgets.Label)
-                    control = bind(new System.Windows.Controls.Label(), System.Windows.Controls.ContentControl.ContentProperty, widget, "Text");
+                    control = bind(new System.Windows.Controls.Label(), System.Windows.Controls.ContentControl.ContentProperty, widget, "Caption");
                 if (control == null)
                     continue;
-                control.Margin = new System.Windows.Thickness(2);
                 bind(control, System.Windows.UIElement.IsEnabledProperty, widget, "IsEnabled");
                 widget.SetNativeImpl(control);
                 panel.Children.Add(control);
             }
             System.Windows.Controls.StackPanel buttons = new System.Windows.Controls.StackPanel { Orientation = System.Windows.Controls.Orientation.Horizontal, HorizontalAlignment = System.Windows.HorizontalAlignment.Right };
-            System.Windows.Controls.Button ok = new System.Windows.Controls.Button { Content = "OK", IsDefault = true, MinWidth = 75, Margin = new System.Windows.Thickness(2) };
-            ok.Click += (sender, e) => { OnOK(); acted(); };
-            System.Windows.Controls.Button cancel = new System.Windows.Controls.Button { Content = "Cancel", IsCancel = true, MinWidth = 75, Margin = new System.Windows.Thickness(2) };
-            cancel.Click += (sender, e) => { OnCancel(); acted(); };
+            System.Windows.Controls.Button ok = new System.Windows.Controls.Button { Content = "OK", IsDefault = true };
+            ok.Click += (sender, e) => { OnOK(); acted(null); };
+            System.Windows.Controls.Button cancel = new System.Windows.Controls.Button { Content = "Cancel", IsCancel = true };
+            cancel.Click += (sender, e) => { OnCancel(); acted(null); };
             buttons.Children.Add(ok);
             buttons.Children.Add(cancel);
             panel.Children.Add(buttons);
