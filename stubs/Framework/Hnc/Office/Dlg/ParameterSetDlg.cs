@@ -91,7 +91,7 @@ namespace Hnc.Office.Dlg
         protected override object CreateNativeImpl()
         {
             LoadLayout();
-            System.Windows.Window window = new System.Windows.Window { Title = Title, SizeToContent = System.Windows.SizeToContent.WidthAndHeight };
+            System.Windows.Window window = new System.Windows.Window { Title = Title ?? Caption, SizeToContent = System.Windows.SizeToContent.WidthAndHeight };
             System.Windows.Controls.StackPanel panel = new System.Windows.Controls.StackPanel();
             System.Collections.Generic.List<System.Windows.Data.BindingExpressionBase> bindings = new System.Collections.Generic.List<System.Windows.Data.BindingExpressionBase>();
             // After the user acted on a view (null: on OK or Cancel): the view raises Commanding to the program, the controls
@@ -125,7 +125,7 @@ namespace Hnc.Office.Dlg
                     control = bind(new Hnc.Controls.Native.SpinImpl(), System.Windows.Controls.TextBox.TextProperty, widget, "Cur");
                 else if (widget is Hnc.Controls.Widgets.Check || widget is Hnc.Controls.Widgets.Radio)
                 {
-                    System.Windows.Controls.Primitives.ToggleButton toggle = widget is Hnc.Controls.Widgets.Radio ? new Hnc.Controls.Native.RadioButtonImpl { GroupName = widget.Id } : (System.Windows.Controls.Primitives.ToggleButton)new System.Windows.Controls.CheckBox();
+                    System.Windows.Controls.Primitives.ToggleButton toggle = widget is Hnc.Controls.Widgets.Radio ? new Hnc.Controls.Native.RadioButtonImpl() : (System.Windows.Controls.Primitives.ToggleButton)new System.Windows.Controls.CheckBox();
                     toggle.Content = widget.Caption ?? widget.Id;
                     toggle.Click += (sender, e) => acted(widget);
                     control = bind(toggle, System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty, widget, "IsChecked");
@@ -136,6 +136,9 @@ namespace Hnc.Office.Dlg
                     selector.DisplayMemberPath = "Caption";
                     selector.ItemsSource = widget is Hnc.Controls.Widgets.Combo ? ((Hnc.Controls.Widgets.Combo)widget).ItemsSource : ((Hnc.Controls.Widgets.List)widget).ItemsSource;
                     control = bind(selector, System.Windows.Controls.Primitives.Selector.SelectedIndexProperty, widget, "SelectedIndex");
+                    // A combo's text goes to the widget, and an editable one shows the widget's text too.
+                    if (widget is Hnc.Controls.Widgets.Combo)
+                        selector.SetBinding(System.Windows.Controls.ComboBox.TextProperty, new System.Windows.Data.Binding("Text") { Source = widget, Mode = ((Hnc.Controls.Widgets.Combo)widget).IsEditable ? System.Windows.Data.BindingMode.TwoWay : System.Windows.Data.BindingMode.OneWayToSource, UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged });
                     selector.SelectionChanged += (sender, e) => acted(widget);
                 }
                 else if (widget is Hnc.Controls.Widgets.Button)
