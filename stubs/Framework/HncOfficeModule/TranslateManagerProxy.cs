@@ -3,6 +3,9 @@ namespace HncOfficeModule
 {
     public class TranslateManagerProxy
     {
-        public static global::HncOfficeModule.TRANSLATE_STATE TRANSLATE_STATE { get; set; }
+        public enum TRANSLATE_STATE
+        {
+            TRANSLATE_STATE_READY = 1,
+        }
     }
 }

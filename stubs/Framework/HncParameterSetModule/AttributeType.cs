@@ -4,6 +4,6 @@ namespace HncParameterSetModule
     public class AttributeType
     {
         public const int ATTR_Float = 1;
-        public static long ATTR_Enum8 { get; set; }
+        public const long ATTR_Enum8 = 2;
     }
 }

@@ -3,14 +3,14 @@ namespace HncParameterSetModule
 {
     public class ContentControlType
     {
-        public static int COMBOBOX { get; set; }
-        public static int DOCPARTLIST { get; set; }
-        public static int CHECKBOX { get; set; }
-        public static int RICHTEXT { get; set; }
-        public static int PLAINTEXT { get; set; }
-        public static int PICTURE { get; set; }
-        public static int DROPDOWNLIST { get; set; }
-        public static int DATEPICKER { get; set; }
-        public static int REPEATINGSECTION { get; set; }
+        public const int COMBOBOX = 1;
+        public const int DOCPARTLIST = 2;
+        public const int CHECKBOX = 3;
+        public const int RICHTEXT = 4;
+        public const int PLAINTEXT = 5;
+        public const int PICTURE = 6;
+        public const int DROPDOWNLIST = 7;
+        public const int DATEPICKER = 8;
+        public const int REPEATINGSECTION = 9;
     }
 }

@@ -3,19 +3,19 @@ namespace HncParameterSetModule
 {
     public class Find_Replace_Mode
     {
-        public static int IsSimilarCharacters { get; set; }
-        public static int IsCharacterWidth { get; set; }
-        public static int IsSpecialCharacters { get; set; }
-        public static int IsMedicalUnits { get; set; }
-        public static int IsSearchAll { get; set; }
-        public static int BringKoreanSearchList { get; set; }
-        public static int BringChSearchList { get; set; }
-        public static int BringMedicalSearchList { get; set; }
-        public static int Direction { get; set; }
-        public static int WholeWordOnly { get; set; }
-        public static int MatchCase { get; set; }
-        public static int Replace { get; set; }
-        public static int Find { get; set; }
-        public static int Mode { get; set; }
+        public const int IsSimilarCharacters = 1;
+        public const int IsCharacterWidth = 2;
+        public const int IsSpecialCharacters = 3;
+        public const int IsMedicalUnits = 4;
+        public const int IsSearchAll = 5;
+        public const int BringKoreanSearchList = 6;
+        public const int BringChSearchList = 7;
+        public const int BringMedicalSearchList = 8;
+        public const int Direction = 9;
+        public const int WholeWordOnly = 10;
+        public const int MatchCase = 11;
+        public const int Replace = 12;
+        public const int Find = 13;
+        public const int Mode = 14;
     }
 }

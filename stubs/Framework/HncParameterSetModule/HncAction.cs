@@ -30,10 +30,10 @@ namespace HncParameterSetModule
         private readonly int setId;
         public int GetSetId() { return setId; }
         public bool GetDefault(global::HncParameterSetModule.HncParameterSet set) { return default(bool); }
-        public int HWDACTION_viewoption_zoom { get; set; }
-        public int HWDACTION_findandreplace_replaceall { get; set; }
-        public int HWDACTION_findandreplace_replace { get; set; }
-        public int HWDACTION_findandreplace_find { get; set; }
+        public const int HWDACTION_viewoption_zoom = 1;
+        public const int HWDACTION_findandreplace_replaceall = 2;
+        public const int HWDACTION_findandreplace_replace = 3;
+        public const int HWDACTION_findandreplace_find = 4;
         public int GetItemCount() { return default(int); }
         public void OpenItem(int nSelectIndex) { }
         public void DeleteAllItems() { }

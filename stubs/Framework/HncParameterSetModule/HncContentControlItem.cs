@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class HncContentControlItem
     {
-        public static int TYPE { get; set; }
+        public const int TYPE = 1;
     }
 }

@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class HncDialogId
     {
-        public static int INSERT_PICTURE_FROM_FILE { get; set; }
+        public const int INSERT_PICTURE_FROM_FILE = 0xD402;
     }
 }

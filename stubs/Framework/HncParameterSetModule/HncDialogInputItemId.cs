@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class HncDialogInputItemId
     {
-        public static int SYMBOLBOOKMARK { get; set; }
+        public const int SYMBOLBOOKMARK = 1;
     }
 }

@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class HncDialogInputItemRadio
     {
-        public static int Value { get; set; }
+        public const int Value = 1;
     }
 }

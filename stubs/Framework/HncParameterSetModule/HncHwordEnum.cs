@@ -3,15 +3,15 @@ namespace HncParameterSetModule
 {
     public class HncHwordEnum
     {
-        public static int A_IE_PasteSpecialDialog { get; set; }
-        public static int A_StringReplaceAll { get; set; }
-        public static int A_StringReplace { get; set; }
-        public static int A_StringSearch { get; set; }
-        public static int HieroOutCv_CharNot { get; set; }
-        public static int AllReplMode { get; set; }
-        public static int AllRepl_Append_Yes { get; set; }
-        public static int AllRepl { get; set; }
-        public static uint BA { get; set; }
-        public static int SET_COUNT_ConvertKor { get; set; }
+        public const int A_IE_PasteSpecialDialog = 11;
+        public const int A_StringReplaceAll = 2;
+        public const int A_StringReplace = 3;
+        public const int A_StringSearch = 4;
+        public const int HieroOutCv_CharNot = 5;
+        public const int AllReplMode = 6;
+        public const int AllRepl_Append_Yes = 1;
+        public const int AllRepl = 8;
+        public const uint BA = 9u;
+        public const int SET_COUNT_ConvertKor = 10;
     }
 }

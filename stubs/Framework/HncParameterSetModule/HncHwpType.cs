@@ -3,9 +3,9 @@ namespace HncParameterSetModule
 {
     public class HncHwpType
     {
-        public static uint PIT_SI32 { get; set; }
-        public static uint PIT_BSTR { get; set; }
-        public static uint PIT_UI { get; set; }
-        public static uint PIT_Unsigned { get; set; }
+        public const uint PIT_SI32 = 2u;
+        public const uint PIT_BSTR = 1u;
+        public const uint PIT_UI = 3u;
+        public const uint PIT_Unsigned = 4u;
     }
 }

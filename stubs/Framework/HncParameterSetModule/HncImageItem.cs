@@ -3,8 +3,8 @@ namespace HncParameterSetModule
 {
     public class HncImageItem
     {
-        public static int HEIGHT { get; set; }
-        public static int WIDTH { get; set; }
-        public static int FILENAME { get; set; }
+        public const int HEIGHT = 1;
+        public const int WIDTH = 2;
+        public const int FILENAME = 3;
     }
 }

@@ -293,7 +293,7 @@ namespace HncParameterSetModule
         public void SetItemSet(uint id, HncParameterSet value) { SetItemSet((int)id, value); }
 
         public HncParameterSet GetItemSet(uint id) { return GetItemSet((int)id); }
-        public static int InitialValue { get; set; }
+        public const int InitialValue = (int)global::HncParameterSetModule.ParamType.InitialValue;
 
         public enum ParamType
         {

@@ -6,6 +6,6 @@ namespace HncParameterSetModule
         public const int HNCPARAMETERSET_TRANSBRUSH = 1;
         public const int HNCPARAMETERSET_GRADIENTFILL = 2;
         public const int HNCPARAMETERSET_WORKSPACE_FILL = 3;
-        public static int HNCPARAMETERSET_ZOOM { get; set; }
+        public const int HNCPARAMETERSET_ZOOM = 4;
     }
 }

@@ -3,9 +3,9 @@ namespace HncParameterSetModule
 {
     public class HncSetId
     {
-        public static int SET_IMAGE { get; set; }
-        public static int SET_CONTENTCONROL { get; set; }
-        public static int SET_DIALOG_INPUT { get; set; }
-        public static int SET_TEXTTOTABLE_DLG { get; set; }
+        public const int SET_IMAGE = 1;
+        public const int SET_CONTENTCONROL = 2;
+        public const int SET_DIALOG_INPUT = 3;
+        public const int SET_TEXTTOTABLE_DLG = 4;
     }
 }

@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class HncTextFontItem
     {
-        public static int NAME { get; set; }
+        public const int NAME = 1;
     }
 }

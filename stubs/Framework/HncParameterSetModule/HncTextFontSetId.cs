@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class HncTextFontSetId
     {
-        public static int SET_FONT { get; set; }
+        public const int SET_FONT = 2;
     }
 }

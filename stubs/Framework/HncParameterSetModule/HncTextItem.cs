@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class HncTextItem
     {
-        public static int TEXT { get; set; }
+        public const int TEXT = 1;
     }
 }

@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class HncTextSetId
     {
-        public static int SET_TEXT { get; set; }
+        public const int SET_TEXT = 1;
     }
 }

@@ -3,10 +3,10 @@ namespace HncParameterSetModule
 {
     public class HncTextToTableItem
     {
-        public static int TEXT_TO_TABLE_SEPARETOR { get; set; }
-        public static int TEXT_TO_TABLE_COLUMN_WIDTH_TYPE { get; set; }
-        public static int TEXT_TO_TABLE_COLUMN_WIDTH_VALUE { get; set; }
-        public static int TEXT_TO_TABLE_COLUMN { get; set; }
-        public static int TEXT_TO_TABLE_ORDER { get; set; }
+        public const int TEXT_TO_TABLE_SEPARETOR = 1;
+        public const int TEXT_TO_TABLE_COLUMN_WIDTH_TYPE = 2;
+        public const int TEXT_TO_TABLE_COLUMN_WIDTH_VALUE = 3;
+        public const int TEXT_TO_TABLE_COLUMN = 4;
+        public const int TEXT_TO_TABLE_ORDER = 5;
     }
 }

@@ -3,9 +3,9 @@ namespace HncParameterSetModule
 {
     public class ItemType
     {
-        public static int TYPE_CHAR { get; set; }
-        public static int TYPE_BOOLEAN { get; set; }
-        public static int TYPE_NOTI { get; set; }
-        public static int TYPE_UINT { get; set; }
+        public const int TYPE_CHAR = 1;
+        public const int TYPE_BOOLEAN = 2;
+        public const int TYPE_NOTI = 3;
+        public const int TYPE_UINT = 4;
     }
 }

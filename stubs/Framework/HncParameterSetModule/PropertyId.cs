@@ -16,13 +16,9 @@ namespace HncParameterSetModule
         public const int GRADIENTFILL_PROP_TILE_MODE = 10;
         public const int GRADIENTFILL_PROP_PATHGRADIENT_TYPE = 11;
         public const int GRADIENTFILL_PROP_LINEARGRADIENT_ANGLE = 12;
-        public static int WDOC_PROP_ZOOM_PAGENUM { get; set; }
-        public static int WDOC_PROP_ZOOM_SCALE { get; set; }
-        public static int WDOC_PROP_ZOOM_TYPE { get; set; }
-        public static int WCMD_PROP_PASTE_FROM_CLIPBOARD { get; set; }
-        public uint PrsetShowPreviewChange { get; set; }
-        public uint PrsetDisabledLinkedStyles { get; set; }
-        public uint PrsetCharStyleId { get; set; }
-        public uint PrsetParaStyleId { get; set; }
+        public const int WDOC_PROP_ZOOM_PAGENUM = 14;
+        public const int WDOC_PROP_ZOOM_SCALE = 15;
+        public const int WDOC_PROP_ZOOM_TYPE = 16;
+        public const int WCMD_PROP_PASTE_FROM_CLIPBOARD = 17;
     }
 }

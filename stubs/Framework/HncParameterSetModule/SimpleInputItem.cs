@@ -3,7 +3,7 @@ namespace HncParameterSetModule
 {
     public class SimpleInputItem
     {
-        public static int RADIO { get; set; }
-        public static int TEXT { get; set; }
+        public const int RADIO = 1;
+        public const int TEXT = 2;
     }
 }

@@ -3,12 +3,12 @@ namespace HncParameterSetModule
 {
     public class TextToTableDlgItem
     {
-        public static int TEXT_PADDING { get; set; }
-        public static int UNDERVALUE { get; set; }
-        public static int AUTOFIT_CONTENTS { get; set; }
-        public static int FIXED_VALUE { get; set; }
-        public static int TYPE_COLUMN { get; set; }
-        public static int ROW_NUMBER { get; set; }
-        public static int TEXT_SEPERATOR { get; set; }
+        public const int TEXT_PADDING = 1;
+        public const int UNDERVALUE = 2;
+        public const int AUTOFIT_CONTENTS = 3;
+        public const int FIXED_VALUE = 4;
+        public const int TYPE_COLUMN = 5;
+        public const int ROW_NUMBER = 6;
+        public const int TEXT_SEPERATOR = 7;
     }
 }

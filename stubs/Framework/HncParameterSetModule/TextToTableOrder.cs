@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class TextToTableOrder
     {
-        public static int TEXT_TAB { get; set; }
+        public const int TEXT_TAB = 1;
     }
 }

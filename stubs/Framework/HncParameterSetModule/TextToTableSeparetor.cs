@@ -3,9 +3,9 @@ namespace HncParameterSetModule
 {
     public class TextToTableSeparetor
     {
-        public static int OTHER { get; set; }
-        public static int COMMA { get; set; }
-        public static int TAB { get; set; }
-        public static int LINE_FEED { get; set; }
+        public const int OTHER = 1;
+        public const int COMMA = 2;
+        public const int TAB = 3;
+        public const int LINE_FEED = 4;
     }
 }

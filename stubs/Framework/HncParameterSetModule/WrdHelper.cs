@@ -3,6 +3,25 @@ namespace HncParameterSetModule
 {
     public class WrdHelper
     {
-        public static global::HncParameterSetModule.SListEnum SListEnum { get; set; }
+        public enum SListEnum
+        {
+            slBlackBullet = 1,
+            slNaeUp = 2,
+            slCHNCircleMark = 3,
+            slCHNUpperChar = 4,
+            slCHNLowerChar = 5,
+            slSingleByte = 6,
+            slDoubleByte = 7,
+            slPictureNumber = 8,
+            slRomeSmall = 9,
+            slRomeBig = 10,
+            slalphaB = 11,
+            slALPHA_DOT = 12,
+            slNumberBracket = 13,
+            slNumberDot = 14,
+            slBullet = 15,
+            slNone = 16,
+            slPictureBullet = 17,
+        }
     }
 }

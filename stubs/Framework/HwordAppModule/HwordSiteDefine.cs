@@ -3,6 +3,10 @@ namespace HwordAppModule
 {
     public class HwordSiteDefine
     {
-        public static global::HwordAppModule.SiteVariableType SiteVariableType { get; set; }
+        public enum SiteVariableType : uint
+        {
+            swWBK_FOLDER = 2,
+            swBACKUP = 3,
+        }
     }
 }

@@ -3,6 +3,6 @@ namespace HwordAppModule
 {
     public class HwordSiteProperty
     {
-        public static uint HwordSitePropertyTextMarkerColor { get; set; }
+        public const uint HwordSitePropertyTextMarkerColor = 1u;
     }
 }

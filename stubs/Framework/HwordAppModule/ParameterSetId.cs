@@ -3,16 +3,16 @@ namespace HwordAppModule
 {
     public class ParameterSetId
     {
-        public static int Modify { get; set; }
-        public static int GetSimpleParagraphStyleShow { get; set; }
-        public static int SetSetStyleIndex { get; set; }
-        public static int SwChangeStyleQFormat { get; set; }
-        public static int DialogParaShape { get; set; }
-        public static int ParaListX2 { get; set; }
-        public static int DirectModify { get; set; }
-        public static int DirectAdd { get; set; }
-        public static int Add { get; set; }
-        public static int SAVEOPTION { get; set; }
-        public static int SET_PREFERENCE_VIEW { get; set; }
+        public const int Modify = 1;
+        public const int GetSimpleParagraphStyleShow = 2;
+        public const int SetSetStyleIndex = 3;
+        public const int SwChangeStyleQFormat = 4;
+        public const int DialogParaShape = 5;
+        public const int ParaListX2 = 6;
+        public const int DirectModify = 7;
+        public const int DirectAdd = 8;
+        public const int Add = 9;
+        public const int SAVEOPTION = 10;
+        public const int SET_PREFERENCE_VIEW = 11;
     }
 }

@@ -3,8 +3,8 @@ namespace HwordAppModule
 {
     public class PreferenceViewItem
     {
-        public static int ZOOMRATIO_FLAG { get; set; }
-        public static int ZOOM_RATIO { get; set; }
-        public static int ZOOM_TYPE { get; set; }
+        public const int ZOOMRATIO_FLAG = 1;
+        public const int ZOOM_RATIO = 2;
+        public const int ZOOM_TYPE = 3;
     }
 }

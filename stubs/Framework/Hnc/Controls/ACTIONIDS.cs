@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class ACTIONIDS
     {
-        public static int ZoomSetZoom { get; set; }
+        public const int ZoomSetZoom = 1;
     }
 }

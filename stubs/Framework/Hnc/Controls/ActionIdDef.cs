@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class ActionIdDef
     {
-        public static int ACTIONID_ZOOM { get; set; }
+        public const int ACTIONID_ZOOM = 1;
     }
 }

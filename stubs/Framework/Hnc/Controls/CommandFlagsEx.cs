@@ -3,12 +3,12 @@ namespace Hnc.Controls
 {
     public class CommandFlagsEx
     {
-        public static uint HWPMARKER_IGNORE_OLE_SERVER_MODE { get; set; }
-        public static uint HWPDOCUMENT_ENABLE_COUNTER_DRM_ONLY_ON_PRINTSET { get; set; }
-        public static uint HWPDOCUMENT_ENABLE_COUNTER_DRM { get; set; }
-        public static uint HWPDOCUMENT_IGNORE_EDIT_AUTHORITY { get; set; }
-        public static uint HWPMARKER_ENABLE_IN_MANAGEMENT_RESTRICTION_MODE { get; set; }
-        public static uint HWPDOCUMENT_IGNORE_LICENSE_EXPRIED { get; set; }
-        public static uint HWPMARKER_ALWAYS_ENABLE { get; set; }
+        public const uint HWPMARKER_IGNORE_OLE_SERVER_MODE = 0x400u;
+        public const uint HWPDOCUMENT_ENABLE_COUNTER_DRM_ONLY_ON_PRINTSET = 0x200u;
+        public const uint HWPDOCUMENT_ENABLE_COUNTER_DRM = 0x100u;
+        public const uint HWPDOCUMENT_IGNORE_EDIT_AUTHORITY = 0x20u;
+        public const uint HWPMARKER_ENABLE_IN_MANAGEMENT_RESTRICTION_MODE = 0x8u;
+        public const uint HWPDOCUMENT_IGNORE_LICENSE_EXPRIED = 0x4u;
+        public const uint HWPMARKER_ALWAYS_ENABLE = 0x80u;
     }
 }

@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class DialogButtons
     {
-        public static int YESNO { get; set; }
+        public const int YESNO = 1;
     }
 }

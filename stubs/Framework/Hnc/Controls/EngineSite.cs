@@ -3,6 +3,12 @@ namespace Hnc.Controls
 {
     public class EngineSite
     {
-        public static global::HncParameterSetModule.PropertyId PropertyId { get; set; }
+        public enum PropertyId : uint
+        {
+            PrsetShowPreviewChange = 4,
+            PrsetDisabledLinkedStyles = 5,
+            PrsetCharStyleId = 6,
+            PrsetParaStyleId = 7,
+        }
     }
 }

@@ -3,11 +3,11 @@ namespace Hnc.Controls
 {
     public class FrameActorId
     {
-        public static int DialogSimpleParaShape { get; set; }
-        public static int DialogCharShape { get; set; }
-        public static int SimpleStyleShow { get; set; }
-        public static int SwChangeStyleQFormat { get; set; }
-        public static int DirectModify { get; set; }
-        public static int DirectAddStyle { get; set; }
+        public const int DialogSimpleParaShape = 1;
+        public const int DialogCharShape = 2;
+        public const int SimpleStyleShow = 3;
+        public const int SwChangeStyleQFormat = 4;
+        public const int DirectModify = 5;
+        public const int DirectAddStyle = 6;
     }
 }

@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class HftUnitType
     {
-        public static int Pt { get; set; }
+        public const int Pt = 1;
     }
 }

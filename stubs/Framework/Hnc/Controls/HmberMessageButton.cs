@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class HmberMessageButton
     {
-        public static int YesNo { get; set; }
+        public const int YesNo = 1;
     }
 }

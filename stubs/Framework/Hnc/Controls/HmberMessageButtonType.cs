@@ -3,7 +3,7 @@ namespace Hnc.Controls
 {
     public class HmberMessageButtonType
     {
-        public static int MSB_YES { get; set; }
-        public static int MSB_NONE { get; set; }
+        public const int MSB_YES = 1;
+        public const int MSB_NONE = 2;
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Controls
 {
     public class MessageBoxButtonsUsingKey
     {
-        public static object OKCancel { get; set; }
-        public static int YesNo { get; set; }
+        public const int OKCancel = 2;
+        public const int YesNo = 1;
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Controls
 {
     public class OfficeBarContentType
     {
-        public static uint StyleModify { get; set; }
-        public static uint StyleAdd { get; set; }
+        public const uint StyleModify = 1u;
+        public const uint StyleAdd = 2u;
     }
 }

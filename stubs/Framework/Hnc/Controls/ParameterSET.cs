@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class ParameterSET
     {
-        public static uint kSetZoom { get; set; }
+        public const uint kSetZoom = 1u;
     }
 }

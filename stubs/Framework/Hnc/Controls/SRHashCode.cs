@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class SRHashCode
     {
-        public static int IDS_EQUATION_EQUATIONLABEL { get; set; }
+        public const int IDS_EQUATION_EQUATIONLABEL = 1;
     }
 }

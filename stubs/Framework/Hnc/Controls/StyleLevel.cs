@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class StyleLevel
     {
-        public static int UserStyle { get; set; }
+        public const int UserStyle = 1;
     }
 }

@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class SubStyle
     {
-        public static int AltDirect { get; set; }
+        public const int AltDirect = 1;
     }
 }

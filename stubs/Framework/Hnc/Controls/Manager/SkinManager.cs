@@ -12,8 +12,12 @@ namespace Hnc.Controls.Manager
 
         public System.Collections.IDictionary Dic { get; private set; }
         public static string AppSystemTheme { get; set; }
-        public static global::Hnc.Controls.Manager.ThemeType ThemeType { get; set; }
-        public static object GetAppSystemTheme() { return default(object); }
+        public enum ThemeType
+        {
+            Light = 1,
+            Dark = 2,
+        }
+        public static ThemeType GetAppSystemTheme() { return default(ThemeType); }
         public static string DarkTheme { get; set; }
         public static string LightGrayTheme { get; set; }
         public static string DramezaTheme { get; set; }

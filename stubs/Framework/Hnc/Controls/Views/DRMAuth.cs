@@ -3,6 +3,6 @@ namespace Hnc.Controls.Views
 {
     public class DRMAuth
     {
-        public static long eDRMAUTH_EDIT { get; set; }
+        public const long eDRMAUTH_EDIT = 2;
     }
 }

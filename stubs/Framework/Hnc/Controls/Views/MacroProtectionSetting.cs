@@ -3,6 +3,6 @@ namespace Hnc.Controls.Views
 {
     public class MacroProtectionSetting
     {
-        public static int SelectedSecurityLevel { get; set; }
+        public const int SelectedSecurityLevel = 0;
     }
 }

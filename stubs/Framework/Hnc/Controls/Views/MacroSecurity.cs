@@ -3,7 +3,7 @@ namespace Hnc.Controls.Views
 {
     public class MacroSecurity
     {
-        public static int REST { get; set; }
-        public static int LOW { get; set; }
+        public const int REST = 3;
+        public const int LOW = 0;
     }
 }

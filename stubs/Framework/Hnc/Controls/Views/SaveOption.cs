@@ -3,13 +3,13 @@ namespace Hnc.Controls.Views
 {
     public class SaveOption
     {
-        public static int OPT_CHAGNEOVERWRITE { get; set; }
-        public static int OPT_USE_COPYHANDLE { get; set; }
-        public static int OPT_CONDOCNAMELINK { get; set; }
-        public static int OPT_PASSWORD { get; set; }
-        public static int OPT_HRC_FILE { get; set; }
-        public static int OPT_INVALID_PICTURE { get; set; }
-        public static int OPT_INFO_FILE { get; set; }
-        public static int OPT_FILE_LINK { get; set; }
+        public const int OPT_CHAGNEOVERWRITE = 1;
+        public const int OPT_USE_COPYHANDLE = 2;
+        public const int OPT_CONDOCNAMELINK = 3;
+        public const int OPT_PASSWORD = 4;
+        public const int OPT_HRC_FILE = 5;
+        public const int OPT_INVALID_PICTURE = 6;
+        public const int OPT_INFO_FILE = 7;
+        public const int OPT_FILE_LINK = 8;
     }
 }

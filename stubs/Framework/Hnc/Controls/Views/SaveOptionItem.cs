@@ -3,13 +3,13 @@ namespace Hnc.Controls.Views
 {
     public class SaveOptionItem
     {
-        public static int OVERWRITE { get; set; }
-        public static int FILE_HANDLE { get; set; }
-        public static int DOCUMENT_PATH { get; set; }
-        public static int PASSWORD { get; set; }
-        public static int HRC_FILE { get; set; }
-        public static int ALTTEXT { get; set; }
-        public static int INFO_FILE { get; set; }
-        public static int DOCUMENT_LINK { get; set; }
+        public const int OVERWRITE = 1;
+        public const int FILE_HANDLE = 2;
+        public const int DOCUMENT_PATH = 3;
+        public const int PASSWORD = 4;
+        public const int HRC_FILE = 5;
+        public const int ALTTEXT = 6;
+        public const int INFO_FILE = 7;
+        public const int DOCUMENT_LINK = 8;
     }
 }

@@ -3,6 +3,6 @@ namespace Hnc.Controls.Views
 {
     public class ScriptType
     {
-        public static int VBA { get; set; }
+        public const int VBA = 1;
     }
 }

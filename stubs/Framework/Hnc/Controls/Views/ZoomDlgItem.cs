@@ -3,8 +3,8 @@ namespace Hnc.Controls.Views
 {
     public class ZoomDlgItem
     {
-        public static int ZOOM_TYPE { get; set; }
-        public static int ZOOM { get; set; }
-        public static int ZOOMLIST { get; set; }
+        public const int ZOOM_TYPE = 1;
+        public const int ZOOM = 2;
+        public const int ZOOMLIST = 3;
     }
 }

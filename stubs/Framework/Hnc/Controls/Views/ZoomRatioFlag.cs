@@ -3,6 +3,6 @@ namespace Hnc.Controls.Views
 {
     public class ZoomRatioFlag
     {
-        public static int ZOOMRATIO_APPLY_ALL_PAGES { get; set; }
+        public const int ZOOMRATIO_APPLY_ALL_PAGES = 1;
     }
 }

@@ -3,6 +3,9 @@ namespace Hnc.Office.Dlg
 {
     public class CommonDlg
     {
-        public static global::Hnc.Controls.TALRETEC_FD_SAVEASTYPE_ALLFORMAT TALRETEC_FD_SAVEASTYPE_ALLFORMAT { get; set; }
+        public enum TALRETEC_FD_SAVEASTYPE_ALLFORMAT
+        {
+            AS_HANGUL_HTML = 1,
+        }
     }
 }
