@@ -140,8 +140,11 @@ namespace HncBaseModule
             return m_Checks.TryGetValue(id, out value) && value;
         }
 
+        private readonly System.Collections.Generic.Dictionary<uint, CTRL_STATE> m_ControlStates = new System.Collections.Generic.Dictionary<uint, CTRL_STATE>();
+
         public void SetControlState(uint id, CTRL_STATE state)
         {
+            m_ControlStates[id] = state;
         }
 
         public virtual bool ShowDialog(IntPtr hWnd)
@@ -165,7 +168,7 @@ namespace HncBaseModule
         public void AddMenu(uint arg0, string toolString) { }
         public void AddControlItem(uint arg0, uint arg1, string arg2) { }
         public void EnableOpenDropDown() { }
-        public global::HncBaseModule.ExplorerStyleFileDlg.CTRL_STATE GetControlState(uint arg0) { return default(global::HncBaseModule.ExplorerStyleFileDlg.CTRL_STATE); }
+        public global::HncBaseModule.ExplorerStyleFileDlg.CTRL_STATE GetControlState(uint arg0) { CTRL_STATE state; return m_ControlStates.TryGetValue(arg0, out state) ? state : default(CTRL_STATE); }
         public ExplorerStyleFileDlg() { }
         public ExplorerStyleFileDlg(global::HncBaseModule.ExplorerStyleFileDlg.DIALOG_TYPE type, global::Hnc.Office.Dlg.OfficeFramework framework) { }
         protected virtual void Dispose(bool disposing) { }

@@ -46,8 +46,10 @@ namespace HwordAppModule
         public void LoadAutoSaveFiles() { }
         public void UpdateAllWindow() { }
         public string GetServerFileId() { return default(string); }
-        public bool IsActiveView() { return default(bool); }
-        public void SetActiveView(object arg0) { }
+        private object m_ActiveView;
+        /// <summary>Whether a view was made active through SetActiveView.</summary>
+        public bool IsActiveView() { return m_ActiveView != null; }
+        public void SetActiveView(object arg0) { m_ActiveView = arg0; }
         public global::HwordAppModule.HwordTranslateManagerProxy GetTranslateManager() { return default(global::HwordAppModule.HwordTranslateManagerProxy); }
         public string EnumPrinterInfoList() { return default(string); }
         public void OnDlgRealTimeSearch() { }

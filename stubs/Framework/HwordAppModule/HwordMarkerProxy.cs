@@ -93,7 +93,7 @@ namespace HwordAppModule
         public bool? IsCheckedAuthor(string caption) { return default(bool?); }
         public int GetCurrentStyleIndex() { return default(int); }
         public bool? IsHightLightMouseMode() { return default(bool?); }
-        public int GetCharShapeHighlightIndex() { return default(int); }
+        public int GetCharShapeHighlightIndex() { return m_CharShapeHighlightIndex; }
         public bool GetCurrentNumberingLibraryIndex(ref int numType, ref int selectIndex) { return default(bool); }
         public global::System.Array GetNumberingLibrary(int historyType) { return default(global::System.Array); }
         public bool IsQFormatStyle(int styleIndex) { return default(bool); }
@@ -131,7 +131,8 @@ namespace HwordAppModule
         public bool StartHanjaConvertion(bool isAlwaysShow, int replaceOption, bool isInsertedByDefault, bool userConvertSetSelected) { return default(bool); }
         public int GetMacroSize() { return default(int); }
         public void SetMouseModeHighLight(bool arg0) { }
-        public void SetCharShapeHighlightIndex(int arg0) { }
+        private int m_CharShapeHighlightIndex;
+        public void SetCharShapeHighlightIndex(int arg0) { m_CharShapeHighlightIndex = arg0; }
         public void ChangeFFDDListItem(string name) { }
         public string GetCaptionLabel(string label, int arg1) { return default(string); }
         public bool IsValidPrintRange(object range) { return default(bool); }

@@ -4,8 +4,9 @@ namespace HwordAppModule
     public class HwordTrackChangeViewProxy
     {
         public void OnMouseWheel(global::System.IntPtr wParam, global::System.IntPtr lParam) { }
-        public void SetZoomState(double zoom) { }
-        public double GetZoomState() { return default(double); }
+        private double m_ZoomState;
+        public void SetZoomState(double zoom) { m_ZoomState = zoom; }
+        public double GetZoomState() { return m_ZoomState; }
         public void OnScroll(int arg0, int command, int pos) { }
         public void SetDocument(global::HwordAppModule.HwordDocProxy doc) { }
         public void DestroyView() { }

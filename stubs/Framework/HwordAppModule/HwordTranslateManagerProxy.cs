@@ -26,8 +26,9 @@ namespace HwordAppModule
         public global::System.Collections.ArrayList GetInvaildTranslateItems(int nType) { return default(global::System.Collections.ArrayList); }
         public bool GetTranslateList(int nType, int itemsCount, ref global::System.Collections.Generic.List<global::HwordAppModule.TranslateData> ltItem) { return default(bool); }
         public int GetTranslateListCount(int nType) { return default(int); }
-        public void SetValidData(int nType, bool arg1) { }
-        public bool IsValidData(int nType) { return default(bool); }
+        private readonly global::System.Collections.Generic.Dictionary<int, bool> m_ValidData = new global::System.Collections.Generic.Dictionary<int, bool>();
+        public void SetValidData(int nType, bool arg1) { m_ValidData[nType] = arg1; }
+        public bool IsValidData(int nType) { bool valid; return m_ValidData.TryGetValue(nType, out valid) && valid; }
         public bool IsPreviousHistory() { return default(bool); }
         public void OnAccountSetting() { }
         public void OnRefreshTranslationCapacity() { }

@@ -9,9 +9,10 @@ namespace HwordAppModule
         public bool DBConnectorOpen(string path, string arg1) { return default(bool); }
         public string GetPathToAbsolute(string szPath) { return default(string); }
         public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType type, int groupIndex, int itemIndex) { return default(global::HncParameterSetModule.HncParameterSet); }
-        public void SetUserInfo(global::HwordAppModule.UserInfo userInfo_Name, string text) { }
+        private readonly global::System.Collections.Generic.Dictionary<object, string> m_UserInfo = new global::System.Collections.Generic.Dictionary<object, string>();
+        public void SetUserInfo(global::HwordAppModule.UserInfo userInfo_Name, string text) { m_UserInfo[userInfo_Name] = text; }
         public uint GetDefualtUnit() { return default(uint); }
-        public string GetUserInfo(global::HwordAppModule.UserInfo userInfo_Name) { return default(string); }
+        public string GetUserInfo(global::HwordAppModule.UserInfo userInfo_Name) { return GetUserInfo((object)userInfo_Name); }
         public string GetItemName(int arg0, int groupIndex, int itemIndex) { return default(string); }
         public string GetShapeName(int type) { return default(string); }
         public global::System.Collections.Generic.KeyValuePair<int, int> GetCurrentAddShapeUIIndex() { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
@@ -43,7 +44,9 @@ namespace HwordAppModule
         public global::System.Collections.Generic.KeyValuePair<int, int> GetChartShapeShadowIndex() { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
         public int GetShapeSoftEdgeIndex() { return default(int); }
         public int GetChartShapeSoftEdgeIndex() { return default(int); }
-        public void SetRecentBrush(global::HncParameterSetModule.HncParameterSet brush, bool arg1) { }
+        private readonly global::System.Collections.Generic.List<global::HncParameterSetModule.HncParameterSet>[] m_RecentBrushes = { new global::System.Collections.Generic.List<global::HncParameterSetModule.HncParameterSet>(), new global::System.Collections.Generic.List<global::HncParameterSetModule.HncParameterSet>() };
+        /// <summary>The newest brush comes first; the flag keeps line brushes apart from fill brushes.</summary>
+        public void SetRecentBrush(global::HncParameterSetModule.HncParameterSet brush, bool arg1) { m_RecentBrushes[arg1 ? 1 : 0].Insert(0, brush); }
         public int GetTextFillTypeIndex() { return default(int); }
         public global::System.Collections.Generic.KeyValuePair<int, int> GetSelctionIndex(int arg0) { return default(global::System.Collections.Generic.KeyValuePair<int, int>); }
         public global::HncParameterSetModule.HncParameterSet GetParameterSet(global::HwordAppModule.ParameterType type) { return default(global::HncParameterSetModule.HncParameterSet); }
@@ -74,11 +77,11 @@ namespace HwordAppModule
         public global::HncParameterSetModule.HncParameterSet GetParameterSet(object pRM_TABLE_BORDERCOLOR, int arg1, int arg2) { return default(global::HncParameterSetModule.HncParameterSet); }
         public int GetCurTableStyleIndex(int groupIndex) { return default(int); }
         public string GetDateString(string arg0) { return default(string); }
-        public string GetUserInfo(object uSER_TITLE) { return default(string); }
+        public string GetUserInfo(object uSER_TITLE) { string text; return uSER_TITLE != null && m_UserInfo.TryGetValue(uSER_TITLE, out text) ? text : null; }
         public global::HncParameterSetModule.HncParameterSet GetImageBrush(int arg0, string path) { return default(global::HncParameterSetModule.HncParameterSet); }
         public void SerializePrintSettingData(global::HncParameterSetModule.HncParameterSet _ParameterSrt, bool arg1) { }
         public string[] GetProductFolderInfo() { return default(string[]); }
         public string[] GetProductInfo() { return default(string[]); }
-        public global::HncParameterSetModule.HncParameterSet GetRecentBrush(int index, bool arg1) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public global::HncParameterSetModule.HncParameterSet GetRecentBrush(int index, bool arg1) { var list = m_RecentBrushes[arg1 ? 1 : 0]; return index >= 0 && index < list.Count ? list[index] : null; }
     }
 }

@@ -14,8 +14,9 @@ namespace Hnc.Controls.Native
         public static void InvalidateRect(global::System.IntPtr oleViewHandle, global::System.IntPtr zero, bool arg2) { }
         public static void DeleteObject(global::System.IntPtr nativeBitmap) { }
         public static void SetParent(global::System.IntPtr arg0, global::System.IntPtr hwnd) { }
-        public static void SetFocus(global::System.IntPtr arg0) { }
-        public static global::System.IntPtr GetFocus() { return default(global::System.IntPtr); }
+        private static global::System.IntPtr s_Focus;
+        public static void SetFocus(global::System.IntPtr arg0) { s_Focus = arg0; }
+        public static global::System.IntPtr GetFocus() { return s_Focus; }
         public static bool EnableWindow(IntPtr hWnd, bool enable)
         {
             return false;

@@ -40,8 +40,10 @@ namespace Hnc.Controls.Views
         public void Update(int arg0) { }
         public void MoveFocusQuickSearchEdit() { }
         public global::System.Windows.Threading.Dispatcher Dispatcher { get; set; }
-        public global::System.Windows.FrameworkElement GetOleInPlaceUIElement() { return default(global::System.Windows.FrameworkElement); }
-        public void SetOleInPlaceUIElement(bool active, object currentView) { }
+        private object m_OleInPlaceUIElement;
+        /// <summary>The view handed to SetOleInPlaceUIElement while in-place activation is on; null once it is off.</summary>
+        public global::System.Windows.FrameworkElement GetOleInPlaceUIElement() { return m_OleInPlaceUIElement as global::System.Windows.FrameworkElement; }
+        public void SetOleInPlaceUIElement(bool active, object currentView) { m_OleInPlaceUIElement = active ? currentView : null; }
         public bool IsFullScreen { get; set; }
         public global::System.Windows.FrameworkElement View { get { return m_ViewValue == null ? default(global::System.Windows.FrameworkElement) : (global::System.Windows.FrameworkElement)m_ViewValue; } set { m_ViewValue = value; } }
         private object m_ViewValue;

@@ -135,8 +135,9 @@ namespace Hnc.Controls.Widgets
         private System.Delegate m_EditGotFocusedHandlers;
         public event global::System.Windows.RoutedEventHandler EditLostFocused { add { m_EditLostFocusedHandlers = System.Delegate.Combine(m_EditLostFocusedHandlers, value); } remove { m_EditLostFocusedHandlers = System.Delegate.Remove(m_EditLostFocusedHandlers, value); } }
         private System.Delegate m_EditLostFocusedHandlers;
-        public int GetItemData(int i) { return default(int); }
-        public void SetItemData(int index, System.Enum data) { }
+        private readonly System.Collections.Generic.Dictionary<int, int> m_ItemData = new System.Collections.Generic.Dictionary<int, int>();
+        public int GetItemData(int i) { int data; return m_ItemData.TryGetValue(i, out data) ? data : 0; }
+        public void SetItemData(int index, System.Enum data) { m_ItemData[index] = System.Convert.ToInt32(data); }
         public double MinWidth { get; set; }
         public void BindSelect(global::HncParameterSetModule.HncParameterSet set, int arg1, int arg2) { }
         public bool IsDropDownOpen { get; set; }

@@ -7,10 +7,12 @@ namespace Hnc.Controls.Widgets
         public event System.EventHandler<global::System.Windows.RoutedEventArgs> SelectionChanged { add { m_SelectionChangedHandlers = System.Delegate.Combine(m_SelectionChangedHandlers, value); } remove { m_SelectionChangedHandlers = System.Delegate.Remove(m_SelectionChangedHandlers, value); } }
         private System.Delegate m_SelectionChangedHandlers;
         public void AddGradientStop() { }
-        public void SetSelectedGradientStopIndex(int selectedIndex) { }
-        public int GetSelectedGradientStopIndex() { return default(int); }
-        public global::Hnc.Controls.Widgets.GradientStopData[] GetGradientStops() { return default(global::Hnc.Controls.Widgets.GradientStopData[]); }
+        private int m_SelectedGradientStopIndex;
+        private global::Hnc.Controls.Widgets.GradientStopData[] m_GradientStops;
+        public void SetSelectedGradientStopIndex(int selectedIndex) { m_SelectedGradientStopIndex = selectedIndex; }
+        public int GetSelectedGradientStopIndex() { return m_SelectedGradientStopIndex; }
+        public global::Hnc.Controls.Widgets.GradientStopData[] GetGradientStops() { return m_GradientStops; }
         public int MaxGradientStops { get; set; }
-        public void SetGradientStopsData(global::Hnc.Controls.Widgets.GradientStopData[] gradientStop) { }
+        public void SetGradientStopsData(global::Hnc.Controls.Widgets.GradientStopData[] gradientStop) { m_GradientStops = gradientStop; }
     }
 }

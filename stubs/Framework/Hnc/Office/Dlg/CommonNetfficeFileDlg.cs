@@ -27,8 +27,9 @@ namespace Hnc.Office.Dlg
         public bool IsRootDir { get; set; }
         public string GetSelectedFilterTypeName() { return null; }
         public List<string> GetSupportedExtList() { return new List<string>(); }
-        public int GetFileTypeComboSelectedIndex() { return 0; }
-        public void SetFileTypeComboSelectedIndex(int index) { }
+        private int m_FileTypeComboSelectedIndex;
+        public int GetFileTypeComboSelectedIndex() { return m_FileTypeComboSelectedIndex; }
+        public void SetFileTypeComboSelectedIndex(int index) { m_FileTypeComboSelectedIndex = index; }
         public virtual void OnSaveOptionButton() { }
         public virtual void OnPasswordButton() { }
         public virtual void OnChangedFileTypeComboIndex() { }

@@ -83,8 +83,9 @@ namespace Hnc.Office.Dlg
         public virtual bool GetDefault(int actionId, ref global::HncParameterSetModule.HncParameterSet engineSet, global::System.IntPtr? marker) { return default(bool); }
         public virtual bool Run(int actionId, global::System.IntPtr? marker) { return default(bool); }
         public virtual void ExecuteCommand(string commandName, string commandArgs = null) { }
-        public void SetOptionString(string arg0, string arg1, bool arg2) { }
-        public string GetOptionString(string arg0) { return default(string); }
+        private readonly System.Collections.Generic.Dictionary<string, string> m_OptionStrings = new System.Collections.Generic.Dictionary<string, string>();
+        public void SetOptionString(string arg0, string arg1, bool arg2) { m_OptionStrings[arg0] = arg1; }
+        public string GetOptionString(string arg0) { string value; return m_OptionStrings.TryGetValue(arg0, out value) ? value : null; }
         public void HideToolTip() { }
         public void ErrorMessage(string str, string caption, int mB_OK, object arg3, int arg4, string arg5) { }
         public void ErrorMessageUsingKey(string arg0, string arg1, int mB_OK, object arg3, int arg4, string arg5) { }
@@ -107,7 +108,6 @@ namespace Hnc.Office.Dlg
         public void InfoMessage(string text) { }
         public int WarningMessage(string text, string caption, object buttons) { return default(int); }
         public int ShowMessageBox(string text, string caption, int arg2, object arg3, int arg4, string arg5) { return default(int); }
-        public int GetOption(string arg0) { return default(int); }
         public void ErrorMessage(string str, string caption, int buttons, object owner, int arg4) { }
         public int WarningMessage(string str, string caption, int buttons, object owner, int arg4) { return default(int); }
         public int ShowMessageBox(string arg0) { return default(int); }
