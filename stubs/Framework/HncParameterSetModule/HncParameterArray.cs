@@ -126,6 +126,7 @@ namespace HncParameterSetModule
             Put(index, value);
         }
         public HncParameterArray() : this(0) { }
-        public global::HncParameterSetModule.HncParameterArray GetItemArray(int i) { return default(global::HncParameterSetModule.HncParameterArray); }
+        /// <summary>The array at index i (one added with Add or set there); null for any other element.</summary>
+        public global::HncParameterSetModule.HncParameterArray GetItemArray(int i) { return Get(i) as HncParameterArray; }
     }
 }

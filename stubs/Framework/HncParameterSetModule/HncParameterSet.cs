@@ -245,7 +245,36 @@ namespace HncParameterSetModule
             object v = Get(id);
             return v == null ? 0f : Convert.ToSingle(v);
         }
-        public global::Hnc.Controls.Widgets.ColorInfo ToColorInfo() { return default(global::Hnc.Controls.Widgets.ColorInfo); }
+        /// <summary>
+        /// Reads this set as a colour set: item 0 the colour type (0 RGB with red in the low byte,
+        /// 2 scheme, 3 system; any other, such as 12 automatic, gives null), item 1 the value, item
+        /// 2 an array of effect sets (item 1 the effect type plus 500, item 0 its value).
+        /// </summary>
+        public global::Hnc.Controls.Widgets.ColorInfo ToColorInfo()
+        {
+            global::Hnc.Controls.Widgets.ColorEffect effect = null;
+            HncParameterArray effects = GetItemArray(2);
+            if (effects != null && effects.GetCount() > 0)
+            {
+                effect = new global::Hnc.Controls.Widgets.ColorEffect();
+                for (int i = 0; i < effects.GetCount(); i++)
+                {
+                    HncParameterSet effectSet = effects.GetItemSet(i);
+                    if (effectSet != null)
+                        effect.Add((global::Hnc.Controls.Widgets.ColorEffectType)(effectSet.GetUInt(1) - 500), effectSet.GetFloat(0));
+                }
+            }
+            uint value = (uint)GetUInt(1);
+            switch (GetInt(0))
+            {
+                case 0:
+                    return new global::Hnc.Controls.Widgets.ColorInfo(direct: global::System.Windows.Media.Color.FromRgb((byte)(value & 0xff), (byte)((value >> 8) & 0xff), (byte)((value >> 16) & 0xff)), effect: effect);
+                case 2:
+                case 3:
+                    return new global::Hnc.Controls.Widgets.ColorInfo(colorSchemeStyle: (global::Hnc.Controls.Widgets.ColorSchemeStyle)value, effect: effect);
+            }
+            return null;
+        }
         /// <summary>Keeps only the items that differ from the other set (nested sets item by item).</summary>
         public void GetDifference(global::HncParameterSetModule.HncParameterSet other)
         {

@@ -7,13 +7,13 @@ namespace Hnc.Controls
         public global::Hnc.Controls.Views.View Sender { get; set; }
         public global::Hnc.Controls.Command Command { get; set; }
         public RunEventArgs() { }
-        public RunEventArgs(object engine, global::Hnc.Controls.Command cmd, global::Hnc.Controls.CommandType commandType, object args) { Command = cmd; CommandType = commandType; }
-        public RunEventArgs(global::Hnc.Controls.Engine engine, object cmd, global::System.Collections.Generic.Dictionary<string, string> args, global::Hnc.Controls.CommandType commandType) { Command = cmd as global::Hnc.Controls.Command; CommandType = commandType; }
+        public RunEventArgs(object engine, global::Hnc.Controls.Command cmd, global::Hnc.Controls.CommandType commandType, object args) { Engine = engine as global::Hnc.Controls.Engine; Command = cmd; CommandType = commandType; ArgDic = args as global::System.Collections.Generic.Dictionary<string, string>; }
+        public RunEventArgs(global::Hnc.Controls.Engine engine, object cmd, global::System.Collections.Generic.Dictionary<string, string> args, global::Hnc.Controls.CommandType commandType) { Engine = engine; Command = cmd as global::Hnc.Controls.Command; ArgDic = args; CommandType = commandType; }
         public global::Hnc.Controls.Engine Engine { get; set; }
         public global::System.Collections.Generic.Dictionary<string, string> ArgDic { get; set; }
         public global::System.Collections.Generic.List<object> AddedDatas { get; set; } = new global::System.Collections.Generic.List<object>();
         public global::System.Collections.Generic.List<object> PreviewDatas { get; set; }
         public global::Hnc.Controls.Views.FrameWindow FrameWindow { get; set; }
-        public RunEventArgs(global::Hnc.Controls.Engine controlEngine, global::Hnc.Controls.Command arg1, object excute) { }
+        public RunEventArgs(global::Hnc.Controls.Engine controlEngine, global::Hnc.Controls.Command arg1, object excute) { Engine = controlEngine; Command = arg1; if (excute is global::Hnc.Controls.CommandType) CommandType = (global::Hnc.Controls.CommandType)excute; }
     }
 }

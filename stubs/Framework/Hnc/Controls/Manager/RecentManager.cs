@@ -4,11 +4,26 @@ namespace Hnc.Controls.Manager
     public class RecentManager
     {
         public static bool GetFramePositionInfo(string appName, string versionName, ref global::System.Windows.Point posLocation, ref global::System.Windows.Size posSize) { return default(bool); }
-        public static string XmlToData(string xml, string attribute) { return default(string); }
-        /// <summary>Callers hand the result to IniManager.AddData, so the neutral value is empty rather than null.</summary>
-        public static string DataToXml(string element, string attribute, string data) { return string.Empty; }
+        /// <summary>The attribute's value in an entry written by DataToXml; null for no entry or no such attribute.</summary>
+        public static string XmlToData(string xml, string attribute)
+        {
+            if (string.IsNullOrEmpty(xml))
+                return null;
+            global::System.Xml.XmlDocument document = new global::System.Xml.XmlDocument();
+            document.XmlResolver = null;
+            document.LoadXml(xml);
+            global::System.Xml.XmlAttribute value = document.DocumentElement.Attributes[attribute];
+            return value == null ? null : value.Value;
+        }
+        /// <summary>One entry, &lt;element attribute="data" /&gt;, as IniManager.AddData stores it.</summary>
+        public static string DataToXml(string element, string attribute, string data)
+        {
+            global::System.Xml.XmlElement root = new global::System.Xml.XmlDocument().CreateElement(element);
+            root.SetAttribute(attribute, data ?? string.Empty);
+            return root.OuterXml;
+        }
         public bool GetLauncherDontShowAgain(string appName) { return default(bool); }
-        public string XmlToData(object arg0, string attribute) { return default(string); }
+        public string XmlToData(object arg0, string attribute) { return XmlToData(arg0 as string, attribute); }
         public global::System.Collections.Generic.List<string> GetRecentSymbols(string appName) { return default(global::System.Collections.Generic.List<string>); }
     }
 }

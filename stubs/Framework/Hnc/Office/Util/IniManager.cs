@@ -45,8 +45,25 @@ namespace Hnc.Office.Util
             if (m_Data.TryGetValue(appName + "\n" + section, out list))
                 list.RemoveAll(xml => Entries(appName, section, element).Contains(xml));
         }
-        public string GetValue(string arg0, string arg1, string arg2, string key, bool arg4) { return default(string); }
-        public void SetValue(string arg0, string arg1, string arg2, string key, string arg4, bool arg5) { }
-        public void AddData(string arg0, string section, object arg2, bool arg3) { }
+        private readonly Dictionary<string, string> m_Values = new Dictionary<string, string>();
+
+        /// <summary>The value stored by SetValue under the same application, section, element and key; null when none was.</summary>
+        public string GetValue(string arg0, string arg1, string arg2, string key, bool arg4)
+        {
+            string value;
+            return m_Values.TryGetValue(arg0 + "\n" + arg1 + "\n" + arg2 + "\n" + key, out value) ? value : null;
+        }
+
+        public void SetValue(string arg0, string arg1, string arg2, string key, string arg4, bool arg5)
+        {
+            m_Values[arg0 + "\n" + arg1 + "\n" + arg2 + "\n" + key] = arg4;
+        }
+
+        /// <summary>An XML node is stored as its markup, anything else as its text.</summary>
+        public void AddData(string arg0, string section, object arg2, bool arg3)
+        {
+            global::System.Xml.XmlNode node = arg2 as global::System.Xml.XmlNode;
+            AddData(arg0, section, node != null ? node.OuterXml : Convert.ToString(arg2), arg3);
+        }
     }
 }
