@@ -1,8 +1,14 @@
-// Stand-in for Hnc.Office.Dlg.PrintDlg_HWord of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Office.Dlg.PrintDlg_HWord of the outside framework: the print dialog that the Hword command table names (PrintDlg) and no class of the program holds; a plain dialog found by DlgFactory.
+using Hnc.Controls;
+
 namespace Hnc.Office.Dlg
 {
-    public class PrintDlg_HWord
+    public class PrintDlg_HWord : ParameterSetDlg
     {
+        public PrintDlg_HWord(Engine engine) : base(engine, null)
+        {
+        }
+
         public class CheckPrintRangeEventArgs : global::System.EventArgs
         {
             public string rangeText;

@@ -1,8 +1,11 @@
-// Stand-in for Hnc.Office.Dlg.ZoomDlg_Hword of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Office.Dlg.ZoomDlg_Hword of the outside framework: the zoom dialog that the Hword command table names (ZoomDlg) and no class of the program holds; a plain dialog found by DlgFactory.
 namespace Hnc.Office.Dlg
 {
     public class ZoomDlg_Hword : global::Hnc.Office.Dlg.ParameterSetDlg
     {
+        public ZoomDlg_Hword(global::Hnc.Controls.Engine engine) : base(engine, null)
+        {
+        }
         public global::Hnc.Controls.IActor DlgSite { get; set; }
         public interface IZoomDlgSite
         {
