@@ -22,7 +22,9 @@ namespace Hnc.Controls.Manager
             root.SetAttribute(attribute, data ?? string.Empty);
             return root.OuterXml;
         }
-        public bool GetLauncherDontShowAgain(string appName) { return default(bool); }
+        // Written by OfficeRecentManager.AddLauncherDontShowAgain.
+        internal readonly global::System.Collections.Generic.Dictionary<string, bool> m_LauncherDontShowAgain = new global::System.Collections.Generic.Dictionary<string, bool>();
+        public bool GetLauncherDontShowAgain(string appName) { bool value; return m_LauncherDontShowAgain.TryGetValue(appName ?? string.Empty, out value) && value; }
         public string XmlToData(object arg0, string attribute) { return XmlToData(arg0 as string, attribute); }
         public global::System.Collections.Generic.List<string> GetRecentSymbols(string appName) { return default(global::System.Collections.Generic.List<string>); }
     }
