@@ -3,19 +3,19 @@ namespace HncParameterSetModule
 {
     public class Find_Replace_Mode
     {
-        public const int IsSimilarCharacters = 1;
-        public const int IsCharacterWidth = 2;
-        public const int IsSpecialCharacters = 3;
-        public const int IsMedicalUnits = 4;
-        public const int IsSearchAll = 5;
-        public const int BringKoreanSearchList = 6;
-        public const int BringChSearchList = 7;
-        public const int BringMedicalSearchList = 8;
-        public const int Direction = 9;
-        public const int WholeWordOnly = 10;
-        public const int MatchCase = 11;
-        public const int Replace = 12;
-        public const int Find = 13;
-        public const int Mode = 14;
+        public const int IsSimilarCharacters = 24;
+        public const int IsCharacterWidth = 23;
+        public const int IsSpecialCharacters = 22;
+        public const int IsMedicalUnits = 21;
+        public const int IsSearchAll = 17;
+        public const int BringKoreanSearchList = 20;
+        public const int BringChSearchList = 19;
+        public const int BringMedicalSearchList = 18;
+        public const int Direction = 2;
+        public const int WholeWordOnly = 16;
+        public const int MatchCase = 15;
+        public const int Replace = 1;
+        public const int Find = 0;
+        public const int Mode = 6;
     }
 }

@@ -3,9 +3,9 @@ namespace HncParameterSetModule
 {
     public class TextToTableSeparetor
     {
-        public const int OTHER = 1;
+        public const int OTHER = 3;
         public const int COMMA = 2;
-        public const int TAB = 3;
-        public const int LINE_FEED = 4;
+        public const int TAB = 1;
+        public const int LINE_FEED = 0;
     }
 }
