@@ -3,6 +3,6 @@ namespace Hnc.Controls.Views
 {
     public class ScriptType
     {
-        public const int VBA = 1;
+        public const int VBA = 8;
     }
 }
