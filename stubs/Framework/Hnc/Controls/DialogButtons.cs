@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class DialogButtons
     {
-        public const int YESNO = 1;
+        public const int YESNO = 4;
     }
 }

@@ -3,6 +3,6 @@ namespace Hnc.Controls
 {
     public class HmberMessageButton
     {
-        public const int YesNo = 1;
+        public const int YesNo = 4;
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Controls
 {
     public class HmberMessageButtonType
     {
-        public const int MSB_YES = 1;
-        public const int MSB_NONE = 2;
+        public const int MSB_YES = 6;
+        public const int MSB_NONE = 0;
     }
 }

@@ -3,7 +3,7 @@ namespace Hnc.Controls
 {
     public class MessageBoxButtonsUsingKey
     {
-        public const int OKCancel = 2;
-        public const int YesNo = 1;
+        public const int OKCancel = 1;
+        public const int YesNo = 4;
     }
 }
