@@ -3,19 +3,19 @@ namespace HncParameterSetModule
 {
     public class Find_Replace_Mode
     {
-        public static int IsSimilarCharacters { get; set; }
-        public static int IsCharacterWidth { get; set; }
-        public static int IsSpecialCharacters { get; set; }
-        public static int IsMedicalUnits { get; set; }
-        public static int IsSearchAll { get; set; }
-        public static int BringKoreanSearchList { get; set; }
-        public static int BringChSearchList { get; set; }
-        public static int BringMedicalSearchList { get; set; }
-        public static int Direction { get; set; }
-        public static int WholeWordOnly { get; set; }
-        public static int MatchCase { get; set; }
-        public static int Replace { get; set; }
-        public static int Find { get; set; }
-        public static int Mode { get; set; }
+        public const int IsSimilarCharacters = 24;
+        public const int IsCharacterWidth = 23;
+        public const int IsSpecialCharacters = 22;
+        public const int IsMedicalUnits = 21;
+        public const int IsSearchAll = 17;
+        public const int BringKoreanSearchList = 20;
+        public const int BringChSearchList = 19;
+        public const int BringMedicalSearchList = 18;
+        public const int Direction = 2;
+        public const int WholeWordOnly = 16;
+        public const int MatchCase = 15;
+        public const int Replace = 1;
+        public const int Find = 0;
+        public const int Mode = 6;
     }
 }

@@ -51,10 +51,10 @@ namespace HncParameterSetModule
                     last.Clone(set);
             return true;
         }
-        public int HWDACTION_viewoption_zoom { get; set; }
-        public int HWDACTION_findandreplace_replaceall { get; set; }
-        public int HWDACTION_findandreplace_replace { get; set; }
-        public int HWDACTION_findandreplace_find { get; set; }
+        public const int HWDACTION_viewoption_zoom = 1;
+        public const int HWDACTION_findandreplace_replaceall = 2;
+        public const int HWDACTION_findandreplace_replace = 3;
+        public const int HWDACTION_findandreplace_find = 4;
         public int GetItemCount() { return default(int); }
         public void OpenItem(int nSelectIndex) { }
         public void DeleteAllItems() { }
