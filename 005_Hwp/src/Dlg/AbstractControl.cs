@@ -217,8 +217,8 @@ namespace Hwp.Dlg
 			get => (m_View is ICheckable checkable) ? checkable.IsChecked : null;
 			set
 			{
-				var checkable = m_View as ICheckable;
-				checkable.IsChecked = value;
+				if (m_View is ICheckable checkable)
+					checkable.IsChecked = value;
 			}
 		}
 

@@ -538,6 +538,7 @@ namespace Hwp.Dlg
     private static XDialogManager s_XDialogManager = null;
     public HwpControlEngine(HwpDlgOfficeFramework officeFramework, bool isActiveXMode = false) : base(officeFramework, false, false, false, isActiveXMode, false)
     {
+      RecentManager = new HwpDlgRecentManager();
     }
     public XDialogManager XDialogManager
     {
