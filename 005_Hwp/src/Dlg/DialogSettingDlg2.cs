@@ -32,6 +32,11 @@ namespace Hwp.Dlg {
 
 		protected override void OnInitPage() {
 			base.OnInitPage();
+			// Made by name, the dialog has no owner's settings: it lists none and cannot add one.
+			if (DialogSetting == null) {
+				AbstractControlGroup.Get("IDC_BTN_DIALOG_SETTING_ADD").IsEnabled = false;
+				return;
+			}
 			var count = DialogSetting.GetCount();
 			for (var i = 0; i < count; i++) {
 				m_List.AddItem(DialogSetting.GetName(i), null);

@@ -183,7 +183,8 @@ namespace Hwp.Dlg
 	}
 
 	/// <summary>
-	/// Strings of a page-hosting dialog, read from the engine's string table.
+	/// Strings of a page-hosting dialog, read from the engine's string table; a key the table lacks
+	/// gives an empty string, as the pages format and show them without a check.
 	/// </summary>
 	public class DialogResource
 	{
@@ -196,7 +197,7 @@ namespace Hwp.Dlg
 
 		public string GetString(string key)
 		{
-			return m_Engine?.StringManager?.GetString(key, false);
+			return m_Engine?.StringManager?.GetString(key, false) ?? "";
 		}
 	}
 }

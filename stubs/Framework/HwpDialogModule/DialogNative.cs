@@ -4,7 +4,7 @@ using HncParameterSetModule;
 
 namespace HwpDialogModule
 {
-    // The native counterpart of a managed page dialog, reached by method name (and the paper list and preview view it offers).
+    // The native counterpart of a managed page dialog, reached by method name (and the paper list, paper history and preview view it offers).
     public class DialogNative
     {
         public DialogNative(string dialogName)
@@ -14,14 +14,33 @@ namespace HwpDialogModule
 
         public string DialogName { get; private set; }
 
+        // The paper names the paper-add dialog saved last (count in item 1, names in item 2), kept for the whole process.
+        private static HncParameterSet s_PaperHistory;
+
+        /// <summary>
+        /// Runs a method of the native side: the paper history is kept as SavePaperHistory hands it and answered to
+        /// LoadPaperHistory (empty before any save); other methods answer false.
+        /// </summary>
         public bool Invoke(string method, HncParameterSet args, HncParameterSet result)
         {
+            if (method == "SavePaperHistory")
+            {
+                s_PaperHistory = new HncParameterSet(1);
+                args.Clone(s_PaperHistory);
+                return true;
+            }
+            if (method == "LoadPaperHistory")
+            {
+                if (s_PaperHistory != null)
+                    s_PaperHistory.Clone(result);
+                return true;
+            }
             return false;
         }
 
         public bool Invoke(string method, ref HncParameterSet args, ref HncParameterSet result)
         {
-            return false;
+            return Invoke(method, args, result);
         }
 
         public int Invoke_int(string method, HncParameterSet args = null, HncParameterSet result = null)

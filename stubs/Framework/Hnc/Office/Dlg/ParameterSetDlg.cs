@@ -108,7 +108,7 @@ namespace Hnc.Office.Dlg
 
         /// <summary>
         /// Reads the layout once: each element of ux/UxXmlPath (beside the assembly of the dialog's type) is a view
-        /// whose element name is its type and whose id attribute is its id; it is added after the children already there.
+        /// whose element name is its type and whose id attribute (if any) is its id; it is added after the children already there.
         /// </summary>
         private void LoadLayout()
         {
@@ -120,7 +120,13 @@ namespace Hnc.Office.Dlg
                 return;
             XmlDocument document = new XmlDocument();
             document.Load(path);
-            foreach (XmlNode node in document.DocumentElement.ChildNodes)
+            LoadViews(document.DocumentElement, this, path);
+        }
+
+        /// <summary>Adds to into a view for each element under parent, and to each view those of its own elements (a tab's items).</summary>
+        private void LoadViews(XmlNode parent, View into, string path)
+        {
+            foreach (XmlNode node in parent.ChildNodes)
             {
                 if (node.NodeType != XmlNodeType.Element)
                     continue;
@@ -134,8 +140,9 @@ namespace Hnc.Office.Dlg
                     ? (View)Activator.CreateInstance(type, Engine)
                     : (View)Activator.CreateInstance(type);
                 view.Engine = Engine;
-                view.Id = node.Attributes["id"].Value;
-                Children.Add(view);
+                view.Id = node.Attributes["id"]?.Value;
+                into.Children.Add(view);
+                LoadViews(node, view, path);
             }
         }
 
