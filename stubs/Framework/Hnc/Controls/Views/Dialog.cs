@@ -17,10 +17,15 @@ namespace Hnc.Controls.Views
 
         public bool? DialogResult { get; set; }
 
-        /// <summary>Closes the dialog with the given result.</summary>
+        /// <summary>Closes the dialog with the given result; a Closing handler may cancel, and the dialog stays open.</summary>
         public void EndDialog(bool result)
         {
             DialogResult = result;
+            System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+            if (Closing != null)
+                Closing(this, e);
+            if (e.Cancel)
+                DialogResult = null;
         }
 
         /// <summary>The dialog's window, created on first use.</summary>
@@ -120,7 +125,7 @@ namespace Hnc.Controls.Views
 
         /// <summary>
         /// Reads the layout once: each element of ux/UxXmlPath (beside the assembly of the dialog's type) is a view
-        /// whose element name is its type and whose id attribute is its id; it is added after the children already there.
+        /// whose element name is its type and whose id attribute (if any) is its id; it is added after the children already there.
         /// </summary>
         protected void LoadLayout()
         {
@@ -132,7 +137,13 @@ namespace Hnc.Controls.Views
                 return;
             XmlDocument document = new XmlDocument();
             document.Load(path);
-            foreach (XmlNode node in document.DocumentElement.ChildNodes)
+            LoadViews(document.DocumentElement, this, path);
+        }
+
+        /// <summary>Adds to into a view for each element under parent, and to each view those of its own elements (a tab's items).</summary>
+        private void LoadViews(XmlNode parent, View into, string path)
+        {
+            foreach (XmlNode node in parent.ChildNodes)
             {
                 if (node.NodeType != XmlNodeType.Element)
                     continue;
@@ -146,8 +157,9 @@ namespace Hnc.Controls.Views
                     ? (View)Activator.CreateInstance(type, Engine)
                     : (View)Activator.CreateInstance(type);
                 view.Engine = Engine;
-                view.Id = node.Attributes["id"].Value;
-                Children.Add(view);
+                view.Id = node.Attributes["id"]?.Value;
+                into.Children.Add(view);
+                LoadViews(node, view, path);
             }
         }
 
