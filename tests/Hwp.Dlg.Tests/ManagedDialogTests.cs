@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using Hnc.Controls;
@@ -123,16 +122,13 @@ namespace Hwp.Dlg.Tests
             SetField(dlg, "xmlFileName", xml);
             SetField(dlg, "xslFileName", new Edit(engine) { Text = "" });
             SetField(dlg, "styleFile", new Check(engine) { IsChecked = false });
+            // Ending the dialog raises Closing; a cancelled close leaves it open (no result).
             dlg.EndDialog(true);
-
-            var closing = new CancelEventArgs();
-            Call(dlg, "OnClosing", dlg, closing);
-            Assert.True(closing.Cancel);
+            Assert.Null(dlg.DialogResult);
 
             xml.Text = Path.Combine(Path.GetTempPath(), "doc.xml");
-            closing = new CancelEventArgs();
-            Call(dlg, "OnClosing", dlg, closing);
-            Assert.True(closing.Cancel);
+            dlg.EndDialog(true);
+            Assert.Null(dlg.DialogResult);
             Assert.False(dlg.Set.ItemExist(28673));
         }
 
@@ -146,9 +142,7 @@ namespace Hwp.Dlg.Tests
             SetField(dlg, "xslFileName", new Edit(engine) { Text = xsl });
             SetField(dlg, "styleFile", new Check(engine) { IsChecked = true });
             dlg.EndDialog(true);
-
-            Call(dlg, "OnClosing", dlg, new CancelEventArgs());
-            Call(dlg, "OnClosing", dlg, new CancelEventArgs());
+            dlg.EndDialog(true);
 
             Assert.Equal(xml, dlg.Set.GetString(28673));
             Assert.Equal("StyleSheet:" + xsl + ";StyleSheet:" + xsl, dlg.Set.GetString(28674));
