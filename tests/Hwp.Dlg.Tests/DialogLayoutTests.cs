@@ -170,6 +170,17 @@ namespace Hwp.Dlg.Tests
         }
 
         [Fact]
+        public void Paper_add_lists_the_names_confirmed_before_newest_first()
+        {
+            foreach (string name in new[] { "Wide", "Tall" })
+                Confirm("SetupPaperAddDlg", new HncParameterSet(1), dlg => View<Combo>(dlg, "IDC_COMBO_PAPER_NAME").Text = name);
+
+            var combo = View<Combo>(Open("SetupPaperAddDlg", new HncParameterSet(1), new List<string>()), "IDC_COMBO_PAPER_NAME");
+            Assert.Equal("Tall", ComboHelper.GetItemText(combo, 0));
+            Assert.Equal("Wide", ComboHelper.GetItemText(combo, 1));
+        }
+
+        [Fact]
         public void Security_level_is_saved_as_the_checked_choice()
         {
             var set = new HncParameterSet(1);
