@@ -53,7 +53,7 @@ namespace Hwp.Dlg.Tests
         {
             try
             {
-                typeof(ParameterSetDlg).GetMethod(method, s_Hidden).Invoke(dlg, null);
+                typeof(ParameterSetDlg).GetMethod(method, s_Hidden | BindingFlags.FlattenHierarchy).Invoke(dlg, null);
             }
             catch (TargetInvocationException e)
             {
@@ -96,6 +96,8 @@ namespace Hwp.Dlg.Tests
             Trace.Listeners.Add(listener);
             try
             {
+                // As DoModal does, up to its window.
+                Call(dlg, "LoadLayout");
                 Call(dlg, "OnInitDialog");
                 if (recorder != null)
                     foreach (string id in recorder.Ids)
@@ -210,22 +212,23 @@ namespace Hwp.Dlg.Tests
         }
 
         [Fact]
-        public void Page_master_page_saves_the_type_and_scope_from_its_two_radio_groups()
+        public void Page_setup_sheet_saves_the_paper_page_into_its_page_definition()
         {
-            var set = new HncParameterSet(12298);
-            set.SetUInt(0x7000, 6, 1);
-            set.SetUInt(0x7003, 6, 3);
-            Confirm("MasterPageDlg", set, dlg =>
+            var set = new HncParameterSet(512);
+            var pageDef = new HncParameterSet(513);
+            int[] values = { 59528, 84188, 0, 8504, 8504, 5668, 4252, 4252, 4252, 0, 0 };
+            for (int i = 0; i < values.Length; ++i)
+                pageDef.SetInt(16386 + i, 5, values[i]);
+            set.SetItemSet(24576, pageDef);
+            Confirm("SetupPaperDlg", set, dlg =>
             {
-                Assert.True(View<Radio>(dlg, "IDC_RADIO_MASTERPAGE_EVEN").IsChecked);
-                Assert.True(View<Radio>(dlg, "IDC_RADIO_APPLYTO_DOCUMENT").IsChecked);
-                View<Radio>(dlg, "IDC_RADIO_MASTERPAGE_EVEN").IsChecked = false;
-                View<Radio>(dlg, "IDC_RADIO_MASTERPAGE_ODD").IsChecked = true;
-                View<Radio>(dlg, "IDC_RADIO_APPLYTO_DOCUMENT").IsChecked = false;
-                View<Radio>(dlg, "IDC_RADIO_APPLYTO_SECTION").IsChecked = true;
+                View<Radio>(dlg, "PaperLayoutDlg::IDC_RADIO_PORTRAIT").SelectedIndex = 1;
+                View<Spin>(dlg, "PaperLayoutDlg::IDC_COMBOSPIN_PAGE_MARGIN_LEFT").Cur = 5000;
             });
-            Assert.Equal(2, set.GetInt(0x7000));
-            Assert.Equal(2, (int)set.GetUInt(0x7003));
+            pageDef = set.GetItemSet(24576);
+            Assert.Equal(1, pageDef.GetInt(16388));
+            Assert.Equal(5000, pageDef.GetInt(16389));
+            Assert.Equal(59528, pageDef.GetInt(16386));
         }
 
         [Fact]

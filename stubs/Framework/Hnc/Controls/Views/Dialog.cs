@@ -158,6 +158,13 @@ namespace Hnc.Controls.Views
                     : (View)Activator.CreateInstance(type);
                 view.Engine = Engine;
                 view.Id = node.Attributes["id"]?.Value;
+                // A layout gives no range: a spin takes any value until the program sets its range.
+                Hnc.Controls.Widgets.IRangeable rangeable = view as Hnc.Controls.Widgets.IRangeable;
+                if (rangeable != null)
+                {
+                    rangeable.Min = double.MinValue;
+                    rangeable.Max = double.MaxValue;
+                }
                 into.Children.Add(view);
                 LoadViews(node, view, path);
             }

@@ -59,11 +59,12 @@ namespace Hnc.Office.Dlg
         }
 
         /// <summary>
-        /// Runs the dialog modally; true when it was confirmed. Initializes it, then shows its window
-        /// (on Windows) and waits until OK or Cancel ends it.
+        /// Runs the dialog modally; true when it was confirmed. Loads its layout (a dialog may walk its views
+        /// before it finds one), initializes it, then shows its window (on Windows) and waits until OK or Cancel ends it.
         /// </summary>
         public bool DoModal(IntPtr hParent)
         {
+            LoadLayout();
             OnInitDialog();
             OnInitFocus();
             ShowWindowModal(hParent);
