@@ -60,15 +60,22 @@ namespace Hnc.Office.Dlg
 
         /// <summary>
         /// Runs the dialog modally; true when it was confirmed. Loads its layout (a dialog may walk its views
-        /// before it finds one), initializes it, then shows its window (on Windows) and waits until OK or Cancel ends it.
+        /// before it finds one) and makes its window, so that the views have their WPF controls when the program
+        /// wires their events (on Windows), initializes it, then shows the window and waits until OK or Cancel ends it.
         /// </summary>
         public bool DoModal(IntPtr hParent)
         {
             LoadLayout();
+            CreateWindow();
             OnInitDialog();
             OnInitFocus();
             ShowWindowModal(hParent);
             return DialogResult == true;
+        }
+
+        private void CreateWindow()
+        {
+            GetNativeImpl();
         }
 
         public virtual bool IsProcessCompatChecking(string dlgId, Hnc.Controls.Widgets.Widget widget)
@@ -162,6 +169,8 @@ namespace Hnc.Office.Dlg
             buttons.Children.Add(cancel);
             panel.Children.Add(buttons);
             window.Content = panel;
+            // The window is made before the dialog's init sets the widgets: it shows them anew once loaded.
+            window.Loaded += (sender, e) => acted(null);
             return window;
         }
         public void ShowWindow() { }
