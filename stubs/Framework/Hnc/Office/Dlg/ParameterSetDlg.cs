@@ -155,7 +155,11 @@ namespace Hnc.Office.Dlg
                 else if (widget is Hnc.Controls.Widgets.Label)
                     control = bind(new System.Windows.Controls.Label(), System.Windows.Controls.ContentControl.ContentProperty, widget, "Caption");
                 if (control == null)
+                {
+                    // A view of another kind is not shown, but has a plain element, as the program maps views by theirs.
+                    widget.SetNativeImpl(new System.Windows.FrameworkElement());
                     continue;
+                }
                 bind(control, System.Windows.UIElement.IsEnabledProperty, widget, "IsEnabled");
                 widget.SetNativeImpl(control);
                 panel.Children.Add(control);
