@@ -51,13 +51,5 @@ namespace HncParameterSetModule
                     last.Clone(set);
             return true;
         }
-        public const int HWDACTION_viewoption_zoom = 1;
-        public const int HWDACTION_findandreplace_replaceall = 2;
-        public const int HWDACTION_findandreplace_replace = 3;
-        public const int HWDACTION_findandreplace_find = 4;
-        public int GetItemCount() { return default(int); }
-        public void OpenItem(int nSelectIndex) { }
-        public void DeleteAllItems() { }
-        public void DeleteItem(int nSelectIndex) { }
     }
 }

@@ -16,11 +16,6 @@ namespace HncParameterSetModule
 
         private int m_ArrayID;
 
-        public int GetArrayID()
-        {
-            return m_ArrayID;
-        }
-
         public int GetCount()
         {
             return m_Items.Count;
@@ -74,31 +69,10 @@ namespace HncParameterSetModule
             return v == null ? 0 : (v is uint ? unchecked((int)(uint)v) : Convert.ToInt32(v));
         }
 
-        public void SetUInt(int index, long value)
-        {
-            Put(index, unchecked((uint)value));
-        }
-
         /// <summary>The unsigned element, returned in an int as the native wrapper does.</summary>
         public int GetUInt(int index)
         {
             return GetInt(index);
-        }
-
-        public void SetDouble(int index, double value)
-        {
-            Put(index, value);
-        }
-
-        public double GetDouble(int index)
-        {
-            object v = Get(index);
-            return v == null ? 0.0 : Convert.ToDouble(v);
-        }
-
-        public void RemoveAll()
-        {
-            m_Items.Clear();
         }
 
         internal HncParameterArray Copy()

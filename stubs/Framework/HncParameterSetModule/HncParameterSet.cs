@@ -138,11 +138,6 @@ namespace HncParameterSetModule
             return Get(id) as HncParameterArray;
         }
 
-        public IEnumerable<int> GetItemIds()
-        {
-            return new List<int>(m_Items.Keys);
-        }
-
         /// <summary>Copies every item into target (item sets and arrays deeply); target keeps items this set lacks.</summary>
         public void Clone(HncParameterSet target)
         {

@@ -60,6 +60,5 @@ namespace HwordAppModule
         public void SetDocStatus(uint arg0) { m_DocStatus = arg0; }
         public bool SaveHtml(string strPath, bool arg1) { return default(bool); }
         public bool SaveAsPdf(string resultPath) { return default(bool); }
-        public object MaxPageWidth { get; set; }
     }
 }

@@ -9,11 +9,6 @@ namespace HwpEngineWrapper
     {
         private readonly List<HyperlinkObjectItem> m_Items = new List<HyperlinkObjectItem>();
 
-        public void Add(HyperlinkObjectItem item)
-        {
-            m_Items.Add(item);
-        }
-
         public List<HyperlinkObjectItem> GetObjectItemList()
         {
             return m_Items;

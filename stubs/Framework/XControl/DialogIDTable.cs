@@ -9,16 +9,6 @@ namespace XControl
         private readonly List<DialogID> m_IDs = new List<DialogID>();
         private readonly List<DialogIDTable> m_Children = new List<DialogIDTable>();
 
-        public void Add(DialogID id)
-        {
-            m_IDs.Add(id);
-        }
-
-        public void AddChildTable(DialogIDTable table)
-        {
-            m_Children.Add(table);
-        }
-
         public int GetCount()
         {
             return m_IDs.Count;

@@ -21,11 +21,6 @@ namespace XControl
             return m_Agents;
         }
 
-        public void AddDialogIdTable(string id, DialogIDTable table)
-        {
-            m_Tables[id] = table;
-        }
-
         public DialogIDTable GetDialogIdTable(string id)
         {
             DialogIDTable table;

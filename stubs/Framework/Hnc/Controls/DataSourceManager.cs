@@ -8,11 +8,6 @@ namespace Hnc.Controls
 
         private readonly System.Collections.Generic.Dictionary<string, DataSource> m_Sources = new System.Collections.Generic.Dictionary<string, DataSource>();
 
-        public void Add(string id, DataSource source)
-        {
-            m_Sources[id] = source;
-        }
-
         public DataSource GetAt(string id)
         {
             DataSource source;

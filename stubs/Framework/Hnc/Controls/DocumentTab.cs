@@ -57,12 +57,6 @@ namespace Hnc.Controls
                 m_NativeImpl = new global::System.Windows.Controls.Grid();
             return (global::System.Windows.FrameworkElement)m_NativeImpl;
         }
-        public global::System.Windows.Controls.Grid ActiveView { get { return m_ActiveViewValue == null ? default(global::System.Windows.Controls.Grid) : (global::System.Windows.Controls.Grid)m_ActiveViewValue; } set { m_ActiveViewValue = value; } }
-        private object m_ActiveViewValue;
-        public global::System.Windows.Controls.Grid GetPreAppView(global::System.Windows.Controls.Grid arg0) { return default(global::System.Windows.Controls.Grid); }
-        public global::System.Windows.Controls.Grid GetNextAppView(global::System.Windows.Controls.Grid arg0) { return default(global::System.Windows.Controls.Grid); }
-        public void SetScrollInfo(global::System.Windows.Controls.Grid arg0, int bar, global::Hnc.Controls.Native.ScrollInfo scInfo) { }
-        public void GetScrollInfo(int bar, global::Hnc.Controls.Native.ScrollInfo scInfo) { }
         public bool VisibleVertScrollBar { get; set; }
         public bool VisibleHorizScrollBar { get; set; }
     }

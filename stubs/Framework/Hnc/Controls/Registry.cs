@@ -30,6 +30,5 @@ namespace Hnc.Controls
         public void SetValue(string arg0, string lastLabel) { SetValue(arg0, (object)lastLabel); }
         public Registry() { }
         public Registry(string arg0, bool arg1, object hKEY_CURRENT_USER) { }
-        public object HKEY_CURRENT_USER { get; set; }
     }
 }

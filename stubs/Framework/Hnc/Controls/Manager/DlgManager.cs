@@ -13,11 +13,6 @@ namespace Hnc.Controls.Manager
             m_Modeless.Add(dialog);
         }
 
-        public void UnregisterModeless(Dialog dialog)
-        {
-            m_Modeless.Remove(dialog);
-        }
-
         public Hnc.Controls.Views.Dialog GetModelessFromHwnd(IntPtr hWnd)
         {
             return null;

@@ -21,11 +21,6 @@ namespace Hnc.Controls.Native
         public int right;
         public int bottom;
 
-        public int Width
-        {
-            get { return right - left; }
-        }
-
         public int Height
         {
             get { return bottom - top; }

@@ -3,7 +3,6 @@ namespace Hnc.Controls.Views
 {
     public class PopupBorder
     {
-        public bool IsMouseOver { get; set; }
         public global::System.Windows.Threading.Dispatcher Dispatcher { get; set; }
         public void ResetHeightMeasure() { }
     }

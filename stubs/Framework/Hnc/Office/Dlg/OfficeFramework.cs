@@ -76,7 +76,6 @@ namespace Hnc.Office.Dlg
             return false;
         }
         public global::Hnc.Office.Dlg.ChatBotWS ChatBotWS { get; set; }
-        public global::Hnc.Controls.CommandType CommandType { get; set; }
         public global::Hnc.Office.Controls.Manager.ChatBotUtil ChatBotUtil { get; set; }
         public virtual bool Execute(int actionId, global::HncParameterSetModule.HncParameterSet engineSet, global::System.IntPtr? marker) { return default(bool); }
         public virtual int Modify(int actionId, ref global::HncParameterSetModule.HncParameterSet engineSet, global::System.IntPtr? marker) { return default(int); }

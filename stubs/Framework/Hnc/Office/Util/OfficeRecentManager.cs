@@ -12,7 +12,6 @@ namespace Hnc.Office.Util
         }
 
         public IniManager IniManager { get; private set; }
-        public global::Hnc.Controls.Manager.RecentManager RecentManager { get; set; }
         public void ClearFramePosition(string arg0) { }
         private readonly global::System.Collections.Generic.Dictionary<string, List<string>> m_Lists = new global::System.Collections.Generic.Dictionary<string, List<string>>();
         /// <summary>Puts the entry first in the named list, dropping an equal older one.</summary>
