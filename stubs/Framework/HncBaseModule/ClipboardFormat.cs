@@ -1,4 +1,4 @@
-// Stand-in for HncBaseModule.ClipboardFormat of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for HncBaseModule.ClipboardFormat of the outside UI framework, used by Hwp.Dlg: a plain stand-in with only the members the callers use.
 using System;
 
 namespace HncBaseModule

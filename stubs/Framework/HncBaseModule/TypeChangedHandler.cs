@@ -1,4 +1,4 @@
-// Stand-in for HncBaseModule.TypeChangedHandler of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for HncBaseModule.TypeChangedHandler of the outside UI framework, used by Hword and Hwp.Dlg: a delegate type the callers name.
 using System;
 
 namespace HncBaseModule

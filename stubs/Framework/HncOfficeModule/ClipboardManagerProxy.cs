@@ -1,4 +1,4 @@
-// Stand-in for HncOfficeModule.ClipboardManagerProxy of the native engine wrapper: the office clipboard; a plain type that returns neutral values (an empty clipboard).
+// Stand-in for HncOfficeModule.ClipboardManagerProxy of the outside UI framework, used by Hword: the office clipboard; a plain type that returns neutral values (an empty clipboard).
 namespace HncOfficeModule
 {
     public class ClipboardManagerProxy

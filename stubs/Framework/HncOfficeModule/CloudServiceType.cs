@@ -1,4 +1,4 @@
-// Stand-in for HncOfficeModule.CloudServiceType of the native engine wrapper: the cloud services of the network file dialog.
+// Stand-in for HncOfficeModule.CloudServiceType of the outside UI framework, used by Hword: the cloud services of the network file dialog.
 namespace HncOfficeModule
 {
     public enum CloudServiceType

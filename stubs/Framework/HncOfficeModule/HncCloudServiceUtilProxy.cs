@@ -1,4 +1,4 @@
-// Stand-in for HncOfficeModule.HncCloudServiceUtilProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncOfficeModule.HncCloudServiceUtilProxy of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
 namespace HncOfficeModule
 {
     public class HncCloudServiceUtilProxy

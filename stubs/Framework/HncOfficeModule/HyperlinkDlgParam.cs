@@ -1,4 +1,4 @@
-// Stand-in for HncOfficeModule.HyperlinkDlgParam of the native engine wrapper: item ids of the parameter set (constants).
+// Stand-in for HncOfficeModule.HyperlinkDlgParam of the outside UI framework, used by Hword: item ids of the parameter set (constants).
 namespace HncOfficeModule
 {
     public static class HyperlinkDlgParam

@@ -1,4 +1,4 @@
-// Stand-in for HncOfficeModule.IOfficeFrameworkSiteCli of the native engine wrapper: the framework site the native app takes; OfficeFramework implements it (the program hands its framework over with "as IOfficeFrameworkSiteCli").
+// Stand-in for HncOfficeModule.IOfficeFrameworkSiteCli of the outside UI framework, used by Hword: the framework site the native app takes; OfficeFramework implements it (the program hands its framework over with "as IOfficeFrameworkSiteCli").
 namespace HncOfficeModule
 {
     public interface IOfficeFrameworkSiteCli

@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.ApplyOption of the native engine wrapper: when a bound value is applied.
+// Stand-in for HncParameterSetModule.ApplyOption of the outside UI framework, used by Hword: when a bound value is applied.
 namespace HncParameterSetModule
 {
     public enum ApplyOption

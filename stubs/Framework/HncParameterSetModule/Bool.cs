@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.Bool of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for HncParameterSetModule.Bool of the outside UI framework, used by Hwp.Dlg: constants the callers name.
 using System;
 
 namespace HncParameterSetModule

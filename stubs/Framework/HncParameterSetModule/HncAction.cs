@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.HncAction of the outside framework / native engine wrappers: the
+// Stand-in for HncParameterSetModule.HncAction of the outside UI framework, used by Hword and Hwp.Dlg: the
 // stand-in engine runs every action; it keeps, per action id, a copy of the set last executed, and
 // GetDefault of that action fills a set with it.
 using System;

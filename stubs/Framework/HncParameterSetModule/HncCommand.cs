@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.HncCommand of the native engine wrapper: command ids that name a parameter set (free values).
+// Stand-in for HncParameterSetModule.HncCommand of the outside UI framework, used by Hword: command ids that name a parameter set (free values).
 namespace HncParameterSetModule
 {
     public enum HncCommand

@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.HncDialogInputItemCheckbox of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncParameterSetModule.HncDialogInputItemCheckbox of the outside UI framework, used by Hword: constants the callers name.
 namespace HncParameterSetModule
 {
     public class HncDialogInputItemCheckbox

@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.HncParameterArray of the outside framework / native engine wrappers; a working replacement (see the class comment), with only the members Hwp.Dlg calls.
+// Stand-in for HncParameterSetModule.HncParameterArray of the outside UI framework, used by Hword and Hwp.Dlg: a working replacement (see the class comment), with only the members the callers use.
 using System;
 using System.Collections.Generic;
 

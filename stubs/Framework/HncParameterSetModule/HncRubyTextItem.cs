@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.HncRubyTextItem of the native engine wrapper: item ids of the ruby-text parameter set (free values).
+// Stand-in for HncParameterSetModule.HncRubyTextItem of the outside UI framework, used by Hword: item ids of the ruby-text parameter set (free values).
 namespace HncParameterSetModule
 {
     public enum HncRubyTextItem

@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.ParameterKey of the native engine wrapper: the values the callers name; plain enum.
+// Stand-in for HncParameterSetModule.ParameterKey of the outside UI framework, used by Hword: the values the callers name; plain enum.
 namespace HncParameterSetModule
 {
     public enum ParameterKey

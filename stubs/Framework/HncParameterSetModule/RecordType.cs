@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.RecordType of the native engine wrapper: ids and values the callers name; the numbers are free (no caller compares them with a literal).
+// Stand-in for HncParameterSetModule.RecordType of the outside UI framework, used by Hword: ids and values the callers name; the numbers are free (no caller compares them with a literal).
 namespace HncParameterSetModule
 {
     public enum RecordType

@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.SetType of the native engine wrapper: an enum of the values the callers name.
+// Stand-in for HncParameterSetModule.SetType of the outside UI framework, used by Hword: an enum of the values the callers name.
 namespace HncParameterSetModule
 {
     public enum SetType

@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.UI_SET_FLAG of the native engine wrapper: flags telling how an item set by a dialog is applied (free values).
+// Stand-in for HncParameterSetModule.UI_SET_FLAG of the outside UI framework, used by Hword: flags telling how an item set by a dialog is applied (free values).
 namespace HncParameterSetModule
 {
     public static class UI_SET_FLAG

@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.ValueType of the native engine wrapper: item value types of the engine's parameter sets.
+// Stand-in for HncParameterSetModule.ValueType of the outside UI framework, used by Hwp.Dlg: item value types of the engine's parameter sets.
 using System;
 
 namespace HncParameterSetModule

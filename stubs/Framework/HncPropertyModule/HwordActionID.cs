@@ -1,4 +1,4 @@
-// Stand-in for HncPropertyModule.HwordActionID of the native engine wrapper: action ids the callers name; the numbers are free (no caller compares them with a literal).
+// Stand-in for HncPropertyModule.HwordActionID of the native engine wrapper, used by Hword: action ids the callers name; the numbers are free (no caller compares them with a literal).
 namespace HncPropertyModule
 {
     public static class HwordActionID

@@ -1,4 +1,4 @@
-// Stand-in for HncServiceModule.HncService of the native engine wrapper: a holder of its nested id enums.
+// Stand-in for HncServiceModule.HncService of the native engine wrapper, used by Hword: a holder of its nested id enums.
 namespace HncServiceModule
 {
     public class HncService

@@ -1,4 +1,4 @@
-// Stand-in for HwordActionWrapperModule.MailMerge of the native engine wrapper: action and item ids of the mail-merge actions; the numbers are free (no caller compares them with a literal).
+// Stand-in for HwordActionWrapperModule.MailMerge of the native engine wrapper, used by Hword: action and item ids of the mail-merge actions; the numbers are free (no caller compares them with a literal).
 namespace HwordActionWrapperModule
 {
     public static class MailMerge

@@ -1,4 +1,4 @@
-// Stand-in for HwordActionWrapperModule.Style of the native engine wrapper: the style action and the item ids of the style parameter sets.
+// Stand-in for HwordActionWrapperModule.Style of the native engine wrapper, used by Hword: the style action and the item ids of the style parameter sets.
 // The numbers have no source in the repository; they follow the sets the callers fill: the dialog items of
 // StylePropertiesDlg/StyleRenameDlg/WSStyleOptionDlg (ItemId) where the style actors' converters map them, and
 // the engine style set of StylePropertiesDlg (index 512, name 513, type 514, char shape 517, para shape 518) elsewhere.

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.ActionId of the native engine wrapper: the engine action ids the callers name; the numbers are free (no caller compares them with a literal).
+// Stand-in for HwordAppModule.ActionId of the native engine wrapper, used by Hword: the engine action ids the callers name; the numbers are free (no caller compares them with a literal).
 namespace HwordAppModule
 {
     public enum ActionId

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.ChartParam of the native engine wrapper: item ids of the chart
+// Stand-in for HwordAppModule.ChartParam of the native engine wrapper, used by Hword: item ids of the chart
 // parameter sets, as the int constants the callers pass; plain.
 namespace HwordAppModule
 {

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.ClipboardData of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HwordAppModule.ClipboardData of the native engine wrapper, used by Hword: a plain type that keeps what is set on it and returns neutral values.
 namespace HwordAppModule
 {
     public class ClipboardData

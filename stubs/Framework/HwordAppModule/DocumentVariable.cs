@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.DocumentVariable of the native engine wrapper: ids of the document variables that the dialogs read and write.
+// Stand-in for HwordAppModule.DocumentVariable of the native engine wrapper, used by Hword: ids of the document variables that the dialogs read and write.
 namespace HwordAppModule
 {
     public enum DocumentVariable : uint

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.DrawParam of the native engine wrapper: nested enums with the values the callers name.
+// Stand-in for HwordAppModule.DrawParam of the native engine wrapper, used by Hword: nested enums with the values the callers name.
 namespace HwordAppModule
 {
     public static class DrawParam

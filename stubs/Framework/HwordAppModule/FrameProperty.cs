@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.FrameProperty of the native engine wrapper: the frame property ids the
+// Stand-in for HwordAppModule.FrameProperty of the native engine wrapper, used by Hword: the frame property ids the
 // callers name; plain enum.
 namespace HwordAppModule
 {

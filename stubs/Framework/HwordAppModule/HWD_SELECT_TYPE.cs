@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.HWD_SELECT_TYPE of the native engine wrapper: the selection kinds the engine reports.
+// Stand-in for HwordAppModule.HWD_SELECT_TYPE of the native engine wrapper, used by Hword: the selection kinds the engine reports.
 namespace HwordAppModule
 {
     public enum HWD_SELECT_TYPE

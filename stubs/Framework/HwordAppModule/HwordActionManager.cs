@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.HwordActionManager of the native engine wrapper: the engine's table of
+// Stand-in for HwordAppModule.HwordActionManager of the native engine wrapper, used by Hword: the engine's table of
 // actions. A plain stand-in: one instance, no action is known, no flags are reported. As an engine
 // that did the step, it creates the action asked for, runs an action, and hands every action a
 // parameter set.

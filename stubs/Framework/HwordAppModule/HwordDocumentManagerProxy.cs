@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.HwordDocumentManagerProxy of the native engine wrapper: its one document manager, through
+// Stand-in for HwordAppModule.HwordDocumentManagerProxy of the native engine wrapper, used by Hword: its one document manager, through
 // which the code creates and removes documents.
 namespace HwordAppModule
 {

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.HwordMarker of the native engine wrapper: the split-cell error codes that HwordMarkerProxy.CanSplitCell answers (free values; 0 is no error).
+// Stand-in for HwordAppModule.HwordMarker of the native engine wrapper, used by Hword: the split-cell error codes that HwordMarkerProxy.CanSplitCell answers (free values; 0 is no error).
 namespace HwordAppModule
 {
     public class HwordMarker

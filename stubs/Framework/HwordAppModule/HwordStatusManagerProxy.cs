@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.HwordStatusManagerProxy of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HwordAppModule.HwordStatusManagerProxy of the native engine wrapper, used by Hword: a plain type that keeps what is set on it and returns neutral values.
 // Like the engine's, it holds one handler of each kind, which the code reads and updates.
 namespace HwordAppModule
 {

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.MouseHandlerType of the native engine wrapper: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HwordAppModule.MouseHandlerType of the native engine wrapper, used by Hword: an enum of the values the callers name.
 namespace HwordAppModule
 {
     public enum MouseHandlerType

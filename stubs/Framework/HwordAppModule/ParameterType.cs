@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.ParameterType of the native engine wrapper: the kinds of parameter items and sets (values are free: the callers only cast them).
+// Stand-in for HwordAppModule.ParameterType of the native engine wrapper, used by Hword: the kinds of parameter items and sets (values are free: the callers only cast them).
 namespace HwordAppModule
 {
     public enum ParameterType

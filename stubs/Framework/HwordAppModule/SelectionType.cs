@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.SelectionType of the native engine wrapper: the kinds of selection the marker reports.
+// Stand-in for HwordAppModule.SelectionType of the native engine wrapper, used by Hword: the kinds of selection the marker reports.
 namespace HwordAppModule
 {
     public enum SelectionType

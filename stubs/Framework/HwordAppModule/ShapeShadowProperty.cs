@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.ShapeShadowProperty of the native engine wrapper: ids and values the callers name; the numbers are free (no caller compares them with a literal).
+// Stand-in for HwordAppModule.ShapeShadowProperty of the native engine wrapper, used by Hword: ids and values the callers name; the numbers are free (no caller compares them with a literal).
 namespace HwordAppModule
 {
     public enum ShapeShadowProperty

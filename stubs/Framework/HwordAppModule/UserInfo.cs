@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.UserInfo of the native engine wrapper: the user information items.
+// Stand-in for HwordAppModule.UserInfo of the native engine wrapper, used by Hword: the user information items.
 namespace HwordAppModule
 {
     public enum UserInfo

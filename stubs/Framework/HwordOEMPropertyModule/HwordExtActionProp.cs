@@ -1,4 +1,4 @@
-// Stand-in for HwordOEMPropertyModule.HwordExtActionProp of the native engine wrapper: ids and values the callers name; the numbers are free (no caller compares them with a literal).
+// Stand-in for HwordOEMPropertyModule.HwordExtActionProp of the native engine wrapper, used by Hword: ids and values the callers name; the numbers are free (no caller compares them with a literal).
 namespace HwordOEMPropertyModule
 {
     public static class HwordExtActionProp

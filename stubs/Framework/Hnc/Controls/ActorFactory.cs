@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.ActorFactory of the outside UI framework. Working replacement: makes the
+// Stand-in for Hnc.Controls.ActorFactory of the outside UI framework, used by Hword. Working replacement: makes the
 // actor whose class name is given, looked up in the assembly of the factory's own (derived) class.
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.AttrType of the outside UI framework: the attribute value types of widgets and panels.
+// Stand-in for Hnc.Controls.AttrType of the outside UI framework, used by Hword and Hwp.Dlg: the attribute value types of widgets and panels.
 namespace Hnc.Controls
 {
     public static class AttrType

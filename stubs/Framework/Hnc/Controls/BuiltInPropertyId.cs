@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.BuiltInPropertyId of the outside UI framework: ids of the engine's built-in document properties.
+// Stand-in for Hnc.Controls.BuiltInPropertyId of the outside UI framework, used by Hword: ids of the engine's built-in document properties.
 namespace Hnc.Controls
 {
     public enum BuiltInPropertyId

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.CommCtrlManager of the outside UI framework: the manager of the cloud
+// Stand-in for Hnc.Controls.CommCtrlManager of the outside UI framework, used by Hword: the manager of the cloud
 // communication in progress. Plain: nothing is ever communicating.
 namespace Hnc.Controls
 {

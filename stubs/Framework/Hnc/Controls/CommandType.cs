@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.CommandType of the outside UI framework: how a command was triggered.
+// Stand-in for Hnc.Controls.CommandType of the outside UI framework, used by Hword: how a command was triggered.
 namespace Hnc.Controls
 {
     public enum CommandType

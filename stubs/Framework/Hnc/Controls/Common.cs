@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Common of the outside UI framework: widget ids the callers compare with a sender's Id; each id is its own name.
+// Stand-in for Hnc.Controls.Common of the outside UI framework, used by Hword: widget ids the callers compare with a sender's Id; each id is its own name.
 namespace Hnc.Controls
 {
     public static class Common

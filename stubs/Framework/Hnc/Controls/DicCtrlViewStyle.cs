@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.DicCtrlViewStyle of the outside UI framework: the sections a dictionary entry shows, a bit mask.
+// Stand-in for Hnc.Controls.DicCtrlViewStyle of the outside UI framework, used by Hword: the sections a dictionary entry shows, a bit mask.
 namespace Hnc.Controls
 {
     [System.Flags]

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.IOptionalVisibility of the outside UI framework: an updater that decides
+// Stand-in for Hnc.Controls.IOptionalVisibility of the outside UI framework, used by Hword: an updater that decides
 // whether its widget is shown.
 using Hnc.Controls.Widgets;
 

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.IwpDocPropertyType of the outside UI framework: an enum of the values the callers name.
+// Stand-in for Hnc.Controls.IwpDocPropertyType of the outside UI framework, used by Hword: an enum of the values the callers name.
 namespace Hnc.Controls
 {
     public enum IwpDocPropertyType : uint

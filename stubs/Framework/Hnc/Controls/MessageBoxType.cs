@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.MessageBoxType of the outside UI framework: the message box button codes.
+// Stand-in for Hnc.Controls.MessageBoxType of the outside UI framework, used by Hword: the message box button codes.
 namespace Hnc.Controls
 {
     public static class MessageBoxType

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.OwnerDrawingInfo of the outside UI framework: which group and which data
+// Stand-in for Hnc.Controls.OwnerDrawingInfo of the outside UI framework, used by Hword: which group and which data
 // item an owner-drawn image belongs to. Plain: keeps what it is given.
 namespace Hnc.Controls
 {

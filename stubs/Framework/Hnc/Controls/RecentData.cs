@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.RecentData of the outside UI framework: an item of a recent-items list
+// Stand-in for Hnc.Controls.RecentData of the outside UI framework, used by Hword: an item of a recent-items list
 // that remembers which gallery group and item it stands for. Plain: keeps what it is given.
 namespace Hnc.Controls
 {

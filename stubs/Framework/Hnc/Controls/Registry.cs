@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Registry of the outside UI framework (a registry key opener): a plain type that opens no key; it keeps the values set on it and returns neutral values.
+// Stand-in for Hnc.Controls.Registry of the outside UI framework (a registry key opener), used by Hword: a plain type that opens no key; it keeps the values set on it and returns neutral values.
 namespace Hnc.Controls
 {
     public class Registry

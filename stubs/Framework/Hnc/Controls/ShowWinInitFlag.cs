@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.ShowWinInitFlag of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.ShowWinInitFlag of the outside UI framework, used by Hword: constants the callers name.
 namespace Hnc.Controls
 {
     public class ShowWinInitFlag

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Util of the outside UI framework: visual-tree helpers. Plain: finds
+// Stand-in for Hnc.Controls.Util of the outside UI framework, used by Hword: visual-tree helpers. Plain: finds
 // nothing.
 using System.Windows;
 

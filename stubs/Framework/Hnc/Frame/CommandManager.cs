@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Frame.CommandManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Frame.CommandManager of the outside UI framework, used by Hword and Hwp.Dlg: a working replacement (see the class comment).
 using System;
 using Hnc.Controls;
 // Stand-in for Hnc.Frame.CommandManager of the outside UI framework. Working replacement: the command

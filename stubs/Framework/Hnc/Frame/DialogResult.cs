@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Frame.DialogResult of the outside UI framework: the answers of a message box (system ID values).
+// Stand-in for Hnc.Frame.DialogResult of the outside UI framework, used by Hword: the answers of a message box (system ID values).
 namespace Hnc.Frame
 {
     public enum DialogResult

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Frame.IAppCommandManager of the outside UI framework: the program's side of the command table.
+// Stand-in for Hnc.Frame.IAppCommandManager of the outside UI framework, used by Hword: the program's side of the command table.
 namespace Hnc.Frame
 {
     public interface IAppCommandManager

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Frame.IAppDRMManager of the outside UI framework: the program's check whether a command may run.
+// Stand-in for Hnc.Frame.IAppDRMManager of the outside UI framework, used by Hword: the program's check whether a command may run.
 namespace Hnc.Frame
 {
     public interface IAppDRMManager

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Frame.ICommandFactory of the outside UI framework: makes the command object for a command name.
+// Stand-in for Hnc.Frame.ICommandFactory of the outside UI framework, used by Hword: makes the command object for a command name.
 namespace Hnc.Frame
 {
     public interface ICommandFactory

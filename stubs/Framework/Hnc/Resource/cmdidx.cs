@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Resource.cmdidx of the outside UI framework: the framework's command index
+// Stand-in for Hnc.Resource.cmdidx of the outside UI framework, used by Hword: the framework's command index
 // table, with only the indexes the callers name.
 namespace Hnc.Resource
 {

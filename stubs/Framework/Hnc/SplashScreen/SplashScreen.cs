@@ -1,4 +1,4 @@
-// Stand-in for Hnc.SplashScreen.SplashScreen of the outside UI framework: the start-up splash window. A plain type that keeps what is set on it.
+// Stand-in for Hnc.SplashScreen.SplashScreen of the outside UI framework, used by Hword: the start-up splash window. A plain type that keeps what is set on it.
 namespace Hnc.SplashScreen
 {
     public class SplashScreen

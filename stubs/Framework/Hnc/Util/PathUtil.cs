@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Util.PathUtil of the outside framework: a small working replacement of the two
+// Stand-in for Hnc.Util.PathUtil of the outside UI framework, used by Hword: a small working replacement of the two
 // temp-file helpers the screenshot actor uses (a Guid-named file in the temp folder, then its removal).
 using System;
 using System.IO;

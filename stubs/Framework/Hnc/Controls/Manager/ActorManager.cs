@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Manager.ActorManager of the outside UI framework. Working replacement: a
+// Stand-in for Hnc.Controls.Manager.ActorManager of the outside UI framework, used by Hword. Working replacement: a
 // command's actor is made by the registered ActorFactory from the command's Actor name, or from its
 // name plus "Actor", and run with the command.
 namespace Hnc.Controls.Manager

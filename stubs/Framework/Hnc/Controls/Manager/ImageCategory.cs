@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Manager.ImageCategory of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Controls.Manager.ImageCategory of the outside UI framework, used by Hword and Hwp.Dlg: an enum of the values the callers name.
 using System;
 
 namespace Hnc.Controls.Manager

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Manager.UpdaterManager of the outside UI framework: holds the registered updater factory.
+// Stand-in for Hnc.Controls.Manager.UpdaterManager of the outside UI framework, used by Hword: holds the registered updater factory.
 namespace Hnc.Controls.Manager
 {
     public class UpdaterManager

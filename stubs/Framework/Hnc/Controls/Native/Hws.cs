@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Native.Hws of the outside UI framework: a plain holder of its nested enums.
+// Stand-in for Hnc.Controls.Native.Hws of the outside UI framework, used by Hword: a plain holder of its nested enums.
 namespace Hnc.Controls.Native
 {
     public class Hws

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Native.ListViewImpl of the outside framework: the WPF list view that shows a ListView widget.
+// Stand-in for Hnc.Controls.Native.ListViewImpl of the outside UI framework, used by Hwp.Dlg: the WPF list view that shows a ListView widget.
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.UnitTypeConverter of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Controls.UnitTypeConverter of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
 using System;
 // Stand-in for Hnc.Controls.Native.UnitTypeConverter of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls.Native

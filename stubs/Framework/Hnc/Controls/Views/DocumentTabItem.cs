@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Views.DocumentTabItem of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.Views.DocumentTabItem of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls.Views
 {
     public class DocumentTabItem

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Widgets.UnderLineType of the outside UI framework: the underline kinds of the underline list; Nothing is no underline.
+// Stand-in for Hnc.Controls.Widgets.UnderLineType of the outside UI framework, used by Hword: the underline kinds of the underline list; Nothing is no underline.
 namespace Hnc.Controls.Widgets
 {
     public enum UnderLineType

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Widgets.WindowList of the outside UI framework: a plain type that keeps the items added to it.
+// Stand-in for Hnc.Controls.Widgets.WindowList of the outside UI framework, used by Hword: a plain type that keeps the items added to it.
 using System.Collections.Generic;
 
 namespace Hnc.Controls.Widgets

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Foundation.Windows.Marker of the outside framework: only the selection kinds the
+// Stand-in for Hnc.Foundation.Windows.Marker of the outside UI framework, used by Hword: only the selection kinds the
 // word processor compares with HwordMarkerProxy.GetSelectionType().
 namespace Hnc.Foundation.Windows
 {

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Frame.UxXml.AttributeName of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Frame.UxXml.AttributeName of the outside UI framework, used by Hword and Hwp.Dlg: constants the callers name.
 using System;
 
 namespace Hnc.Frame.UxXml

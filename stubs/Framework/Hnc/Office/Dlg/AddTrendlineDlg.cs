@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.AddTrendlineDlg of the outside framework: the dialog that asks which chart series gets a trendline; a plain dialog.
+// Stand-in for Hnc.Office.Dlg.AddTrendlineDlg of the outside UI framework, used by Hword: the dialog that asks which chart series gets a trendline; a plain dialog.
 using Hnc.Controls;
 
 namespace Hnc.Office.Dlg

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.Binder of the outside UI framework: binds a widget to an item of a parameter set. Plain: it binds nothing.
+// Stand-in for Hnc.Office.Dlg.Binder of the outside UI framework, used by Hword: binds a widget to an item of a parameter set. Plain: it binds nothing.
 namespace Hnc.Office.Dlg
 {
     public class Binder

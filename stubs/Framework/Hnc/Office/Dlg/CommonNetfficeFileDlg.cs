@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.CommonNetfficeFileDlg of the outside UI framework (the cloud file dialog): a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Office.Dlg.CommonNetfficeFileDlg of the outside UI framework (the cloud file dialog), used by Hword: a plain type that keeps what is set on it and returns neutral values.
 using System;
 using System.Collections.Generic;
 using Hnc.Controls;

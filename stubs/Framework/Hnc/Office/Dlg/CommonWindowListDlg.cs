@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.CommonWindowListDlg of the outside UI framework (the window list dialog): a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Office.Dlg.CommonWindowListDlg of the outside UI framework (the window list dialog), used by Hword: a plain type that keeps what is set on it and returns neutral values.
 using Hnc.Controls;
 using Hnc.Controls.Widgets;
 

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.DlgFactory of the outside framework / native engine wrappers; a working replacement (see the class comment), with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Office.Dlg.DlgFactory of the outside UI framework, used by Hword and Hwp.Dlg: a working replacement (see the class comment), with only the members the callers use.
 using System;
 using System.Reflection;
 using Hnc.Controls;

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.DocProperty_Params of the outside UI framework: the item ids, with automatic values.
+// Stand-in for Hnc.Office.Dlg.DocProperty_Params of the outside UI framework, used by Hword: the item ids, with automatic values.
 namespace Hnc.Office.Dlg
 {
     public enum DocProperty_Params

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.PrintDlg_HWord of the outside framework: the print dialog that the Hword command table names (PrintDlg) and no class of the program holds; a plain dialog found by DlgFactory.
+// Stand-in for Hnc.Office.Dlg.PrintDlg_HWord of the outside UI framework, used by Hword: the print dialog that the Hword command table names (PrintDlg) and no class of the program holds; a plain dialog found by DlgFactory.
 using Hnc.Controls;
 
 namespace Hnc.Office.Dlg

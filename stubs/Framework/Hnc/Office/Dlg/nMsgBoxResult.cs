@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.nMsgBoxResult of the outside framework: the button a message box returns (the system ID values).
+// Stand-in for Hnc.Office.Dlg.nMsgBoxResult of the outside UI framework, used by Hword: the button a message box returns (the system ID values).
 namespace Hnc.Office.Dlg
 {
     public enum nMsgBoxResult

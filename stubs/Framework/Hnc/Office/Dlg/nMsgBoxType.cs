@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.nMsgBoxType of the outside framework: the message box style flags handed to OfficeFramework.ShowMessageBox (the system MB_ values).
+// Stand-in for Hnc.Office.Dlg.nMsgBoxType of the outside UI framework, used by Hword: the message box style flags handed to OfficeFramework.ShowMessageBox (the system MB_ values).
 namespace Hnc.Office.Dlg
 {
     [System.Flags]

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Util.HncSpaceDocShareUtil of the outside framework: sharing a document through the online space; a plain type that returns neutral values (not usable, nothing found, nothing shared).
+// Stand-in for Hnc.Office.Util.HncSpaceDocShareUtil of the outside UI framework, used by Hword: sharing a document through the online space; a plain type that returns neutral values (not usable, nothing found, nothing shared).
 namespace Hnc.Office.Util
 {
     public static class HncSpaceDocShareUtil

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Controls.Widgets.DicCtrl of the outside UI framework: the dictionary result view of the workspace (found by id as a View); keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Office.Controls.Widgets.DicCtrl of the outside UI framework, used by Hword: the dictionary result view of the workspace (found by id as a View); keeps what is set on it and returns neutral values.
 using System.Windows.Input;
 
 namespace Hnc.Office.Controls.Widgets
