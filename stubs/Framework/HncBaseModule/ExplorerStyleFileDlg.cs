@@ -1,10 +1,10 @@
-// Stand-in for HncBaseModule.ExplorerStyleFileDlg of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for HncBaseModule.ExplorerStyleFileDlg of the outside UI framework, used by Hword and Hwp.Dlg: the explorer-style file dialog: keeps what is set on
+// it; ShowDialog never confirms.
 using System;
 using System.Collections.Generic;
 
 namespace HncBaseModule
 {
-    // Stand-in for the native explorer-style file dialog: keeps what is set on it; ShowDialog never confirms.
     public class ExplorerStyleFileDlg : IDisposable
     {
         public enum DIALOG_TYPE

@@ -1,10 +1,9 @@
-// Stand-in for HncBaseModule.InsertOLEDlg of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for HncBaseModule.InsertOLEDlg of the outside UI framework, used by Hword and Hwp.Dlg: the insert-object dialog; it is never confirmed.
 using System;
 using System.Collections.Generic;
 
 namespace HncBaseModule
 {
-    // Stand-in for the native insert-object dialog; it is never confirmed.
     public class InsertOLEDlg : IDisposable
     {
         public InsertOLEDlg(IntPtr hParent)

@@ -1,4 +1,4 @@
-// Stand-in for HncBaseModule.MarshalUtil of the maker's framework (native string marshalling).
+// Stand-in for HncBaseModule.MarshalUtil of the outside UI framework, used by HslAppModule: native string marshalling.
 namespace HncBaseModule
 {
     public static class MarshalUtil

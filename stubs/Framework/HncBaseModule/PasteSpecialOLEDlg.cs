@@ -1,9 +1,8 @@
-// Stand-in for HncBaseModule.PasteSpecialOLEDlg of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for HncBaseModule.PasteSpecialOLEDlg of the outside UI framework, used by Hword and Hwp.Dlg: the paste-special dialog; it is never confirmed.
 using System;
 
 namespace HncBaseModule
 {
-    // Stand-in for the native paste-special dialog; it is never confirmed.
     public class PasteSpecialOLEDlg : IDisposable
     {
         public PasteSpecialOLEDlg(IntPtr hParent)

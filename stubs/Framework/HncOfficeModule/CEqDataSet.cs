@@ -1,4 +1,4 @@
-// Stand-in for HncOfficeModule.CEqDataSet of the outside UI framework, used by Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for HncOfficeModule.CEqDataSet of the outside UI framework, used by Hwp.Dlg: an empty type the callers name.
 using System;
 
 namespace HncOfficeModule

@@ -69,7 +69,7 @@ namespace HncParameterSetModule
             return v == null ? 0 : (v is uint ? unchecked((int)(uint)v) : Convert.ToInt32(v));
         }
 
-        /// <summary>The unsigned element, returned in an int as the native wrapper does.</summary>
+        /// <summary>The element read as unsigned, handed back in an int (the bits of GetInt).</summary>
         public int GetUInt(int index)
         {
             return GetInt(index);

@@ -80,7 +80,7 @@ namespace HncParameterSetModule
             Put(id, (int)type, unchecked((uint)value));
         }
 
-        /// <summary>The unsigned item, returned in an int as the native wrapper does.</summary>
+        /// <summary>The item read as unsigned, handed back in an int (the bits of GetInt).</summary>
         public int GetUInt(int id)
         {
             return GetInt(id);

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.CHwordEngineProxy of the native engine wrapper, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HwordAppModule.CHwordEngineProxy of the native engine wrapper, used by Hword: it keeps what is set on it and otherwise returns neutral values.
 // It holds no DRM-protected document, so its per-action DRM permission allows every action.
 namespace HwordAppModule
 {

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.HwordAppProxy of the native engine wrapper, used by Hword: a plain type that keeps what is set on it and returns neutral values;
+// Stand-in for HwordAppModule.HwordAppProxy of the native engine wrapper, used by Hword: it keeps what is set on it and otherwise returns neutral values;
 // as an engine that did the step, its native instance is valid, its start succeeds and a new frame is created.
 namespace HwordAppModule
 {

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.HwordDocProxy of the native engine wrapper, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HwordAppModule.HwordDocProxy of the native engine wrapper, used by Hword: it keeps what is set on it and otherwise returns neutral values.
 // As an engine that did the step, it creates a document, opens and saves; an opened file's path is kept unless the
 // open makes a new document from a template (OpenAttr TEMPLATEFILE_OPEN 0x1, NEWDOCUMENT_OPEN 0x2), which has none.
 namespace HwordAppModule

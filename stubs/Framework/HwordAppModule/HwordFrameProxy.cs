@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.HwordFrameProxy of the native engine wrapper, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HwordAppModule.HwordFrameProxy of the native engine wrapper, used by Hword: it keeps what is set on it and otherwise returns neutral values.
 // As an engine that did the step, it finds every file a sound zip needing no repair, and takes a rooted path for a local one.
 namespace HwordAppModule
 {

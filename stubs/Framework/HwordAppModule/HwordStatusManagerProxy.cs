@@ -1,5 +1,5 @@
-// Stand-in for HwordAppModule.HwordStatusManagerProxy of the native engine wrapper, used by Hword: a plain type that keeps what is set on it and returns neutral values.
-// Like the engine's, it holds one handler of each kind, which the code reads and updates.
+// Stand-in for HwordAppModule.HwordStatusManagerProxy of the native engine wrapper, used by Hword: it keeps what is set on it and otherwise returns neutral values.
+// It holds one handler of each kind, which the code reads and updates.
 namespace HwordAppModule
 {
     public class HwordStatusManagerProxy

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.IHwordAppViewSiteProxy of the native engine wrapper, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HwordAppModule.IHwordAppViewSiteProxy of the native engine wrapper, used by Hword: an interface with only the members the callers use.
 namespace HwordAppModule
 {
     public interface IHwordAppViewSiteProxy

@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.StdChartAxisParams of the native engine wrapper, used by Hword: a plain type that returns neutral values.
+// Stand-in for HwordAppModule.StdChartAxisParams of the native engine wrapper, used by Hword: constants the callers name.
 namespace HwordAppModule
 {
     public static class StdChartAxisParams

@@ -1,11 +1,11 @@
-// Stand-in for HwpDialogModule.HwpPaperList of the native engine wrapper, used by Hwp.Dlg (through DialogNative): a plain stand-in with only the members the callers use.
+// Stand-in for HwpDialogModule.HwpPaperList of the native engine wrapper, used by Hwp.Dlg (through DialogNative): the engine's paper list: it has no standard papers
+// and keeps the user papers added to it.
 using System;
 using System.Collections.Generic;
 using Hnc.Controls.Native;
 
 namespace HwpDialogModule
 {
-    // Stand-in for the engine's paper list: it has no standard papers and keeps the user papers added to it.
     public class HwpPaperList : IHwpPaperList
     {
         private readonly List<HWPPAPERINFO> m_Papers = new List<HWPPAPERINFO>();

@@ -1,4 +1,4 @@
-// Stand-in for HwpDialogModule.HwpXControlManager of the native engine wrapper, used by Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for HwpDialogModule.HwpXControlManager of the native engine wrapper, used by Hwp.Dlg: it adds nothing to its base XControl.XControlManager.
 using System;
 using XControl;
 

@@ -1,4 +1,4 @@
-// Stand-in for HwpEngineWrapper.HwpActionManager of the native engine wrapper, used by Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for HwpEngineWrapper.HwpActionManager of the native engine wrapper, used by Hwp.Dlg: one instance that, as an engine that did the step, creates the action asked for.
 using System;
 using HncParameterSetModule;
 

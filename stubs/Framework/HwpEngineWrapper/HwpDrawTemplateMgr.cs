@@ -1,9 +1,9 @@
-// Stand-in for HwpEngineWrapper.HwpDrawTemplateMgr of the native engine wrapper, used by Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for HwpEngineWrapper.HwpDrawTemplateMgr of the native engine wrapper, used by Hwp.Dlg: the engine's picture-template (clipart) manager; it
+// has no categories or items.
 using System;
 
 namespace HwpEngineWrapper
 {
-    // Stand-in for the engine's picture-template (clipart) manager; it has no categories or items.
     public class HwpDrawTemplateMgr : IDisposable
     {
         public static IntPtr GetHBitmap(IntPtr hWnd, string path)

@@ -1,4 +1,4 @@
-// Stand-in for HwpEngineWrapper.HwpEngineSiteCli of the native engine wrapper, used by Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for HwpEngineWrapper.HwpEngineSiteCli of the native engine wrapper, used by Hwp.Dlg: one instance that returns neutral values, except that GetActiveView hands out a new view.
 using System;
 
 namespace HwpEngineWrapper

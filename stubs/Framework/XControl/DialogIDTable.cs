@@ -1,4 +1,4 @@
-// Stand-in for XControl.DialogIDTable of the native XControl layer: the control ids the native side registers for one dialog (and its pages as child tables); keeps what is added to it.
+// Stand-in for XControl.DialogIDTable of the outside UI framework, used by Hwp.Dlg: the control ids of one dialog (and its pages as child tables); nothing registers any, so it holds none.
 using System;
 using System.Collections.Generic;
 

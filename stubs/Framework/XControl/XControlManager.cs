@@ -1,10 +1,10 @@
-// Stand-in for XControl.XControlManager of the outside UI framework, used by Hwp.Dlg: a working replacement (see the class comment), with only the members the callers use.
+// Stand-in for XControl.XControlManager of the outside UI framework, used by Hwp.Dlg: a plain stand-in with only the members the callers use.
 using System;
 using System.Collections.Generic;
 
 namespace XControl
 {
-    // Native manager of the XControl dialogs: holds the agents and the dialog id tables the native side registers.
+    // Manager of the XControl dialogs: keeps the agents added to it; no dialog id table is registered, so none is found.
     public class XControlManager : IDisposable
     {
         private readonly List<IAgent> m_Agents = new List<IAgent>();

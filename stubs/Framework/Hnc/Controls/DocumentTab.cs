@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.DocumentTab of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.DocumentTab of the outside UI framework, used by Hword: it keeps what is set on it and otherwise returns neutral values.
 // It keeps the tab items added to it, and creates a plain WPF grid as its element when asked for one.
 namespace Hnc.Controls
 {

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.FontGlow of the outside UI framework, used by Hword: a plain type that returns neutral values.
+// Stand-in for Hnc.Controls.FontGlow of the outside UI framework, used by Hword: constants the callers name.
 namespace Hnc.Controls
 {
     public static class FontGlow

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.FrameWindowImpl of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.FrameWindowImpl of the outside UI framework, used by Hword: it adds nothing to its base Hnc.Controls.Views.PopupBorder.
 namespace Hnc.Controls
 {
     public class FrameWindowImpl : global::Hnc.Controls.Views.PopupBorder

@@ -1,9 +1,8 @@
-// Stand-in for Hnc.Controls.MessageBox of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Controls.MessageBox of the outside UI framework, used by Hword and Hwp.Dlg: the message box; no box is shown and the answer is None.
 using System;
 
 namespace Hnc.Controls
 {
-    // Stand-in for the framework's message box; no box is shown and the answer is None.
     public static class MessageBox
     {
         public enum ButtonStyle

@@ -1,8 +1,7 @@
-// Stand-in for Hnc.Frame.CommandManager of the outside UI framework, used by Hword and Hwp.Dlg: a working replacement (see the class comment).
+// Stand-in for Hnc.Frame.CommandManager of the outside UI framework, used by Hword and Hwp.Dlg: a working replacement: the command table by
+// name; a name not yet in the table is made by the registered ICommandFactory.
 using System;
 using Hnc.Controls;
-// Stand-in for Hnc.Frame.CommandManager of the outside UI framework. Working replacement: the command
-// table by name; a name not yet in the table is made by the registered ICommandFactory.
 using System.Collections.Generic;
 
 namespace Hnc.Frame

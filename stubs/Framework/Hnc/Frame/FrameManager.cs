@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Frame.FrameManager of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Frame.FrameManager of the outside UI framework, used by Hword: it keeps what is set on it and otherwise returns neutral values.
 // It creates frame windows and keeps the open ones: the newest is the current frame (also the engine's); FirstFrameLoaded
 // is raised when the first one has loaded, and AllFrameClosed when the last one closes.
 namespace Hnc.Frame

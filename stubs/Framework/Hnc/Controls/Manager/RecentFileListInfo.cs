@@ -1,4 +1,4 @@
-// Stand-in for the recent-file entry of the outside UI framework's recent manager: a plain type that keeps what is set on it.
+// Stand-in for Hnc.Controls.Manager.RecentFileListInfo of the outside UI framework, used by Hword: the recent manager's recent-file entry; a plain type that keeps what is set on it.
 namespace Hnc.Controls.Manager
 {
     public class RecentFileListInfo

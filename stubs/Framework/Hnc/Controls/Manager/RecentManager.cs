@@ -1,4 +1,5 @@
-// Stand-in for Hnc.Controls.Manager.RecentManager of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.Manager.RecentManager of the outside UI framework, used by Hword: it keeps what is set on it and otherwise returns neutral values;
+// a working replacement of the entry XML round trip (DataToXml writes an entry, XmlToData reads its attribute back).
 namespace Hnc.Controls.Manager
 {
     public class RecentManager

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Manager.ThemeInfo of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.Manager.ThemeInfo of the outside UI framework, used by Hword: it keeps what is set on it and otherwise returns neutral values.
 // CreateThemeInfo creates one with no stored theme (no layout name, so the default one is used).
 namespace Hnc.Controls.Manager
 {

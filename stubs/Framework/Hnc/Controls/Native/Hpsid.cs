@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Native.Hpsid of the outside UI framework, used by Hword: a plain type that returns neutral values.
+// Stand-in for Hnc.Controls.Native.Hpsid of the outside UI framework, used by Hword: constants the callers name.
 namespace Hnc.Controls.Native
 {
     public static class Hpsid

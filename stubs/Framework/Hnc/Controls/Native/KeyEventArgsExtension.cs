@@ -1,4 +1,4 @@
-// Stand-in for the key helper of the outside UI framework (Hnc.Controls.Native) that gives the key behind an IME or system key event: plain, answers Key.None.
+// Stand-in for Hnc.Controls.Native.KeyEventArgsExtension of the outside UI framework, used by Hword: the key helper that gives the key behind an IME or system key event; plain, answers Key.None.
 using System.Windows.Input;
 
 namespace Hnc.Controls.Native

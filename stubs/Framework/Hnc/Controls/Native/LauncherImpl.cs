@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Native.LauncherImpl of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.Native.LauncherImpl of the outside UI framework, used by Hword: an empty type the callers name.
 namespace Hnc.Controls.Native
 {
     public class LauncherImpl

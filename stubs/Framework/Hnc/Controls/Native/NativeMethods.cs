@@ -1,6 +1,5 @@
-// Stand-in for Hnc.Controls.NativeMethods of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Controls.Native.NativeMethods of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
 using System;
-// Stand-in for Hnc.Controls.Native.NativeMethods of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Controls.Native
 {
     public class NativeMethods

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Native.RichEditImpl of the outside UI framework, used by Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Controls.Native.RichEditImpl of the outside UI framework, used by Hwp.Dlg: it adds nothing to its base System.Windows.Controls.RichTextBox.
 using System;
 
 namespace Hnc.Controls.Native

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Native.ScrollImpl of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Controls.Native.ScrollImpl of the outside UI framework, used by Hword and Hwp.Dlg: it adds nothing to its base System.Windows.Controls.ScrollViewer.
 using System;
 
 namespace Hnc.Controls.Native

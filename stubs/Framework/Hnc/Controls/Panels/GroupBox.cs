@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Panels.GroupBox of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Controls.Panels.GroupBox of the outside UI framework, used by Hword and Hwp.Dlg: it adds nothing to its base Hnc.Controls.Panels.Panel.
 using System;
 using Hnc.Controls.Views;
 

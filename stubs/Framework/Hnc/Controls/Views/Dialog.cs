@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Views.Dialog of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use,
+// Stand-in for Hnc.Controls.Views.Dialog of the outside UI framework, used by Hword and Hwp.Dlg: with only the members the callers use,
 // and for the framework's layout loader: a dialog reads its layout (ux/<uxXmlPath> beside the assembly of the dialog's type, a list of
 // views by type and id) and makes a plain widget of each, which Find returns.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Views.FrameWindow of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.Views.FrameWindow of the outside UI framework, used by Hword: it keeps what is set on it and otherwise returns neutral values.
 // One that the frame manager creates has its bars, panels, launcher and native border; it is loaded when first shown, and
 // closing it asks Closing, then runs its close callback.
 namespace Hnc.Controls.Views

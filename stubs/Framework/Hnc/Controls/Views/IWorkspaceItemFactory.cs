@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Views.IWorkspaceItemFactory of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Controls.Views.IWorkspaceItemFactory of the outside UI framework, used by Hword: an interface with only the members the callers use.
 namespace Hnc.Controls.Views
 {
     public interface IWorkspaceItemFactory

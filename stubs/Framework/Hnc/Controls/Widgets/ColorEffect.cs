@@ -1,6 +1,5 @@
 // Stand-in for Hnc.Controls.Widgets.ColorEffect of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
 using System;
-// Stand-in for Hnc.Controls.Widgets.ColorEffect of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 using System.Collections.Generic;
 
 namespace Hnc.Controls.Widgets

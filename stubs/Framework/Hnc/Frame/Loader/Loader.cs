@@ -1,10 +1,10 @@
-// Stand-in for Hnc.Frame.Loader.Loader of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Frame.Loader.Loader of the outside UI framework, used by Hword and Hwp.Dlg: the layout loader's attribute converters: an attribute
+// converts to its text (or null when absent).
 using System;
 using System.Xml;
 
 namespace Hnc.Frame.Loader
 {
-    // Stand-in for the layout loader's attribute converters: an attribute converts to its text (or null when absent).
     public static class Loader
     {
         public static string ConvertString(XmlAttribute attr)

@@ -1,8 +1,7 @@
-// Stand-in for global::Hnc.Frame.Loader.UxXmlLoader of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Frame.Loader.UxXmlLoader of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
 using System;
 using Hnc.Controls.Views;
 using System.Xml;
-// Stand-in for Hnc.Frame.Loader.UxXmlLoader of the outside UI framework: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Frame.Loader
 {
     public class UxXmlLoader

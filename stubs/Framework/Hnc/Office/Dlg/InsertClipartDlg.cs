@@ -1,11 +1,11 @@
-// Stand-in for Hnc.Office.Dlg.InsertClipartDlg of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Office.Dlg.InsertClipartDlg of the outside UI framework, used by Hword and Hwp.Dlg: the insert-clipart dialog: the host-specific site
+// loads and inserts the pictures.
 using System;
 using Hnc.Controls;
 using Hnc.Controls.Views;
 
 namespace Hnc.Office.Dlg
 {
-    // Stand-in for the framework's insert-clipart dialog: the host-specific site loads and inserts the pictures.
     public class InsertClipartDlg : ParameterSetDlg
     {
         public enum TabType

@@ -1,10 +1,10 @@
-// Stand-in for Hnc.Office.Dlg.MoreViewDlg of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Office.Dlg.MoreViewDlg of the outside UI framework, used by Hword and Hwp.Dlg: the "more" (usage data details) dialog; it adds nothing to
+// its base ParameterSetDlg.
 using System;
 using Hnc.Controls;
 
 namespace Hnc.Office.Dlg
 {
-    // Stand-in for the framework's "more" (usage data details) dialog.
     public class MoreViewDlg : ParameterSetDlg
     {
         public MoreViewDlg(Engine engine) : base(engine, null)

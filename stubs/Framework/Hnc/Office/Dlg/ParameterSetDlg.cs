@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.ParameterSetDlg of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Office.Dlg.ParameterSetDlg of the outside UI framework, used by Hword and Hwp.Dlg: with only the members the callers use; its views come from its layout (see Dialog).
 // On Windows its window shows the views of its layout (see Dialog) in the plainest WPF controls, with OK and Cancel.
 using System;
 using Hnc.Controls.Views;

@@ -1,10 +1,9 @@
-// Stand-in for Hnc.Office.Dlg.PrinterListHelper of the outside UI framework, used by Hwp.Dlg: a plain stand-in with only the members the callers use.
+// Stand-in for Hnc.Office.Dlg.PrinterListHelper of the outside UI framework, used by Hwp.Dlg: the printer list logic; it lists no printers.
 using System;
 using Hnc.Controls.Widgets;
 
 namespace Hnc.Office.Dlg
 {
-    // Stand-in for the framework's printer list logic; it lists no printers.
     public class PrinterListHelper : IDisposable
     {
         public class PrinterItem

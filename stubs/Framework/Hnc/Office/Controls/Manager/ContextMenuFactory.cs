@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Controls.Manager.ContextMenuFactory of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Office.Controls.Manager.ContextMenuFactory of the outside UI framework, used by Hword: an empty type the callers name.
 namespace Hnc.Office.Controls.Manager
 {
     public class ContextMenuFactory
