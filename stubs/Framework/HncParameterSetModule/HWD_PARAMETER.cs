@@ -3,6 +3,6 @@ namespace HncParameterSetModule
 {
     public class HWD_PARAMETER
     {
-        public const int HWD_TEXT_STRING = 14;
+        public const int HWD_TEXT_STRING = 1;
     }
 }
