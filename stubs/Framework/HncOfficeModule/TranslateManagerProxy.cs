@@ -1,4 +1,4 @@
-// Stand-in for HncOfficeModule.TranslateManagerProxy of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncOfficeModule.TranslateManagerProxy of the outside UI framework, used by Hword: a holder of its nested enum, with the values the callers name.
 namespace HncOfficeModule
 {
     public class TranslateManagerProxy

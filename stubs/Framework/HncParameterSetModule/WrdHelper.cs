@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.WrdHelper of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for HncParameterSetModule.WrdHelper of the outside UI framework, used by Hword: a holder of its nested enum, with the values the callers name.
 namespace HncParameterSetModule
 {
     public class WrdHelper

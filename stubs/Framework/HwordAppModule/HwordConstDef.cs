@@ -1,4 +1,4 @@
-// Stand-in for HwordAppModule.HwordConstDef of the native engine wrapper, used by Hword: a plain type that returns neutral values.
+// Stand-in for HwordAppModule.HwordConstDef of the native engine wrapper, used by Hword: a holder of its nested enums, with the values the callers name.
 namespace HwordAppModule
 {
     public class HwordConstDef

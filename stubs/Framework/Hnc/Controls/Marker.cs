@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Marker of the outside UI framework, used by Hword: a plain type that returns neutral values.
+// Stand-in for Hnc.Controls.Marker of the outside UI framework, used by Hword: a holder of its nested enum, with the values the callers name.
 namespace Hnc.Controls
 {
     public class Marker

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.OcrConversionSettingsDlg of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Office.Dlg.OcrConversionSettingsDlg of the outside UI framework, used by Hword: a holder of its nested enum, with the values the callers name.
 namespace Hnc.Office.Dlg
 {
     public class OcrConversionSettingsDlg
