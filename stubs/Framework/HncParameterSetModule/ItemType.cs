@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.ItemType of the outside UI framework, used by Hword and Hwp.Dlg: constants the callers name.
+// Stand-in for HncParameterSetModule.ItemType of the outside UI framework, used by Hword: constants the callers name.
 namespace HncParameterSetModule
 {
     public class ItemType

@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.ParamType of the outside UI framework, used by Hword and Hwp.Dlg: an enum of the values the callers name.
+// Stand-in for HncParameterSetModule.ParamType of the outside UI framework, used by Hwp.Dlg: an enum of the values the callers name.
 using System;
 
 namespace HncParameterSetModule

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.ButtonStyle of the outside UI framework, used by Hword and Hwp.Dlg: an enum of the values the callers name.
+// Stand-in for Hnc.Controls.ButtonStyle of the outside UI framework, used by Hword: an enum of the values the callers name.
 namespace Hnc.Controls
 {
     public enum ButtonStyle

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Message of the outside UI framework, used by Hword and Hwp.Dlg: the button flags and answers of a message box (system MB_/ID values).
+// Stand-in for Hnc.Controls.Message of the outside UI framework, used by Hword: the button flags and answers of a message box (system MB_/ID values).
 namespace Hnc.Controls
 {
     public static class Message

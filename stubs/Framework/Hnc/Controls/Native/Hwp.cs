@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Native.Hwp of the outside UI framework, used by Hword and Hwp.Dlg: the engine's ids and constants
+// Stand-in for Hnc.Controls.Native.Hwp of the outside UI framework, used by Hword: the engine's ids and constants
 // that the word processor's updaters pass to the engine or compare with its answers. The values are
 // free (the code never compares them with a written number); NoneIdx is the "no entry" index.
 namespace Hnc.Controls.Native

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Widgets.ScrollBar of the outside UI framework, used by Hword and Hwp.Dlg: it adds nothing to its base Hnc.Controls.Widgets.Widget.
+// Stand-in for Hnc.Controls.Widgets.ScrollBar of the outside UI framework, used by Hwp.Dlg: it adds nothing to its base Hnc.Controls.Widgets.Widget.
 using System;
 using Hnc.Controls.Views;
 

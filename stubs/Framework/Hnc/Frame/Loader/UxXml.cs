@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Frame.Loader.UxXml of the outside UI framework, used by Hword and Hwp.Dlg: the names used in UX XML files.
+// Stand-in for Hnc.Frame.Loader.UxXml of the outside UI framework, used by Hword: the names used in UX XML files.
 namespace Hnc.Frame.Loader
 {
     public static class UxXml

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.ConvertCaseDlg of the outside UI framework, used by Hword and Hwp.Dlg: a dialog that the Hword command table names and no class of the program holds; a plain dialog found by DlgFactory.
+// Stand-in for Hnc.Office.Dlg.ConvertCaseDlg of the outside UI framework, used by Hword: a dialog that the Hword command table names and no class of the program holds; a plain dialog found by DlgFactory.
 using Hnc.Controls;
 
 namespace Hnc.Office.Dlg

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Dlg.SpellingDlg of the outside UI framework, used by Hword and Hwp.Dlg: a plain type that keeps what is set on it and returns neutral values.
+// Stand-in for Hnc.Office.Dlg.SpellingDlg of the outside UI framework, used by Hword: a plain type that keeps what is set on it and returns neutral values.
 namespace Hnc.Office.Dlg
 {
     public class SpellingDlg : global::Hnc.Office.Dlg.ParameterSetDlg
