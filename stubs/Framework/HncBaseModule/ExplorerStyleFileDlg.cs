@@ -1,10 +1,10 @@
-// Stand-in for HncBaseModule.ExplorerStyleFileDlg of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for HncBaseModule.ExplorerStyleFileDlg of the outside UI framework, used by Hword and Hwp.Dlg: the explorer-style file dialog: keeps what is set on
+// it; ShowDialog never confirms.
 using System;
 using System.Collections.Generic;
 
 namespace HncBaseModule
 {
-    // Stand-in for the native explorer-style file dialog: keeps what is set on it; ShowDialog never confirms.
     public class ExplorerStyleFileDlg : IDisposable
     {
         public enum DIALOG_TYPE

@@ -1,9 +1,8 @@
-// Stand-in for HncBaseModule.PasteSpecialOLEDlg of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for HncBaseModule.PasteSpecialOLEDlg of the outside UI framework, used by Hword and Hwp.Dlg: the paste-special dialog; it is never confirmed.
 using System;
 
 namespace HncBaseModule
 {
-    // Stand-in for the native paste-special dialog; it is never confirmed.
     public class PasteSpecialOLEDlg : IDisposable
     {
         public PasteSpecialOLEDlg(IntPtr hParent)

@@ -1,4 +1,4 @@
-// Stand-in for HncOfficeModule.CEqDataSet of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for HncOfficeModule.CEqDataSet of the outside UI framework, used by Hwp.Dlg: an empty type the callers name.
 using System;
 
 namespace HncOfficeModule

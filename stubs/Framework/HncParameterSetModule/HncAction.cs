@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.HncAction of the outside framework / native engine wrappers: the
+// Stand-in for HncParameterSetModule.HncAction of the outside UI framework, used by Hword and Hwp.Dlg: the
 // stand-in engine runs every action; it keeps, per action id, a copy of the set last executed, and
 // GetDefault of that action fills a set with it.
 using System;
@@ -51,13 +51,5 @@ namespace HncParameterSetModule
                     last.Clone(set);
             return true;
         }
-        public const int HWDACTION_viewoption_zoom = 1;
-        public const int HWDACTION_findandreplace_replaceall = 2;
-        public const int HWDACTION_findandreplace_replace = 3;
-        public const int HWDACTION_findandreplace_find = 4;
-        public int GetItemCount() { return default(int); }
-        public void OpenItem(int nSelectIndex) { }
-        public void DeleteAllItems() { }
-        public void DeleteItem(int nSelectIndex) { }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.HncParameterArray of the outside framework / native engine wrappers; a working replacement (see the class comment), with only the members Hwp.Dlg calls.
+// Stand-in for HncParameterSetModule.HncParameterArray of the outside UI framework, used by Hword and Hwp.Dlg: a working replacement (see the class comment), with only the members the callers use.
 using System;
 using System.Collections.Generic;
 
@@ -15,11 +15,6 @@ namespace HncParameterSetModule
         }
 
         private int m_ArrayID;
-
-        public int GetArrayID()
-        {
-            return m_ArrayID;
-        }
 
         public int GetCount()
         {
@@ -74,31 +69,10 @@ namespace HncParameterSetModule
             return v == null ? 0 : (v is uint ? unchecked((int)(uint)v) : Convert.ToInt32(v));
         }
 
-        public void SetUInt(int index, long value)
-        {
-            Put(index, unchecked((uint)value));
-        }
-
-        /// <summary>The unsigned element, returned in an int as the native wrapper does.</summary>
+        /// <summary>The element read as unsigned, handed back in an int (the bits of GetInt).</summary>
         public int GetUInt(int index)
         {
             return GetInt(index);
-        }
-
-        public void SetDouble(int index, double value)
-        {
-            Put(index, value);
-        }
-
-        public double GetDouble(int index)
-        {
-            object v = Get(index);
-            return v == null ? 0.0 : Convert.ToDouble(v);
-        }
-
-        public void RemoveAll()
-        {
-            m_Items.Clear();
         }
 
         internal HncParameterArray Copy()

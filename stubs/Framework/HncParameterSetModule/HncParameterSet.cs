@@ -1,4 +1,4 @@
-// Stand-in for HncParameterSetModule.HncParameterSet of the outside framework / native engine wrappers; a working replacement (see the class comment), with only the members Hwp.Dlg calls.
+// Stand-in for HncParameterSetModule.HncParameterSet of the outside UI framework, used by Hword and Hwp.Dlg: a working replacement (see the class comment), with only the members the callers use.
 using System;
 using System.Collections.Generic;
 
@@ -80,7 +80,7 @@ namespace HncParameterSetModule
             Put(id, (int)type, unchecked((uint)value));
         }
 
-        /// <summary>The unsigned item, returned in an int as the native wrapper does.</summary>
+        /// <summary>The item read as unsigned, handed back in an int (the bits of GetInt).</summary>
         public int GetUInt(int id)
         {
             return GetInt(id);
@@ -136,11 +136,6 @@ namespace HncParameterSetModule
         public HncParameterArray GetItemArray(int id)
         {
             return Get(id) as HncParameterArray;
-        }
-
-        public IEnumerable<int> GetItemIds()
-        {
-            return new List<int>(m_Items.Keys);
         }
 
         /// <summary>Copies every item into target (item sets and arrays deeply); target keeps items this set lacks.</summary>

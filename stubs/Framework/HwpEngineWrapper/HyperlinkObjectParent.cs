@@ -1,4 +1,4 @@
-// Stand-in for HwpEngineWrapper.HyperlinkObjectParent of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for HwpEngineWrapper.HyperlinkObjectParent of the native engine wrapper, used by Hwp.Dlg: a plain stand-in with only the members the callers use.
 using System;
 using System.Collections.Generic;
 
@@ -8,11 +8,6 @@ namespace HwpEngineWrapper
     public class HyperlinkObjectParent
     {
         private readonly List<HyperlinkObjectItem> m_Items = new List<HyperlinkObjectItem>();
-
-        public void Add(HyperlinkObjectItem item)
-        {
-            m_Items.Add(item);
-        }
 
         public List<HyperlinkObjectItem> GetObjectItemList()
         {

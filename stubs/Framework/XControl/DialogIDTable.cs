@@ -1,4 +1,4 @@
-// Stand-in for XControl.DialogIDTable of the native XControl layer: the control ids the native side registers for one dialog (and its pages as child tables); keeps what is added to it.
+// Stand-in for XControl.DialogIDTable of the outside UI framework, used by Hwp.Dlg: the control ids of one dialog (and its pages as child tables); nothing registers any, so it holds none.
 using System;
 using System.Collections.Generic;
 
@@ -8,16 +8,6 @@ namespace XControl
     {
         private readonly List<DialogID> m_IDs = new List<DialogID>();
         private readonly List<DialogIDTable> m_Children = new List<DialogIDTable>();
-
-        public void Add(DialogID id)
-        {
-            m_IDs.Add(id);
-        }
-
-        public void AddChildTable(DialogIDTable table)
-        {
-            m_Children.Add(table);
-        }
 
         public int GetCount()
         {

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.DataSourceManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Controls.DataSourceManager of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
 using System;
 
 namespace Hnc.Controls
@@ -7,11 +7,6 @@ namespace Hnc.Controls
     {
 
         private readonly System.Collections.Generic.Dictionary<string, DataSource> m_Sources = new System.Collections.Generic.Dictionary<string, DataSource>();
-
-        public void Add(string id, DataSource source)
-        {
-            m_Sources[id] = source;
-        }
 
         public DataSource GetAt(string id)
         {

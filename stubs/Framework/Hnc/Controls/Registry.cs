@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Controls.Registry of the outside UI framework (a registry key opener): a plain type that opens no key; it keeps the values set on it and returns neutral values.
+// Stand-in for Hnc.Controls.Registry of the outside UI framework (a registry key opener), used by Hword: a plain type that opens no key; it keeps the values set on it and returns neutral values.
 namespace Hnc.Controls
 {
     public class Registry
@@ -30,6 +30,5 @@ namespace Hnc.Controls
         public void SetValue(string arg0, string lastLabel) { SetValue(arg0, (object)lastLabel); }
         public Registry() { }
         public Registry(string arg0, bool arg1, object hKEY_CURRENT_USER) { }
-        public object HKEY_CURRENT_USER { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Hnc.Office.Util.OfficeRecentManager of the outside framework / native engine wrappers; plain stand-in with only the members Hwp.Dlg calls.
+// Stand-in for Hnc.Office.Util.OfficeRecentManager of the outside UI framework, used by Hword and Hwp.Dlg: a plain stand-in with only the members the callers use.
 using System;
 using System.Collections.Generic;
 
@@ -12,7 +12,6 @@ namespace Hnc.Office.Util
         }
 
         public IniManager IniManager { get; private set; }
-        public global::Hnc.Controls.Manager.RecentManager RecentManager { get; set; }
         public void ClearFramePosition(string arg0) { }
         private readonly global::System.Collections.Generic.Dictionary<string, List<string>> m_Lists = new global::System.Collections.Generic.Dictionary<string, List<string>>();
         /// <summary>Puts the entry first in the named list, dropping an equal older one.</summary>
