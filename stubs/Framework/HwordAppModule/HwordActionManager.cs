@@ -1,5 +1,5 @@
 // Stand-in for HwordAppModule.HwordActionManager of the native engine wrapper, used by Hword: the engine's table of
-// actions. A plain stand-in: one instance, no action is known, no flags are reported. As an engine
+// actions. One instance; it reports no flags and no action as known by id. As an engine
 // that did the step, it creates the action asked for, runs an action, and hands every action a
 // parameter set.
 namespace HwordAppModule

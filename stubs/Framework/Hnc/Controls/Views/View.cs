@@ -161,7 +161,6 @@ namespace Hnc.Controls.Views
         public void InvalidateVisual()
         {
         }
-        public void UpdateLayout() { }
 
         public virtual void Update(int flag) { }
 

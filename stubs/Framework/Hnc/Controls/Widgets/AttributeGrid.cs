@@ -12,11 +12,6 @@ namespace Hnc.Controls.Widgets
 
         private readonly System.Collections.Generic.List<Hnc.Controls.Native.AttrItem> m_Items = new System.Collections.Generic.List<Hnc.Controls.Native.AttrItem>();
 
-        public System.Collections.Generic.IList<Hnc.Controls.Native.AttrItem> Items
-        {
-            get { return m_Items; }
-        }
-
         public void AddItem(Hnc.Controls.Native.AttrItem item)
         {
             m_Items.Add(item);

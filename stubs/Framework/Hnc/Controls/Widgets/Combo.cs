@@ -25,11 +25,6 @@ namespace Hnc.Controls.Widgets
 
         public int SelectedIndex { get; set; } = -1;
 
-        public Data SelectedItem
-        {
-            get { return m_ItemsSource.GetAt(SelectedIndex); }
-        }
-
         public int AddItem(Data data)
         {
             m_ItemsSource.Add(data);

@@ -12,23 +12,11 @@ namespace Hnc.Controls.Widgets
 
         public string Text { get; set; }
 
-        public int MaxLength { get; set; }
-
         public bool IsEditable { get; set; }
 
         public int SelectionStart { get; set; }
 
         public int SelectionLength { get; set; }
-
-        public void SelectAll()
-        {
-        }
-
-        public void Select(int start, int length)
-        {
-            SelectionStart = start;
-            SelectionLength = length;
-        }
 
         // Handlers are kept as a Delegate so that the view loads where WPF does not.
         private Delegate m_TextChangedHandlers;

@@ -12,11 +12,6 @@ namespace Hnc.Controls.Widgets
 
         private readonly DataSource m_ItemsSource = new DataSource();
 
-        public DataSource ItemsSource
-        {
-            get { return m_ItemsSource; }
-        }
-
         public int ItemsCount
         {
             get { return m_ItemsSource.Count; }
@@ -31,21 +26,6 @@ namespace Hnc.Controls.Widgets
         public void InsertItem(int index, Data data)
         {
             m_ItemsSource.Insert(index, data);
-        }
-
-        public Data GetItemAt(int index)
-        {
-            return m_ItemsSource.GetAt(index);
-        }
-
-        public void RemoveItemAt(int index)
-        {
-            m_ItemsSource.RemoveAt(index);
-        }
-
-        public void RemoveAll()
-        {
-            m_ItemsSource.Clear();
         }
 
         public double Min { get; set; }

@@ -23,11 +23,6 @@ namespace Hnc.Controls.Widgets
 
         private readonly System.Collections.Generic.List<TreeViewItem> m_Items = new System.Collections.Generic.List<TreeViewItem>();
 
-        public System.Collections.Generic.IList<TreeViewItem> Items
-        {
-            get { return m_Items; }
-        }
-
         public TreeViewItem SelectedItem { get; set; }
 
         public void AddItem(TreeViewItem item)

@@ -24,11 +24,6 @@ namespace Hnc.Controls.Widgets
 
         public Image SelectedImage { get; set; }
 
-        public IList<TreeViewItem> Items
-        {
-            get { return m_Items; }
-        }
-
         public void AddItem(TreeViewItem item)
         {
             item.m_Parent = this;
