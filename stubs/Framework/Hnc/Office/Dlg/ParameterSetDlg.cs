@@ -123,10 +123,14 @@ namespace Hnc.Office.Dlg
                 bindings.Add(control.SetBinding(property, new System.Windows.Data.Binding(path) { Source = view, Mode = System.Windows.Data.BindingMode.TwoWay, UpdateSourceTrigger = System.Windows.Data.UpdateSourceTrigger.PropertyChanged }));
                 return control;
             };
+            // The radios that follow each other in the layout form one group.
+            int radioGroup = 0;
             foreach (View view in Children)
             {
                 View widget = view;
                 System.Windows.FrameworkElement control = null;
+                if (!(widget is Hnc.Controls.Widgets.Radio))
+                    radioGroup++;
                 if (widget is Hnc.Controls.Widgets.Edit)
                     control = bind(new Hnc.Controls.Native.EditImpl(), System.Windows.Controls.TextBox.TextProperty, widget, "Text");
                 else if (widget is Hnc.Controls.Widgets.Spin)
@@ -135,6 +139,8 @@ namespace Hnc.Office.Dlg
                 {
                     System.Windows.Controls.Primitives.ToggleButton toggle = widget is Hnc.Controls.Widgets.Radio ? new Hnc.Controls.Native.RadioButtonImpl() : (System.Windows.Controls.Primitives.ToggleButton)new System.Windows.Controls.CheckBox();
                     toggle.Content = widget.Caption ?? widget.Id;
+                    if (toggle is System.Windows.Controls.RadioButton)
+                        ((System.Windows.Controls.RadioButton)toggle).GroupName = "RadioGroup" + radioGroup;
                     toggle.Click += (sender, e) => acted(widget);
                     control = bind(toggle, System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty, widget, "IsChecked");
                 }
