@@ -135,6 +135,18 @@ namespace Hnc.Office.Dlg
                     control = bind(new Hnc.Controls.Native.EditImpl(), System.Windows.Controls.TextBox.TextProperty, widget, "Text");
                 else if (widget is Hnc.Controls.Widgets.Spin)
                     control = bind(new Hnc.Controls.Native.SpinImpl(), System.Windows.Controls.TextBox.TextProperty, widget, "Cur");
+                else if (widget is Hnc.Controls.Widgets.SpinCombo)
+                    control = bind(new Hnc.Controls.Native.SpinComboImpl { IsEditable = true }, System.Windows.Controls.ComboBox.TextProperty, widget, "Cur");
+                else if (widget is Hnc.Controls.Widgets.Password)
+                {
+                    System.Windows.Controls.PasswordBox box = new System.Windows.Controls.PasswordBox();
+                    box.PasswordChanged += (sender, e) => ((Hnc.Controls.Widgets.Password)widget).Text = box.Password;
+                    control = box;
+                }
+                else if (widget is Hnc.Controls.Widgets.RichEdit)
+                    control = new Hnc.Controls.Native.RichEditImpl();
+                else if (widget is Hnc.Controls.Widgets.TreeView)
+                    control = new Hnc.Controls.Native.TreeViewImpl();
                 else if (widget is Hnc.Controls.Widgets.Check || widget is Hnc.Controls.Widgets.Radio)
                 {
                     System.Windows.Controls.Primitives.ToggleButton toggle = widget is Hnc.Controls.Widgets.Radio ? new Hnc.Controls.Native.RadioButtonImpl() : (System.Windows.Controls.Primitives.ToggleButton)new System.Windows.Controls.CheckBox();
