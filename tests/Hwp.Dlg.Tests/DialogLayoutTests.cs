@@ -111,10 +111,10 @@ namespace Hwp.Dlg.Tests
             return dlg;
         }
 
-        static T View<T>(ParameterSetDlg dlg, string id) where T : View => (T)dlg.Find(id, true);
+        internal static T View<T>(ParameterSetDlg dlg, string id) where T : View => (T)dlg.Find(id, true);
 
         /// <summary>Opens the dialog on the set, lets change act on its views, then presses OK.</summary>
-        static void Confirm(string name, HncParameterSet set, Action<ParameterSetDlg> change)
+        internal static void Confirm(string name, HncParameterSet set, Action<ParameterSetDlg> change)
         {
             var missed = new List<string>();
             ParameterSetDlg dlg = Open(name, set, missed);

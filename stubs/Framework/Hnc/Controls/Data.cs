@@ -33,6 +33,12 @@ namespace Hnc.Controls
 
         public bool IsEnabled { get; set; } = true;
 
+        /// <summary>The caption: the program reads a list row's text back from its selected item.</summary>
+        public override string ToString()
+        {
+            return Caption;
+        }
+
         public int DataSourceIndex { get; set; }
         public Data(string caption, object arg1, object arg2) { Caption = caption; }
         public Data(string caption, object arg1) { Caption = caption; }
