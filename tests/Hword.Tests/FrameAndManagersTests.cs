@@ -7,8 +7,8 @@ using Xunit;
 namespace Hword.Tests
 {
     /// <summary>
-    /// These tests hand the control engine its recent manager, a process-wide value, so they run
-    /// apart from the parallel tests.
+    /// These tests hand the control engine its recent manager, a process-wide value, or fill the
+    /// shared command table, so they run apart from the parallel tests.
     /// </summary>
     [CollectionDefinition("Hword engine state", DisableParallelization = true)]
     public class HwordEngineStateCollection

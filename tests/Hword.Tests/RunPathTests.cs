@@ -14,6 +14,7 @@ namespace Hword.Tests
     /// steps of InitApp that load run in its order, and an actor's Run is followed from the point
     /// where its frame has handed it the action.
     /// </summary>
+    [Collection("Hword engine state")]
     public class RunPathTests
     {
         /// <summary>The steps of HwordAppMain.InitApp that load under Mono, in its order.</summary>

@@ -12,6 +12,7 @@ namespace Hword.Tests
     /// HwordAppMain cannot load under Mono (its WPF Application field), so the command table is set
     /// up here with the same steps as HwordAppMain.InitCommandTable and InitFactoriesAndManagers.
     /// </summary>
+    [Collection("Hword engine state")]
     public class StartupChainTests
     {
         [Fact]
