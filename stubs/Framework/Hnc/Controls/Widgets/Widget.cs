@@ -16,7 +16,7 @@ namespace Hnc.Controls.Widgets
         {
             return base.Find(id, descendant);
         }
-        public global::Hnc.Controls.Views.IView Find(string id) { return default(global::Hnc.Controls.Views.IView); }
+        public global::Hnc.Controls.Views.IView Find(string id) { return Find(id, true); }
         public global::System.Windows.Thickness Margin { get { return m_MarginValue == null ? default(global::System.Windows.Thickness) : (global::System.Windows.Thickness)m_MarginValue; } set { m_MarginValue = value; } }
         private object m_MarginValue;
         public object BindTag { get; set; }
