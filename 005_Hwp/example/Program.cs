@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Xml;
 using HncParameterSetModule;
 using Hwp.Dlg;
 
@@ -6,8 +8,9 @@ namespace HwpDlgHost
 {
     /// <summary>
     /// Does what the native host does: builds the dialog framework, the control engine and the
-    /// XControl dialog manager, then opens a dialog by name. An "@" name goes straight to
-    /// HwpDlgFactory, which finds the dialog class by name in Hwp.Dlg. Runs on Windows (WPF).
+    /// XControl dialog manager with the dialog's id table registered, then opens a dialog by name.
+    /// An "@" name goes straight to HwpDlgFactory, which finds the dialog class by name in Hwp.Dlg.
+    /// Runs on Windows (WPF).
     /// Usage: HwpDlgHost [DialogName]   (default SentenceDecorateDlg)
     /// </summary>
     static class Program
@@ -20,7 +23,9 @@ namespace HwpDlgHost
             var application = new System.Windows.Application();
             var framework = new HwpDlgOfficeFramework();
             var engine = new HwpControlEngine(framework);
-            HwpControlEngine.CreateXDialogManager(engine);
+            var manager = new HwpDialogModule.HwpXControlManager();
+            manager.RegisterDialogIdTable(name, ReadIdTable(new HwpDlgFactory(engine).Create(name)));
+            HwpControlEngine.CreateXDialogManager(manager, engine);
             try
             {
                 var set = new HncParameterSet(0);
@@ -32,6 +37,24 @@ namespace HwpDlgHost
             {
                 HwpControlEngine.ReleaseXDialogManager();
             }
+        }
+
+        /// <summary>
+        /// The dialog's id table as the native side registers it: the ids its layout lists, in
+        /// layout order, numbered from 1; empty when the dialog or its layout is not there.
+        /// </summary>
+        static XControl.DialogIDTable ReadIdTable(Hnc.Office.Dlg.ParameterSetDlg dlg)
+        {
+            var table = new XControl.DialogIDTable();
+            string path = dlg == null ? null : Path.Combine(Path.GetDirectoryName(typeof(HwpDlgFactory).Assembly.Location), "ux", dlg.UxXmlPath ?? "");
+            if (path == null || !File.Exists(path))
+                return table;
+            var layout = new XmlDocument();
+            layout.Load(path);
+            uint numericID = 0;
+            foreach (XmlElement view in layout.SelectNodes("//*[@id]"))
+                table.AddID(new XControl.DialogID(view.GetAttribute("id"), ++numericID));
+            return table;
         }
     }
 }

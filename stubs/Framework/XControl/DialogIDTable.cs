@@ -1,4 +1,4 @@
-// Stand-in for XControl.DialogIDTable of the outside UI framework, used by Hwp.Dlg: the control ids of one dialog (and its pages as child tables); nothing registers any, so it holds none.
+// Stand-in for XControl.DialogIDTable of the outside UI framework, used by Hwp.Dlg: the control ids of one dialog (and its pages as child tables); filled by the host with the dialog's ids.
 using System;
 using System.Collections.Generic;
 
@@ -8,6 +8,11 @@ namespace XControl
     {
         private readonly List<DialogID> m_IDs = new List<DialogID>();
         private readonly List<DialogIDTable> m_Children = new List<DialogIDTable>();
+
+        public void AddID(DialogID id)
+        {
+            m_IDs.Add(id);
+        }
 
         public int GetCount()
         {

@@ -4,12 +4,12 @@ using System.Collections.Generic;
 
 namespace XControl
 {
-    // Manager of the XControl dialogs: keeps the agents added to it; no dialog id table is registered, so none is found.
+    // Manager of the XControl dialogs: keeps the agents added to it and finds the dialog id tables registered with it.
     public class XControlManager : IDisposable
     {
         private readonly List<IAgent> m_Agents = new List<IAgent>();
 
-        private readonly Dictionary<string, DialogIDTable> m_Tables = new Dictionary<string, DialogIDTable>();
+        protected readonly Dictionary<string, DialogIDTable> m_Tables = new Dictionary<string, DialogIDTable>();
 
         public void AddAgent(IAgent agent)
         {

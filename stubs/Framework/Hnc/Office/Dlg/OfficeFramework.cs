@@ -84,7 +84,7 @@ namespace Hnc.Office.Dlg
         public virtual void ExecuteCommand(string commandName, string commandArgs = null) { }
         private readonly System.Collections.Generic.Dictionary<string, string> m_OptionStrings = new System.Collections.Generic.Dictionary<string, string>();
         public void SetOptionString(string arg0, string arg1, bool arg2) { m_OptionStrings[arg0] = arg1; }
-        public string GetOptionString(string arg0) { string value; return m_OptionStrings.TryGetValue(arg0, out value) ? value : null; }
+        public string GetOptionString(string arg0) { string value; return m_OptionStrings.TryGetValue(arg0, out value) ? value : string.Empty; }
         public void HideToolTip() { }
         public void ErrorMessage(string str, string caption, int mB_OK, object arg3, int arg4, string arg5) { }
         public void ErrorMessageUsingKey(string arg0, string arg1, int mB_OK, object arg3, int arg4, string arg5) { }
