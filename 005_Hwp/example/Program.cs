@@ -24,7 +24,7 @@ namespace HwpDlgHost
             var framework = new HwpDlgOfficeFramework();
             var engine = new HwpControlEngine(framework);
             var manager = new HwpDialogModule.HwpXControlManager();
-            manager.RegisterDialogIdTable(name, ReadIdTable(new HwpDlgFactory(engine).Create(name)));
+            manager.AddDialogIdTable(name, ReadIdTable(new HwpDlgFactory(engine).Create(name)));
             HwpControlEngine.CreateXDialogManager(manager, engine);
             try
             {
@@ -46,14 +46,17 @@ namespace HwpDlgHost
         static XControl.DialogIDTable ReadIdTable(Hnc.Office.Dlg.ParameterSetDlg dlg)
         {
             var table = new XControl.DialogIDTable();
-            string path = dlg == null ? null : Path.Combine(Path.GetDirectoryName(typeof(HwpDlgFactory).Assembly.Location), "ux", dlg.UxXmlPath ?? "");
-            if (path == null || !File.Exists(path))
+            if (dlg == null || string.IsNullOrEmpty(dlg.UxXmlPath))
+                return table;
+            // Where the dialog's layout loader reads it: ux/ beside the assembly of the dialog's type.
+            string path = Path.Combine(Path.GetDirectoryName(dlg.GetType().Assembly.Location), "ux", dlg.UxXmlPath);
+            if (!File.Exists(path))
                 return table;
             var layout = new XmlDocument();
             layout.Load(path);
             uint numericID = 0;
             foreach (XmlElement view in layout.SelectNodes("//*[@id]"))
-                table.AddID(new XControl.DialogID(view.GetAttribute("id"), ++numericID));
+                table.Add(new XControl.DialogID(view.GetAttribute("id"), ++numericID));
             return table;
         }
     }

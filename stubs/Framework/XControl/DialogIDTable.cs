@@ -9,7 +9,7 @@ namespace XControl
         private readonly List<DialogID> m_IDs = new List<DialogID>();
         private readonly List<DialogIDTable> m_Children = new List<DialogIDTable>();
 
-        public void AddID(DialogID id)
+        public void Add(DialogID id)
         {
             m_IDs.Add(id);
         }

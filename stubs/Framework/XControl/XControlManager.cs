@@ -9,7 +9,7 @@ namespace XControl
     {
         private readonly List<IAgent> m_Agents = new List<IAgent>();
 
-        protected readonly Dictionary<string, DialogIDTable> m_Tables = new Dictionary<string, DialogIDTable>();
+        private readonly Dictionary<string, DialogIDTable> m_Tables = new Dictionary<string, DialogIDTable>();
 
         public void AddAgent(IAgent agent)
         {
@@ -19,6 +19,12 @@ namespace XControl
         public IList<IAgent> GetAgents()
         {
             return m_Agents;
+        }
+
+        /// <summary>Registers the id table of the dialog with the id, as the native side does; GetDialogIdTable then finds it.</summary>
+        public void AddDialogIdTable(string id, DialogIDTable table)
+        {
+            m_Tables[id] = table;
         }
 
         public DialogIDTable GetDialogIdTable(string id)
