@@ -1,8 +1,9 @@
 // Stand-in for Hnc.Controls.Views.Dialog of the outside UI framework, used by Hword and Hwp.Dlg: with only the members the callers use,
 // and for the framework's layout loader: a dialog reads its layout (ux/<uxXmlPath> beside the assembly of the dialog's type, a list of
-// views by type and id) and makes a plain widget of each, which Find returns.
+// views by type and id) and makes a plain widget of each (or a view of the dialog's assembly named in full), which Find returns.
 using System;
 using System.IO;
+using System.Reflection;
 using System.Xml;
 
 namespace Hnc.Controls.Views
@@ -120,7 +121,7 @@ namespace Hnc.Controls.Views
 
         private bool m_IsLayoutLoaded;
 
-        // Namespaces that a layout element's name is looked up in, then the dialog's own namespace.
+        // Namespaces that a layout element's name is looked up in, then the dialog's own namespace, then the dialog's assembly by full name.
         private static readonly string[] s_ViewNamespaces = { "Hnc.Controls.Widgets.", "Hnc.Controls.Panels.", "Hnc.Controls.Views.", "Hnc.Office.Controls.Widgets." };
 
         /// <summary>
@@ -150,11 +151,14 @@ namespace Hnc.Controls.Views
                 Type type = null;
                 foreach (string ns in s_ViewNamespaces)
                     type = type ?? typeof(View).Assembly.GetType(ns + node.Name);
-                type = type ?? GetType().Assembly.GetType(GetType().Namespace + "." + node.Name);
+                type = type ?? GetType().Assembly.GetType(GetType().Namespace + "." + node.Name) ?? GetType().Assembly.GetType(node.Name);
                 if (type == null || !typeof(View).IsAssignableFrom(type))
                     throw new InvalidDataException(path + ": no view type " + node.Name);
-                View view = type.GetConstructor(new[] { typeof(Engine) }) != null
-                    ? (View)Activator.CreateInstance(type, Engine)
+                // A view made with the engine, its further parameters (if any) taking their defaults.
+                ConstructorInfo constructor = Array.Find(type.GetConstructors(), c => c.GetParameters().Length > 0
+                    && c.GetParameters()[0].ParameterType == typeof(Engine) && Array.TrueForAll(c.GetParameters(), p => p.Position == 0 || p.IsOptional));
+                View view = constructor != null
+                    ? (View)constructor.Invoke(Array.ConvertAll(constructor.GetParameters(), p => p.Position == 0 ? Engine : p.DefaultValue))
                     : (View)Activator.CreateInstance(type);
                 view.Engine = Engine;
                 view.Id = node.Attributes["id"]?.Value;
