@@ -602,6 +602,25 @@ namespace Hword.Actor
         }
         #endregion
 
+		protected override bool OnInit(HwordCommand command)
+		{
+			bool isInit = this.IsInit;
+
+			if (!base.OnInit(command))
+			{
+				return false;
+			}
+
+			if (!isInit)
+			{
+				var dlg = this.Dlg as PrintDlg_HWord;
+				dlg.CheckPrintRange += this.PrintDlgActor_CheckPrintRange;
+				dlg.ExecutePreview += this.PrintDlgActor_ExecutePreview;
+			}
+
+			return true;
+		}
+
 		protected override IParameterSetConverter OnCreateParameterSetConverter()
 		{
 			return new PrintDlgParameterSetConvert(0, SetId);
@@ -712,6 +731,23 @@ namespace Hword.Actor
 	/// </summary>
 	class DocInfoDlgActor : HwordDlgActor
 	{
+		protected override bool OnInit(HwordCommand command)
+		{
+			bool isInit = this.IsInit;
+
+			if (!base.OnInit(command))
+			{
+				return false;
+			}
+
+			if (!isInit)
+			{
+				(this.Dlg as DocInfoDlg_Hword).GetDocStatistics += this.DocInfoDlgActor_GetDocStatistics;
+			}
+
+			return true;
+		}
+
 		protected override IParameterSetConverter OnCreateParameterSetConverter()
 		{
 			var converter = new ParameterSetConverter(0, this.SetId);

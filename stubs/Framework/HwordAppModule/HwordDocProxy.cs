@@ -1,6 +1,7 @@
 // Stand-in for HwordAppModule.HwordDocProxy of the native engine wrapper, used by Hword: it keeps what is set on it and otherwise returns neutral values.
 // As an engine that did the step, it creates a document, opens and saves; an opened file's path is kept unless the
 // open makes a new document from a template (OpenAttr TEMPLATEFILE_OPEN 0x1, NEWDOCUMENT_OPEN 0x2), which has none.
+// Its statistics answer is a copy of the set it was handed.
 namespace HwordAppModule
 {
     public class HwordDocProxy
@@ -54,7 +55,7 @@ namespace HwordAppModule
         public int GetTotalPage() { return default(int); }
         public int GetPrintOption() { return m_PrintOption; }
         public void SetPrintOption(int arg0) { m_PrintOption = arg0; }
-        public global::HncParameterSetModule.HncParameterSet GetStatisticInfo(global::HncParameterSetModule.HncParameterSet engineSet) { return default(global::HncParameterSetModule.HncParameterSet); }
+        public global::HncParameterSetModule.HncParameterSet GetStatisticInfo(global::HncParameterSetModule.HncParameterSet engineSet) { global::HncParameterSetModule.HncParameterSet result = new global::HncParameterSetModule.HncParameterSet(engineSet.GetSetID()); engineSet.Clone(result); return result; }
         public string GetLocalFilePath() { return m_LocalFilePath; }
         public void SetReadOnlyFile(bool arg0) { m_ReadOnlyFile = arg0; }
         public void SetDocStatus(uint arg0) { m_DocStatus = arg0; }

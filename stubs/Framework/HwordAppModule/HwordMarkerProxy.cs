@@ -1,4 +1,5 @@
 // Stand-in for HwordAppModule.HwordMarkerProxy of the native engine wrapper, used by Hword: a plain type that keeps what is set on it and returns neutral values.
+// As an engine that checked it, it finds every print range valid.
 namespace HwordAppModule
 {
     public class HwordMarkerProxy
@@ -137,7 +138,7 @@ namespace HwordAppModule
         public void SetCharShapeHighlightIndex(int arg0) { m_CharShapeHighlightIndex = arg0; }
         public void ChangeFFDDListItem(string name) { }
         public string GetCaptionLabel(string label, int arg1) { return default(string); }
-        public bool IsValidPrintRange(object range) { return default(bool); }
+        public bool IsValidPrintRange(object range) { return true; }
         public void GotoWhatNumber(object selectedIndexOfList, int arg1, int arg2) { }
         public void GotoBookmark(object selectedBookmarkName) { }
         public void DeleteBookmark(object selectedBookmarkName) { }

@@ -14,6 +14,27 @@ namespace Hword.Actor.Tool
     /// </summary>
     class ReplacePrivateInfoDlgActor : HwordDlgActor
     {
+        protected override bool OnInit(HwordCommand command)
+        {
+            bool isInit = this.IsInit;
+
+            if (!base.OnInit(command))
+            {
+                return false;
+            }
+
+            if (!isInit)
+            {
+                var dlg = this.Dlg as ReplacePrivateInfoDlg;
+                dlg.ExecuteCheck += this.ReplacePrivateInfoDlgActor_ExecuteCheck;
+                dlg.ExecuteFind += this.ReplacePrivateInfoDlgActor_ExecuteFind;
+                dlg.ExecuteReplace += this.ReplacePrivateInfoDlgActor_ExecuteReplace;
+                dlg.ExecuteReplaceAll += this.ReplacePrivateInfoDlgActor_ExecuteReplaceAll;
+            }
+
+            return true;
+        }
+
         /// <summary>
         /// Maps dialog items to engine items in both directions; each entry pairs a dialog item id
         /// and type with an engine item id and type.
