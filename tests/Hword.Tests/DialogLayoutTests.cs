@@ -79,7 +79,8 @@ namespace Hword.Tests
         public void EachDialogFindsEveryViewItLooksUpWhileItOpens()
         {
             // The dialogs that DlgFactory makes and initializes under Mono. The others name WPF types
-            // in their fields or init (BookmarkDlg, CircleCharsDlg, ParaDlg, the preview dialogs, ...),
+            // in their fields or init (BookmarkDlg, CircleCharsDlg, ParaDlg, the preview dialogs, FontDlg
+            // whose init reaches HwordFrame for the theme and FontDlgPreview with its Pen field, ...),
             // reach HwordFrameManager (SetupPaperDlg, SortTextDlg, the mail merge result dialogs, ...),
             // need what their actor hands them first (InsertCaptionDlg's delegates, StylePropertiesDlg's
             // style set, LabelOptionDlg's framework, MultiLevelListDlg's string manager), or take more
@@ -88,7 +89,7 @@ namespace Hword.Tests
             {
                 "AddCellDlg", "AddressBlockDlg", "ApplyDocumentProtectionDlg", "ContentControlPropertiesDlg",
                 "DisplayNotesDlg", "DropCapOptionDlg", "EnvelopeAndLabelDlg", "EnvelopeOptionDlg", "EnvelopeSizeDlg",
-                "FFDataTextInputDlg", "FontDlg", "FontListSetupDlg", "FormatMultistageAllOptionDlg", "GreetingLineDlg",
+                "FFDataTextInputDlg", "FontListSetupDlg", "FormatMultistageAllOptionDlg", "GreetingLineDlg",
                 "HtmlPlusExportTypeDlg", "InsertFileDlg", "InsertTableDlg", "JapaneseClosingGreetingsDlg",
                 "JapaneseGreetingsDlg", "JapaneseOpeningGreetingsDlg", "LineNumberOptionDlg", "MacroProtectionSettingDlg",
                 "MakeTOCDlg", "NumberingSetValueDlg", "PictureCompressDlg", "RelieveDocumentProtectionDlg", "RemovePageDlg",
