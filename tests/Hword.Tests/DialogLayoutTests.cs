@@ -245,6 +245,40 @@ namespace Hword.Tests
             Assert.Equal(0, set.GetInt((int)WaterMarkDlg.ItemId.IDC_COMBO_Language));
         }
 
+        // A string table that answers each key, so that the watermark languages have names.
+        private sealed class KeyStrings : Hnc.Controls.Manager.StringManager
+        {
+            public override string GetString(string key) { return key; }
+        }
+
+        [Fact]
+        public void PageWatermarkLanguageFillsItsPhrasesAndOkWritesTheChosenOne()
+        {
+            HncParameterSet set = new HncParameterSet();
+            set.SetInt((int)WaterMarkDlg.ItemId.IDC_RADIO_NoWaterMark, 4, 2);
+            set.SetInt((int)WaterMarkDlg.ItemId.IDC_COMBO_Ratio, 4, 50);
+            StartEngine();
+            WaterMarkDlg dlg = (WaterMarkDlg)new DlgFactory(new Engine { StringManager = new KeyStrings() }).Create("WaterMarkDlg");
+            dlg.Set = set;
+            Call(dlg, "OnInitDialog");
+            Combo language = Get<Combo>(dlg, "IDC_COMBO_Language"), phrases = Get<Combo>(dlg, "IDC_COMBO_InputText");
+            Assert.Equal(16, language.ItemsCount);
+            Assert.Equal(0, phrases.ItemsCount);
+
+            // The user picks German: the combo selects it and shows its name; then a phrase.
+            language.SelectedIndex = language.GetItemIndex("IDS_TRANSLATE_LANG_DE");
+            language.Text = "IDS_TRANSLATE_LANG_DE";
+            RaiseCommanding(language);
+            Assert.Equal(10, phrases.ItemsCount);
+            phrases.SelectedIndex = 4;
+            phrases.Text = phrases.GetItemAt(4).Caption;
+            Confirm(dlg);
+
+            Assert.Equal("ENTWURF", set.GetString((int)WaterMarkDlg.ItemId.IDC_COMBO_InputText));
+            Assert.Equal(1, set.GetInt((int)WaterMarkDlg.ItemId.IDC_COMBO_Language));
+            Assert.Equal(50, set.GetInt((int)WaterMarkDlg.ItemId.IDC_COMBO_Ratio));
+        }
+
         [Fact]
         public void ToolMacroProtectionShowsTheStoredLevelAndReportsTheChosenOne()
         {

@@ -191,6 +191,75 @@ namespace Hword.Dlg
         }
 
         /// <summary>
+        /// 컨트롤 초기화: 입력폼 ITEM_MAXCOUNT개 생성 (UpdateControlState가 덧말 개수 밖의 항목을 비활성화),
+        /// InitRubyInfo가 읽은 정렬/간격/글꼴/크기 표시, 이벤트 등록
+        /// </summary>
+        private void InitComponent()
+        {
+            Linear editLinear = Find("IDC_EditLinear", true) as Linear;
+            if (editLinear != null)
+            {
+                mItemCount = ITEM_MAXCOUNT;
+                for (int index = 1; index <= mItemCount; index++)
+                {
+                    editLinear.Add(CreateItem(index));
+                    Edit text = Find("IDC_Text" + index, true) as Edit;
+                    text.TextChanged += new TextChangedEventHandler(OnEditText_TextChanged);
+                    text.KeyDown += new KeyEventHandler(OnEditText_KeyDown);
+                    Edit rubyText = Find("IDC_RubyText" + index, true) as Edit;
+                    rubyText.TextChanged += new TextChangedEventHandler(OnEditRubyText_TextChanged);
+                }
+            }
+
+            // 덧말 정렬
+            Combo fitView = Find("IDC_Fit", true) as Combo;
+            if (fitView != null)
+            {
+                fitView.SelectedIndex = mOriAlign;
+                fitView.Commanding += new EventHandler(OnChangeRuby_Commanding);
+            }
+
+            // 덧말 간격
+            Spin spacingView = Find("IDC_Spacing", true) as Spin;
+            if (spacingView != null)
+            {
+                spacingView.Value = mOriSpacing;
+                spacingView.Commanding += new EventHandler(OnChangeRuby_Commanding);
+            }
+
+            // 덧말 글꼴
+            Combo fontNameView = Find("IDC_FontName", true) as Combo;
+            if (fontNameView != null)
+            {
+                int fontIndex = fontNameView.GetItemIndex(mOriFontName);
+                fontNameView.SelectedIndex = (-1 == fontIndex) ? 0 : fontIndex;
+                fontNameView.Commanding += new EventHandler(OnChangeRuby_Commanding);
+            }
+
+            // 덧말 크기
+            Spin sizeView = Find("IDC_Size", true) as Spin;
+            if (sizeView != null)
+            {
+                sizeView.Value = mOriFontSize;
+                sizeView.Commanding += new EventHandler(OnChangeRuby_Commanding);
+            }
+
+            // 버튼 - 묶기, 개별지정, 덧말 지우기, 초기값 복원
+            Find("IDC_Bind", true).Commanding += new EventHandler(OnClickBind_Commanding);
+            Find("IDC_OneByOne", true).Commanding += new EventHandler(OnClickOneByOne_Commanding);
+            Find("IDC_DeleteRubyText", true).Commanding += new EventHandler(OnClickDeleteRubyText_Commanding);
+            Find("IDC_ResetRubyText", true).Commanding += new EventHandler(OnClickReset_Commanding);
+
+            // 스크롤: 맨 위 항목이 미리보기의 첫 항목
+            Scroll scroll = Find("IDC_Scroll", true) as Scroll;
+            ScrollImpl scrollImpl = (scroll != null) ? scroll.GetNativeImpl() as ScrollImpl : null;
+            if (scrollImpl != null)
+            {
+                scrollImpl.ScrollChanged += new ScrollChangedEventHandler(OnScroll_ScrollChanged);
+            }
+        }
+
+        /// <summary>
         /// 입력폼/버튼 활성화/비활성화 처리
         /// </summary>
         private void UpdateControlState()

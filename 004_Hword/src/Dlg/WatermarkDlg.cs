@@ -15,8 +15,7 @@ namespace Hword.Dlg
     public partial class WaterMarkDlg : ParameterSetDlg
     {
         /// <summary>
-        /// Raised to obtain font names; it is called a list provider but nothing in this dialog
-        /// invokes it.
+        /// Raised to obtain the font names that InitComponent fills the font combo with.
         /// </summary>
         public event Func<string[]> FontNameList;
 
@@ -153,6 +152,106 @@ namespace Hword.Dlg
 
             InitComponent();
             InitEnable();
+        }
+
+        /// <summary>
+        /// Finds the views, shows the set's values in them, fills the language, phrase and font
+        /// combos and attaches the handlers.
+        /// </summary>
+        private void InitComponent()
+        {
+            Radio watermarkRadio = this.Find("IDC_RADIO_NoWaterMark", true) as Radio;
+            if (null != watermarkRadio)
+            {
+                Binder.BindSelect(watermarkRadio, this.Set, (int)ItemId.IDC_RADIO_NoWaterMark, 5);
+                watermarkRadio.Commanding += new EventHandler(WatermarkRadio_Commanding);
+            }
+            Edit pathEdit = this.Find("IDC_EDIT_WaterMarkPath", true) as Edit;
+            if (null != pathEdit)
+            {
+                Binder.BindEdit(pathEdit, this.Set, (int)ItemId.IDC_EDIT_WaterMarkPath, false);
+            }
+            Button insertButton = this.Find("IDC_BUTTON_SavePathBrowser", true) as Button;
+            if (null != insertButton)
+            {
+                insertButton.Commanding += new EventHandler(InsertPictureButton_Commanding);
+            }
+            Combo ratioCombo = this.Find("IDC_COMBO_Ratio", true) as Combo;
+            if (null != ratioCombo && this.Set.ItemExist((int)ItemId.IDC_COMBO_Ratio))
+            {
+                ratioCombo.Text = this.Set.GetInt((int)ItemId.IDC_COMBO_Ratio) + "%";
+            }
+            Check checkRadio = this.Find("IDC_CHECK_Radio", true) as Check;
+            if (null != checkRadio)
+            {
+                Binder.BindCheck(checkRadio, this.Set, (int)ItemId.IDC_CHECK_Radio, false);
+            }
+            // 语种: the stored position, else the language of the current culture; its phrases fill the text combo
+            Combo languageCombo = this.Find("IDC_COMBO_Language", true) as Combo;
+            if (null != languageCombo)
+            {
+                string[] sectionNames = GetInitSectionName();
+                if (null != sectionNames)
+                {
+                    foreach (string sectionName in sectionNames)
+                    {
+                        languageCombo.AddItem(new Data(sectionName, null, null));
+                    }
+                }
+                int language = this.Set.ItemExist((int)ItemId.IDC_COMBO_Language) ? this.Set.GetInt((int)ItemId.IDC_COMBO_Language) : -1;
+                if (0 > language || languageCombo.ItemsCount <= language)
+                {
+                    language = languageCombo.GetItemIndex(GetLocaleName());
+                }
+                if (0 <= language)
+                {
+                    languageCombo.SelectedIndex = language;
+                    languageCombo.Text = languageCombo.GetItemAt(language).Caption;
+                }
+                languageCombo.Commanding += new EventHandler(LanguageCombo_Commanding);
+                LanguageCombo_Commanding(languageCombo, EventArgs.Empty);
+            }
+            Combo textCombo = this.Find("IDC_COMBO_InputText", true) as Combo;
+            if (null != textCombo && this.Set.ItemExist((int)ItemId.IDC_COMBO_InputText))
+            {
+                textCombo.Text = this.Set.GetString((int)ItemId.IDC_COMBO_InputText);
+            }
+            Combo fontCombo = this.Find("IDC_COMBO_FontName", true) as Combo;
+            if (null != fontCombo)
+            {
+                string[] fontNames = (null != this.FontNameList) ? this.FontNameList() : null;
+                if (null != fontNames)
+                {
+                    foreach (string fontName in fontNames)
+                    {
+                        fontCombo.AddItem(new Data(fontName, null, null));
+                    }
+                }
+                if (this.Set.ItemExist((int)ItemId.IDC_COMBO_FontName))
+                {
+                    fontCombo.Text = this.Set.GetString((int)ItemId.IDC_COMBO_FontName);
+                }
+            }
+            Combo sizeCombo = this.Find("IDC_COMBO_Size", true) as Combo;
+            if (null != sizeCombo && this.Set.ItemExist((int)ItemId.IDC_COMBO_Size))
+            {
+                sizeCombo.Text = this.Set.GetInt((int)ItemId.IDC_COMBO_Size).ToString();
+            }
+            ColorPicker colorPicker = this.Find("IDC_COLORPICKER_TextColor", true) as ColorPicker;
+            if (null != colorPicker)
+            {
+                colorPicker.CurrentColorChanged += new EventHandler(ColorPicker_CurrentColorChanged);
+            }
+            Check colorCheck = this.Find("IDC_CHECK_TextColor", true) as Check;
+            if (null != colorCheck)
+            {
+                colorCheck.IsChecked = 1 == this.Set.GetInt((int)ItemId.IDC_CHECK_TextColor);
+            }
+            Radio layoutRadio = this.Find("IDC_RADIO_WaterMarkLayoutDiagonal", true) as Radio;
+            if (null != layoutRadio)
+            {
+                Binder.BindSelect(layoutRadio, this.Set, (int)ItemId.IDC_RADIO_WaterMarkLayoutDiagonal, 5);
+            }
         }
 
         /// <summary>

@@ -77,6 +77,42 @@ namespace Hword.Dlg
             DrawCombineCharPreview(true);
 		}
 
+        // 初始化控件: 显示参数值, 填入字号列表, 注册事件
+        private void InitComponent()
+        {
+            Edit combineCharEdit = this.Find("IDC_CombineCharEdit", true) as Edit;
+            if (combineCharEdit != null)
+            {
+                combineCharEdit.Text = this.Set.GetString((int)ItemId.IDC_CombineCharEdit);
+                combineCharEdit.TextChanged += new TextChangedEventHandler(CombineCharEdit_TextChanged);
+            }
+
+            Combo fontNameCombo = this.Find("IDC_COMBO_FontName", true) as Combo;
+            if (fontNameCombo != null)
+            {
+                fontNameCombo.Text = this.Set.GetString((int)ItemId.IDC_COMBO_FontName);
+                fontNameCombo.Commanding += new EventHandler(FontNameCombo_Commanding);
+            }
+
+            SpinCombo fontSizeCombo = this.Find("IDC_FontSizeCombo", true) as SpinCombo;
+            if (fontSizeCombo != null)
+            {
+                foreach (string fontSize in mFontSizeList)
+                {
+                    fontSizeCombo.AddItem(new Data(fontSize));
+                }
+                fontSizeCombo.Value = this.Set.GetFloat((int)ItemId.IDC_FontSizeCombo);
+                fontSizeCombo.Commanding += new EventHandler(FontSizeCombo_Commanding);
+                fontSizeCombo.LostFocused += new RoutedEventHandler(FontSizeCombo_LostFocused);
+            }
+
+            var removeButton = this.Find("IDC_Remove", true) as Hnc.Controls.Widgets.Button;
+            if (removeButton != null)
+            {
+                removeButton.Commanding += new EventHandler(RemoveButton_Commanding);
+            }
+        }
+
         /// <summary>
         /// Remove is signalled by IDC_Remove being 1, while OK and every preview redraw set it back
         /// to 0.

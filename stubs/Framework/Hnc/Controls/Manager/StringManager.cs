@@ -17,7 +17,7 @@ namespace Hnc.Controls.Manager
         }
         public string GetFormatString(string key, params object[] args) { return default(string); }
         public string AppName { get; set; }
-        public string GetString(string arg0) { return default(string); }
+        public virtual string GetString(string arg0) { return default(string); }
         public string GetFormatString(string arg0, object none) { return default(string); }
         public string GetString(string id, global::Hnc.Controls.ContainerType containerType, bool arg2) { return default(string); }
     }

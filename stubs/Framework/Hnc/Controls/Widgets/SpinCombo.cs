@@ -79,5 +79,7 @@ namespace Hnc.Controls.Widgets
         public bool IsEditable { get; set; }
         public int SelectedIndex { get; set; }
         public double Value { get; set; }
+        public event global::System.Windows.RoutedEventHandler LostFocused { add { m_LostFocusedHandlers = System.Delegate.Combine(m_LostFocusedHandlers, value); } remove { m_LostFocusedHandlers = System.Delegate.Remove(m_LostFocusedHandlers, value); } }
+        private System.Delegate m_LostFocusedHandlers;
     }
 }
