@@ -89,7 +89,6 @@ namespace Hnc.Office.Dlg
         public bool IsModeless { get; set; }
         public bool IsDisposed { get; set; }
         public ParameterSetDlg() : base(null) { }
-        public void InitComponent() { }
         public global::Hnc.Controls.Widgets.Widget Find(string id) { return Find(id, true) as global::Hnc.Controls.Widgets.Widget; }
 
         /// <summary>
