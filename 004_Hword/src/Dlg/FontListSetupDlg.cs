@@ -31,6 +31,24 @@ namespace Hword.Dlg
         {
         }
 
+        protected override void OnInitDialog()
+        {
+            base.OnInitDialog();
+            InitComponent();
+        }
+
+        /// <summary>
+        /// Keeps the categories, built-in ones first, with their fonts in the engine site.
+        /// </summary>
+        protected override void OnOK()
+        {
+            List<KeyValuePair<string, string[]>> list = new List<KeyValuePair<string, string[]>>();
+            foreach (DataSource ds in categories)
+                list.Add(new KeyValuePair<string, string[]>(ds.Name, ds.Select(font => font.Caption).ToArray()));
+            HwordApp.Instance.EngineSiteProxy.SetFontCategoryList(list);
+            base.OnOK();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposed) // Check for Double calling of Dispose
@@ -94,6 +112,54 @@ namespace Hword.Dlg
         }
 
         // private member methods
+        /// <summary>
+        /// Reads the six built-in categories and the user's from the engine site, shows their
+        /// names in the category list and the source combo with the first one selected, and
+        /// attaches the handlers.
+        /// </summary>
+        private void InitComponent()
+        {
+            defaultCategoryNames = new List<string> {
+                Engine.StringManager.GetString("IDS_CategoryAll"), Engine.StringManager.GetString("IDS_CategoryHead"),
+                Engine.StringManager.GetString("IDS_CategoryBody"), Engine.StringManager.GetString("IDS_CategoryDesign"),
+                Engine.StringManager.GetString("IDS_CategoryOffice"), Engine.StringManager.GetString("IDS_CategorySystem")
+            };
+            categories = new List<DataSource>();
+            categoryNames = new DataSource(Engine);
+            foreach (KeyValuePair<string, string[]> category in HwordApp.Instance.EngineSiteProxy.GetFontCategoryList(defaultCategoryNames)) {
+                DataSource ds = new DataSource(Engine);
+                ds.Name = category.Key;
+                foreach (string font in category.Value)
+                    ds.Add(new FontData(font, null, null, null, 0, false));
+
+                orgCategoryIndex.Add(ds.Name, categories.Count);
+                categories.Add(ds);
+                ds.RefCount++;
+                categoryNames.Add(ds.Name);
+            }
+
+            Combo orgCategoryCombo = Find("IDC_OrgCategoryCombo") as Combo;
+            orgCategoryCombo.ItemsSource = categoryNames;
+            orgCategoryCombo.SelectedIndex = 0;
+            orgCategoryCombo.Commanding += orgCategoryCombo_Commanding;
+            orgCategoryCombo_Commanding(orgCategoryCombo, EventArgs.Empty);
+
+            List curCategoryList = Find("IDC_CurCategoryList") as List;
+            curCategoryList.ItemsSource = categoryNames;
+            curCategoryList.SelectedIndex = 0;
+            curCategoryList.Commanding += curCategoryList_Commanding;
+            UpdateUiByCategorySelectChanged();
+
+            (Find("IDC_OrgFontList") as List).Commanding += orgFontList_Commanding;
+            (Find("IDC_CurFontList") as List).Commanding += curFontList_Commanding;
+            (Find("IDC_AddCategory") as Button).Commanding += addCategoryBtn_Commanding;
+            (Find("IDC_EditCategory") as Button).Commanding += editCategoryBtn_Commanding;
+            (Find("IDC_DeleteCategory") as Button).Commanding += deleteCategoryBtn_Commanding;
+            (Find("IDC_DeleteFont") as Button).Commanding += deleteFontBtn_Commanding;
+            (Find("IDC_Copy") as Button).Commanding += copyBtn_Commanding;
+            (Find("IDC_CopyAll") as Button).Commanding += copyAllBtn_Commanding;
+        }
+
         private void UpdateUiByCategorySelectChanged()
         {
             List curCategoryList = Find("IDC_CurCategoryList") as List;
@@ -337,8 +403,8 @@ namespace Hword.Dlg
         }
 
         /// <summary>
-        /// Removes a name and renumbers the remaining entries to a run 0..n-1 in key order,
-        /// matching categories after one RemoveAt.
+        /// Removes a name and moves each entry after it one place up, matching categories after
+        /// one RemoveAt.
         /// </summary>
         public void RemoveOrgListIndex(string name)
         {
@@ -349,9 +415,9 @@ namespace Hword.Dlg
             orgCategoryIndex.Remove(name);
 
             List<string> keys = orgCategoryIndex.Keys.ToList<string>();
-            for (int i = 0; i < orgCategoryIndex.Count; i++) {
-                if (index <= orgCategoryIndex.Values.ToList<int>()[i])
-                    orgCategoryIndex[keys[i]] = i;
+            for (int i = 0; i < keys.Count; i++) {
+                if (index < orgCategoryIndex[keys[i]])
+                    orgCategoryIndex[keys[i]]--;
             }
         }
 

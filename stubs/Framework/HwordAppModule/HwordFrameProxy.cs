@@ -1,5 +1,5 @@
 // Stand-in for HwordAppModule.HwordFrameProxy of the native engine wrapper, used by Hword: it keeps what is set on it and otherwise returns neutral values.
-// As an engine that did the step, it finds every file a sound zip needing no repair, and takes a rooted path for a local one.
+// As an engine that did the step, it finds every file a sound zip needing no repair, takes a rooted path for a local one, and answers the installed fonts as its font list.
 namespace HwordAppModule
 {
     public class HwordFrameProxy
@@ -26,7 +26,8 @@ namespace HwordAppModule
         public void SetFocusPreviewView() { }
         public void SetFocusMainView() { }
         public global::System.IntPtr GetFontListInfo() { return default(global::System.IntPtr); }
-        public string[] GetFontList() { return default(string[]); }
+        /// <summary>The engine's font list: the fonts installed on the machine.</summary>
+        public string[] GetFontList() { return global::System.Linq.Enumerable.ToArray(global::System.Linq.Enumerable.Select(new global::System.Drawing.Text.InstalledFontCollection().Families, f => f.Name)); }
         public void SetWindowHandle(object arg0) { }
         public void UpdateToolBox(ref int menuTabToBeShown, ref bool bUpgradeToMenu) { }
         public void SDSInit() { }
