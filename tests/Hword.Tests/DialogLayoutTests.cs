@@ -246,12 +246,6 @@ namespace Hword.Tests
             Assert.Equal(0, set.GetInt((int)WaterMarkDlg.ItemId.IDC_COMBO_Language));
         }
 
-        // A string table that answers each key, so that the watermark languages have names.
-        private sealed class KeyStrings : Hnc.Controls.Manager.StringManager
-        {
-            public override string GetString(string key) { return key; }
-        }
-
         [Fact]
         public void PageWatermarkLanguageFillsItsPhrasesAndOkWritesTheChosenOne()
         {
@@ -259,7 +253,7 @@ namespace Hword.Tests
             set.SetInt((int)WaterMarkDlg.ItemId.IDC_RADIO_NoWaterMark, 4, 2);
             set.SetInt((int)WaterMarkDlg.ItemId.IDC_COMBO_Ratio, 4, 50);
             StartEngine();
-            WaterMarkDlg dlg = (WaterMarkDlg)new DlgFactory(new Engine { StringManager = new KeyStrings() }).Create("WaterMarkDlg");
+            WaterMarkDlg dlg = (WaterMarkDlg)new DlgFactory(new Engine()).Create("WaterMarkDlg");
             dlg.Set = set;
             Call(dlg, "OnInitDialog");
             Combo language = Get<Combo>(dlg, "IDC_COMBO_Language"), phrases = Get<Combo>(dlg, "IDC_COMBO_InputText");
