@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using Hnc.Controls;
 using Hnc.Controls.Panels;
@@ -272,6 +273,48 @@ namespace Hword.Tests
             Assert.Equal("ENTWURF", set.GetString((int)WaterMarkDlg.ItemId.IDC_COMBO_InputText));
             Assert.Equal(1, set.GetInt((int)WaterMarkDlg.ItemId.IDC_COMBO_Language));
             Assert.Equal(50, set.GetInt((int)WaterMarkDlg.ItemId.IDC_COMBO_Ratio));
+        }
+
+        // Opens the font-list setup dialog, as the options dialog does, with its second category (a built-in one) selected.
+        private static ParameterSetDlg OpenFontListOnSecondCategory()
+        {
+            ParameterSetDlg dlg = new DlgFactory(HwordApp.ControlEngine).Create("FontListSetupDlg");
+            dlg.Set = new HncParameterSet();
+            Call(dlg, "OnInitDialog");
+            List categories = Get<List>(dlg, "IDC_CurCategoryList");
+            categories.SelectedIndex = 1;
+            RaiseCommanding(categories);
+            return dlg;
+        }
+
+        private static string[] CategoryFonts(ParameterSetDlg dlg)
+        {
+            return Get<List>(dlg, "IDC_CurFontList").ItemsSource.Select(font => font.Caption).ToArray();
+        }
+
+        [Fact]
+        public void ToolFontListSetupKeepsACopiedFontInItsCategoryUntilTheDefaultFontListIsRestored()
+        {
+            StartEngine();
+            ParameterSetDlg dlg = OpenFontListOnSecondCategory();
+            string[] before = CategoryFonts(dlg);
+            List sourceFonts = Get<List>(dlg, "IDC_OrgFontList");
+            sourceFonts.SelectedIndex = sourceFonts.ItemsSource.Select(font => font.Caption).ToList().FindIndex(font => !before.Contains(font));
+            sourceFonts.SelectedItems = new List<Data> { sourceFonts.SelectedItem };
+            string copied = sourceFonts.SelectedItem.Caption;
+            RaiseCommanding(sourceFonts);
+            Button copy = Get<Button>(dlg, "IDC_Copy");
+            Assert.True(copy.IsEnabled);
+            RaiseCommanding(copy);
+            Confirm(dlg);
+
+            Assert.Contains(copied, CategoryFonts(OpenFontListOnSecondCategory()));
+
+            // ConfigDlg's init reaches HwordFrame, which cannot load under Mono: its handler is run as
+            // its button's Commanding would.
+            ParameterSetDlg config = new DlgFactory(HwordApp.ControlEngine).Create("ConfigDlg");
+            config.GetType().GetMethod("DefaultFontList_Commanding", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(config, new object[] { null, EventArgs.Empty });
+            Assert.Equal(before, CategoryFonts(OpenFontListOnSecondCategory()));
         }
 
         [Fact]
