@@ -1067,29 +1067,8 @@ namespace Hword.Dlg
 
             // Spacing and position are stored signed: combo index 0 stores 0, 1 the spin's value and
             // 2 the value negated, as their handlers write them.
-            int spacing = Set.GetInt( ( int )ItemId.IDC_SPIN_FontSpacing );
-            mFontSpacingSpin = Find( "IDC_SPIN_FontSpacing", true ) as Spin;
-            combo = Find( "IDC_COMBO_FontSpacing", true ) as Combo;
-            if ( mFontSpacingSpin != null && combo != null )
-            {
-                mFontSpacingSpin.Cur = Math.Abs( spacing );
-                mFontSpacingSpin.IsEnabled = spacing != 0;
-                combo.SelectedIndex = spacing == 0 ? 0 : spacing > 0 ? 1 : 2;
-                combo.Commanding += FontSpacingCombo_Commanding;
-                mFontSpacingSpin.Commanding += FontSpacing_Commanding;
-            }
-
-            int position = Set.GetInt( ( int )ItemId.IDC_SPIN_Position );
-            mPositionSpin = Find( "IDC_SPIN_Position", true ) as Spin;
-            combo = Find( "IDC_COMBO_Position", true ) as Combo;
-            if ( mPositionSpin != null && combo != null )
-            {
-                mPositionSpin.Cur = Math.Abs( position );
-                mPositionSpin.IsEnabled = position != 0;
-                combo.SelectedIndex = position == 0 ? 0 : position > 0 ? 1 : 2;
-                combo.Commanding += PositionCombo_Commanding;
-                mPositionSpin.Commanding += FontPosition_Commanding;
-            }
+            mFontSpacingSpin = InitSignedSpin( "FontSpacing", ItemId.IDC_SPIN_FontSpacing, FontSpacingCombo_Commanding, FontSpacing_Commanding );
+            mPositionSpin = InitSignedSpin( "Position", ItemId.IDC_SPIN_Position, PositionCombo_Commanding, FontPosition_Commanding );
 
             // Item 10 holds the kerning size; 0 means no kerning.
             int kerning = Set.GetInt( ( int )ItemId.IDC_SPIN_FontKerning );
@@ -1147,6 +1126,27 @@ namespace Hword.Dlg
             mFontPreview = Find( "IDC_Preview_Font", true ) as FontDlgPreview;
             mFontPreview1 = Find( "IDC_Preview_Font1", true ) as FontDlgPreview;
             OnDrawFontDlgPreview();
+        }
+
+        /// <summary>
+        /// Shows the signed value under item in IDC_COMBO_name (none, positive, negative) and
+        /// IDC_SPIN_name (its size), and attaches their handlers.
+        /// </summary>
+        private Spin InitSignedSpin( string name, ItemId item, EventHandler comboHandler, EventHandler spinHandler )
+        {
+            int value = Set.GetInt( ( int )item );
+            Spin spin = Find( "IDC_SPIN_" + name, true ) as Spin;
+            Combo combo = Find( "IDC_COMBO_" + name, true ) as Combo;
+            if ( spin != null && combo != null )
+            {
+                spin.Cur = Math.Abs( value );
+                spin.IsEnabled = value != 0;
+                combo.SelectedIndex = value == 0 ? 0 : value > 0 ? 1 : 2;
+                combo.Commanding += comboHandler;
+                spin.Commanding += spinHandler;
+            }
+
+            return spin;
         }
 
         private Button InitToggleButton( string id, ItemId item, EventHandler handler )

@@ -2,7 +2,6 @@
 // Its one view is a GetDocStatistics button, which raises GetDocStatistics.
 using System;
 using Hnc.Controls;
-using Hnc.Controls.Widgets;
 
 namespace Hnc.Office.Dlg
 {
@@ -13,9 +12,7 @@ namespace Hnc.Office.Dlg
 
         public DocInfoDlg_Hword(Engine engine) : base(engine, null)
         {
-            Button statistics = new Button(engine) { Id = "GetDocStatistics" };
-            statistics.Commanding += (sender, e) => ((System.Windows.RoutedEventHandler)m_GetDocStatisticsHandlers)?.Invoke(this, new System.Windows.RoutedEventArgs());
-            Children.Add(statistics);
+            AddEventButton("GetDocStatistics", () => m_GetDocStatisticsHandlers);
         }
 
         public event System.Windows.RoutedEventHandler GetDocStatistics

@@ -13,6 +13,14 @@ namespace Hnc.Office.Dlg
         {
         }
 
+        /// <summary>Adds a button with the id, which raises the handlers that handlers gives when it commands (the framework dialogs that raise events from their buttons).</summary>
+        protected void AddEventButton(string id, Func<Delegate> handlers)
+        {
+            global::Hnc.Controls.Widgets.Button button = new global::Hnc.Controls.Widgets.Button(Engine) { Id = id };
+            button.Commanding += (sender, e) => ((System.Windows.RoutedEventHandler)handlers())?.Invoke(this, new System.Windows.RoutedEventArgs());
+            Children.Add(button);
+        }
+
         public HncParameterSet Set { get; set; }
 
         public bool IsInit { get; protected set; }

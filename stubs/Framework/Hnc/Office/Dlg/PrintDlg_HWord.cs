@@ -17,9 +17,7 @@ namespace Hnc.Office.Dlg
         {
             m_Range = new Edit(engine) { Id = "PrintRange" };
             Children.Add(m_Range);
-            Button preview = new Button(engine) { Id = "ExecutePreview" };
-            preview.Commanding += (sender, e) => ((System.Windows.RoutedEventHandler)m_ExecutePreviewHandlers)?.Invoke(this, new System.Windows.RoutedEventArgs());
-            Children.Add(preview);
+            AddEventButton("ExecutePreview", () => m_ExecutePreviewHandlers);
         }
 
         public event EventHandler<CheckPrintRangeEventArgs> CheckPrintRange;

@@ -2,7 +2,6 @@
 // Its views are the ExecuteCheck, ExecuteFind, ExecuteReplace and ExecuteReplaceAll buttons, each raising the event of its name.
 using System;
 using Hnc.Controls;
-using Hnc.Controls.Widgets;
 
 namespace Hnc.Office.Dlg
 {
@@ -13,18 +12,10 @@ namespace Hnc.Office.Dlg
 
         public ReplacePrivateInfoDlg(Engine engine) : base(engine, null)
         {
-            AddButton("ExecuteCheck", () => m_ExecuteCheckHandlers);
-            AddButton("ExecuteFind", () => m_ExecuteFindHandlers);
-            AddButton("ExecuteReplace", () => m_ExecuteReplaceHandlers);
-            AddButton("ExecuteReplaceAll", () => m_ExecuteReplaceAllHandlers);
-        }
-
-        /// <summary>Adds a button with the id, which raises the handlers that handlers gives when it commands.</summary>
-        private void AddButton(string id, Func<Delegate> handlers)
-        {
-            Button button = new Button(Engine) { Id = id };
-            button.Commanding += (sender, e) => ((System.Windows.RoutedEventHandler)handlers())?.Invoke(this, new System.Windows.RoutedEventArgs());
-            Children.Add(button);
+            AddEventButton("ExecuteCheck", () => m_ExecuteCheckHandlers);
+            AddEventButton("ExecuteFind", () => m_ExecuteFindHandlers);
+            AddEventButton("ExecuteReplace", () => m_ExecuteReplaceHandlers);
+            AddEventButton("ExecuteReplaceAll", () => m_ExecuteReplaceAllHandlers);
         }
 
         public event System.Windows.RoutedEventHandler ExecuteCheck
