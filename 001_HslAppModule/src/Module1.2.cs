@@ -1071,10 +1071,9 @@ unsafe partial class Module1
 		// must match the native object layout.
 		var auxcbs = unchecked((ez*)((byte*)n + 8));
 		var callbacks = unchecked((ey*)((byte*)n + 4));
-		if (clm(callbacks) != null)
+		if (clm(callbacks) != null && clq(auxcbs) != null)
 		{
-			// The extra slot is dereferenced after checking only the primary slot, so both must be
-			// set together whenever the primary one is set.
+			// The extra slot is dereferenced only when both the primary and the extra slot are set.
 			IntPtr ref_ret = clq(auxcbs).GetFrameSite();
 			// A zero IntPtr from the host maps to a null interface pointer for the engine.
 			if (ref_ret != IntPtr.Zero)
