@@ -75,8 +75,11 @@ namespace EvriLor.Update.UpdateControl.Protocol.TCP
 			try { IPHost = Dns.GetHostEntry(server); }
 			catch { return false; }
 
-			// Only the first resolved address is tried, on an IPv4 socket.
-			IPEndPoint serverEP = new IPEndPoint(IPAddress.Parse(IPHost.AddressList[0].ToString()), port);
+			// Only the first resolved IPv4 address is tried, on an IPv4 socket.
+			IPAddress ipv4Address = Array.Find(IPHost.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
+			if (ipv4Address == null)
+				return false;
+			IPEndPoint serverEP = new IPEndPoint(ipv4Address, port);
 
 			bool ret = true;
 
@@ -237,10 +240,10 @@ namespace EvriLor.Update.UpdateControl.Protocol.TCP
 			{
 				switch (errCode)
 				{
-					case -101:
+					case 101:
 						return UpdateServerResult.Error_Bad_Serial;
 
-					case -102:
+					case 102:
 						return UpdateServerResult.Error_User_Full;
 
 					default:
@@ -298,13 +301,15 @@ namespace EvriLor.Update.UpdateControl.Protocol.TCP
 
 			if (packet.MakeDataRequestURLKeyFF(uniqueID, product, serial, lastError, noWait) == false)
 			{
-				Microsoft.Win32.Registry.SetValue(regKey.ToString(), @"ErrCode", "", RegistryValueKind.String);
+				if (regKey != null)
+					Microsoft.Win32.Registry.SetValue(regKey.ToString(), @"ErrCode", "", RegistryValueKind.String);
 
 				UpdateLog.WriteLog(true, string.Format("TCPService.GetDownloadKeyAndURL(). packet.MakeDataRequestURLKeyFF() => false"), UpdateServerResult.OK);
 				return UpdateServerResult.Error_Process_Packet00;
 			}
 			// ErrCode is cleared whether or not the request packet could be built.
-			Microsoft.Win32.Registry.SetValue(regKey.ToString(), @"ErrCode", "", RegistryValueKind.String);
+			if (regKey != null)
+				Microsoft.Win32.Registry.SetValue(regKey.ToString(), @"ErrCode", "", RegistryValueKind.String);
 
 			// 패킷 보내기.
 			int offset = 0;
