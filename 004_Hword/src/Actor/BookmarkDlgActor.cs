@@ -40,8 +40,12 @@ namespace Hword.Actor
             if (dlg != null)
             {
                 string bookmarkName = dlg.BookmarkNameEdit.Text;
-                // The name is added to the list even when it is empty, before the empty check
-                // below.
+                if (string.IsNullOrEmpty(bookmarkName))
+                {
+                    return;
+                }
+
+                // The name is added to the list before it is selected below.
                 dlg.BookmarkNameList.AddItem(new Data(bookmarkName, null, null));
 
                 if (!string.IsNullOrEmpty(bookmarkName))
@@ -58,8 +62,7 @@ namespace Hword.Actor
                 }
 
                 HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
-                // The bookmark is inserted into the active frame's document regardless of whether
-                // the name was empty.
+                // The bookmark is inserted into the active frame's document.
                 frame.Marker.InsertBookmark(bookmarkName);
             }
         }
