@@ -354,7 +354,7 @@ namespace Hword.Actor.Chart
             WorkspaceItem pWItem = frameWindow.WorkspaceManager.Find("IDC_WORKSPACE_ObjectPropertyDlg", false) as WorkspaceItem;
 
             if (pWItem != null)
-                pWItem.VisibilityStatus = Visibility.Hide;
+                pWItem.VisibilityStatus = Visibility.Show;
 
             IView pView = pWItem.Find("IDC_ShapeProperty", true);
             Tab cpTab = null;
