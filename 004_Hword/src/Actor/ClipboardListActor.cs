@@ -39,6 +39,8 @@ namespace Hword.Actor
             // opened.
             set.SetUInt(PropertyId.WCMD_PROP_PASTE_FROM_CLIPBOARD, AttributeType.ATTR_Enum8, 1);
             action.Execute(set);
+            // The first item is opened again so that later pastes read the newest item.
+            HncOfficeModule.ClipboardManagerProxy.GetInstance().OpenItem(0);
             // The action and the set are both released after the paste.
             action.Dispose(); set.Dispose(); set = null;
             return true;
