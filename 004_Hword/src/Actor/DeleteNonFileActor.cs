@@ -50,7 +50,7 @@ namespace Hword.Actor
 							// "/docs/a.docx" gives "docs" and "a.docx".
 							int driveRootItemLength = netfficeUtilProxy.GetNetfficeDriveRootItem().GetUrlPath().Length;
 							string webDirName = recentFileData.PathName.Remove( 0, driveRootItemLength ).Split( '/' )[1];
-							string webFileName = recentFileData.PathName.Remove( 0, driveRootItemLength + webDirName.Length + 1 );
+							string webFileName = recentFileData.PathName.Remove( 0, driveRootItemLength + webDirName.Length + 2 );
 
 							if( netfficeUtilProxy.FileExists( webDirName, webFileName ) == 1 )
 							{
