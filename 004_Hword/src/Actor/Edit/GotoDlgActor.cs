@@ -15,7 +15,7 @@ namespace Hword.Actor.Edit
     {
         protected override bool OnInit(HwordCommand command)
         {
-            bool isFirstTime = base.OnInit(command);
+            bool isFirstTime;
 
             // If a modeless go-to dialog is already open, it is reshown and initialisation stops.
             Dialog modelessDlg = HwordApp.ControlEngine.DlgManager.GetModeless(command.DlgName) as Dialog;
@@ -25,7 +25,8 @@ namespace Hword.Actor.Edit
                 return false;
             }
 
-            if (!base.OnInit(command))
+            isFirstTime = base.OnInit(command);
+            if (!isFirstTime)
             {
                 return false;
             }
