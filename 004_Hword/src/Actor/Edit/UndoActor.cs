@@ -115,13 +115,16 @@ namespace Hword.Actor.Edit
             // DOCX is the default. The smart tag is shown only when the engine reports a converted
             // MIME type.
             HwordDefine.MIME_TYPE type = HwordDefine.MIME_TYPE.DOCX;
-            if (engineSet.ItemExist((uint)HncKeyEnum.KEY_Paste_COVERT_MIME_TYPE))
+            if (engineSet != null && engineSet.ItemExist((uint)HncKeyEnum.KEY_Paste_COVERT_MIME_TYPE))
             {
                 type = (HwordDefine.MIME_TYPE)engineSet.GetUInt((uint)HncKeyEnum.KEY_Paste_COVERT_MIME_TYPE);
                 HwordSmartTagManager.Inst.Show(HwordFrameManager.Instance.ActiveFrame.GetWindowHandle(), type);
             }
 
-            engineSet.Dispose();
+            if (engineSet != null)
+            {
+                engineSet.Dispose();
+            }
             return ret;
         }
     }
