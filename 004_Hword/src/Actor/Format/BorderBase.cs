@@ -1099,7 +1099,7 @@ namespace Hword.Actor.Format
                 tmpSet1.SetInt(ENG_BORDER_TYPE, PST_INT, item);
 
                 Int32 optionItem = dlgSet.GetInt(DLG_SHADOW_STYLE);
-                engineSet.SetInt(ENG_SHADOW_STYLE, PST_UINT, optionItem);
+                tmpSet1.SetInt(ENG_SHADOW_STYLE, PST_UINT, optionItem);
 
                 HncParameterSet tmpSet2 = new HncParameterSet(PS_BORDER_OPTION);
 
@@ -1448,10 +1448,8 @@ namespace Hword.Actor.Format
                     ENG_SHADING_SCALE,
                     PST_UINT, item);
 
-                // The shading set is attached before the position is added, and both happen before
+                // The shading set is attached after the position is added, and both happen before
                 // Dispose.
-                engineSet.SetItemSet(ENG_ITEM_SHADING, shadingSet);
-
                 if (dlgSet.ItemExist(
                         DLG_SHADING_POS))
                 {
@@ -1460,6 +1458,8 @@ namespace Hword.Actor.Format
                         ENG_SHADING_POSITION,
                         PST_UINT, item);
                 }
+
+                engineSet.SetItemSet(ENG_ITEM_SHADING, shadingSet);
 
                 shadingSet.Dispose(); shadingSet = null;
             }
