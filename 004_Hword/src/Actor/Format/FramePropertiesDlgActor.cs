@@ -70,15 +70,14 @@ using HncParameterSetModule;
                     dlgSet.SetFloat(4, 10, height);
                 }
 
-                // Item 6 is written only when engine item 514 is missing, so the dialog gets
-                // either the left margin or the line style, never both.
+                // The left margin is written when engine item 514 exists, and the line style is
+                // always written as item 6.
                 if (engineSet.ItemExist(514))
                 {
                     float marginLeft = engineSet.GetFloat(514);
 
                     dlgSet.SetFloat(5, 10, marginLeft);
                 }
-                else
                 {
                     int lineStyle = engineSet.GetInt(524);
 
@@ -126,15 +125,15 @@ using HncParameterSetModule;
                     dlgSet.SetInt(7, 5, posStand);
                 }
 
-                // Item 9 is written only when engine item 515 is missing, like the
-                // margin/line-style pair above.
+                // Item 9 is written whenever engine item 525 exists, independent of the right
+                // margin.
                 if (engineSet.ItemExist(515))
                 {
                     float marginRight = engineSet.GetFloat(515);
 
                     dlgSet.SetFloat(10, 10, marginRight);
                 }
-                else if (engineSet.ItemExist(525))
+                if (engineSet.ItemExist(525))
                 {
                     int sizePro = engineSet.GetInt(525);
 
