@@ -68,6 +68,10 @@ using Hword.Util;
                 {
                     int xGap = -1;
                     xGap = engineSet.GetInt(512);
+                    if (engineSet.ItemExist(513) && engineSet.GetInt(513) == 0)
+                    {
+                        xGap = (int)HwordUnitConverter.ConvertTwipToEmu(xGap);
+                    }
 
                     dlgSet.SetInt(1, 2, xGap);
                 }
@@ -77,7 +81,7 @@ using Hword.Util;
                     int yGap = -1;
                     yGap = engineSet.GetInt(513);
 
-                    dlgSet.SetInt(2, 2, yGap);
+                    dlgSet.SetInt(2, 2, yGap == 0 ? 1 : 0);
                 }
 
                 if (engineSet.ItemExist(514))
