@@ -542,17 +542,19 @@ namespace Hword.Actor.Format
 					int indentType = dlgSet.GetInt(11);
 					int engValue = dlgSet.GetInt(12);
 
-					// A zero type or zero value clears the indent through 519 regardless of the
-					// unit flag.
+					// A zero type or zero value clears the indent through 519 and 520 regardless of
+					// the unit flag.
 					if (indentType == 0 || engValue == 0)
 					{
 						engineSet.SetInt(519, 5, 0);
+						engineSet.SetInt(520, 5, 0);
 					}
 					else
 					{
 						int jp_link_use = dlgSet.GetInt(22);
 						if (jp_link_use == 0)
 						{
+							engineSet.SetInt(520, 5, 0);
 							if (indentType == 1)
 								engineSet.SetInt(519, 5, engValue);
 							else
@@ -635,7 +637,7 @@ namespace Hword.Actor.Format
 					engineSet.SetInt(528, 5, 480);
 					engineSet.SetInt(529, 5, 0);//여러줄
 				}
-				else
+				else if (iSpacingType != -1)
 				{
 					engineSet.SetInt(528, 5, engValue3);
 					engineSet.SetInt(529, 5, 0);//여러줄
