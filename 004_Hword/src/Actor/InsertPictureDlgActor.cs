@@ -23,9 +23,8 @@ namespace Hword.Actor
                 preview = false;
             }
             HwordFileDialogManager.HwordFileDialogInfo info = null;
-            // Returns early only when the dialog succeeds with no info. If the dialog fails and
-            // info is null, the next line throws.
-            if(HwordFileDialogManager.Instance.OnPopupDialog(HwordFileDialogManager.Type.Image, "", "", preview, out info, frame.GetWindowHandle()) && info == null)
+            // Returns early when the dialog does not succeed or gives no info.
+            if(!HwordFileDialogManager.Instance.OnPopupDialog(HwordFileDialogManager.Type.Image, "", "", preview, out info, frame.GetWindowHandle()) || info == null)
             {
                 return 0;
             }
