@@ -134,11 +134,11 @@ namespace Hword.Actor.MailMerge
 			marker.SetMailMergeOrderInfo(keyName, keyAscending, 0);
 			marker.SetMailMergeOrderInfo(key2Name, key2Ascending, 1);
 			marker.SetMailMergeOrderInfo(key3Name, key3Ascending, 2);
-			// This line fails if m_query is still null, which happens when the defaults had no
-			// item 515.
-			string baseQuery = this.m_query;
+			// A null m_query, which happens when the defaults had no item 515, is treated as
+			// empty.
+			string baseQuery = this.m_query ?? "";
 			// Any old ORDER BY clause is cut off so that only the table part is kept.
-			int orderByIndex = this.m_query.IndexOf("ORDER BY");
+			int orderByIndex = baseQuery.IndexOf("ORDER BY");
 			if (orderByIndex != -1)
 			{
 				baseQuery = this.m_query.Substring(0, orderByIndex);
