@@ -24,8 +24,12 @@ namespace Hword.Actor.MailMerge
 			{
 				return false;
 			}
-			// Text that is not a number throws here; only empty text is rejected earlier.
-			int recordNumber = Convert.ToInt32(edit.Text);
+			// Text that is not a number is rejected here; empty text is rejected earlier.
+			int recordNumber;
+			if (!int.TryParse(edit.Text, out recordNumber))
+			{
+				return false;
+			}
 			int recordCount = (int)HwordApp.Marker.GetMailMergeRecordCount();
 			// Numbers outside 1 to the record count are ignored. With zero records, every number
 			// is rejected.
