@@ -27,6 +27,7 @@ namespace Hword.Actor.Page
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
             int len = tab.SelectedIndex;
 			int index = len;
+			if (frame == null && index != 0) return false;
 			switch(index)
 			{
 				case 0:
