@@ -22,9 +22,8 @@ namespace Hword.Actor.Review
             
             HwordFileDialogManager.HwordFileDialogInfo dialogInfo = null;
             IntPtr parentWnd = frame.GetWindowHandle();
-            // The early return happens only when the dialog succeeds and yields no info. If the
-            // dialog fails, dialogInfo can be null on the next line.
-            if (HwordFileDialogManager.Instance.OnPopupDialog(HwordFileDialogManager.Type.ChangeImage, "", "", false, out dialogInfo, parentWnd) && dialogInfo == null)
+            // The early return happens when the dialog fails, is cancelled or yields no info.
+            if (!HwordFileDialogManager.Instance.OnPopupDialog(HwordFileDialogManager.Type.ChangeImage, "", "", false, out dialogInfo, parentWnd) || dialogInfo == null)
             {
                 return 0;
             }
