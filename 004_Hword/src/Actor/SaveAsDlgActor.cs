@@ -59,8 +59,8 @@ namespace Hword.Actor
                 {
                     strInitDir = Path.GetDirectoryName(strPathName);
                 }
-                // Throws when the current path has no extension.
-                string strFileName = Path.GetExtension(strPathName).Substring(1).ToUpper();
+                // A current path with no extension falls back to the default filter.
+                string strFileName = Path.GetExtension(strPathName).TrimStart('.').ToUpper();
                 if (strFileName == "DOC" || strFileName == "DOT")
                 {
                     eType = HwordFileDialogManager.Type.FileSaveDOC;
