@@ -33,12 +33,13 @@ namespace Hword.Actor.Shape
                 {
                     return null;
                 }
+                this.ParameterType = HwordAppModule.ParameterType.OutlineDashStyle;
                 return base.OnGetParameterSet(groupIndex, itemIndex);
             }
             else
             {
-                // ParameterType stays NullType on the instance afterwards, so a later whole-shape
-                // run also uses NullType.
+                // Text selections use NullType; the whole-shape path sets OutlineDashStyle
+                // again before building its parameters.
                 this.ParameterType = HwordAppModule.ParameterType.NullType;
                 return base.OnGetParameterSet(groupIndex, itemIndex);
             }
