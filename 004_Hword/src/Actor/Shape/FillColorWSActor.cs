@@ -44,9 +44,16 @@ namespace Hword.Actor.Shape
             if (colorInfo == null)
             {
                 HncParameterSetModule.HncParameterSet parameterSet2 = hwordUIHelper.GetParameterSet(HwordAppModule.ParameterType.ShapeColor, -1, -1);
-                colorInfo = ParameterSetUtil.ToColorInfo(parameterSet2);
-                parameterSet2.Dispose();
-                parameterSet2 = null;
+                if (parameterSet2 != null)
+                {
+                    colorInfo = ParameterSetUtil.ToColorInfo(parameterSet2);
+                    parameterSet2.Dispose();
+                    parameterSet2 = null;
+                }
+            }
+            if (colorInfo == null)
+            {
+                return null;
             }
             // The colour scheme is optional; if missing, ColorSchemeRef is set to null.
             HncParameterSetModule.HncParameterSet parameterSet3 = hwordUIHelper.GetParameterSet(HwordAppModule.ParameterType.ColorScheme, -1, -1);
@@ -57,7 +64,6 @@ namespace Hword.Actor.Shape
                 parameterSet3.Dispose();
                 parameterSet3 = null;
             }
-            // colorInfo must not be null here, or this line throws.
             colorInfo.ColorSchemeRef = colorSchemeRef;
             return colorInfo;
         }
