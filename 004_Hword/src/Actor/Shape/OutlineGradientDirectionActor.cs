@@ -65,8 +65,11 @@ namespace Hword.Actor.Shape
                     {
                         int UIIndex = direction.SelectedIndex;
                         // shapeUImap row UIIndex holds the shape value and the style value. A
-                        // SelectedIndex of -1 would be out of range, because no check comes before
-                        // this.
+                        // SelectedIndex of -1 would be out of range, so it is rejected here.
+                        if (UIIndex < 0)
+                        {
+                            return false;
+                        }
                         int shapeValue = shapeUImap[UIIndex, 0];
                         int gradientStyleValue = shapeUImap[UIIndex, 1];
 
