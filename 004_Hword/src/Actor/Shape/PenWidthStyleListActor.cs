@@ -27,10 +27,11 @@ namespace Hword.Actor.Shape
             HwordAppModule.SelectionType selectionType = marker.GetSelectionType();
             if (selectionType == HwordAppModule.SelectionType.WholeShape)
             {
+                this.ParameterType = HwordAppModule.ParameterType.OutlineLineWidth;
                 return base.OnGetParameterSet(groupIndex, itemIndex);
             }
-            // ParameterType stays NullType afterwards, so later whole-shape runs also use
-            // NullType.
+            // Other selection types use NullType; whole-shape runs restore
+            // OutlineLineWidth above.
             this.ParameterType = HwordAppModule.ParameterType.NullType;
             return base.OnGetParameterSet(groupIndex, itemIndex);
         }
