@@ -237,9 +237,14 @@ namespace Hword.Actor.Shape
 		{
 			HncParameterSet parameterSet = new HncParameterSet((uint)Declaration.ParameterSetId.SHAPE_PROPERTY_SET);
 
-			// The percentage is sent as a fraction: 25 becomes 0.25. Unlike the absolute spin, NaN
-			// is not filtered here.
-			parameterSet.SetFloat(514, (uint)Declaration.DataType.FLOAT, (float)value/100.0f);
+			// The percentage is sent as a fraction: 25 becomes 0.25. As with the absolute spin, NaN
+			// is sent as 0.
+			float val = 0.0f;
+			if (!Double.IsNaN(value))
+			{
+				val = (float)value;
+			}
+			parameterSet.SetFloat(514, (uint)Declaration.DataType.FLOAT, val/100.0f);
 
 			return parameterSet;
 		}
