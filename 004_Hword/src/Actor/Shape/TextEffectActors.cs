@@ -42,9 +42,10 @@ namespace Hword.Actor.Shape
             if (Hnc.Controls.CommandTypeUtil.IsPrevious(args.CommandType))
                 return false;
 
-            // ActiveFrame is used without a null check, so this assumes a document window is
-            // active.
+            // With no active document window there is nothing to apply the effect to.
             var frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null)
+                return false;
             var marker = frame.Marker;
             bool ret = false;
             HwordUIHelper helper = frame.FrameProxy.GetUIHelper();
