@@ -26,8 +26,9 @@ namespace Hword.Actor.Shape
 			List direction = args.Sender as List;
 			if (direction == null || direction.Id == null) return false;
 
-			// A SelectedIndex of -1 would index out of range in shapeUImap.
+			// A SelectedIndex of -1 (nothing selected) has no row in shapeUImap.
 			int UIIndex = direction.SelectedIndex;
+			if (UIIndex < 0) return false;
 			int shapeValue = shapeUImap[UIIndex, 0];
 			int gradientStyleValue = shapeUImap[UIIndex, 1];
 
