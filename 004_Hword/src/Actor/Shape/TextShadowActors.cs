@@ -287,7 +287,7 @@ namespace Hword.Actor.Shape
 		{
 			HncParameterSet propertyParam = new HncParameterSet(setId);
 			// Glow transparency is sent as an unsigned integer in slot 4.
-			propertyParam.SetUInt(setId, 4, (int)value);
+			propertyParam.SetUInt(setId, 4, (uint)value);
 			return propertyParam;
 		}
 		#endregion override
