@@ -114,9 +114,9 @@ namespace Hword.Actor.Tool
                 string pathName = dlg.GetPathName();
                 HwordDocProxy docProxy = HwordFrameManager.Instance.ActiveFrame.Document;
                 // The extension without its dot, upper-cased, becomes the save format, so
-                // "report.docx" gives "DOCX"; a chosen path with no extension would make Substring
-                // throw.
-                string fileType = Path.GetExtension(pathName).Substring(1).ToUpper();
+                // "report.docx" gives "DOCX"; a chosen path with no extension gives an empty
+                // type.
+                string fileType = Path.GetExtension(pathName).TrimStart('.').ToUpper();
                 HwordFrameManager.Instance.ActiveFrame.FrameProxy.SaveVfsFile(docProxy, pathName, fileType, 64u);
             }
             
