@@ -37,7 +37,7 @@ namespace Hword.Actor.Tool
         public void OnSkip(bool isReStart)
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
-            if(frame == null)
+            if(frame == null || spellingSubjectHelper == null)
                 return;
 
             // The flag marks the edits made during the call as spelling actions, and it is cleared
@@ -51,6 +51,9 @@ namespace Hword.Actor.Tool
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
             if (frame == null)
+                return;
+
+            if (spellingSubjectHelper == null)
                 return;
 
             frame.IsSpellingAction = true;
@@ -71,6 +74,9 @@ namespace Hword.Actor.Tool
             if (isReadOnly || !isLocked)
                 return;
 
+            if (spellingSubjectHelper == null)
+                return;
+
             frame.IsSpellingAction = true;
             spellingSubjectHelper.OnReplace(replaceWord);
             frame.IsSpellingAction = false;
@@ -87,6 +93,9 @@ namespace Hword.Actor.Tool
             bool isReadOnly = frame.Document.GetReadOnlyMode();
             bool isLocked = (frame.Document.GetDRMAuthority() & 2L) == 2L;
             if (isReadOnly || !isLocked)
+                return;
+
+            if (spellingSubjectHelper == null)
                 return;
 
             frame.IsSpellingAction = true;
@@ -202,11 +211,13 @@ namespace Hword.Actor.Tool
         }
 
         /// <summary>
-        /// This one does not check the helper for null, so it throws when called after OnExit or
-        /// when no frame was found.
+        /// This one does nothing when called after OnExit or when no frame was found.
         /// </summary>
         public void OnDeactivated()
         {
+            if (spellingSubjectHelper == null)
+                return;
+
             spellingSubjectHelper.InitErrorState();
             spellingSubjectHelper.SetCurrentState(1);
         }
