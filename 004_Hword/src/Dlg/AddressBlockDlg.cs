@@ -86,9 +86,9 @@ namespace Hword.Dlg
 
         void UnregisterEvent()
         {
-            // This calls Dispose on the event delegates themselves rather than removing handlers.
-            this.ToEngineSet.Dispose();
-                this.ToDlgSet.Dispose();
+            // This removes all handlers from the event delegates.
+            this.ToEngineSet = null;
+                this.ToDlgSet = null;
         }
 
         protected override void OnInitDialog()
