@@ -126,9 +126,9 @@ namespace Hword.Dlg
     // Unregists events.
     private void UnregisterEvent()
     {
-      OnAddEvent.Dispose();
-      OnDeleteEvent.Dispose();
-      OnGotoEvent.Dispose();
+      OnAddEvent = null;
+      OnDeleteEvent = null;
+      OnGotoEvent = null;
     }
 
     protected override void OnInitDialog()
