@@ -110,8 +110,8 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            this.showFontDialog.Dispose();
-            this.toEngineSet.Dispose();
+            this.showFontDialog = null;
+            this.toEngineSet = null;
         }
 
         #endregion
