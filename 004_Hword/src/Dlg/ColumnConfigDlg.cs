@@ -950,7 +950,7 @@ namespace Hword.Dlg
                         // deletes the last grid row that ResetColumnGrid just added, which keeps
                         // the grid row count and the spin value in step.
                         this.numberOfColumnsSpin.Cur = numberOfColumns - 1;
-                        this.Set.SetInt((int)ItemId.IDC_NumberOfColumns, (int)SetType.Int, numberOfColumns);
+                        this.Set.SetInt((int)ItemId.IDC_NumberOfColumns, (int)SetType.Int, numberOfColumns - 1);
                     }
                     UpdateColumnsEnable();
                     UpdatePresetsChecked();
