@@ -39,7 +39,7 @@ namespace Hword.Dlg
 
         private bool disposed = false;
 
-        private string expandInfo;
+        private string expandInfo = string.Empty;
 
         public ContactListDlg(Engine engine)
             : base(engine, "hword_mailmerge_contactslist_dlg.xml")
@@ -173,8 +173,7 @@ namespace Hword.Dlg
             //首行为列
             if (this.Set.ItemExist((int)ItemId.expandInfo))
             {
-                // expandInfo stays null when the item is missing, and FillRecord calls IndexOf on
-                // it.
+                // expandInfo stays empty when the item is missing, so FillRecord finds no records.
                 this.expandInfo = this.Set.GetString((int)ItemId.expandInfo);
             }
             this.dataTable = new DataTable();
@@ -182,8 +181,8 @@ namespace Hword.Dlg
             this.FillRecord(this.dataTable);
 
             // 设置第一行选中
-            this.GridImpl.SelectedIndex = 0;
             this.GridImpl.ItemsSource = this.dataTable.DefaultView;
+            this.GridImpl.SelectedIndex = 0;
         }
 
         // 获取当前选中的联系人名称
