@@ -59,9 +59,8 @@ namespace Hword.Dlg {
 		#region handler
 		void loadData_Commanding(object sender, EventArgs e) {
 			HwordFileDialogManager.HwordFileDialogInfo dlgInfo = null;
-			if (HwordFileDialogManager.Instance.OnPopupDialog(HwordFileDialogManager.Type.FileOpenMailmerge, "", "", out dlgInfo, GetHandle()) == true) {
-				if (dlgInfo == null)
-					return;
+			if (HwordFileDialogManager.Instance.OnPopupDialog(HwordFileDialogManager.Type.FileOpenMailmerge, "", "", out dlgInfo, GetHandle()) != true || dlgInfo == null) {
+				return;
 			}
 
 			if (dlgInfo.FileNames == null || dlgInfo.FileNames.Length == 0) {
