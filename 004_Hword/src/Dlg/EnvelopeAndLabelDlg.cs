@@ -113,9 +113,9 @@ namespace Hword.Dlg {
 		}
 
 		void UnregisterEvent() {
-			this.ToEngineSet.Dispose();
+			this.ToEngineSet = null;
 
-			this.ToDlgSet.Dispose();
+			this.ToDlgSet = null;
 		}
 		#endregion
 
