@@ -98,8 +98,8 @@ namespace Hword.Dlg
         /// </summary>
         private void UnregisterEvent()
         {
-            ToEngineSet.Dispose();
-            ToDlgSet.Dispose();
+            ToEngineSet = null;
+            ToDlgSet = null;
 
         }
         #endregion // IDisposable 멤버
