@@ -711,6 +711,7 @@ namespace Hword.Dlg
 
             Set.SetString((uint)ItemId.IDC_FindString, findString.Text);
             Set.SetString((uint)ItemId.IDC_ReplaceString, replaceString.Text);
+            Set.SetUInt((uint)ItemId.IDC_FindOption, 8, (int)findReplace.GetFindOption());
             HwordFrame currentFrame = HwordFrameManager.Instance.ActiveFrame;
             {
                 // If every match was already visited, an info message is shown and the replace
