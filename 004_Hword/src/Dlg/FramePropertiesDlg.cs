@@ -177,8 +177,9 @@ namespace Hword.Dlg
 					horizontalPositionCombo.Text = valueOfPos.ToString("F1");
 					horizontalPositionCombo.Text += " mm";
 					// Setting Text has already started horizontalPosition_TextChanged, so
-					// horizontalPosValueChanged is true from the start when a position is stored.
+					// horizontalPosValueChanged is cleared here and only a user edit sets it.
 					horizontalPositionCombo.SelectedIndex = -1;
+					horizontalPosValueChanged = false;
 				}
 
 				if (!Set.ItemExist((int)ItemId.IDC_HorizontalBaseType))
