@@ -86,9 +86,9 @@ namespace Hword.Dlg
 		/// </summary>
 		private void UnregisterEvent()
 		{
-			onPrev.Dispose();
-			onNext.Dispose();
-			onGoto.Dispose();
+			onPrev = null;
+			onNext = null;
+			onGoto = null;
 		}
 
 		public event RoutedEventHandler onPrev;
