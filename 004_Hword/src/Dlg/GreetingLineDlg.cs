@@ -85,8 +85,8 @@ namespace Hword.Dlg
 
 		private void UnregisterEvent()
 		{
-			ToEngineSet.Dispose();
-			ToDlgSet.Dispose();
+			ToEngineSet = null;
+			ToDlgSet = null;
 		}
 
 		/// <summary>
@@ -135,12 +135,12 @@ namespace Hword.Dlg
 				foreach (string content in greetingName)
 					greetingTypeSecond.AddItem(new Hnc.Controls.Data(content, null, null));
 
+				// This runs before the binding, so the fifth entry of greetingName is only the
+				// default that the binding may replace with a stored selection.
+				greetingTypeSecond.SelectedIndex = 4;
 				// The last argument to BindSelect is the same type code passed elsewhere as the
 				// second argument of SetInt; it is 6 here and 5 in the frame dialog.
 				Binder.BindSelect(greetingTypeSecond, Set, (int)ItemId.ID_GreetingSecond, 6);
-				// This runs after the binding, so it replaces whatever the binding selected with
-				// the fifth entry of greetingName.
-				greetingTypeSecond.SelectedIndex = 4;
 			}
 
 			this.greetingTypeThird = this.Find("IDC_COMBO_ThirdGreeting", true) as Combo;
