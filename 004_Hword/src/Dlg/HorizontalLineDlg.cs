@@ -122,12 +122,17 @@ namespace Hword.Dlg
 
                 // 퍼센트 인가요? 라는 질문 현재길이를 m_MaxWidth로 계산한다.
                 bool measureIn = false;
-                // A stored unit of 1 means the width is a percentage, so it is turned into an
-                // absolute width; for example max 9000 and 50 percent gives 4500.
-                if (this.Set.GetInt((int)ItemId.IDC_COMBO_MeasureIn) == 1)
+                // A stored unit of 0 means the width is a percentage, so it is turned into an
+                // absolute width; for example max 9000 and 50 percent gives 4500. A stored unit of
+                // 1 means a length in EMU, which is turned back into twips.
+                if (this.Set.GetInt((int)ItemId.IDC_COMBO_MeasureIn) == 0)
                 {
                     measureIn = true;
                     m_CurWidth = m_MaxWidth * m_CurWidth / 100;
+                }
+                else
+                {
+                    m_CurWidth = (int)Hword.Util.HwordUnitConverter.ConvertEmuToTwip(m_CurWidth);
                 }
 
                 // This clears and refills the combo items, which drops the selection made by the
