@@ -246,7 +246,7 @@ namespace Hword.Dlg
                                 String withoutPath = "file://";
                                 href += withoutPath;
 
-                                if (fileName.Contains("\\") == false)
+                                if (Path.IsPathRooted(fileName) == false)
                                 {
                                     String currentFile = HwordFrameManager.Instance.ActiveFrame.Document.GetFilePath();
                                     if (currentFile.Length > 0)
@@ -277,22 +277,6 @@ namespace Hword.Dlg
 
                             
 
-                            // Any existing file at the target path is deleted first, because
-                            // File.Copy below does not overwrite. If the delete fails, the dialog
-                            // stays open and shows a message.
-                            if (File.Exists(address))
-                            {
-                                try
-                                {
-                                    File.Delete(address);
-                                }
-                                catch (Exception e)
-                                {
-                                    HwordApp.Framework.InfoMessageUsingKey(@"IDS_Hyperlink_Error_FailedCreateFile");
-                                    return;
-                                }
-                            }
-
                             Set.SetInt(HyperlinkDlgParam.TARGET, (int)HYPERLINK_TYPE.TYPE_URL);
                             Set.SetInt(HyperlinkDlgParam.URL_TYPE, (int)URL_TYPE.TYPE_DOCUMENT);
 
@@ -313,6 +297,22 @@ namespace Hword.Dlg
                                 if (File.Exists(defaultPath) != true)
                                 {
                                     break;
+                                }
+                            }
+
+                            // Any existing file at the target path is deleted before copying,
+                            // because File.Copy does not overwrite. If the delete fails, the
+                            // dialog stays open and shows a message.
+                            if (File.Exists(address))
+                            {
+                                try
+                                {
+                                    File.Delete(address);
+                                }
+                                catch (Exception e)
+                                {
+                                    HwordApp.Framework.InfoMessageUsingKey(@"IDS_Hyperlink_Error_FailedCreateFile");
+                                    return;
                                 }
                             }
 
@@ -539,6 +539,7 @@ namespace Hword.Dlg
                 }
                 else
                 {
+                    tab.SelectedIndex = (int)LINK_TARGET.CUR_DOCUMENT;
                     InitExsitFileAndNewFileTab();
                 }
             }
