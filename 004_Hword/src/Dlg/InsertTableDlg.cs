@@ -167,7 +167,7 @@ namespace Hword.Dlg
                 {
                     // The automatic-width marker -1 is written back in place of the spin's value,
                     // which reverses the load step in InitAutoFit.
-                    this.Set.SetUInt((int)ItemId.IDC_AutoFitWidth, 5, -1);
+                    this.Set.SetInt((int)ItemId.IDC_AutoFitWidth, 5, -1);
                 }
             }
 
