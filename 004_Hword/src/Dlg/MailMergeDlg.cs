@@ -119,8 +119,8 @@ namespace Hword.Dlg
         /// </summary>
         private void UnregisterEvent()
         {
-            ToEngineSet.Dispose();
-            ToDlgSet.Dispose();
+            ToEngineSet = null;
+            ToDlgSet = null;
         }
 
         #region virtual function
@@ -183,8 +183,14 @@ namespace Hword.Dlg
                 }
 
                 // The boxes hold one-based record numbers; typing 3 and 5 gives indices 2 and 4.
-                int iStartRecord = Convert.ToInt32(this.startRecord.Text) - 1;
-                int iEndRecord = Convert.ToInt32(this.endRecord.Text) - 1;
+                int iStartRecord, iEndRecord;
+                if (!int.TryParse(this.startRecord.Text, out iStartRecord) || !int.TryParse(this.endRecord.Text, out iEndRecord))
+                {
+                    HwordApp.Framework.WarningMessage(HwordApp.StringManager.GetString("IDS_PAGE_REMOVE_ERROR_RANGE"));
+                    return;
+                }
+                iStartRecord -= 1;
+                iEndRecord -= 1;
                 // Accepted only when 1 <= start <= end <= record count. The int and uint operands
                 // are compared as long, so a negative end is not wrapped into a large unsigned
                 // value.
