@@ -58,8 +58,8 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            ToEngineSet.Dispose();
-            ToDlgSet.Dispose();
+            ToEngineSet = null;
+            ToDlgSet = null;
 
         }
 
@@ -156,8 +156,16 @@ namespace Hword.Dlg
 
                 // The edit boxes hold 1-based record numbers and Set stores 0-based indices:
                 // entering 2 and 5 stores 1 and 4.
-                int nStart = Convert.ToInt32(startRecord.Text) - 1;
-                int nEnd = Convert.ToInt32(endRecord.Text) - 1;
+                int nStart, nEnd;
+                if (!Int32.TryParse(startRecord.Text, out nStart) ||
+                    !Int32.TryParse(endRecord.Text, out nEnd))
+                {
+                    HwordApp.Framework.WarningMessage(
+                        HwordApp.StringManager.GetString("IDS_PAGE_REMOVE_ERROR_RANGE", false));
+                    return;
+                }
+                nStart = nStart - 1;
+                nEnd = nEnd - 1;
 
                 // The range must lie within 0..recordCount - 1 and must not be reversed. Returning
                 // before base.OnOK keeps the dialog open so the user can correct it.
