@@ -71,8 +71,8 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            ToEngineSet.Dispose();
-            ToDlgSet.Dispose();
+            ToEngineSet = null;
+            ToDlgSet = null;
         }
 
         protected override void OnInitDialog()
