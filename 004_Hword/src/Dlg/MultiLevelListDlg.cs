@@ -77,6 +77,7 @@ namespace Hword.Dlg
 		private List<NumStyleMap> styleMap;
 		private List<string> levelResourceList;
 		private bool disposed;
+		private bool loadingLevel;
 		#endregion
 
 		#region 생성자, 파괴자
@@ -324,9 +325,17 @@ namespace Hword.Dlg
 				// Saves the level being left under its old index before currLevel is overwritten;
 				// swapping these lines would store the old controls under the new level.
 				this.SetCurrentLevel(this.currLevel);
-				this.LoadLevelStatus(nextLevel); // 이렇게 해야 다른 레벨을 보고 돌아왔을 때 바뀐 설정이 보임.
-				// LoadLevelStatus fires control change events while currLevel still holds the old
-				// level, which only rewrites that level with the loaded values.
+				this.loadingLevel = true;
+				try
+				{
+					this.LoadLevelStatus(nextLevel); // 이렇게 해야 다른 레벨을 보고 돌아왔을 때 바뀐 설정이 보임.
+				}
+				finally
+				{
+					this.loadingLevel = false;
+				}
+				// Control change events fired by LoadLevelStatus are not written back, so the old
+				// level keeps its own values.
 				this.currLevel = nextLevel;
 
 				// 레벨이 바뀔 때의 특수한 상황에 대한 처리. 항상 LoadLevelStatus 이후에 실행해야 함.
@@ -534,6 +543,11 @@ namespace Hword.Dlg
 		/// </remarks>
 		private void SetCurrentLevel(int currLevel)
 		{
+			if (this.loadingLevel == true)
+			{
+				return;
+			}
+
 			var set = this.Set;
 
 			set.SetString((int)ItemId.IDC_NumberFormat, this.numberFormatEdit.Text);
@@ -601,15 +615,15 @@ namespace Hword.Dlg
 				if (set.ItemExist((int)ItemId.IDC_Position))
 				{
 					int position = set.GetInt((int)ItemId.IDC_Position);
-					// Negative stored values are shown as 0 even though the spin accepts values
+					// Negative stored values are shown as they are; the spin accepts values
 					// down to -559 mm.
-					this.alignPosSpin.Value = (position >= 0) ? position : 0;
+					this.alignPosSpin.Value = position;
 				}
 
 				if (set.ItemExist((int)ItemId.IDC_ListMargin))
 				{
 					int distance = set.GetInt((int)ItemId.IDC_ListMargin);
-					this.distanceSpin.Value = (distance >= 0) ? distance : 0;
+					this.distanceSpin.Value = distance;
 				}
 			}
 		}
@@ -629,11 +643,12 @@ namespace Hword.Dlg
 
 				szFormat = szFormat.Remove(szPos, szLength);
 
-				// The caret only moves back when it stays non-negative; with "%1%1" and the caret
-				// at 4, two removals of length 2 bring it to 0.
-				if ((insertPos - szLength) >= 0)
+				// The caret moves back by the removed characters that lay before it; a caret inside
+				// the removed text moves to its start. With "%1%1" and the caret at 4, two removals
+				// of length 2 bring it to 0.
+				if (szPos < insertPos)
 				{
-					insertPos = insertPos - szLength;
+					insertPos = Math.Max(szPos, insertPos - szLength);
 				}
 			}
 		}
