@@ -141,7 +141,7 @@ namespace Hword.Dlg
 
 		private void UnregisterEvent()
 		{
-			ToEngineSet.Dispose();
+			ToEngineSet = null;
 		}
 		#region protected method
 		protected override void OnInitDialog()
@@ -1107,14 +1107,23 @@ namespace Hword.Dlg
 				return;
 			}
 
-			mParaPreview1.Set = ToEngineSet(Set);
-			mParaPreview1.InvalidateVisual();
+			if (null != mParaPreview1)
+			{
+				mParaPreview1.Set = ToEngineSet(Set);
+				mParaPreview1.InvalidateVisual();
+			}
 
-			mParaPreview2.Set = ToEngineSet(Set);
-			mParaPreview2.InvalidateVisual();
+			if (null != mParaPreview2)
+			{
+				mParaPreview2.Set = ToEngineSet(Set);
+				mParaPreview2.InvalidateVisual();
+			}
 
-			mParaPreview3.Set = ToEngineSet(Set);
-			mParaPreview3.InvalidateVisual();
+			if (null != mParaPreview3)
+			{
+				mParaPreview3.Set = ToEngineSet(Set);
+				mParaPreview3.InvalidateVisual();
+			}
 		}
 		#endregion
 		#endregion
