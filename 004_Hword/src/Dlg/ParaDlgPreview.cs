@@ -76,9 +76,9 @@ namespace Hword.Dlg
 
             if (disposing)
             {
-                // Assumes a set was assigned before disposal; a control that never received a set
-                // reaches this line with a null field.
-                this.set.Dispose();
+                // A control that never received a set reaches this point with a null field.
+                if (this.set != null)
+                    this.set.Dispose();
                 this.set = null;
             }
             base.Dispose(disposing);
