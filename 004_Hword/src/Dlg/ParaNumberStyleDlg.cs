@@ -68,8 +68,8 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            this.ShowFontDialog.Dispose();
-            this.ToEngineSet.Dispose();
+            this.ShowFontDialog = null;
+            this.ToEngineSet = null;
         }
         #endregion
 
