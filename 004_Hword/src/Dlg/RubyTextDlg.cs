@@ -678,6 +678,8 @@ namespace Hword.Dlg
             }
 
             mRubyTextInfoCount = mOriRubyTextInfoCount;
+            mEditTexts = new Edit[mRubyTextInfoCount];
+            mEditRubyTexts = new Edit[mRubyTextInfoCount];
 
             // 컨트롤 상태 update
             UpdateControlState();
