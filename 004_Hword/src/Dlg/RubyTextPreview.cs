@@ -79,7 +79,10 @@ namespace Hword.Dlg
 
             if (disposing)
             {
-                this.set.Dispose();
+                if (this.set != null)
+                {
+                    this.set.Dispose();
+                }
                 this.set = null;
             }
             base.Dispose(disposing);
