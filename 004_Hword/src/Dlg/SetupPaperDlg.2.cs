@@ -47,7 +47,7 @@ namespace Hword.Dlg
             set {
                 // Assigning a new set disposes the previous one, because the control owns whatever
                 // set it holds.
-                if( set != null ) {
+                if( set != null && !ReferenceEquals(set, value) ) {
                     set.Dispose();
                     set = null;
                 }
