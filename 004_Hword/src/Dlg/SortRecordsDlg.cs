@@ -794,11 +794,17 @@ namespace Hword.Dlg
 
         /// <summary>
         /// Clear-all reruns the control setup, which resets every combo to -1 and disables levels 2
-        /// and 3. The m_column and m_asc fields are not reset here.
+        /// and 3. The m_column fields are emptied and the m_asc fields reset to ascending.
         /// </summary>
         private void ClearAll_BindCommanding(object sender, EventArgs e)
         {
             this.InitContorl();
+            this.m_column1 = "";
+            this.m_column2 = "";
+            this.m_column3 = "";
+            this.m_asc1 = true;
+            this.m_asc2 = true;
+            this.m_asc3 = true;
         }
         #endregion
 
