@@ -110,8 +110,8 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            db.Dispose();
-            dd.Dispose();
+            db = null;
+            dd = null;
         }
 
         /// <summary>
