@@ -593,6 +593,10 @@ namespace Hword.Dlg
             {
                 position = 0;
             }
+            else if (strParse == ".")
+            {
+                return false;
+            }
             else
             {
                 position = float.Parse(strParse);
