@@ -337,7 +337,7 @@ namespace Hword.Dlg
                     cellSpin.IsEnabled = false;
 
                 Binder.BindCheck(cellCheck, this.Set, (int)ItemId.IDC_CHECK_CellWidth, false);
-                Binder.BindNumberEdit(cellSpin, this.Set, (int)ItemId.IDC_SPIN_ColumnWidth, 10);
+                Binder.BindNumberEdit(cellSpin, this.Set, (int)ItemId.IDC_SPIN_CellWidth, 10);
                 cellCheck.Commanding += CellWidthCheck_Commanding;
 
                 // -1 is shown as the indeterminate state for cells that do not share a width.
