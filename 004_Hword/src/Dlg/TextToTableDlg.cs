@@ -307,6 +307,7 @@ namespace Hword.Dlg
       Hnc.Controls.Widgets.Spin spinRow = this.Find("IDC_SPIN_NumberOfRows", true) as Hnc.Controls.Widgets.Spin;
       char separator = GetSeparator();
       //取行列接口,调整行列控件
+      this.initCol = 0;
       UpdateRowColSpin(spinRow, spinColumn, separator);
       // The freshly computed counts become the new baseline that ColSpin_TextChanged and
       // ColSpin_Commanding compare against.
@@ -333,7 +334,10 @@ namespace Hword.Dlg
           Hnc.Controls.Widgets.Spin spinColumn = this.Find("IDC_SPIN_NumberOfColumns", true) as Hnc.Controls.Widgets.Spin;
           Hnc.Controls.Widgets.Spin spinRow = this.Find("IDC_SPIN_NumberOfRows", true) as Hnc.Controls.Widgets.Spin;
           //取行列接口,调整行列控件
+          this.initCol = 0;
           UpdateRowColSpin(spinRow, spinColumn, paragraphEdit.Text[0]);
+          this.initRow = Set.GetInt((int)ItemId.IDC_SPIN_NumberOfRows);
+          this.initCol = Set.GetInt((int)ItemId.IDC_SPIN_NumberOfColumns);
         }
         //选中其他单选button
         Hnc.Controls.Widgets.ISelectEditable ParagraphRadio = this.Find("IDC_RADIO_Paragraphs", true) as Hnc.Controls.Widgets.ISelectEditable;
