@@ -121,7 +121,7 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            this.FontNameList.Dispose();
+            this.FontNameList = null;
         }
 
         /// <summary>
