@@ -64,7 +64,7 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            ToEngineSet.Dispose();
+            ToEngineSet = null;
         }
 
         /// <summary>
