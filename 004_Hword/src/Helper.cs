@@ -76,7 +76,7 @@ namespace Hword
 					if (filename.IndexOf('.') != -1) filename = filename.Substring(0, filename.IndexOf('.'));
 
 					szBackupFilePath = info.FullName + "\\" + filename + ".wbk";
-					if (System.IO.File.Exists(szBackupFilePath))
+					if (System.IO.File.Exists(szBackupFilePath) && string.Compare(pszpath, szBackupFilePath, true) != 0)
 					{
 						// An old backup is deleted first because File.Copy without overwrite
 						// throws when the target exists.
@@ -84,7 +84,7 @@ namespace Hword
 					}
 
 					// Skips the copy when the source already is the backup path, compared without
-					// case, since it was just deleted above.
+					// case.
 					if (string.Compare(pszpath, szBackupFilePath, true) != 0)
 					{
 						System.IO.File.Copy(pszpath, szBackupFilePath);
