@@ -667,6 +667,7 @@ namespace Hword
 
 			if (InitApp(commandParser) == false)
 			{
+				StartUpAppLocking = false;
 				return false;
 			}
 
@@ -676,6 +677,7 @@ namespace Hword
 
 			if (HwordApp.Instance.ProcessShellCommand(commandParser) == false)
 			{
+				StartUpAppLocking = false;
 				return false;
 			}
 			
