@@ -53,7 +53,7 @@ namespace Hword
             foreach (T frame in this.Frames)
             {
                 frame.FrameView.OnSkinChange();
-                HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.FrameProxy.OnSkinChange();
+                frame.FrameProxy.OnSkinChange();
             }
         }
 
@@ -61,7 +61,7 @@ namespace Hword
         {
             foreach (T frame in this.Frames)
             {
-                if (HwordBaseFrameManager<HwordEditorFrame>.Instance.ActiveFrame.FrameProxy == frameProxy)
+                if (frame.FrameProxy == frameProxy)
                     return frame;
             }
             return default(T);
@@ -180,6 +180,7 @@ namespace Hword
                 else
                 {
                     // This branch runs when the last frame has gone.
+                    activeFrame = default(T);
                     HwordApp.Instance.AppProxy.ReleaseSDSManager();
                 }
                 UpdateCaptionTitle(null);
