@@ -179,8 +179,7 @@ namespace Hword
         /// </summary>
         public bool OnPopupDialog(Type type, string newFilePath, string newFileName, out HwordFileDialogInfo info, IntPtr owner)
         {
-            // Nothing restores frames or modal state if the dialog throws, so both calls must stay
-            // paired around code that returns normally.
+            // Frames and modal state are restored in the finally block, even if the dialog throws.
             HwordApp.FrameManager.DisableAllFrames();
 
             bool isFileOpen = IsOpen(type);
@@ -188,18 +187,23 @@ namespace Hword
 
             ComponentDispatcher.PushModal();
 
-            if (isFileOpen)
-            { 
-                ret = PopupOpenDialog(type, newFilePath, true, owner, out info);
-            }
-            else
+            try
             {
-                ret = PopupSaveDialog(type, newFilePath, newFileName, owner, out info);
+                if (isFileOpen)
+                { 
+                    ret = PopupOpenDialog(type, newFilePath, true, owner, out info);
+                }
+                else
+                {
+                    ret = PopupSaveDialog(type, newFilePath, newFileName, owner, out info);
+                }
             }
+            finally
+            {
+                ComponentDispatcher.PopModal();
 
-            ComponentDispatcher.PopModal();
-
-            HwordApp.FrameManager.EnableAllFrames();
+                HwordApp.FrameManager.EnableAllFrames();
+            }
 
             return ret;
         }
@@ -216,18 +220,23 @@ namespace Hword
 
             ComponentDispatcher.PushModal();
 
-            if (isFileOpen)
+            try
             {
-                ret = PopupOpenDialog(type, newFilePath, isMulti, owner, out info);
+                if (isFileOpen)
+                {
+                    ret = PopupOpenDialog(type, newFilePath, isMulti, owner, out info);
+                }
+                else
+                {
+                    ret = PopupSaveDialog(type, newFilePath, newFileName, owner, out info);
+                }
             }
-            else
+            finally
             {
-                ret = PopupSaveDialog(type, newFilePath, newFileName, owner, out info);
+                ComponentDispatcher.PopModal();
+
+                HwordApp.FrameManager.EnableAllFrames();
             }
-
-            ComponentDispatcher.PopModal();
-
-            HwordApp.FrameManager.EnableAllFrames();
 
             return ret;
         }
