@@ -28,14 +28,15 @@ namespace Hword
         }
 
         /// <summary>
-        /// The base Init result is ignored and this always reports true, so a failed base setup is
-        /// not signalled to the caller.
+        /// Returns false without registering anything when the base Init fails, so a failed base
+        /// setup is signalled to the caller.
         /// </summary>
         public override bool Init(string productName,string versionName,string appName,string uxXmlName = null,string skinName = null,string cultureName = null,string helpMainUrl = null)
         {
             // Base Init must run first, because UxXmlLoader, ControlEngine and CommandManager are
             // used below.
-            base.Init(productName, versionName, appName,uxXmlName,skinName,cultureName,helpMainUrl);
+            if (!base.Init(productName, versionName, appName,uxXmlName,skinName,cultureName,helpMainUrl))
+                return false;
             // Each name here is the dialog preview node name in the uxml; a renamed node no longer
             // gets its loader.
             base.UxXmlLoader.Register(Hnc.Frame.Loader.UxXmlLoader.NodeType.Dialog, "FontDlgPreview", new Hword.Dlg.FontDlgPreviewLoader(this));
