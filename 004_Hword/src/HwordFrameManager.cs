@@ -176,10 +176,10 @@ namespace Hword
         /// <param name="frame">指定关闭某个frame</param>
         public void CloseFrame(HwordFrame frame = null)
         {
-            // With no argument, the active field is used; it can be null even when frames exist,
-            // and then the call throws.
+            // With no argument, the active frame is used, which falls back to the first frame
+            // when none has been activated.
             if (frame == null)
-                frame = activeFrame;
+                frame = ActiveFrame;
 
             frame.FrameWindow.Close();
             // The window may refuse to close, for example after a save prompt, so the list only
@@ -209,14 +209,15 @@ namespace Hword
         {
             Frames.Remove(frame);           
             
-            // The last remaining frame is activated; when none are left, the app releases its
-            // manager instead.
+            // The last remaining frame is activated; when none are left, the active frame is
+            // cleared and the app releases its manager.
             if (Frames.Count != 0)
             {
                 ActiveFrame = Frames[Frames.Count-1];
             }
             else
             {
+                ActiveFrame = null;
                 HwordApp.Instance.AppProxy.ReleaseSDSManager();
             }
 
