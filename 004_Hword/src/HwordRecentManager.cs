@@ -170,6 +170,7 @@ namespace Hword
                     }
                 }
             }
+            list.Reverse();
             list.Insert(0, filePath);
             base.IniManager.Clear("Hword", section, element, false);
             for (int index = 0; index < list.Count; index++)
