@@ -103,8 +103,8 @@ namespace Hword
 
             private void UnregisterEvent()
             {
-                ToEngineSet.Dispose();
-				ToDlgSet.Dispose();
+                ToEngineSet = null;
+				ToDlgSet = null;
 			}
 
             // ・ダイアログ
