@@ -57,12 +57,12 @@ namespace Hword.Updater.Chart
                 textWidget.IsEnabled = true;
             }
 
-            // The date is read from the outer set as text, while the auto flag comes from the
-            // nested set. A missing date shows as empty.
+            // The date is read from the nested set as text, like the auto flag.
+            // A missing date shows as empty.
             string maxDate = "";
-            if (set.ItemExist(StdChartAxisParams.AxisMaxDate))
+            if (minmaxSet.ItemExist(StdChartAxisParams.AxisMaxDate))
             {
-                maxDate = set.GetString(StdChartAxisParams.AxisMaxDate);
+                maxDate = minmaxSet.GetString(StdChartAxisParams.AxisMaxDate);
             }
             textWidget.Text = maxDate;
 
