@@ -57,12 +57,12 @@ namespace Hword.Updater.Chart
                 textWidget.IsEnabled = true;
             }
 
-            // The date is read from the outer set as text, while the auto flag comes from the
-            // nested set. A missing date shows as empty.
+            // The date is read from the nested set as text, like the auto flag.
+            // A missing date shows as empty.
             string minDate = "";
-            if (set.ItemExist(StdChartAxisParams.AxisMinDate))
+            if (minmaxSet.ItemExist(StdChartAxisParams.AxisMinDate))
             {
-                minDate = set.GetString(StdChartAxisParams.AxisMinDate);
+                minDate = minmaxSet.GetString(StdChartAxisParams.AxisMinDate);
             }
             textWidget.Text = minDate;
 
