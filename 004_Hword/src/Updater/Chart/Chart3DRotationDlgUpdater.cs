@@ -22,6 +22,8 @@ namespace Hword.Updater.Chart
                 return;
 
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null)
+                return;
             HwordAppModule.HwordMarkerProxy marker = frame.Marker;
             if (marker == null)
                 return;
