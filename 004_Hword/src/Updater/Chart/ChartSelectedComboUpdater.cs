@@ -269,10 +269,10 @@ namespace Hword.Updater.Chart
                         break;
                     }
 
-                // The entry one past the series major gridline reuses the major gridline string.
+                // The entry one past the series major gridline is the series minor gridline.
                 case (int)Marker.ChartFormIndex.HCHARTFORM_SeriesAxisMajorGridline + 1:
                     {
-                        formDescString = HwordApp.StringManager.GetString("IDS_SeriesAxisMajorGridline");
+                        formDescString = HwordApp.StringManager.GetString("IDS_SeriesAxisMinorGridline");
 
                         break;
                     }
