@@ -22,6 +22,8 @@ namespace Hword.Updater.Chart
 		protected override void OnVisible(Widget widget)
 		{
 			HwordFrame CurrentFrame = HwordFrameManager.Instance.ActiveFrame;
+			if (CurrentFrame == null)
+				return;
 			HwordMarkerProxy markerProxy = CurrentFrame.Marker;
 			if ( markerProxy== null)
 				return;
