@@ -198,11 +198,13 @@ namespace Hword.Updater.Chart
 		}
 
 		/// <summary>
-		/// Lets only digit keys from the main row or keypad reach the decimal places box.
+		/// Lets only digit keys from the main row or keypad, and the editing keys, reach the decimal places box.
 		/// </summary>
 		void editDecimalPlace_KeyDown(object sender, KeyEventArgs e)
 		{
-			if ((e.Key >= Key.D0 && e.Key <= Key.D9) || (e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9))
+			if ((e.Key >= Key.D0 && e.Key <= Key.D9) || (e.Key >= Key.NumPad0 && e.Key <= Key.NumPad9)
+				|| e.Key == Key.Back || e.Key == Key.Delete || e.Key == Key.Left || e.Key == Key.Right
+				|| e.Key == Key.Up || e.Key == Key.Down)
 			{
 				e.Handled = false;
 			}
