@@ -30,6 +30,7 @@ namespace Hword.Updater.DicSearch
 
             // The handler removes itself on first use, so each update arms exactly one menu
             // opening rather than stacking handlers.
+            dicCtrl.ExecuteContextMenu -= dicCtrl_ExecuteContextMenu;
             dicCtrl.ExecuteContextMenu += dicCtrl_ExecuteContextMenu;
 
             // A check state with no bits set is replaced by 255, which turns on every view style
