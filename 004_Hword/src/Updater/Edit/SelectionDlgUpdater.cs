@@ -14,6 +14,8 @@ namespace Hword.Updater.Edit
         protected override bool OnIsEnabled()
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null)
+                return false;
 
             bool bIsReadOnly = frame.Document.GetReadOnlyMode();
             if (bIsReadOnly)
