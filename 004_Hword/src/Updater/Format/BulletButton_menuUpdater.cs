@@ -10,8 +10,11 @@ namespace Hword.Updater.Format
         protected override bool OnIsEnabled()
         {
             HwordFrame activeFrame = HwordFrameManager.Instance.ActiveFrame;
-            // Assumes an active frame exists; there is no null check.
-            HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
+            // Disabled when no frame is active.
+            if (activeFrame == null) {
+                return false;
+            }
+            HwordMarkerProxy markerProxy = activeFrame.Marker;
 
             if (markerProxy.GetStatusManagerProxy().GetDocPropertiesSetHandlerProxy().IsDocumentProtectionState()) {
                 return false;
