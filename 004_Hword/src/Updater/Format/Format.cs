@@ -167,8 +167,10 @@ namespace Hword.Updater.Format
         protected override bool OnIsEnabled()
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
-            // The marker is read from ActiveFrame directly, so the active frame must already exist
-            // when this runs.
+            if (frame == null)
+            {
+                return false;
+            }
             HwordMarkerProxy marker = HwordFrameManager.Instance.ActiveFrame.Marker;
             if (marker == null)
             {
