@@ -11,6 +11,9 @@ namespace Hword.Updater.Format
         {
             HwordFrame activeFrame = HwordFrameManager.Instance.ActiveFrame;
             HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
+            if (markerProxy == null) {
+                return false;
+            }
 
             if (markerProxy.GetStatusManagerProxy().GetDocPropertiesSetHandlerProxy().IsDocumentProtectionState()) {
                 return false;
