@@ -50,7 +50,10 @@ namespace Hword.Updater
 		{
             bool isEnabled = false;
             bool handle = false;
-            if (HwordAppModule.HwordActionManager.GetInstance().UpdateAction(HwordFrameManager.Instance.ActiveFrame.Marker, HwordFrameManager.Instance.ActiveFrame.ActiveView.GetViewProxy(), HwordFrameManager.Instance.ActiveFrame.Document, ActionID, ref isEnabled, ref handle))
+            HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null)
+                return true;
+            if (HwordAppModule.HwordActionManager.GetInstance().UpdateAction(frame.Marker, frame.ActiveView.GetViewProxy(), frame.Document, ActionID, ref isEnabled, ref handle))
                 return isEnabled;
 			return true;
 		}
