@@ -12,7 +12,7 @@ namespace Hword.Updater.Page
         protected override bool OnIsEnabled()
         {
             HwordFrame frameProxy = HwordFrameManager.Instance.ActiveFrame;
-            HwordMarkerProxy marker = HwordFrameManager.Instance.ActiveFrame.Marker;
+            HwordMarkerProxy marker = null == frameProxy ? null : frameProxy.Marker;
             if (null == marker)
             {
                 return false;
