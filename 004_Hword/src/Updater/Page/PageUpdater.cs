@@ -297,10 +297,11 @@ namespace Hword.Updater.Page
             }
 
             HncParameterSetModule.HncParameterSet parameterSet = helper.GetParameterSet(HwordAppModule.ParameterType.hwdParameterColleagueFormat, -1, -1);
-            // ToColorScheme is called only for a non-null set, but the GetItemSet call after it
-            // still needs parameterSet to be non-null.
-            if (parameterSet != null)
-                Hnc.Office.Util.ParameterSetUtil.ToColorScheme(parameterSet);
+            // The update stops when no set is returned, so ToColorScheme and the GetItemSet call
+            // after it both see a non-null parameterSet.
+            if (parameterSet == null)
+                return;
+            Hnc.Office.Util.ParameterSetUtil.ToColorScheme(parameterSet);
 
             HncParameterSetModule.HncParameterSet paramSet = parameterSet.GetItemSet(nSysThemecolor);
 
