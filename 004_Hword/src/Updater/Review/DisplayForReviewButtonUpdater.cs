@@ -15,9 +15,10 @@ namespace Hword.Updater.Review
     {
         protected override bool OnIsEnabled()
         {
-            // The frame is fetched but not used. Only the marker gates the result.
+            // The frame is fetched only to reach the marker. Only the marker gates the result.
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
-            HwordAppModule.HwordMarkerProxy Marker = HwordFrameManager.Instance.ActiveFrame.Marker;
+            if (frame == null) return false;
+            HwordAppModule.HwordMarkerProxy Marker = frame.Marker;
             if (Marker == null) return false;
 
             if (Marker.GetStatusManagerProxy().GetDocPropertiesSetHandlerProxy().IsDocumentProtectionState() == true)
