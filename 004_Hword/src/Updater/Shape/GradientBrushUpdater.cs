@@ -40,6 +40,11 @@ namespace Hword.Updater.Shape
 			}
 			
 			parameterSet = uiHelper.GetParameterSet( ParameterType.Shape, -1, -1 );
+			if( parameterSet == null )
+			{
+				return null;
+			}
+			
 			if( parameterSet.ItemExist( 552 ) == false )
 			{
 				return null;
@@ -69,7 +74,10 @@ namespace Hword.Updater.Shape
 					colorScheme = ParameterSetUtil.ToColorScheme( themeParameterSet );
 					themeParameterSet.Dispose();
 				}
-				tempConvert.ColorSchemeRef = colorScheme;
+				if( tempConvert != null )
+				{
+					tempConvert.ColorSchemeRef = colorScheme;
+				}
 				alpha = setParameterSet.GetFloat( 514 );
 				// The stored value is turned into a percentage the other way round; 0.3 gives 70.
 				alpha = 100 - ( alpha * 100 );
@@ -154,9 +162,9 @@ namespace Hword.Updater.Shape
 					colorScheme = ParameterSetUtil.ToColorScheme( themeParameterSet );
 					themeParameterSet.Dispose();
 				}
-				convert.ColorSchemeRef = colorScheme;
 				if( convert != null )
 				{
+					convert.ColorSchemeRef = colorScheme;
 					// A chart stop in the ForeDark2 scheme slot is shown with the ForeLight1 slot
 					// instead.
 					if( convert.ColorSchemeStyle == ColorSchemeStyle.ForeDark2 )
