@@ -56,13 +56,13 @@ namespace Hword.Updater.Shape
             int value = -1;
 
             // A preset is chosen only when both ratios were read and round to the same whole
-            // percent. For example, 75.2 and 74.8 both round to 75, and the width truncates to 75,
-            // giving index 1.
+            // percent. For example, 75.2 and 74.8 both round to 75, and the rounded width, 75,
+            // gives index 1.
             if (widthValue.Key == true && heightValue.Key == true)     // get success
             {
                 if ((int)System.Math.Round((double)widthValue.Value) == (int)System.Math.Round((double)heightValue.Value))
                 {
-                    value = (int)widthValue.Value;
+                    value = (int)System.Math.Round((double)widthValue.Value);
                 }
             }
 
