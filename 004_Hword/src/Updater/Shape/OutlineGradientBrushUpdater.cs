@@ -82,7 +82,8 @@ namespace Hword.Updater.Shape
 					colorScheme = ParameterSetUtil.ToColorScheme( themeParameterSet );
 					themeParameterSet.Dispose();
 				}
-				tempConvert.ColorSchemeRef = colorScheme;
+				if( tempConvert != null )
+					tempConvert.ColorSchemeRef = colorScheme;
 				alpha = setParameterSet.GetFloat( 514 );
 				// Same inversion as the fill path; 0.3 transparency gives 70.
 				alpha = 100 - ( alpha * 100 );
@@ -178,7 +179,8 @@ namespace Hword.Updater.Shape
 					colorScheme = ParameterSetUtil.ToColorScheme( themeParameterSet );
 					themeParameterSet.Dispose();
 				}
-				convert.ColorSchemeRef = colorScheme;
+				if( convert != null )
+					convert.ColorSchemeRef = colorScheme;
 				if( convert != null )
 				{
 					if( convert.ColorSchemeStyle == ColorSchemeStyle.ForeDark2 )
