@@ -110,7 +110,7 @@ namespace Hword.Updater.Shape
                         break;
                     case 4: /// pi
                     {
-                        originalSize.Caption = HwordUnitConverter.ConvertTwipToMilli(tempWidth).ToString("#.##") + " pi";
+                        originalSize.Caption = HwordUnitConverter.ConvertTwipToPica(tempWidth).ToString("#.##") + " pi";
                     }
                     break;
                     case 5: /// px
