@@ -379,6 +379,7 @@ namespace Hword.Updater.Shape
         protected override int OnGetSelectedIndex(string id)
         {
             HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
+            if (uiHelper == null) return -1;
             HncParameterSet paramSet = uiHelper.GetParameterSet(ParameterType.PARAMETERTYPE_SHAPE, -1, -1);
 
             int selectIndex = -1;
