@@ -12,6 +12,8 @@ namespace Hword.Updater.Shape
         protected override void OnUpdate(Widget widget, int flag)
         {
 			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null)
+                return;
             HwordMarkerProxy marker = frame.Marker;
             SelectionType type = marker.GetSelectionType();
             switch (type)
