@@ -19,10 +19,18 @@ namespace Hword.Updater.Shape
             }
 
             HwordUIHelper helper = Hword.HwordFrame.GetUIHelper();
+            if (null == helper)
+            {
+                return -1;
+            }
             // Starts at (-1, -1), so a missing kind leaves every list unselected.
             KeyValuePair<int, int> groupIndexAndItemIndex = new KeyValuePair<int, int>(-1, -1);
 
   			HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (null == frame)
+            {
+                return -1;
+            }
             HwordMarkerProxy marker = frame.Marker;
             SelectionType type = marker.GetSelectionType();
             switch (type)
