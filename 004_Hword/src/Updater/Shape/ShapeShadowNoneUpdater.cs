@@ -12,6 +12,8 @@ namespace Hword.Updater.Shape
         protected override void OnUpdate(Widget widget, int flag)
         {
 			HwordFrame frameProxy = HwordFrameManager.Instance.ActiveFrame;
+            if (frameProxy == null)
+                return;
             HwordMarkerProxy marker = frameProxy.Marker;
             SelectionType type = marker.GetSelectionType();
             switch (type)
