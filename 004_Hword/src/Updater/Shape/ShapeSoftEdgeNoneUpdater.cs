@@ -16,6 +16,8 @@ namespace Hword.Updater.Shape
         {
             //type
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null)
+                return;
             HwordMarkerProxy marker = frame.Marker;
             SelectionType type = marker.GetSelectionType();
 
