@@ -194,6 +194,9 @@ namespace Hword.Updater.Shape
             bool resetImage = CurFrame.IsResetOwnerDraw(ActionID
                 , (int)HwordCoreDef.GlowStyle.GlowStyle_Blue, start + 5, (int)HwordCoreDef.GlowStyleRadius.GlowStyleRadius_8);
 
+            ButtonSub = widget.Find(BtnArr[0], true) as Button;
+            ButtonSub.IsChecked = false;
+
             IntPtr pBMP, hDIM;
             Image image;
             Bitmap bmp;
