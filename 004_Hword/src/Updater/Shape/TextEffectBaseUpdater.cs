@@ -39,12 +39,14 @@ namespace Hword.Updater.Shape
                 if (slider != null)
                 {
                     slider.Cur = slider.Min;
+                    set?.Dispose();
                     return;
                 }
 
                 if (spin != null)
                 {
                     spin.IsDontCare = true;
+                    set?.Dispose();
                     return;
                 }
             }
@@ -53,12 +55,14 @@ namespace Hword.Updater.Shape
             if (slider != null)
             {
                 slider.Cur = cur;
+                set?.Dispose();
                 return;
             }
 
             if (spin != null)
             {
                 spin.Cur = cur;
+                set?.Dispose();
                 return;
             }
 
