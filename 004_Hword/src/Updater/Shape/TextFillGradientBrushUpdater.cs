@@ -78,7 +78,8 @@ namespace Hword.Updater.Shape
                     themeColorScheme.Dispose();
                 }
 
-                colorInfo.ColorSchemeRef = colorScheme;
+                if (colorInfo != null)
+                    colorInfo.ColorSchemeRef = colorScheme;
 
                 double alpha = gscalstI.GetFloat((int)ParameterItemType.PI_alpha);
                 // The stored value is a fraction, and Alpha gets a percentage of its complement,
@@ -165,7 +166,8 @@ namespace Hword.Updater.Shape
                     colorScheme = Hnc.Office.Util.ParameterSetUtil.ToColorScheme(themeColorScheme);
                     themeColorScheme.Dispose();
                 }
-                colorInfo.ColorSchemeRef = colorScheme;
+                if (colorInfo != null)
+                    colorInfo.ColorSchemeRef = colorScheme;
 
                 if (colorInfo != null)
                 {
