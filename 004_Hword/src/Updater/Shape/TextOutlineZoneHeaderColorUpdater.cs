@@ -21,6 +21,11 @@ namespace Hword.Updater.Shape
         protected override bool OnIsEnabled()
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null)
+            {
+                return false;
+            }
+
             HwordMarkerProxy marker = frame.Marker;
             if (marker == null)
             {
