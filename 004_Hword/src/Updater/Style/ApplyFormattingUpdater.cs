@@ -367,6 +367,12 @@ namespace Hword.Updater.Style
 
                         bitmapHandle = composeImage.GetHbitmap();
 
+                        g.Dispose();
+                        typeImageBitmap.Dispose();
+                        typeImageBitmap2.Dispose();
+                        itemBitmap.Dispose();
+                        composeImage.Dispose();
+
                     }
 
                     // Image Add..
