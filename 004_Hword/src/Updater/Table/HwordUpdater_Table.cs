@@ -73,6 +73,8 @@ namespace Hword.Updater.Table
                 frameProperty = PROPERTY_CELLBORDERBOTTOM;
             }
 
+            if (HwordFrameManager.Instance.ActiveFrame == null) return;
+
             HwordAppModule.HwordMarkerProxy marker = HwordFrameManager.Instance.ActiveFrame.Marker;
             // The check state comes from the marker for the same id that picks the icon, so the
             // two always agree.
@@ -361,7 +363,8 @@ namespace Hword.Updater.Table
         /// </summary>
         protected override bool OnIsEnabled()
         {
-            // ActiveFrame is dereferenced without a null check before the marker test.
+            // ActiveFrame is checked for null before the marker test.
+            if (HwordFrameManager.Instance.ActiveFrame == null) return false;
             HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
             if (markerProxy == null) return false;
 
@@ -827,8 +830,9 @@ namespace Hword.Updater.Table
         protected override bool OnIsEnabled()
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
-            // The active frame is assumed non-null. Both frame.Document and the marker are reached
-            // through it without a check.
+            if (frame == null) return false;
+            // Both frame.Document and the marker are reached through the active frame checked
+            // above.
             HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
 
             if (markerProxy == null) return false;
@@ -857,6 +861,7 @@ namespace Hword.Updater.Table
         protected override bool OnIsEnabled()
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null) return false;
             HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
 
             if (markerProxy == null) return false;
@@ -886,6 +891,7 @@ namespace Hword.Updater.Table
         protected override bool OnIsEnabled()
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null) return false;
             HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
 
             if (markerProxy == null) return false;
@@ -938,6 +944,7 @@ namespace Hword.Updater.Table
         protected override bool OnIsEnabled()
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null) return false;
             HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
 
             if (markerProxy == null) return false;
