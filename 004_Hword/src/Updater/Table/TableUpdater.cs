@@ -232,7 +232,10 @@ namespace Hword.Updater.Table
 
 		protected override bool OnIsEnabled()
 		{
-			HwordMarkerProxy marker = HwordFrameManager.Instance.ActiveFrame.Marker;
+			HwordFrame activeFrame = HwordFrameManager.Instance.ActiveFrame;
+			if (null == activeFrame)
+				return false;
+			HwordMarkerProxy marker = activeFrame.Marker;
 			if ( null == marker)
 				return false;
 
