@@ -57,6 +57,11 @@ namespace Hword.Updater.Tool
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
 
+            if (frame == null)
+            {
+                return false;
+            }
+
             bool bReadonlyMode = frame.Document.GetReadOnlyMode();
             if (bReadonlyMode == true)
             {
@@ -78,6 +83,12 @@ namespace Hword.Updater.Tool
 
             if (menu == null)
             {
+                return;
+            }
+
+            if (HwordFrameManager.Instance.ActiveFrame == null)
+            {
+                menu.IsEnabled = false;
                 return;
             }
 
