@@ -58,7 +58,8 @@ namespace Hword.Updater.Translate
         protected override bool OnIsEnabled()
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
-            HwordAppModule.HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
+            if (frame == null) return false;
+            HwordAppModule.HwordMarkerProxy markerProxy = frame.Marker;
 
             if (markerProxy == null) return false;
 
