@@ -25,9 +25,11 @@ namespace Hword.Updater.Translate
         protected override bool OnIsEnabled()
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
-            // ActiveFrame is dereferenced here without a null check, so a missing frame throws
+            if (frame == null)
+                return false;
+            // ActiveFrame is checked for null above, so a missing frame is reported as disabled
             // before the marker test runs.
-            HwordAppModule.HwordMarkerProxy marker = HwordFrameManager.Instance.ActiveFrame.Marker;
+            HwordAppModule.HwordMarkerProxy marker = frame.Marker;
             if (marker == null)
                 return false;
 
