@@ -352,10 +352,9 @@ namespace Hword.Updater.View
             if (rfm == null)
                 return false;
 
-            // The IsDisableWorkspace result is discarded, so the button is enabled whenever a
-            // frame exists.
-            rfm.FrameWindow.WorkspaceManager.IsDisableWorkspace("IDC_ChatBot");
-            return true;
+            // The button is enabled unless the workspace is disabled for the active
+            // frame.
+            return !rfm.FrameWindow.WorkspaceManager.IsDisableWorkspace("IDC_ChatBot");
         }
 
     }  

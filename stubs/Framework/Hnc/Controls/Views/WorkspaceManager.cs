@@ -16,6 +16,6 @@ namespace Hnc.Controls.Views
         private System.Delegate m_EdgeDragStartHandlers;
         public global::Hnc.Controls.Widgets.Widget Find(string id, bool descendant) { return default(global::Hnc.Controls.Widgets.Widget); }
         public void LoadSerializedWorkspace() { }
-        public void IsDisableWorkspace(string arg0) { }
+        public bool IsDisableWorkspace(string arg0) { return false; }
     }
 }
