@@ -82,7 +82,7 @@ namespace Hword.Util
 
 		public static float ConvertTwipToPica(float twip)
 		{
-			return twip / TWIPS_PER_MM;
+			return twip / (12 * TWIPS_PER_POINT);
 		}
 
 		// PIXCEL
