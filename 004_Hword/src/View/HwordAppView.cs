@@ -94,7 +94,7 @@ namespace Hword.View
         /// </summary>
         public void Dispose()
         {
-            LoadedViewHost.Dispose();
+            LoadedViewHost = null;
             vertRulerHost.Dispose();
             horzRulerHost.Dispose();
             tabButtonHost.Dispose();
