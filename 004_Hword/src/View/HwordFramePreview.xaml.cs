@@ -90,7 +90,21 @@ namespace Hword.View
 
         public void Dispose()
         {
-            this.m_ViewHost.Dispose();
+            if (this.marker != null)
+            {
+                this.marker.Dispose();
+                this.marker = null;
+            }
+            if (this.appViewProxy != null)
+            {
+                this.appViewProxy.Dispose();
+                this.appViewProxy = null;
+            }
+            if (this.m_ViewHost != null)
+            {
+                this.m_ViewHost.Dispose();
+                this.m_ViewHost = null;
+            }
         }
 
         protected override void OnMouseDown(System.Windows.Input.MouseButtonEventArgs e)
