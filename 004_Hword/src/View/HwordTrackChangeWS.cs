@@ -63,6 +63,9 @@ namespace Hword.View
         /// </summary>
         private void ChangeTrackChangeView()
         {
+            if (grid == null)
+                return;
+
             grid.Remove(trackChangeView);
 
             trackChangeView = new HwordTrackChangeView(this);
@@ -145,7 +148,7 @@ namespace Hword.View
 
         private void OnChangeZoom(object sender, EventArgs e)
         {
-            double zoom = zoomCombo.Value;
+            double zoom = zoomCombo.Value / 100;
             trackChangeView.SetZoomState(zoom);
         }
 
