@@ -216,8 +216,9 @@ namespace Hwp.Dlg.Dialogs
 				return;
 			}
 			
-			// Both paths must name an existing folder. A bare file name gives an empty directory
-			// part and is rejected even though FileInfo resolves it against the current folder.
+			// The XML path, and the stylesheet path when the box is ticked, must name an existing
+			// folder. A bare file name gives an empty directory part and is rejected even though
+			// FileInfo resolves it against the current folder.
 			if (xmlFileName.Text.Length == 0)
 			{
 				Engine.Framework.ErrorMessageUsingKey("IDS_XML_ERR_XMLDOC_PATH", "", 0);
@@ -250,14 +251,14 @@ namespace Hwp.Dlg.Dialogs
 			}
 
 
-			if (xslFileName.Text.Length == 0)
+			if (styleFile.IsChecked == true && xslFileName.Text.Length == 0)
 			{
 				Engine.Framework.ErrorMessageUsingKey("IDS_XML_ERR_XSL_PATH", "", 0);
 				e.Cancel = true;
 				
 				return;
 			}
-			else
+			else if (styleFile.IsChecked == true)
 			{
 				try
 				{
