@@ -178,7 +178,7 @@ namespace Hwp.Dlg
 			
 			// A missing user section is clamped to zero so it cannot shift the system indices.
 			int uCount = Math.Max(clipartManager.GetItemIdCount(Dlg.UserSectionName), 0);
-			int sCount = clipartManager.GetItemIdCount(Dlg.SysSectionName);
+			int sCount = Math.Max(clipartManager.GetItemIdCount(Dlg.SysSectionName), 0);
 			int totalCount = uCount + sCount;
 			string imgPath = "";
 			string keyword = "";
@@ -461,13 +461,15 @@ namespace Hwp.Dlg
 			if (Engine.Framework.ShowMessageBoxUsingKey("IDS_DT_ITEM_DELETE_CONFIRM", "IDS_DeleteItem", (int)System.Windows.Forms.MessageBoxButtons.YesNo | (int)System.Windows.Forms.MessageBoxIcon.Warning) != (int)System.Windows.Forms.DialogResult.Yes)
 				return;
 
-			// The image list shows user items first, the same as LoadImageList, so a low index
-			// means a user item.
-			if (index < clipartManager.GetItemIdCount(Dlg.UserSectionName))
+			// The image list can skip missing files, so the user entry is found by the item's
+			// caption rather than by its list index.
+			int userIndex = clipartManager.GetItemIdIndex(Dlg.UserSectionName, currentImgList.SelectedItem.Caption);
+			if (userIndex != -1)
 			{
-				String path = clipartManager.GetItemValueStr(Dlg.UserSectionName, index);
+				String path = clipartManager.GetItemValueStr(Dlg.UserSectionName, userIndex);
 				if (String.IsNullOrEmpty(path))
 					return;
+				path = PathUtil.PathToAbsolute(path);
 
 				FileInfo fInfo = new FileInfo(path);
 				if (fInfo == null || !fInfo.Exists)
@@ -575,7 +577,7 @@ namespace Hwp.Dlg
 
 			int pos = 0;//수정할 카테고리 이름의 정렬 위치
 			// Unlike AddCategory, this comparison ignores case.
-			for (; pos < catCount; ++pos)
+			for (; pos < ((index < catCount) ? catCount - 1 : catCount); ++pos)
 			{
 				if (String.Compare(currentCatList.GetItemAt(pos).ToString(), modifyCatName, true) >= 0)
 					break;
