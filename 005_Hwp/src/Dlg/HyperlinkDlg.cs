@@ -343,6 +343,7 @@ namespace Hwp.Dlg
                 }
             }
 
+            int selectedFileIndex = -1;
             foreach (string file in FileList)
             {
                 ExistFilePath.InsertItem(0, new Data(file, null, null));
@@ -354,13 +355,15 @@ namespace Hwp.Dlg
                         // Items are inserted at index 0 one by one, so the combo shows FileList in
                         // reverse order. With 3 files, file index 0 ends up at combo index 3-0-1 =
                         // 2.
-                        ExistFilePath.SelectedIndex = FileList.Count-FileList.IndexOf(file)-1;
+                        selectedFileIndex = FileList.Count-FileList.IndexOf(file)-1;
                     }
 
                     ExistFile.IsChecked = true;
                 }
                 
             }
+            if (selectedFileIndex != -1)
+                ExistFilePath.SelectedIndex = selectedFileIndex;
             // 파일 리스트에 수정하는 경로가 없는 경우
             if (ActionMode == HyperlinkActionMode.MODIFY_ACTION && HyperlinkTypeTab.SelectedIndex == 0 && ExistFilePath.SelectedIndex == -1 && FilePath.Length != 0)
             {
@@ -716,14 +719,14 @@ namespace Hwp.Dlg
             if (HwpFileName.GetSelectedItem() == null)
                 IsValid = false;
 
-            string select = HwpFileName.GetSelectedItem().Caption;
+            string select = HwpFileName.GetSelectedItem() != null ? HwpFileName.GetSelectedItem().Caption : "";
             if (select.Equals(Engine.StringManager.GetString("IDS_CURRENT_DOCUMENT")))
                 IsValid = false;
 
             HwpFileConvertPath.IsEnabled = IsValid;
 
             {
-                string select2 = HwpFileName.GetSelectedItem().Caption;
+                string select2 = HwpFileName.GetSelectedItem() != null ? HwpFileName.GetSelectedItem().Caption : "";
                 if (select2.Equals(Engine.StringManager.GetString("IDS_CURRENT_DOCUMENT")))
                 {
                     OpenCurrentTab.IsEnabled = false;
@@ -814,15 +817,19 @@ namespace Hwp.Dlg
                 }
             }
 
+            int selectedUrlIndex = -1;
             foreach (string url in FileList)
             {
                 WebAddress.InsertItem(0, new Data(url, null, null));
 
 				if (HyperlinkTypeTab.SelectedIndex == 2 && ActionMode == HyperlinkActionMode.MODIFY_ACTION && FilePath.Equals(url, StringComparison.OrdinalIgnoreCase))
 				{
-                    WebAddress.SelectedIndex = FileList.Count-FileList.IndexOf(url)-1;
+                    selectedUrlIndex = FileList.Count-FileList.IndexOf(url)-1;
                 }
             }
+
+            if (selectedUrlIndex != -1)
+                WebAddress.SelectedIndex = selectedUrlIndex;
 
 			if (HyperlinkTypeTab.SelectedIndex == 2 && ActionMode == HyperlinkActionMode.MODIFY_ACTION && WebAddress.GetItemIndex(FilePath) == -1)
 			{
@@ -846,7 +853,7 @@ namespace Hwp.Dlg
         {
             string url = WebAddress.EditingText;
 
-            if (!url.Contains("http"))
+            if (!url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) && !url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
             {
                 if (url.Length == 0)
                 {
@@ -1144,7 +1151,7 @@ namespace Hwp.Dlg
                             {
                                 //바로 윗줄의 개체도 현재 개체와 같은 깊이를 가진다.
                                 //즉, 개체 추가의 대상이다.
-                                while (true)
+                                while (curLevel - prevRelativeParentLevel != 1)
                                 {
                                     //한 칸 위의 Parent를 알아낸다.
                                     if (prevRelativeParent.GetParent() == null)
