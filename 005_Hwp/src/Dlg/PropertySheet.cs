@@ -597,7 +597,7 @@ namespace Hwp.Dlg
             bool rc = false;
             // The dialog must run on the WPF dispatcher thread; from another thread it is
             // marshalled there at SystemIdle priority and the call blocks until it returns.
-            if (System.Windows.Application.Current.Dispatcher.CheckAccess())
+            if (System.Windows.Application.Current == null || System.Windows.Application.Current.Dispatcher.CheckAccess())
                 rc = ShowDialogFunc(hWnd, showTryAgain);
             else
             {
