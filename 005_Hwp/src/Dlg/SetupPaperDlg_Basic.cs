@@ -379,6 +379,9 @@ namespace Hwp.Dlg
 
 		void UpdatePaperType()
 		{
+			if (m_PaperWidth.CurrentValue == null || m_PaperHeight.CurrentValue == null)
+				return;
+
 			int width = (int)m_PaperWidth.CurrentValue;
 			int height = (int)m_PaperHeight.CurrentValue;
 			// Sizes within 2 mm in both width and height count as the same preset, since the test
@@ -392,11 +395,6 @@ namespace Hwp.Dlg
 
 			for (int i=0 ; (paperInfo = Native.IHwpPaperList.GetPaperInfo(i)) != null ; ++i)
 			{
-				// The user-size slot is skipped. This skipping only works if GetPaperInfo(i)
-				// leaves that slot out, so that list entry i maps to combo index i+1 beyond it.
-				if (i + 1 == m_UserPaperIndex)
-					i++;
-
 				if (Math.Abs(width - paperInfo.pagewid) < unitOfEqual &&
 					Math.Abs(height - paperInfo.pagelen) < unitOfEqual)
 				{
@@ -404,6 +402,11 @@ namespace Hwp.Dlg
 
 					break;
 				}
+
+				// The user-size slot is skipped. The counter is bumped only after the preset just
+				// before that slot has been compared, so the slot itself is never fetched.
+				if (i + 1 == m_UserPaperIndex)
+					i++;
 			}
 
 			if (m_CurPaperIndex != newSel)
@@ -676,6 +679,11 @@ namespace Hwp.Dlg
 				nRemainSize = paper.pagewid; //세로
 			}
 			
+			// Sizes left in don't-care state cannot be measured, so the check is not made.
+			if (nRemainSize == int.MaxValue || paper.leftmargin == int.MaxValue || paper.rightmargin == int.MaxValue ||
+				(paper.guttertype != 2 && paper.gutterlen == int.MaxValue))
+				return true;
+
 			//	두쪽일 때는 아래 여백만 용지 아래로 처리되므로 계산하지 않는다.
 			if(paper.guttertype != 2)
 				nParaSizeLen += paper.gutterlen;
