@@ -301,8 +301,8 @@ namespace Hwp.Dlg
             private void OnChangedTemplateList()
             {
                 m_nListSel = m_cTemplateList.GetCurSel();
-                // With nothing selected, OK is disabled. It is not re-enabled here.
-                if (m_nListSel == -1) { AbstractControlGroup.Get("IDOK").IsEnabled = false; }
+                // With nothing selected, OK is disabled. It is enabled again once an item is selected.
+                AbstractControlGroup.Get("IDOK").IsEnabled = (m_nListSel != -1);
                 // Looks up the file key for the same index as the name. If the key is missing, the
                 // preview is not redrawn.
                 if (GetTemplateIniValStr((uint)m_nListSel, INI_TABLE_FILEKEY, ref m_TemplateFileName) == false) { return; }
