@@ -40,10 +40,11 @@ namespace Hwp.Dlg
 			
 			m_PaperName.MaxLength = 50;
 			
-			// LoadPaperHistory returns null when the native call fails, and foreach over null
-			// would throw here.
-			foreach (var paperName in paperListMRU)
-				m_PaperName.AddItem(paperName, null);
+			// LoadPaperHistory returns null when the native call fails, and the list is then
+			// left empty.
+			if (paperListMRU != null)
+				foreach (var paperName in paperListMRU)
+					m_PaperName.AddItem(paperName, null);
 			
 			// Pick the first "prefix + n" name, counting from 1, that no user-defined paper
 			// already uses. The loop ends only once FindUserDefPaper returns -1 for a candidate.
