@@ -1549,7 +1549,7 @@ namespace Hwp.XControl
                 param.SetInt(2, (int)XItemType.XItemType_INT, vKey);
                 this.m_Impl.Invoke(id, "EventListViewKeyDown", param, null);
             }
-            else if (evtName == "PreviewMouseRightButtonUp")
+            else if (evtName == "MouseRightButtonUp")
             {
                 this.m_Impl.Invoke(id, "EventListViewMouseRButtonUp", param, null);
             }
