@@ -176,10 +176,15 @@ namespace Hwp.XControl
                 var pwszText = args.GetString(2);
                 var nativeImpl = (ListViewImpl)m_ListView.GetNativeImpl();
                 // The header entry and the DataTable column both use the index text as their key.
-                // If two calls pass the same index, DataTable.Columns.Add throws on the duplicate
-                // name.
-                nativeImpl.Header.Add(new ListViewHeaderData(pwszText, nCol.ToString()));
-                nativeImpl.DataTable.Columns.Add(nCol.ToString());
+                // If that name is already taken, the next free number is used instead.
+                string key = nCol.ToString();
+                for (int n = nativeImpl.DataTable.Columns.Count; nativeImpl.DataTable.Columns.Contains(key); n++)
+                {
+                    key = n.ToString();
+                }
+
+                nativeImpl.Header.Add(new ListViewHeaderData(pwszText, key));
+                nativeImpl.DataTable.Columns.Add(key);
                 // Returns the new column count, not the position the column was inserted at.
                 result.SetInt(1, (int)HncParameterType.hncTypeInt, nativeImpl.DataTable.Columns.Count);
                 eventLock.Release();
