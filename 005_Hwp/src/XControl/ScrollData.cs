@@ -86,13 +86,13 @@ namespace Hwp.XControl
 			IView scrollBarView = m_Dialog.Find(m_ScrollBarID, true);
 			if (scrollBarView == null || m_ScrollMin == m_ScrollMax)
 			{
-				return 0;
+				return m_ScrollMin;
 			}
 			Scroll scrollBar = (Scroll)scrollBarView;
 			ScrollImpl scroll = (ScrollImpl)scrollBar.GetNativeImpl();
 			if (scroll.ScrollableHeight == 0 || scroll.VerticalOffset == 0)
 			{
-				return 0;
+				return m_ScrollMin;
 			}
 			// Step count includes one extra step, e.g. min 0, max 9, page 3 gives 9; the clamp
 			// below keeps pos at most size - 1.
@@ -118,6 +118,7 @@ namespace Hwp.XControl
 			// Unlike GetScrollPos this has no extra step, e.g. min 0, max 9, page 3 gives 7; pos
 			// at or beyond it scrolls to the bottom.
 			int size = (m_ScrollMax - m_ScrollMin) + 1 - m_ScrollPage;
+			pos -= m_ScrollMin;
 			double value = 0;
 			if (pos >= size)
 			{
