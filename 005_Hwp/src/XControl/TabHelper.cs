@@ -115,11 +115,11 @@ namespace Hwp.XControl
 						if((item == -1) || (item == i))
 							tabItem.Visibility = Visibility.Collapsed;
 					}
-					if((firstVisibleIndex == -1) && (tabItem.Visibility == Visibility.Visible))
+					if((firstVisibleIndex == -1) && (tabItem != null) && (tabItem.Visibility == Visibility.Visible))
 						firstVisibleIndex = i;
 					// Once the selected page has been hidden, the selection is cleared so the
 					// first visible page can take its place after the loop.
-					if((m_Tab.SelectedIndex == i) && (tabItem.Visibility != Visibility.Visible))
+					if((m_Tab.SelectedIndex == i) && (tabItem != null) && (tabItem.Visibility != Visibility.Visible))
 					{
 						m_Tab.SelectedIndex = -1;
 					}
