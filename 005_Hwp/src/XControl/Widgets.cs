@@ -450,6 +450,11 @@ namespace Hwp.XControl
 				else
 				{
 					XTreeViewItem parentItem = m_TreeView.FindItem(parentId);
+					if (null == parentItem)
+					{
+						result.SetInt(ID.Result_1, 4, 0);
+						return true;
+					}
 					itemsControl = parentItem.Items;
 				}
 
