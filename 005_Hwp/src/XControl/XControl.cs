@@ -854,6 +854,7 @@ namespace Hwp.XControl
         HncParameterSet m_Args;
         global::XControl.XControlDialogImpl m_Impl;
         Engine m_Engine;
+        Image m_SourceImage;
 
         public OwnerDrawItemData(string caption, int itemWidth, int itemHeight, int data, String id, HncParameterSet args, global::XControl.XControlDialogImpl impl, Engine engine) :
             base(caption, Image.CreateNullImage(engine, itemWidth, itemHeight), data)
@@ -866,9 +867,9 @@ namespace Hwp.XControl
             m_Engine = engine;
 
             // This handler is on the placeholder image that is current at construction.
-            // UpdateImage replaces Image, so the later removal in Dispose may target a different
-            // image than the one subscribed here.
-            Image.RequestSource += CreateImage;
+            // UpdateImage replaces Image, so that placeholder is kept for the removal in Dispose.
+            m_SourceImage = Image;
+            m_SourceImage.RequestSource += CreateImage;
         }
 
         /// <summary>
@@ -883,7 +884,11 @@ namespace Hwp.XControl
                 m_Args = null;
             }
 
-            Image.RequestSource -= CreateImage;
+            if (m_SourceImage != null)
+            {
+                m_SourceImage.RequestSource -= CreateImage;
+                m_SourceImage = null;
+            }
             m_Impl = null;
             m_Engine = null;
 
