@@ -163,6 +163,16 @@ namespace HslAppModule.Tests
         }
 
         [Fact]
+        public void ViewSiteWithoutTheSiteAt8HasNoFrameSite()
+        {
+            HslViewProxy view = new HslViewProxy(null, null, (IHslViewUpdate*)0x1000, null, null, null);
+            using (NativeSite viewSite = new NativeSite(view))
+            {
+                Assert.True(Module1.HslViewSite_GetFrameSite(viewSite.As<HslViewSite>()) == null);
+            }
+        }
+
+        [Fact]
         public void ViewUpdateStateKeepsItsNumberAndIntFlagsBecomeBools()
         {
             Recorder<IHslViewUpdateCli> site = new Recorder<IHslViewUpdateCli>();
