@@ -1,5 +1,7 @@
+using EvriLor.Update;
 using EvriLor.Update.UpdateControl;
 using EvriLor.Update.UpdateControl.Protocol.TCP;
+using Microsoft.Win32;
 using UpdateServerStub;
 using Xunit;
 
@@ -119,6 +121,50 @@ namespace EvriLor.Tests
                     int delay;
                     Assert.Equal(expected, TCPService.GetProductUrl_Key_Version("machine-1", "A", "S", false, out project, out delta, out key, out cdn, out delay, 1));
                     Assert.Equal(expected, TCPService.GetProductVersion("machine-1", "A", "S", false, out project, out delta, out delay, 1));
+                }
+                finally
+                {
+                    TCPService.Close();
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData(101, UpdateServerResult.Error_Bad_Serial)]
+        [InlineData(102, UpdateServerResult.Error_User_Full)]
+        public void PlainUrlRequestMapsErrorCodes(int errCode, UpdateServerResult expected)
+        {
+            using (UpdateEnvironment env = new UpdateEnvironment())
+            {
+                env.Data.UrlErrCode = errCode;
+                Open(env);
+                try
+                {
+                    string url = null;
+                    Assert.Equal(expected, TCPService.GetDownloadURL("A", null, "11", null, ref url, 1));
+                }
+                finally
+                {
+                    TCPService.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void KeyAndUrlAreAskedWithoutTheUpdatersRegistryKey()
+        {
+            using (UpdateEnvironment env = new UpdateEnvironment())
+            {
+                env.Data.Products["A"] = new ProductData { CdnPath = "http://cdn.invalid/A/", Key = "k" };
+                Open(env);
+                Registry.LocalMachine.DeleteSubKeyTree(Constants.HKLM_SHARED_UPDATE);
+                try
+                {
+                    string url, key;
+                    int delay;
+                    bool force;
+                    Assert.Equal(UpdateServerResult.OK, TCPService.GetDownloadKeyAndURL("machine-1", "A", "S", "0", false, out url, out key, out delay, 1, out force));
+                    Assert.Equal("http://cdn.invalid/A/", url);
                 }
                 finally
                 {
