@@ -126,10 +126,11 @@ namespace Hwp.Dlg.Tests
             dlg.EndDialog(true);
             Assert.Null(dlg.DialogResult);
 
+            // Without the box ticked no stylesheet path is needed.
             xml.Text = Path.Combine(Path.GetTempPath(), "doc.xml");
             dlg.EndDialog(true);
-            Assert.Null(dlg.DialogResult);
-            Assert.False(dlg.Set.ItemExist(28673));
+            Assert.True(dlg.DialogResult);
+            Assert.Equal(xml.Text, dlg.Set.GetString(28673));
         }
 
         [Fact]
