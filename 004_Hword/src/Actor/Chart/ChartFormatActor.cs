@@ -792,7 +792,7 @@ namespace Hword.Actor.Chart
 		    WorkspaceItem workspaceItem = frameWindow.WorkspaceManager.Find("IDC_WORKSPACE_ObjectPropertyDlg", false) as WorkspaceItem;
 
 		    if (workspaceItem != null)
-			    workspaceItem.VisibilityStatus = Visibility.Hide;
+			    workspaceItem.VisibilityStatus = Visibility.Show;
 
 		    IView view = workspaceItem.Find("IDC_ShapeProperty", true);
 		    Tab tab = null;
