@@ -35,6 +35,8 @@ namespace Hword.Actor
                     action.Execute(set);
                     action.Dispose(); set.Dispose(); set = null;
                 }
+                // The first item is opened again so that later pastes read the newest item.
+                HncOfficeModule.ClipboardManagerProxy.GetInstance().OpenItem(0);
             }
             return true;
         }
