@@ -153,6 +153,51 @@ namespace Hword.Tests
         }
 
         [Fact]
+        public void HorizontalLineKeepsItsWidthAndUnitThroughTheDialog()
+        {
+            IParameterSetConverter converter = ConverterOf("HorizontalLineDlg");
+            HncParameterSet engineSet = new HncParameterSet(0);
+            engineSet.SetInt(512, 2, 9000);
+            engineSet.SetInt(513, 2, 0);
+            engineSet.SetItemSet(516, new HncParameterSet(0));
+
+            HncParameterSet back = converter.ToEngineSet(converter.ToDlgSet(engineSet));
+            Assert.Equal(0, back.GetInt(513));
+            Assert.Equal(9000, back.GetInt(512));
+        }
+
+        [Fact]
+        public void ParagraphMixedLineSpacingIsLeftOutAndTheDoubledFirstIndentIsCleared()
+        {
+            IParameterSetConverter converter = ConverterOf("ParaDlg");
+            HncParameterSet dlgSet = new HncParameterSet(0);
+            dlgSet.SetInt(11, 5, 1);
+            dlgSet.SetInt(12, 5, 300);
+            dlgSet.SetInt(16, 5, -1);
+            dlgSet.SetInt(17, 5, -1);
+
+            HncParameterSet engineSet = converter.ToEngineSet(dlgSet);
+            Assert.False(engineSet.ItemExist(528));
+            Assert.Equal(300, engineSet.GetInt(519));
+            Assert.True(engineSet.ItemExist(520));
+            Assert.Equal(0, engineSet.GetInt(520));
+        }
+
+        [Fact]
+        public void FramePropertiesDialogGetsLineStyleAndSizeProtectionBesideTheMargins()
+        {
+            HncParameterSet engineSet = new HncParameterSet(0);
+            engineSet.SetFloat(514, 10, 100f);
+            engineSet.SetInt(524, 5, 1);
+            engineSet.SetFloat(515, 10, 200f);
+            engineSet.SetInt(525, 5, 3);
+
+            HncParameterSet dlgSet = ConverterOf("FramePropertiesDlg").ToDlgSet(engineSet);
+            Assert.Equal(2, dlgSet.GetInt(6));
+            Assert.Equal(1, dlgSet.GetInt(9));
+        }
+
+        [Fact]
         public void LogicalUnitsConvertWithTheProgramsInchFactor()
         {
             Assert.Equal(2.5396825, ActorUtil.LogicalToCm(914400), 7);
