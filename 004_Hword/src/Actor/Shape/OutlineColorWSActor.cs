@@ -21,9 +21,17 @@ namespace Hword.Actor.Shape
                 return null;
             }
             HncParameterSetModule.HncParameterSet parameterSet = hwordUIHelper.GetParameterSet(HwordAppModule.ParameterType.OutlineColor, -1, -1);
+            if (parameterSet == null)
+            {
+                return null;
+            }
             ColorInfo colorInfo = ParameterSetUtil.ToColorInfo(parameterSet);
             parameterSet.Dispose();
             parameterSet = null;
+            if (colorInfo == null)
+            {
+                return null;
+            }
             // The colour scheme is optional; if missing, ColorSchemeRef is null.
             HncParameterSetModule.HncParameterSet parameterSet2 = hwordUIHelper.GetParameterSet(HwordAppModule.ParameterType.ColorScheme, -1, -1);
             ColorScheme colorSchemeRef = null;
@@ -33,7 +41,6 @@ namespace Hword.Actor.Shape
                 parameterSet2.Dispose();
                 parameterSet2 = null;
             }
-            // colorInfo must not be null here, or this line throws.
             colorInfo.ColorSchemeRef = colorSchemeRef;
             return colorInfo;
         }
