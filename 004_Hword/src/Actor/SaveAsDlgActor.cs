@@ -242,7 +242,8 @@ namespace Hword.Actor
                         case CONVERTER_EXITCODE_ERROR: // Kill
                             // MSGFW: 문서를 저장할 수 없습니다.
                             HwordApp.Framework.WarningMessageUsingKey("IDS_DOC_SAVE_FAIL_MESSAGE");
-                            break;
+                            File.Delete(tempPath);
+                            return false;
                         case (int)HwordDefine.ConvertErrorCode.CONVERT_ERROR_OVERWRITE_OPEN_FILE:
                             //{0}문서가 다른 프로그램에서 열려 있어서, 저장할 수 없습니다.
                             //파일을 닫고 다시 시도하십시오.
@@ -250,7 +251,8 @@ namespace Hword.Actor
                             errMessage.AppendFormat(
                                 HwordApp.StringManager.GetFormatString("IDS_ERR_OVERWRITE_OPENDOC"), strPath);
                             HwordApp.Framework.WarningMessage(errMessage.ToString());
-                            break;
+                            File.Delete(tempPath);
+                            return false;
                         default:
                             break;
                     }
