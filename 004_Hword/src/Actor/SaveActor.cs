@@ -154,7 +154,7 @@ namespace Hword.Actor
                     if (dialogResult != null && (dialogResult ?? false) == true)
                     {
                         string netfficePath = dlg.GetPathName();
-                        string netfficeFileType = Path.GetExtension(netfficePath).Substring(1).ToUpper();
+                        string netfficeFileType = Path.GetExtension(netfficePath).TrimStart('.').ToUpper();
                         nSavedAttribute |= HwordDefine.SaveAttr.NETFFICE;
                         result = activeFrame.FrameProxy.SaveVfsFile(document, netfficePath, netfficeFileType, (uint)nSavedAttribute);
                         if (result)
