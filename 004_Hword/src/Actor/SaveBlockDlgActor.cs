@@ -73,7 +73,7 @@ namespace Hword.Actor
                 if (dialogResult != null && (dialogResult ?? false) == true)
                 {
                     string netfficePath = dlg.GetPathName();
-                    string netfficeFileType = Path.GetExtension(netfficePath).Substring(1).ToUpper();
+                    string netfficeFileType = Path.GetExtension(netfficePath).TrimStart('.').ToUpper();
                     nSaveAttribute |= (uint)HwordDefine.SaveAttr.NETFFICE;
                     result = activeFrame.FrameProxy.SaveVfsFile(document, netfficePath, netfficeFileType, nSaveAttribute);
                     if (result)
