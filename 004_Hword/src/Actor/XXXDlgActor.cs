@@ -249,9 +249,8 @@ namespace Hword.Actor
                 if (!string.IsNullOrEmpty(pathName))
                 {
                     // The type string is the path's extension in upper case without the dot. For
-                    // example, "a.pdf" gives "PDF". A path with no extension would make
-                    // Substring(1) throw.
-                    var strType = (System.IO.Path.GetExtension(pathName).Substring(1)).ToUpper();
+                    // example, "a.pdf" gives "PDF"; a path with no extension gives an empty type.
+                    var strType = (System.IO.Path.GetExtension(pathName).TrimStart('.')).ToUpper();
                     bool bResult = false;
 
                     bResult = activeFrame.FrameProxy.SaveVfsFile(activeFrame.Document, pathName, strType, 64u);
