@@ -70,7 +70,7 @@ namespace Hword.Dlg
         public override void OnOk_Save(string filePath)
         {
             HwordDocProxy docProxy = HwordFrameManager.Instance.ActiveFrame.Document;
-            String saveExt = Path.GetExtension(filePath).Substring(1).ToUpper();
+            String saveExt = Path.GetExtension(filePath).TrimStart('.').ToUpper();
             docProxy.Save(filePath, saveExt, 64u);
         }
     }
