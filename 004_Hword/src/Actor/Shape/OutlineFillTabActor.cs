@@ -25,8 +25,9 @@ namespace Hword.Actor.Shape
                 return false;
             }
 
-            // The active frame is not null-checked here.
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null)
+                return false;
             HwordMarkerProxy markerProxy = frame.Marker;
 
             SelectionType type = markerProxy.GetSelectionType();
