@@ -23,6 +23,8 @@ namespace Hword.Actor.Shape
                 return false;
 
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
+            if (frame == null)
+                return false;
             HwordMarkerProxy markerProxy = frame.Marker;
             SelectionType type = markerProxy.GetSelectionType();
 
