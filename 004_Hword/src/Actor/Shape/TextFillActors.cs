@@ -151,6 +151,8 @@ namespace Hword.Actor.Shape
         /// </summary>
         private bool OnRunGradiantFill(HwordFrame frame)
         {
+            if (frame == null)
+                return false;
             // The gradient comes from the stored workspace property. The cast throws if the stored
             // value is some other type, and this set is not disposed here because the property
             // keeps it.
