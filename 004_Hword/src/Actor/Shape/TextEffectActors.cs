@@ -226,7 +226,8 @@ namespace Hword.Actor.Shape
             if (args == null)
                 return false;
             var frame = HwordFrameManager.Instance.ActiveFrame;
-            // ActiveFrame is used without a null check.
+            if (frame == null)
+                return false;
             HwordUIHelper helper = frame.FrameProxy.GetUIHelper();
             if (helper == null)
                 return false;
@@ -386,6 +387,8 @@ namespace Hword.Actor.Shape
         /// </summary>
         private bool OnRunGradiantFill(HwordFrame frame)
         {
+            if (frame == null)
+                return false;
             HncParameterSet param = new HncParameterSet(34);
             HncParameterSet propertyParam = new HncParameterSet(110);
             // Slot 521 in the inner set is set to 3 to choose the gradient kind before the action
