@@ -74,8 +74,10 @@ namespace Hword.Actor.Shape
             if (sender == null || sender.Id == null)
                 return false;
 
-            // A SelectedIndex of -1 (nothing selected) throws when used to index the map.
+            // A SelectedIndex of -1 (nothing selected) has no row in the map.
             int iControlIndex = sender.SelectedIndex;
+            if (iControlIndex < 0)
+                return false;
             int iRow = shapeUImap[iControlIndex,0];
             int iCol = shapeUImap[iControlIndex,1];
             int iOpertionId = (int)ActionIndex.ActionIndex_SetObjectFillGradient;
@@ -123,6 +125,8 @@ namespace Hword.Actor.Shape
                 return false;
 
             int iControlIndex = sender.SelectedIndex;
+            if (iControlIndex < 0)
+                return false;
             int iRow = 0;
             int iCol = 0;
             int iShapeRow = 0;
