@@ -29,9 +29,12 @@ namespace Hword.Actor.Shape
             {
                 return false;
             }
-            // The map is filled on every run; a second run adds keys that already exist, and
-            // Dictionary.Add throws on a duplicate key.
-            this.CreateShapeMap();
+            // The map is filled on the first run only, since Dictionary.Add throws on a
+            // duplicate key.
+            if (this.shapeMap.Count == 0)
+            {
+                this.CreateShapeMap();
+            }
             if (!(((object)args.Sender) is Hnc.Controls.Widgets.List list) || list.Id == null)
             {
                 return false;
