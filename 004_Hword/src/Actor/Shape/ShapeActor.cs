@@ -130,8 +130,14 @@ namespace Hword.Actor.Shape
 		{
 			HncParameterSet parameterSet = new HncParameterSet(34);
 
+			float posValue = 0;
+			if (!Double.IsNaN(value))
+			{
+				posValue = (float)value;
+			}
+
 			// The spin value is divided by 100 before it is stored. For example, 50 becomes 0.5.
-			parameterSet.SetFloat((int)VerticalAbsolutePositionProperty.VERTICAL_POSITION, (int)RecordType.SHT_FLOAT, (float)value / (float)100);
+			parameterSet.SetFloat((int)VerticalAbsolutePositionProperty.VERTICAL_POSITION, (int)RecordType.SHT_FLOAT, posValue / (float)100);
 
 			return parameterSet;
 		}
