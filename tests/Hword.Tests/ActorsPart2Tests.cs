@@ -159,6 +159,23 @@ namespace Hword.Tests
             Assert.Equal(4, ListSet("WrappingTextActor", 4).GetInt(538));
         }
 
+        private static HncParameterSet SpinSet(string actorName, double value)
+        {
+            object actor = new HwordActorFactory().Create(actorName);
+            MethodInfo get = actor.GetType().GetMethod("OnGetParameterSet", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(double) }, null);
+            return (HncParameterSet)get.Invoke(actor, new object[] { value });
+        }
+
+        [Fact]
+        public void ClearedRelativePositionSpinsSendZero()
+        {
+            // A cleared spin box reports NaN; the percentage is sent as a fraction.
+            Assert.Equal(0.25f, SpinSet("HorizontalRelativePositionSpinActor", 25).GetFloat(514));
+            Assert.Equal(0f, SpinSet("HorizontalRelativePositionSpinActor", double.NaN).GetFloat(514));
+            Assert.Equal(0f, SpinSet("VerticalRelativePositionSpinActor", double.NaN)
+                .GetFloat((int)HwordAppModule.VerticalAbsolutePositionProperty.VERTICAL_POSITION));
+        }
+
         [Fact]
         public void ShapeMapsTurnGroupAndItemIntoOneIndex()
         {
