@@ -72,8 +72,8 @@ namespace Hword.Dlg
         {
             // Leaves a 5-unit margin on every side, e.g. a 110 by 60 widget draws into 100 by 50
             // at (5,5).
-            rectBounds.Width = this.Bounds.Width - 10;
-            rectBounds.Height = this.Bounds.Height - 10;
+            rectBounds.Width = Math.Max(0, this.Bounds.Width - 10);
+            rectBounds.Height = Math.Max(0, this.Bounds.Height - 10);
 
             HncParameterSet _Set = Set;
             // The size is passed in device-independent units here, without pixel conversion.
