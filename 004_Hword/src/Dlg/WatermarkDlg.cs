@@ -272,8 +272,7 @@ namespace Hword.Dlg
                     sRatio = sRatio.Substring(0, sRatio.IndexOf("%"));
                 }
                 int iRatio = 0;
-                // Unparsable or negative ratios become 0; only FormatException is caught, so a
-                // number beyond int range escapes as OverflowException.
+                // Unparsable, out-of-range or negative ratios become 0.
                 try
                 {
                     iRatio = Convert.ToInt32(sRatio);
@@ -282,7 +281,7 @@ namespace Hword.Dlg
                         iRatio = 0;
                     }
                 }
-                catch (System.FormatException)
+                catch (System.Exception e) when (e is System.FormatException || e is System.OverflowException)
                 {
                     iRatio = 0;
                 }
@@ -318,7 +317,7 @@ namespace Hword.Dlg
                         iSize = -1;
                     }
                 }
-                catch (System.FormatException)
+                catch (System.Exception e) when (e is System.FormatException || e is System.OverflowException)
                 {
                     iSize = -1;
                 }
