@@ -147,10 +147,10 @@ namespace Hword
         public void CloseFrame(FrameWindow frameWindow)
         {
             T frame = GetFrame(frameWindow);
-            // Falls back to the stored active frame field, not the property, so there is no
-            // fallback to Frames[0].
+            // Falls back to the active frame, which is the first frame when none has been
+            // activated.
             if (frame == null)
-                frame = activeFrame;
+                frame = ActiveFrame;
             frame.FrameWindow.Close();
 
             // The frame is removed only if the close went through. A close that is refused leaves
