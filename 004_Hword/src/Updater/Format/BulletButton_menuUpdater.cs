@@ -15,6 +15,9 @@ namespace Hword.Updater.Format
                 return false;
             }
             HwordMarkerProxy markerProxy = activeFrame.Marker;
+            if (markerProxy == null) {
+                return false;
+            }
 
             if (markerProxy.GetStatusManagerProxy().GetDocPropertiesSetHandlerProxy().IsDocumentProtectionState()) {
                 return false;
