@@ -10,6 +10,9 @@ namespace Hword.Updater.Format
         protected override bool OnIsEnabled()
         {
             HwordFrame activeFrame = HwordFrameManager.Instance.ActiveFrame;
+            if (activeFrame == null) {
+                return false;
+            }
             HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
             if (markerProxy == null) {
                 return false;
