@@ -94,6 +94,18 @@ namespace Hword.Tests
         }
 
         [Fact]
+        public void ExistingMakeNewFilePathsKeepTheirOrderAcrossAdds()
+        {
+            HwordRecentManager recentManager = new HwordRecentManager();
+
+            recentManager.AddExistMakeNewFilePath("a.docx");
+            recentManager.AddExistMakeNewFilePath("b.docx");
+            recentManager.AddExistMakeNewFilePath("c.docx");
+
+            Assert.Equal(new[] { "a.docx", "b.docx", "c.docx" }, recentManager.GetMakeNewExistFileList());
+        }
+
+        [Fact]
         public void ContextMenusAreNamedByPopupId()
         {
             HwordContextMenuManager contextMenuManager = new HwordContextMenuManager(HwordApp.ControlEngine);

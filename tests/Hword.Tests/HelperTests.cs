@@ -1,3 +1,7 @@
+using System;
+using System.IO;
+using System.Reflection;
+using HwordAppModule;
 using Xunit;
 
 namespace Hword.Tests
@@ -5,6 +9,7 @@ namespace Hword.Tests
     /// <summary>
     /// File rules that the save actors and the frame caption apply, and the status-bar page text.
     /// </summary>
+    [Collection("Hword engine state")]
     public class HelperTests
     {
         [Theory]
@@ -19,6 +24,34 @@ namespace Hword.Tests
             Assert.Equal(autoSaved, HwordUtil.IsAutoSavedFile(path));
             Assert.Equal(backup, HwordUtil.IsBackupFile(path));
             Assert.Equal(exportable, HwordUtil.IsSupportExportType(path));
+        }
+
+        [Fact]
+        public void BackupOfAFileAtItsOwnBackupPathKeepsTheFile()
+        {
+            PropertyInfo siteProperty = typeof(HwordApp).GetProperty("EngineSiteProxy");
+            object oldSite = siteProperty.GetValue(HwordApp.Instance);
+            CHwordEngineSiteProxy site = new CHwordEngineSiteProxy();
+            site.SetProperty((uint)HwordSiteDefine.SiteVariableType.swBACKUP, true);
+            siteProperty.SetValue(HwordApp.Instance, site);
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                // The backup of "report.wbk" in its own folder is the file itself.
+                string path = new DirectoryInfo(dir).FullName + "\\report.wbk";
+                File.WriteAllText(path, "text");
+
+                HwordUtil.CreateBackupFile(path);
+
+                Assert.True(File.Exists(path));
+                Assert.Equal("text", File.ReadAllText(path));
+            }
+            finally
+            {
+                siteProperty.SetValue(HwordApp.Instance, oldSite);
+                Directory.Delete(dir, true);
+            }
         }
 
         [Theory]
