@@ -398,6 +398,7 @@ namespace Hword.Updater.Shape
             bool canDo = false;
 
             HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
+            if (uiHelper == null) return false;
             HncParameterSet paramSet = uiHelper.GetParameterSet(ParameterType.PARAMETERTYPE_SHAPE, -1, -1);
 
             // GetUInt is called without an ItemExist check, unlike the other reads.
@@ -460,6 +461,7 @@ namespace Hword.Updater.Shape
         protected override bool OnIsEnable()
         {
             HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
+            if (uiHelper == null) return false;
             HncParameterSet paramSet = uiHelper.GetParameterSet(ParameterType.PARAMETERTYPE_SHAPE, -1, -1);
 
             bool canDo = false;
@@ -513,6 +515,7 @@ namespace Hword.Updater.Shape
         protected override bool OnIsEnable()
         {
             HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
+            if (uiHelper == null) return false;
             HncParameterSet paramSet = uiHelper.GetParameterSet(ParameterType.PARAMETERTYPE_SHAPE, -1, -1);
 
             bool canDo = false;
@@ -565,6 +568,7 @@ namespace Hword.Updater.Shape
         protected override bool OnIsEnable()
         {
             HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
+            if (uiHelper == null) return false;
             HncParameterSet paramSet = uiHelper.GetParameterSet(ParameterType.PARAMETERTYPE_SHAPE, -1, -1);
             bool canDo = false;
             int iType = paramSet.GetUInt(537);
@@ -617,6 +621,7 @@ namespace Hword.Updater.Shape
         protected override bool OnIsEnable()
         {
             HwordUIHelper uiHelper = HwordFrame.GetUIHelper();
+            if (uiHelper == null) return false;
             HncParameterSet paramSet = uiHelper.GetParameterSet(ParameterType.PARAMETERTYPE_SHAPE, -1, -1);
             bool canDo = false;
             int iType = paramSet.GetUInt(537);
