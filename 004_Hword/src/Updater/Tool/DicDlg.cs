@@ -99,6 +99,11 @@ namespace Hword.Updater.Tool
 
         protected override bool OnIsEnabled()
         {
+            if (HwordFrameManager.Instance.ActiveFrame == null)
+            {
+                return false;
+            }
+
             HwordAppModule.HwordMarkerProxy marker = HwordFrameManager.Instance.ActiveFrame.Marker;
 
             if (marker == null)
