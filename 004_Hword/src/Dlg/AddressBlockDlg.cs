@@ -118,10 +118,10 @@ namespace Hword.Dlg
                 {
                     this.nameType.AddItem(new Data(s));
                 }
-                // The selection is bound with 8 as its fourth argument, and the index is then set
-                // from ID_FormattedName's enum value, which is 4.
-                Binder.BindSelect(this.nameType, this.Set, (int)ItemId.ID_FormattedName, 8);
+                // The index is set from ID_FormattedName's enum value, which is 4, before the
+                // selection is bound with 8 as its fourth argument, so a stored format replaces it.
                 this.nameType.SelectedIndex = (int)ItemId.ID_FormattedName;
+                Binder.BindSelect(this.nameType, this.Set, (int)ItemId.ID_FormattedName, 8);
             }
             //公司名
             this.insertCompany = this.Find("IDC_CHECK_InsertCompanyName", true) as Check;
