@@ -166,8 +166,8 @@ namespace Hword.Dlg
             FillHeader(dataTable);
             FillRecord(dataTable);
 
-            ((Selector)dataGrid.GetImpl()).SelectedIndex = 0;
             ((ItemsControl)dataGrid.GetImpl()).ItemsSource = dataTable.DefaultView;          
+            ((Selector)dataGrid.GetImpl()).SelectedIndex = 0;
 		}
 
 	    public virtual String GetSelectedSheetName()
