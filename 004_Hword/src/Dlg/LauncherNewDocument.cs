@@ -477,7 +477,16 @@ namespace Hword.Dlg
                         }
                         System.Threading.Thread.Sleep(100);
                     }
-                    proc.Start();
+                    try
+                    {
+                        proc.Start();
+                    }
+                    catch (Exception)
+                    {
+                        processExit(proc, EventArgs.Empty);
+                        proc.Dispose();
+                        tcs.TrySetResult(false);
+                    }
                 });
             return tcs.Task;
 
