@@ -139,5 +139,53 @@ namespace Hword.Tests
             dlg.OnComplateDownload(new List<Item> { new Item { category = "HWORD_FORM" }, new Item { category = "HWORD_THEME" } });
             Assert.True(LauncherNewDocument.NeedUpdate);
         }
+
+        [Fact]
+        public void ColumnCountRolledBackForTooNarrowAColumnIsTheOneKept()
+        {
+            ColumnConfigDlg dlg = new ColumnConfigDlg(new Engine());
+            // Its layout holds the preview, which derives from WPF: the dialog finds no view here.
+            typeof(Hnc.Controls.Views.Dialog).GetProperty("UxXmlPath").SetValue(dlg, "");
+            dlg.Set = new HncParameterSet();
+            dlg.Set.SetInt((int)ColumnConfigDlg.ItemId.ID_MaxWidth, 2, 3000);
+            dlg.Set.SetInt((int)ColumnConfigDlg.ItemId.IDC_NumberOfColumns, 2, 3);
+            Spin spin = new Spin(dlg.Engine);
+            spin.Cur = 3;
+            typeof(ColumnConfigDlg).GetField("numberOfColumnsSpin", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, spin);
+            typeof(ColumnConfigDlg).GetField("columnGrid", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, new Hnc.Controls.Panels.Grid(dlg.Engine));
+            // Two columns, 2000 and 800 wide with 200 between: a third as wide as the second falls
+            // under the minimum width once all three share the page.
+            Type pair = typeof(ColumnConfigDlg).GetNestedType("WidthAndSpacing", BindingFlags.NonPublic);
+            System.Collections.IList values = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(pair));
+            foreach (double[] value in new[] { new[] { 2000.0, 200 }, new[] { 800.0, -1 }, new[] { 0.0, 0 }, new[] { 0.0, 0 } })
+            {
+                object item = Activator.CreateInstance(pair, true);
+                pair.GetField("width").SetValue(item, value[0]);
+                pair.GetField("spacing").SetValue(item, value[1]);
+                values.Add(item);
+            }
+            typeof(ColumnConfigDlg).GetField("widthAndSpacingValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, values);
+
+            MethodInfo update = typeof(ColumnConfigDlg).GetMethod("UpdateWidthAndSpaceValueOfNumberOfColumns", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.False((bool)update.Invoke(dlg, null));
+
+            Assert.Equal(2, spin.Cur);
+            Assert.Equal(2, dlg.Set.GetInt((int)ColumnConfigDlg.ItemId.IDC_NumberOfColumns));
+        }
+
+        [Fact]
+        public void TemplateThumbnailsGoOnWhenTheHelperCannotStart()
+        {
+            FileTemplateDlg dlg = new FileTemplateDlg(new Engine());
+            MethodInfo start = typeof(FileTemplateDlg).GetMethod("asyncProcess", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            // No thumbnail helper lies beside the tests; at most two helpers run at once, so the
+            // third preview waits for the slots of the first two.
+            for (int i = 0; i < 3; i++)
+            {
+                System.Threading.Tasks.Task<bool> task = (System.Threading.Tasks.Task<bool>)start.Invoke(dlg, new object[] { "a.docx", "a.docx.png", 185, 185 });
+                Assert.True(task.Wait(5000), "preview " + i);
+            }
+        }
     }
 }
