@@ -27,13 +27,13 @@ namespace HslAppModule.Example
             {
                 // Today's lunar date: year, month and day overwrite the solar date; the rest stays.
                 _SYSTEMTIME time = new _SYSTEMTIME();
-                int isLeapMonth = Module1.bxy(appProxy, &time);
+                int isLeapMonth = Module1.HslAppSite_GetLunarDate(appProxy, &time);
                 Console.WriteLine("lunar date: {0:D4}-{1:D2}-{2:D2} leap month: {3} (time {4:D2}:{5:D2})",
                     time.wYear, time.wMonth, time.wDay, isLeapMonth, time.wHour, time.wMinute);
 
                 // Auto-save: the engine hands its idle and forced settings to the managed side.
-                Module1.byf(autoSaveProxy, true, 300, false, 600);
-                Module1.byk(autoSaveProxy, 120u);
+                Module1.HslAutoSave_Init(autoSaveProxy, true, 300, false, 600);
+                Module1.HslAutoSave_SetIdleTime(autoSaveProxy, 120u);
                 Console.WriteLine("auto-save: {0}", autoSave.State);
 
                 // Ruler update: the ruler's values pass through to the managed ruler.

@@ -26,10 +26,10 @@ unsafe partial class Module1
 		// past the start of the native object and is resolved through the accessor. Each call is
 		// skipped when that accessor yields null, so the engine can call in before a host handler
 		// is attached, or after it is gone.
-		var callbacks = unchecked((es*)((byte*)n + 4));
-		if (ckk(callbacks) != null)
+		var callbacks = unchecked((HslNotifyPropertyChangedCliHandle*)((byte*)n + 4));
+		if (GetHslNotifyPropertyChangedCli(callbacks) != null)
 		{
-			ckk(callbacks).InsertSlideSection();
+			GetHslNotifyPropertyChangedCli(callbacks).InsertSlideSection();
 		}
 	}
 }
@@ -40,10 +40,10 @@ unsafe partial class Module1
 	internal static void
 	HslNotifyPropertyChanged_RemoveSlideSection(CHslNotifyPropertyChanged* n)
 	{
-		var callbacks = unchecked((es*)((byte*)n + 4));
-		if (ckk(callbacks) != null)
+		var callbacks = unchecked((HslNotifyPropertyChangedCliHandle*)((byte*)n + 4));
+		if (GetHslNotifyPropertyChangedCli(callbacks) != null)
 		{
-			ckk(callbacks).RemoveSlideSection();
+			GetHslNotifyPropertyChangedCli(callbacks).RemoveSlideSection();
 		}
 	}
 }
@@ -55,10 +55,10 @@ unsafe partial class Module1
 	HslPresenterSite_ChangePage(HslAppModule.HslPresenterSiteProxy* n, int pageIndex)
 	{
 		// The presenter site uses the same offset-4 callback slot as all the other proxies.
-		var callbacks = unchecked((et*)((byte*)n + 4));
-		if (cko(callbacks) != null)
+		var callbacks = unchecked((HslPresenterSiteCliHandle*)((byte*)n + 4));
+		if (GetHslPresenterSiteCli(callbacks) != null)
 		{
-			cko(callbacks).ChangePage(pageIndex);
+			GetHslPresenterSiteCli(callbacks).ChangePage(pageIndex);
 		}
 	}
 }
@@ -69,10 +69,10 @@ unsafe partial class Module1
 	internal static void
 	HslPresenterSite_UpdateTime(HslAppModule.HslPresenterSiteProxy* n)
 	{
-		var callbacks = unchecked((et*)((byte*)n + 4));
-		if (cko(callbacks) != null)
+		var callbacks = unchecked((HslPresenterSiteCliHandle*)((byte*)n + 4));
+		if (GetHslPresenterSiteCli(callbacks) != null)
 		{
-			cko(callbacks).UpdateTime();
+			GetHslPresenterSiteCli(callbacks).UpdateTime();
 		}
 	}
 }
@@ -83,10 +83,10 @@ unsafe partial class Module1
 	internal static void
 	HslPresenterSite_UpdateControl(HslAppModule.HslPresenterSiteProxy* n, int width)
 	{
-		var callbacks = unchecked((et*)((byte*)n + 4));
-		if (cko(callbacks) != null)
+		var callbacks = unchecked((HslPresenterSiteCliHandle*)((byte*)n + 4));
+		if (GetHslPresenterSiteCli(callbacks) != null)
 		{
-			cko(callbacks).UpdateControl(width);
+			GetHslPresenterSiteCli(callbacks).UpdateControl(width);
 		}
 	}
 }
@@ -97,10 +97,10 @@ unsafe partial class Module1
 	internal static void
 	HslPresenterSite_UpdateZoomControl(HslAppModule.HslPresenterSiteProxy* n)
 	{
-		var callbacks = unchecked((et*)((byte*)n + 4));
-		if (cko(callbacks) != null)
+		var callbacks = unchecked((HslPresenterSiteCliHandle*)((byte*)n + 4));
+		if (GetHslPresenterSiteCli(callbacks) != null)
 		{
-			cko(callbacks).UpdateZoomControl();
+			GetHslPresenterSiteCli(callbacks).UpdateZoomControl();
 		}
 	}
 }
@@ -111,10 +111,10 @@ unsafe partial class Module1
 	internal static void
 	HslPresenterSite_SetFocusMainView(HslAppModule.HslPresenterSiteProxy* n)
 	{
-		var callbacks = unchecked((et*)((byte*)n + 4));
-		if (cko(callbacks) != null)
+		var callbacks = unchecked((HslPresenterSiteCliHandle*)((byte*)n + 4));
+		if (GetHslPresenterSiteCli(callbacks) != null)
 		{
-			cko(callbacks).SetFocusMainView();
+			GetHslPresenterSiteCli(callbacks).SetFocusMainView();
 		}
 	}
 }
@@ -125,10 +125,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_UpdateRuler(CHslRulerUpdate* n, int style, int zoom, int start, int end, int zeroPoint, int dimen, double pageSize, int valueposi)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).UpdateRuler(
+			GetHslRulerUpdateCli(callbacks).UpdateRuler(
 				style,
 				zoom,
 				start,
@@ -152,10 +152,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_UpdateRulerCursor(CHslRulerUpdate* n, int style, int pos, [MarshalAs(UnmanagedType.U1)] bool isShow)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).UpdateRulerCursor(
+			GetHslRulerUpdateCli(callbacks).UpdateRulerCursor(
 				style,
 				pos,
 				isShow
@@ -170,10 +170,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_UpdateRulerPos(CHslRulerUpdate* n, int style, int pos)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).UpdateRulerPos(
+			GetHslRulerUpdateCli(callbacks).UpdateRulerPos(
 				style,
 				pos
 			);
@@ -183,10 +183,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_UpdateRulerPos(CHslRulerUpdate* n, int style, int pos, int pageStart)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).UpdateRulerPos(
+			GetHslRulerUpdateCli(callbacks).UpdateRulerPos(
 				style,
 				pos,
 				pageStart
@@ -201,20 +201,20 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_InvalidateRect(CHslRulerUpdate* n, int style, tagRECT* rect)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
 			// A null rectangle is passed on as all four coordinates set to -1, so the host must
 			// treat -1,-1,-1,-1 as "the whole area" and never as a real rectangle.
 			if (rect == null)
 			{
-				ckw(callbacks).InvalidateRect(style, -1, -1, -1, -1);
+				GetHslRulerUpdateCli(callbacks).InvalidateRect(style, -1, -1, -1, -1);
 			}
 			else
 			{
 				// The rectangle is read as four ints in left, top, right, bottom order and
 				// forwarded in that order.
-				ckw(callbacks).InvalidateRect(style,
+				GetHslRulerUpdateCli(callbacks).InvalidateRect(style,
 					((int*)rect)[0],
 					((int*)rect)[1],
 					((int*)rect)[2],
@@ -231,10 +231,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_UpdateWindow(CHslRulerUpdate* n, int style)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).UpdateWindow(style);
+			GetHslRulerUpdateCli(callbacks).UpdateWindow(style);
 		}
 	}
 }
@@ -245,12 +245,12 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_StartTabSpaceEdit(CHslRulerUpdate* n, int style, tagRECT* objectRect, int nTabCount, int nIndentCount, float nNormalTabSize)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
 			// The rectangle pointer is dereferenced without a null check, so the engine must
 			// always supply one for this call.
-			ckw(callbacks).StartTabSpaceEdit(
+			GetHslRulerUpdateCli(callbacks).StartTabSpaceEdit(
 				style,
 				((int*)objectRect)[0],
 				((int*)objectRect)[1],
@@ -270,10 +270,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_EndTabSpaceEdit(CHslRulerUpdate* n, int style)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).EndTabSpaceEdit(style);
+			GetHslRulerUpdateCli(callbacks).EndTabSpaceEdit(style);
 		}
 	}
 }
@@ -284,10 +284,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_SetIndentSpaceStep(CHslRulerUpdate* n, int style, int nUsedDepth)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).SetIndentSpaceStep(style, nUsedDepth);
+			GetHslRulerUpdateCli(callbacks).SetIndentSpaceStep(style, nUsedDepth);
 		}
 	}
 }
@@ -298,10 +298,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_SetDefaultTabSize(CHslRulerUpdate* n, int style, float size)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).SetDefaultTabSize(style, size);
+			GetHslRulerUpdateCli(callbacks).SetDefaultTabSize(style, size);
 		}
 	}
 }
@@ -312,10 +312,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_UpdateUserTabStop(CHslRulerUpdate* n, int style, int nTabCount)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).UpdateUserTabStop(style, nTabCount);
+			GetHslRulerUpdateCli(callbacks).UpdateUserTabStop(style, nTabCount);
 		}
 	}
 }
@@ -326,12 +326,12 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_UpdateTabEditSpace(CHslRulerUpdate* n, int style, tagRECT* objectRect)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
 			// As with StartTabSpaceEdit, the rectangle must not be null here because it is read
 			// directly.
-			ckw(callbacks).UpdateTabEditSpace(
+			GetHslRulerUpdateCli(callbacks).UpdateTabEditSpace(
 				style,
 				((int*)objectRect)[0],
 				((int*)objectRect)[1],
@@ -348,10 +348,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_CancelEditing(CHslRulerUpdate* n, int style)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).CancelEditing(style);
+			GetHslRulerUpdateCli(callbacks).CancelEditing(style);
 		}
 	}
 }
@@ -362,10 +362,10 @@ unsafe partial class Module1
 	internal static void
 	HslRulerUpdate_UpdateRevertState(CHslRulerUpdate* n, int style, [MarshalAs(UnmanagedType.U1)] bool isRevert)
 	{
-		var callbacks = unchecked((ev*)((byte*)n + 4));
-		if (ckw(callbacks) != null)
+		var callbacks = unchecked((HslRulerUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslRulerUpdateCli(callbacks) != null)
 		{
-			ckw(callbacks).UpdateRevertState(
+			GetHslRulerUpdateCli(callbacks).UpdateRevertState(
 				style,
 				isRevert
 			);
@@ -380,10 +380,10 @@ unsafe partial class Module1
 	HslShowControlManagerSite_Notification(HslAppModule.HslShowControlManagerSiteProxy* n, int state)
 	{
 		// The show-control manager site also resolves its handler at offset 4.
-		var callbacks = unchecked((ew*)((byte*)n + 4));
-		if (cla(callbacks) != null)
+		var callbacks = unchecked((HslShowControlManagerSiteCliHandle*)((byte*)n + 4));
+		if (GetHslShowControlManagerSiteCli(callbacks) != null)
 		{
-			cla(callbacks).Notification(state);
+			GetHslShowControlManagerSiteCli(callbacks).Notification(state);
 		}
 	}
 }
@@ -394,10 +394,10 @@ unsafe partial class Module1
 	internal static void
 	HslShowControlManagerSite_StatusChangeNotification(HslAppModule.HslShowControlManagerSiteProxy* n, int state, int data)
 	{
-		var callbacks = unchecked((ew*)((byte*)n + 4));
-		if (cla(callbacks) != null)
+		var callbacks = unchecked((HslShowControlManagerSiteCliHandle*)((byte*)n + 4));
+		if (GetHslShowControlManagerSiteCli(callbacks) != null)
 		{
-			cla(callbacks).StatusChangeNotification(state, data);
+			GetHslShowControlManagerSiteCli(callbacks).StatusChangeNotification(state, data);
 		}
 	}
 }
@@ -413,10 +413,10 @@ unsafe partial class Module1
 	internal static bool
 	HslShowControlManagerSite_IsConnectRemoteService(HslAppModule.HslShowControlManagerSiteProxy* n)
 	{
-		var callbacks = unchecked((ew*)((byte*)n + 4));
-		if (cla(callbacks) != null)
+		var callbacks = unchecked((HslShowControlManagerSiteCliHandle*)((byte*)n + 4));
+		if (GetHslShowControlManagerSiteCli(callbacks) != null)
 		{
-			return cla(callbacks).IsConnectRemoteService();
+			return GetHslShowControlManagerSiteCli(callbacks).IsConnectRemoteService();
 		}
 		// With no handler attached, the engine is told there is no remote connection.
 		return false;
@@ -430,10 +430,10 @@ unsafe partial class Module1
 	HslShowPreviewSite_Visible(HslAppModule.HslShowPreviewSiteProxy* n, [MarshalAs(UnmanagedType.U1)] bool isShow)
 	{
 		// The preview visibility flag is forwarded to the host's ShowView.
-		var callbacks = unchecked((ex*)((byte*)n + 4));
-		if (cle(callbacks) != null)
+		var callbacks = unchecked((HslShowPreviewSiteCliHandle*)((byte*)n + 4));
+		if (GetHslShowPreviewSiteCli(callbacks) != null)
 		{
-			cle(callbacks).ShowView(isShow);
+			GetHslShowPreviewSiteCli(callbacks).ShowView(isShow);
 		}
 	}
 }
@@ -444,10 +444,10 @@ unsafe partial class Module1
 	internal static void
 	HslShowPreviewSite_SetFixed(HslAppModule.HslShowPreviewSiteProxy* n, [MarshalAs(UnmanagedType.U1)] bool isFixed)
 	{
-		var callbacks = unchecked((ex*)((byte*)n + 4));
-		if (cle(callbacks) != null)
+		var callbacks = unchecked((HslShowPreviewSiteCliHandle*)((byte*)n + 4));
+		if (GetHslShowPreviewSiteCli(callbacks) != null)
 		{
-			cle(callbacks).SetFixed(isFixed);
+			GetHslShowPreviewSiteCli(callbacks).SetFixed(isFixed);
 		}
 	}
 }
@@ -458,10 +458,10 @@ unsafe partial class Module1
 	internal static void
 	HslShowPreviewSite_SyncPage(HslAppModule.HslShowPreviewSiteProxy* n, int pageIndex)
 	{
-		var callbacks = unchecked((ex*)((byte*)n + 4));
-		if (cle(callbacks) != null)
+		var callbacks = unchecked((HslShowPreviewSiteCliHandle*)((byte*)n + 4));
+		if (GetHslShowPreviewSiteCli(callbacks) != null)
 		{
-			cle(callbacks).SyncPage(pageIndex);
+			GetHslShowPreviewSiteCli(callbacks).SyncPage(pageIndex);
 		}
 	}
 }
@@ -473,10 +473,10 @@ unsafe partial class Module1
 	internal static bool
 	HslShowPreviewSite_IsShowFrame(HslAppModule.HslShowPreviewSiteProxy* n)
 	{
-		var callbacks = unchecked((ex*)((byte*)n + 4));
-		if (cle(callbacks) != null)
+		var callbacks = unchecked((HslShowPreviewSiteCliHandle*)((byte*)n + 4));
+		if (GetHslShowPreviewSiteCli(callbacks) != null)
 		{
-			return cle(callbacks).IsShowFrame();
+			return GetHslShowPreviewSiteCli(callbacks).IsShowFrame();
 		}
 		// With no handler attached, no frame is reported.
 		return false;
@@ -489,10 +489,10 @@ unsafe partial class Module1
 	internal static void
 	HslShowPreviewSite_SetWindowPos(HslAppModule.HslShowPreviewSiteProxy* n, int left, int top, int width, int height)
 	{
-		var callbacks = unchecked((ex*)((byte*)n + 4));
-		if (cle(callbacks) != null)
+		var callbacks = unchecked((HslShowPreviewSiteCliHandle*)((byte*)n + 4));
+		if (GetHslShowPreviewSiteCli(callbacks) != null)
 		{
-			cle(callbacks).SetWindowPos(left, top, width, height);
+			GetHslShowPreviewSiteCli(callbacks).SetWindowPos(left, top, width, height);
 		}
 	}
 }
@@ -507,10 +507,10 @@ unsafe partial class Module1
 	internal static HWND__*
 	CHslSmartTagCtrl_CreateWindowEx(HslAppModule.CHslSmartTagCtrl* n, HWND__* hWndParent, tagRECT* rect, ushort* szWindowName, uint dwStyle, uint dwExStyle)
 	{
-		var callbacks = unchecked((em*)((byte*)n + 4));
-		if (cix(callbacks) != null)
+		var callbacks = unchecked((HslSmartTagCtrlCliHandle*)((byte*)n + 4));
+		if (GetHslSmartTagCtrlCli(callbacks) != null)
 		{
-			cix(callbacks).Create();
+			GetHslSmartTagCtrlCli(callbacks).Create();
 		}
 		return null;
 	}
@@ -522,10 +522,10 @@ unsafe partial class Module1
 	internal static void
 	CHslSmartTagCtrl_Destroy(HslAppModule.CHslSmartTagCtrl* n)
 	{
-		var callbacks = unchecked((em*)((byte*)n + 4));
-		if (cix(callbacks) != null)
+		var callbacks = unchecked((HslSmartTagCtrlCliHandle*)((byte*)n + 4));
+		if (GetHslSmartTagCtrlCli(callbacks) != null)
 		{
-			cix(callbacks).Destroy();
+			GetHslSmartTagCtrlCli(callbacks).Destroy();
 		}
 	}
 }
@@ -545,10 +545,10 @@ unsafe partial class Module1
 	internal static void
 	CHslSmartTagCtrl_SetData(HslAppModule.CHslSmartTagCtrl* n, uint pasteOption, int isContainText, int isSupportImage)
 	{
-		var callbacks = unchecked((em*)((byte*)n + 4));
-		if (cix(callbacks) != null)
+		var callbacks = unchecked((HslSmartTagCtrlCliHandle*)((byte*)n + 4));
+		if (GetHslSmartTagCtrlCli(callbacks) != null)
 		{
-			cix(callbacks).SetData(
+			GetHslSmartTagCtrlCli(callbacks).SetData(
 				(int)(pasteOption),
 				isContainText != 0,
 				isSupportImage != 0
@@ -563,13 +563,13 @@ unsafe partial class Module1
 	internal static void
 	CHslSmartTagCtrl_Show(HslAppModule.CHslSmartTagCtrl* n, int viewStyle, Hnc.Type.du* rect, int isRTLView)
 	{
-		var callbacks = unchecked((em*)((byte*)n + 4));
-		if (cix(callbacks) != null)
+		var callbacks = unchecked((HslSmartTagCtrlCliHandle*)((byte*)n + 4));
+		if (GetHslSmartTagCtrlCli(callbacks) != null)
 		{
 			// Only ints 1 to 4 of the structure are forwarded, and int 0 is skipped. The four
 			// coordinates therefore start 4 bytes into the structure, and the other Show overload
 			// and Update below depend on the same layout.
-			cix(callbacks).Show(
+			GetHslSmartTagCtrlCli(callbacks).Show(
 				viewStyle,
 				((int*)rect)[1],
 				((int*)rect)[2],
@@ -587,10 +587,10 @@ unsafe partial class Module1
 	internal static void
 	CHslSmartTagCtrl_Show(HslAppModule.CHslSmartTagCtrl* n, int viewStyle, int pageIndex, int isRTLView)
 	{
-		var callbacks = unchecked((em*)((byte*)n + 4));
-		if (cix(callbacks) != null)
+		var callbacks = unchecked((HslSmartTagCtrlCliHandle*)((byte*)n + 4));
+		if (GetHslSmartTagCtrlCli(callbacks) != null)
 		{
-			cix(callbacks).Show(
+			GetHslSmartTagCtrlCli(callbacks).Show(
 				viewStyle,
 				pageIndex,
 				isRTLView != 0
@@ -605,11 +605,11 @@ unsafe partial class Module1
 	internal static void
 	CHslSmartTagCtrl_Update(HslAppModule.CHslSmartTagCtrl* n, int viewStyle, Hnc.Type.du* rect)
 	{
-		var callbacks = unchecked((em*)((byte*)n + 4));
-		if (cix(callbacks) != null)
+		var callbacks = unchecked((HslSmartTagCtrlCliHandle*)((byte*)n + 4));
+		if (GetHslSmartTagCtrlCli(callbacks) != null)
 		{
 			// Uses the same layout as Show: ints 1 to 4 are the coordinates.
-			cix(callbacks).Update(
+			GetHslSmartTagCtrlCli(callbacks).Update(
 				viewStyle,
 				((int*)rect)[1],
 				((int*)rect)[2],
@@ -626,10 +626,10 @@ unsafe partial class Module1
 	internal static void
 	CHslSmartTagCtrl_Update(HslAppModule.CHslSmartTagCtrl* n, int viewStyle, int pageIndex)
 	{
-		var callbacks = unchecked((em*)((byte*)n + 4));
-		if (cix(callbacks) != null)
+		var callbacks = unchecked((HslSmartTagCtrlCliHandle*)((byte*)n + 4));
+		if (GetHslSmartTagCtrlCli(callbacks) != null)
 		{
-			cix(callbacks).Update(
+			GetHslSmartTagCtrlCli(callbacks).Update(
 				viewStyle,
 				pageIndex
 			);
@@ -643,10 +643,10 @@ unsafe partial class Module1
 	internal static void
 	CHslSmartTagCtrl_Hide(HslAppModule.CHslSmartTagCtrl* n)
 	{
-		var callbacks = unchecked((em*)((byte*)n + 4));
-		if (cix(callbacks) != null)
+		var callbacks = unchecked((HslSmartTagCtrlCliHandle*)((byte*)n + 4));
+		if (GetHslSmartTagCtrlCli(callbacks) != null)
 		{
-			cix(callbacks).Hide();
+			GetHslSmartTagCtrlCli(callbacks).Hide();
 		}
 	}
 }
@@ -704,12 +704,12 @@ unsafe partial class Module1
 	internal static int
 	HslViewScrollSite_IsEnableScrollbar(HslAppModule.HslViewScrollSiteProxy* n, int bar)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
 			// The host's bool is converted to the 1 or 0 the native side expects. With no handler
 			// the result is 0, meaning disabled.
-			return (cks(callbacks).IsEnableScrollbar(bar)) ? 1 : 0;
+			return (GetHslViewScrollSiteCli(callbacks).IsEnableScrollbar(bar)) ? 1 : 0;
 		}
 		return 0;
 	}
@@ -730,10 +730,10 @@ unsafe partial class Module1
 	internal static int
 	HslViewScrollSite_IsVisibleScrollbar(HslAppModule.HslViewScrollSiteProxy* n, int bar)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
-			return (cks(callbacks).IsVisibleScrollbar(bar)) ? 1 : 0;
+			return (GetHslViewScrollSiteCli(callbacks).IsVisibleScrollbar(bar)) ? 1 : 0;
 		}
 		// With no handler the bar is reported as hidden.
 		return 0;
@@ -746,10 +746,10 @@ unsafe partial class Module1
 	internal static void
 	HslViewScrollSite_SetScrollSize(HslAppModule.HslViewScrollSiteProxy* n, int totalX, int totalY, int pageX, int pageY)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
-			cks(callbacks).SetScrollSize(
+			GetHslViewScrollSiteCli(callbacks).SetScrollSize(
 				totalX,
 				totalY,
 				pageX,
@@ -765,10 +765,10 @@ unsafe partial class Module1
 	internal static void
 	HslViewScrollSite_ResetScrollSize(HslAppModule.HslViewScrollSiteProxy* n, int totalX, int totalY, int pageX, int pageY)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
-			cks(callbacks).ResetScrollSize(
+			GetHslViewScrollSiteCli(callbacks).ResetScrollSize(
 				totalX,
 				totalY,
 				pageX,
@@ -784,10 +784,10 @@ unsafe partial class Module1
 	internal static void
 	HslViewScrollSite_ResetScrollPos(HslAppModule.HslViewScrollSiteProxy* n)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
-			cks(callbacks).ResetScrollPos();
+			GetHslViewScrollSiteCli(callbacks).ResetScrollPos();
 		}
 	}
 }
@@ -798,10 +798,10 @@ unsafe partial class Module1
 	internal static void
 	HslViewScrollSite_ResetScrollPos(HslAppModule.HslViewScrollSiteProxy* n, int index)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
-			cks(callbacks).ResetScrollPos(index);
+			GetHslViewScrollSiteCli(callbacks).ResetScrollPos(index);
 		}
 	}
 }
@@ -812,10 +812,10 @@ unsafe partial class Module1
 	internal static int
 	HslViewScrollSite_GetScrollLimit(HslAppModule.HslViewScrollSiteProxy* n, int bar)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
-			return cks(callbacks).GetScrollLimit(bar);
+			return GetHslViewScrollSiteCli(callbacks).GetScrollLimit(bar);
 		}
 		// With no handler the scroll limit is 0.
 		return 0;
@@ -838,32 +838,32 @@ unsafe partial class Module1
 		const int SIF_POS = 0x4;
 		const int SIF_TRACKPOS = 0x10;
 
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
 			// cbSize, fMask, nMin, nMax, nPage, nPos, nTrackPos
 			int* info = (int*)pinfo;
 			// The page size comes from the host's viewport size for this bar.
 			if ((info[1] & SIF_PAGE) != 0)
 			{
-				info[4] = cks(callbacks).GetViewportSize(bar);
+				info[4] = GetHslViewScrollSiteCli(callbacks).GetViewportSize(bar);
 			}
 			if ((info[1] & SIF_POS) != 0)
 			{
-				info[5] = cks(callbacks).GetScrollPos(bar);
+				info[5] = GetHslViewScrollSiteCli(callbacks).GetScrollPos(bar);
 			}
 			// Range is written as a pair: nMin from GetScrollMin and nMax from GetScrollLimit, so
 			// one mask bit always sets both ends.
 			if ((info[1] & SIF_RANGE) != 0)
 			{
-				info[2] = cks(callbacks).GetScrollMin(bar);
-				info[3] = cks(callbacks).GetScrollLimit(bar);
+				info[2] = GetHslViewScrollSiteCli(callbacks).GetScrollMin(bar);
+				info[3] = GetHslViewScrollSiteCli(callbacks).GetScrollLimit(bar);
 			}
 			// Bit 0x10 is tested on its own. Asking for track position writes only nTrackPos and
 			// never touches nPos.
 			if ((info[1] & SIF_TRACKPOS) != 0)
 			{
-				info[6] = cks(callbacks).GetTrackPos(bar);
+				info[6] = GetHslViewScrollSiteCli(callbacks).GetTrackPos(bar);
 			}
 			return 1;
 		}
@@ -895,12 +895,12 @@ unsafe partial class Module1
 	internal static void
 	HslViewScrollSite_SetScrollPos(HslAppModule.HslViewScrollSiteProxy* n, int bar, int* pos)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
 			// The position is passed by pointer and only read here, never written back, so the
 			// pointer must be valid for this call.
-			cks(callbacks).SetScrollPos(bar, *pos);
+			GetHslViewScrollSiteCli(callbacks).SetScrollPos(bar, *pos);
 		}
 	}
 }
@@ -911,10 +911,10 @@ unsafe partial class Module1
 	internal static int
 	HslViewScrollSite_GetScrollPos(HslAppModule.HslViewScrollSiteProxy* n, int bar)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
-			return cks(callbacks).GetScrollPos(bar);
+			return GetHslViewScrollSiteCli(callbacks).GetScrollPos(bar);
 		}
 		// With no handler the scroll position is 0.
 		return 0;
@@ -934,12 +934,12 @@ unsafe partial class Module1
 	{
 		((int*)r)[0] = 0;
 		((int*)r)[1] = 0;
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
 			// The WPF Size holds doubles, and the cast truncates toward zero, so a width of 1234.9
 			// comes back as 1234.
-			Size scrollSize = cks(callbacks).GetScrollSize(bar);
+			Size scrollSize = GetHslViewScrollSiteCli(callbacks).GetScrollSize(bar);
 			((int*)r)[0] = (int)scrollSize.Width;
 			((int*)r)[1] = (int)scrollSize.Height;
 		}
@@ -958,10 +958,10 @@ unsafe partial class Module1
 	internal static int
 	HslViewScrollSite_GetHCCLimit(HslAppModule.HslViewScrollSiteProxy* n)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
-			Size scrollSize = cks(callbacks).GetScrollSize(1);
+			Size scrollSize = GetHslViewScrollSiteCli(callbacks).GetScrollSize(1);
 			return (int)scrollSize.Width;
 		}
 		return 0;
@@ -974,10 +974,10 @@ unsafe partial class Module1
 	internal static int
 	HslViewScrollSite_GetVCCLimit(HslAppModule.HslViewScrollSiteProxy* n)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
-		if (cks(callbacks) != null)
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewScrollSiteCli(callbacks) != null)
 		{
-			Size scrollSize = cks(callbacks).GetScrollSize(0);
+			Size scrollSize = GetHslViewScrollSiteCli(callbacks).GetScrollSize(0);
 			return (int)scrollSize.Height;
 		}
 		return 0;
@@ -1018,13 +1018,13 @@ unsafe partial class Module1
 	internal static bool
 	HslViewScrollSite_AlwaysShowScrollBar(HslAppModule.HslViewScrollSiteProxy* n, int bar)
 	{
-		var callbacks = unchecked((eu*)((byte*)n + 4));
+		var callbacks = unchecked((HslViewScrollSiteCliHandle*)((byte*)n + 4));
 		// With no handler the bar is not forced to show.
-		if (cks(callbacks) == null)
+		if (GetHslViewScrollSiteCli(callbacks) == null)
 		{
 			return false;
 		}
-		return cks(callbacks).IsAlwaysShowScrollBar(bar);
+		return GetHslViewScrollSiteCli(callbacks).IsAlwaysShowScrollBar(bar);
 	}
 }
 
@@ -1052,10 +1052,10 @@ unsafe partial class Module1
 	internal static IHslViewScroll*
 	HslViewSite_GetViewScroll(HslAppModule.HslViewSite* n)
 	{
-		var callbacks = unchecked((ey*)((byte*)n + 4));
-		if (clm(callbacks) != null)
+		var callbacks = unchecked((HslViewProxyHandle*)((byte*)n + 4));
+		if (GetHslViewProxy(callbacks) != null)
 		{
-			return clm(callbacks).GetViewScroll();
+			return GetHslViewProxy(callbacks).GetViewScroll();
 		}
 		return null;
 	}
@@ -1069,12 +1069,12 @@ unsafe partial class Module1
 	{
 		// View sites carry a second slot 8 bytes in that holds the extra handlers. Both offsets
 		// must match the native object layout.
-		var auxcbs = unchecked((ez*)((byte*)n + 8));
-		var callbacks = unchecked((ey*)((byte*)n + 4));
-		if (clm(callbacks) != null && clq(auxcbs) != null)
+		var auxcbs = unchecked((HslViewSiteCliHandle*)((byte*)n + 8));
+		var callbacks = unchecked((HslViewProxyHandle*)((byte*)n + 4));
+		if (GetHslViewProxy(callbacks) != null && GetHslViewSiteCli(auxcbs) != null)
 		{
 			// The extra slot is dereferenced only when both the primary and the extra slot are set.
-			IntPtr ref_ret = clq(auxcbs).GetFrameSite();
+			IntPtr ref_ret = GetHslViewSiteCli(auxcbs).GetFrameSite();
 			// A zero IntPtr from the host maps to a null interface pointer for the engine.
 			if (ref_ret != IntPtr.Zero)
 			{
@@ -1111,10 +1111,10 @@ unsafe partial class Module1
 	internal static IHslToolTipCtrl*
 	HslViewSite_GetTooltipCtrl(HslAppModule.HslViewSite* n)
 	{
-		var callbacks = unchecked((ey*)((byte*)n + 4));
-		if (clm(callbacks) != null)
+		var callbacks = unchecked((HslViewProxyHandle*)((byte*)n + 4));
+		if (GetHslViewProxy(callbacks) != null)
 		{
-			return clm(callbacks).GetTooltipCtrl();
+			return GetHslViewProxy(callbacks).GetTooltipCtrl();
 		}
 		return null;
 	}
@@ -1126,10 +1126,10 @@ unsafe partial class Module1
 	internal static IHslViewUpdate*
 	HslViewSite_GetViewUpdate(HslAppModule.HslViewSite* n)
 	{
-		var callbacks = unchecked((ey*)((byte*)n + 4));
-		if (clm(callbacks) != null)
+		var callbacks = unchecked((HslViewProxyHandle*)((byte*)n + 4));
+		if (GetHslViewProxy(callbacks) != null)
 		{
-			return clm(callbacks).GetViewUpdate();
+			return GetHslViewProxy(callbacks).GetViewUpdate();
 		}
 		return null;
 	}
@@ -1141,10 +1141,10 @@ unsafe partial class Module1
 	internal static IHslViewZoomSite*
 	HslViewSite_GetViewZoomSite(HslAppModule.HslViewSite* n)
 	{
-		var callbacks = unchecked((ey*)((byte*)n + 4));
-		if (clm(callbacks) != null)
+		var callbacks = unchecked((HslViewProxyHandle*)((byte*)n + 4));
+		if (GetHslViewProxy(callbacks) != null)
 		{
-			return clm(callbacks).GetViewZoomSite();
+			return GetHslViewProxy(callbacks).GetViewZoomSite();
 		}
 		return null;
 	}
@@ -1156,10 +1156,10 @@ unsafe partial class Module1
 	internal static IHslRulerUpdate*
 	HslViewSite_GetRulerUpdate(HslAppModule.HslViewSite* n)
 	{
-		var callbacks = unchecked((ey*)((byte*)n + 4));
-		if (clm(callbacks) != null)
+		var callbacks = unchecked((HslViewProxyHandle*)((byte*)n + 4));
+		if (GetHslViewProxy(callbacks) != null)
 		{
-			return clm(callbacks).GetRulerUpdate();
+			return GetHslViewProxy(callbacks).GetRulerUpdate();
 		}
 		return null;
 	}
@@ -1181,11 +1181,11 @@ unsafe partial class Module1
 	internal static IHncOleView*
 	HslViewSite_GetHncOleView(HslAppModule.HslViewSite* n)
 	{
-		var auxcbs = unchecked((ez*)((byte*)n + 8));
+		var auxcbs = unchecked((HslViewSiteCliHandle*)((byte*)n + 8));
 		// Here only the extra slot at offset 8 is checked, since the primary one is not used.
-		if (clq(auxcbs) != null)
+		if (GetHslViewSiteCli(auxcbs) != null)
 		{
-			IntPtr ref_ret = clq(auxcbs).GetHncOleView();
+			IntPtr ref_ret = GetHslViewSiteCli(auxcbs).GetHncOleView();
 			if (ref_ret != IntPtr.Zero)
 			{
 				return (IHncOleView*)ref_ret.ToPointer();
@@ -1201,10 +1201,10 @@ unsafe partial class Module1
 	internal static IHslNotifyPropertyChanged*
 	HslViewSite_GetNotifyPropertyChanged(HslAppModule.HslViewSite* n)
 	{
-		var callbacks = unchecked((ey*)((byte*)n + 4));
-		if (clm(callbacks) != null)
+		var callbacks = unchecked((HslViewProxyHandle*)((byte*)n + 4));
+		if (GetHslViewProxy(callbacks) != null)
 		{
-			return clm(callbacks).GetNotifyPropertyChanged();
+			return GetHslViewProxy(callbacks).GetNotifyPropertyChanged();
 		}
 		return null;
 	}
@@ -1216,10 +1216,10 @@ unsafe partial class Module1
 	internal static void
 	HslViewSite_UpdateAnimationDlg(HslAppModule.HslViewSite* n)
 	{
-		var auxcbs = unchecked((ez*)((byte*)n + 8));
-		if (clq(auxcbs) != null)
+		var auxcbs = unchecked((HslViewSiteCliHandle*)((byte*)n + 8));
+		if (GetHslViewSiteCli(auxcbs) != null)
 		{
-			clq(auxcbs).UpdateAnimationDlg();
+			GetHslViewSiteCli(auxcbs).UpdateAnimationDlg();
 		}
 	}
 }
@@ -1230,10 +1230,10 @@ unsafe partial class Module1
 	internal static void
 	HslViewSite_SetFocusView(HslAppModule.HslViewSite* n)
 	{
-		var auxcbs = unchecked((ez*)((byte*)n + 8));
-		if (clq(auxcbs) != null)
+		var auxcbs = unchecked((HslViewSiteCliHandle*)((byte*)n + 8));
+		if (GetHslViewSiteCli(auxcbs) != null)
 		{
-			clq(auxcbs).SetFocusView();
+			GetHslViewSiteCli(auxcbs).SetFocusView();
 		}
 	}
 }
@@ -1262,10 +1262,10 @@ unsafe partial class Module1
 	internal static void
 	HslViewSite_CloseLastWorkingPopup(HslAppModule.HslViewSite* n)
 	{
-		var auxcbs = unchecked((ez*)((byte*)n + 8));
-		if (clq(auxcbs) != null)
+		var auxcbs = unchecked((HslViewSiteCliHandle*)((byte*)n + 8));
+		if (GetHslViewSiteCli(auxcbs) != null)
 		{
-			clq(auxcbs).CloseLastWorkingPopup();
+			GetHslViewSiteCli(auxcbs).CloseLastWorkingPopup();
 		}
 	}
 }
@@ -1276,10 +1276,10 @@ unsafe partial class Module1
 	internal static void
 	HslViewSite_ResetTranslateData(HslAppModule.HslViewSite* n)
 	{
-		var auxcbs = unchecked((ez*)((byte*)n + 8));
-		if (clq(auxcbs) != null)
+		var auxcbs = unchecked((HslViewSiteCliHandle*)((byte*)n + 8));
+		if (GetHslViewSiteCli(auxcbs) != null)
 		{
-			clq(auxcbs).ResetTranslateData();
+			GetHslViewSiteCli(auxcbs).ResetTranslateData();
 		}
 	}
 }
@@ -1340,12 +1340,12 @@ unsafe partial class Module1
 	internal static void
 	HslViewUpdate_Update(CHslViewUpdate* n, IHslViewUpdate.ViewUpdateState state, int left, int top, int width, int height, [MarshalAs(UnmanagedType.U1)] bool isErase)
 	{
-		var callbacks = unchecked((fa*)((byte*)n + 4));
-		if (clu(callbacks) != null)
+		var callbacks = unchecked((HslViewUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslViewUpdateCli(callbacks) != null)
 		{
 			// The engine's update state is converted to the host enum by its integer value, so
 			// both enums must keep identical numbering.
-			clu(callbacks).Update(
+			GetHslViewUpdateCli(callbacks).Update(
 				(HslAppModule.ViewUpdateState)((int)(state)),
 				left,
 				top,
@@ -1363,12 +1363,12 @@ unsafe partial class Module1
 	internal static void
 	HslViewUpdate_UpdateNow(CHslViewUpdate* n, int isAsync, int isNotInvalidate)
 	{
-		var callbacks = unchecked((fa*)((byte*)n + 4));
-		if (clu(callbacks) != null)
+		var callbacks = unchecked((HslViewUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslViewUpdateCli(callbacks) != null)
 		{
 			// Two int flags become bools, where any nonzero value means true, and go to the host's
 			// reset-page update.
-			clu(callbacks).UpdateResetPage(
+			GetHslViewUpdateCli(callbacks).UpdateResetPage(
 				(bool)(isAsync != 0),
 				(bool)(isNotInvalidate != 0)
 			);
@@ -1382,11 +1382,11 @@ unsafe partial class Module1
 	internal static void
 	HslViewUpdate_ChangePage(CHslViewUpdate* n, int isReDraw)
 	{
-		var callbacks = unchecked((fa*)((byte*)n + 4));
-		if (clu(callbacks) != null)
+		var callbacks = unchecked((HslViewUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslViewUpdateCli(callbacks) != null)
 		{
 			// A nonzero isReDraw requests a redraw when the page changes.
-			clu(callbacks).UpdateChangePage(
+			GetHslViewUpdateCli(callbacks).UpdateChangePage(
 				(bool)(isReDraw != 0)
 			);
 		}
@@ -1399,10 +1399,10 @@ unsafe partial class Module1
 	internal static void
 	HslViewUpdate_UpdateLivePreview(CHslViewUpdate* n)
 	{
-		var callbacks = unchecked((fa*)((byte*)n + 4));
-		if (clu(callbacks) != null)
+		var callbacks = unchecked((HslViewUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslViewUpdateCli(callbacks) != null)
 		{
-			clu(callbacks).UpdateLivePreview();
+			GetHslViewUpdateCli(callbacks).UpdateLivePreview();
 		}
 	}
 }
@@ -1413,10 +1413,10 @@ unsafe partial class Module1
 	internal static void
 	HslViewUpdate_UpdateThumbnailPage(CHslViewUpdate* n, int index)
 	{
-		var callbacks = unchecked((fa*)((byte*)n + 4));
-		if (clu(callbacks) != null)
+		var callbacks = unchecked((HslViewUpdateCliHandle*)((byte*)n + 4));
+		if (GetHslViewUpdateCli(callbacks) != null)
 		{
-			clu(callbacks).UpdateThumbnailPage(index);
+			GetHslViewUpdateCli(callbacks).UpdateThumbnailPage(index);
 		}
 	}
 }
@@ -1454,10 +1454,10 @@ unsafe partial class Module1
 	internal static float
 	HslViewZoomSite_GetZoom(CHslViewZoomSite* n)
 	{
-		var callbacks = unchecked((fb*)((byte*)n + 4));
-		if (cly(callbacks) != null)
+		var callbacks = unchecked((HslViewZoomSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewZoomSiteCli(callbacks) != null)
 		{
-			return cly(callbacks).GetZoom();
+			return GetHslViewZoomSiteCli(callbacks).GetZoom();
 		}
 		// With no handler the zoom falls back to 1, a neutral ratio, so the engine never divides
 		// by a zero zoom from this path.
@@ -1471,10 +1471,10 @@ unsafe partial class Module1
 	internal static float
 	HslViewZoomSite_GetFitZoom(CHslViewZoomSite* n)
 	{
-		var callbacks = unchecked((fb*)((byte*)n + 4));
-		if (cly(callbacks) != null)
+		var callbacks = unchecked((HslViewZoomSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewZoomSiteCli(callbacks) != null)
 		{
-			return cly(callbacks).GetFitZoom();
+			return GetHslViewZoomSiteCli(callbacks).GetFitZoom();
 		}
 		// The fit zoom uses the same neutral fallback of 1.
 		return 1;
@@ -1487,11 +1487,11 @@ unsafe partial class Module1
 	internal static void
 	HslViewZoomSite_SetZoom(CHslViewZoomSite* n, float zoom)
 	{
-		var callbacks = unchecked((fb*)((byte*)n + 4));
-		if (cly(callbacks) != null)
+		var callbacks = unchecked((HslViewZoomSiteCliHandle*)((byte*)n + 4));
+		if (GetHslViewZoomSiteCli(callbacks) != null)
 		{
 			// The engine's zoom value is passed to the host as a ratio zoom without conversion.
-			cly(callbacks).SetRatioZoom(
+			GetHslViewZoomSiteCli(callbacks).SetRatioZoom(
 				zoom
 			);
 		}
@@ -1504,11 +1504,11 @@ unsafe partial class Module1
 	internal static void
 	HslWorkspaceUISite_Update(CHslWorkspaceUISite* n, int id, [MarshalAs(UnmanagedType.U1)] bool bViewUpdate)
 	{
-		var callbacks = unchecked((fc*)((byte*)n + 4));
-		if (cmc(callbacks) != null)
+		var callbacks = unchecked((HslWorkspaceSiteHandle*)((byte*)n + 4));
+		if (GetHslWorkspaceSite(callbacks) != null)
 		{
 			// Forwards the workspace element id and whether the view should refresh as well.
-			cmc(callbacks).Update(
+			GetHslWorkspaceSite(callbacks).Update(
 				id,
 				bViewUpdate
 			);

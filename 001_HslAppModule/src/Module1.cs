@@ -9,42 +9,42 @@ internal unsafe partial class Module1
         // match, otherwise 0.
         return (*(uint*)rguid1 == *(uint*)rguid2 && *(uint*)((nint)rguid1 + 4) == *(uint*)((nint)rguid2 + 4) && *(uint*)((nint)rguid1 + 8) == *(uint*)((nint)rguid2 + 8) && *(uint*)((nint)rguid1 + 12) == *(uint*)((nint)rguid2 + 12)) ? 1 : 0;
     }
-    internal static unsafe void brf() {
-        // Registers brg to run at process exit through the CRT atexit list.
-        _atexit_m((delegate*<void>)(&brg));
+    internal static unsafe void RegisterExitCleanup() {
+        // Registers ExitCleanup to run at process exit through the CRT atexit list.
+        _atexit_m((delegate*<void>)(&ExitCleanup));
     }
-    internal static unsafe void brg() {
-        // Runs at process exit, registered by brf. No static native object of this module is left
+    internal static unsafe void ExitCleanup() {
+        // Runs at process exit, registered by RegisterExitCleanup. No static native object of this module is left
         // to destroy at that point, so it does nothing.
     }
     internal static unsafe void delete(void* pointer, void* placement) {
     }
-    internal static unsafe void brk(std.logic_error* error) {
+    internal static unsafe void DestroyLogicError(std.logic_error* error) {
         // Each standard exception type is cast to its std::exception base before being passed to
-        // dtx.
-        dtx((std.exception*)error);
+        // DestroyException.
+        DestroyException((std.exception*)error);
     }
-    internal static unsafe void brm(std.invalid_argument* error) {
-        dtx((std.exception*)error);
+    internal static unsafe void DestroyInvalidArgument(std.invalid_argument* error) {
+        DestroyException((std.exception*)error);
     }
-    internal static unsafe void bro(std.out_of_range* error) {
-        dtx((std.exception*)error);
+    internal static unsafe void DestroyOutOfRange(std.out_of_range* error) {
+        DestroyException((std.exception*)error);
     }
-    internal static unsafe void brq(std.runtime_error* error) {
-        dtx((std.exception*)error);
+    internal static unsafe void DestroyRuntimeError(std.runtime_error* error) {
+        DestroyException((std.exception*)error);
     }
-    internal static unsafe void bsc(CHncParam* param) {
-        doy((tagHNCPARAM*)param);
+    internal static unsafe void DestroyHncParam(CHncParam* param) {
+        DestroyTagHncParam((tagHNCPARAM*)param);
     }
-    internal static unsafe CHslFrame* bxm() {
-        // Allocates the 144-byte native frame and runs dpq on it. If dpq throws, the raw memory is
+    internal static unsafe CHslFrame* NewHslFrame() {
+        // Allocates the 144-byte native frame and runs ConstructHslFrame on it. If ConstructHslFrame throws, the raw memory is
         // freed and the exception is rethrown, so a failed construction does not leak. A null
-        // allocation yields a null frame instead of calling dpq.
+        // allocation yields a null frame instead of calling ConstructHslFrame.
         CHslFrame* memory = (CHslFrame*)@new(144u);
         try {
             CHslFrame* frame;
             if (memory != null) {
-                frame = dpq(memory);
+                frame = ConstructHslFrame(memory);
             } else {
                 frame = null;
             }
@@ -56,35 +56,35 @@ internal unsafe partial class Module1
             throw;
         }
     }
-    internal static unsafe int bxp(HslAppModule.HslAppPropertySiteProxy* proxy, uint uID, void* pInput, void* pValue) {
+    internal static unsafe int HslAppPropertySite_GetProperty(HslAppModule.HslAppPropertySiteProxy* proxy, uint uID, void* pInput, void* pValue) {
         // Only property ID 15 is answered. Any other ID returns 0 and leaves pValue unwritten.
         if (uID != 15) {
             return 0;
         }
         int input = *(int*)pInput;
-        object value = cin((ek*)((nint)proxy + 4)).GetProperty(15, input);
+        object value = GetHslAppPropertySiteCli((HslAppPropertySiteCliHandle*)((nint)proxy + 4)).GetProperty(15, input);
         *(int*)pValue = (int)value;
         return 1;
     }
-    internal static unsafe void bxr(HslAppModule.HslAppPropertySiteProxy* proxy) {
-        cin((ek*)((nint)proxy + 4)).RegWriteValue();
+    internal static unsafe void HslAppPropertySite_RegWriteValue(HslAppModule.HslAppPropertySiteProxy* proxy) {
+        GetHslAppPropertySiteCli((HslAppPropertySiteCliHandle*)((nint)proxy + 4)).RegWriteValue();
     }
-    internal static unsafe void bxs(HslAppModule.HslAppPropertySiteProxy* proxy) {
-        // The font pointer lives at offset 8. After cyl and delete, the slot is zeroed so a second
+    internal static unsafe void HslAppPropertySite_DeleteFont(HslAppModule.HslAppPropertySiteProxy* proxy) {
+        // The font pointer lives at offset 8. After DestroyHncFont and delete, the slot is zeroed so a second
         // call finds null and does nothing.
         CHncFont* font = (CHncFont*)*(int*)((nint)proxy + 8);
         if (font != null) {
-            cyl(font);
+            DestroyHncFont(font);
             delete((void*)font);
             *(int*)((nint)proxy + 8) = 0;
         }
     }
-    internal static unsafe IHslFrame* bxw(HslAppModule.HslAppSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isShow, [MarshalAs(UnmanagedType.U1)] bool isNewDoc) {
+    internal static unsafe IHslFrame* HslAppSite_CreateFrame(HslAppModule.HslAppSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isShow, [MarshalAs(UnmanagedType.U1)] bool isNewDoc) {
         // Offset 4 holds the handle to the managed site. Every callback below reads its managed
         // counterpart the same way and does nothing when that counterpart is null.
-        el* appSite = (el*)((nint)proxy + 4);
-        if (cit(appSite) != null) {
-            HslAppModule.HslFrameProxy frameProxy = cit(appSite).CreateFrame(isShow, isNewDoc);
+        HslAppSiteCliHandle* appSite = (HslAppSiteCliHandle*)((nint)proxy + 4);
+        if (GetHslAppSiteCli(appSite) != null) {
+            HslAppModule.HslFrameProxy frameProxy = GetHslAppSiteCli(appSite).CreateFrame(isShow, isNewDoc);
             if (frameProxy != null) {
                 CHslFrame* frame = frameProxy.GetNativeFrame();
                 // The IHslFrame interface sits 68 bytes into CHslFrame, so the frame pointer is
@@ -94,7 +94,7 @@ internal unsafe partial class Module1
         }
         return null;
     }
-    internal static unsafe int bxy(HslAppModule.HslAppSiteProxy* proxy, _SYSTEMTIME* lpSystemTime) {
+    internal static unsafe int HslAppSite_GetLunarDate(HslAppModule.HslAppSiteProxy* proxy, _SYSTEMTIME* lpSystemTime) {
         // A null buffer returns 0 before any field is written.
         if (lpSystemTime == null) {
             return 0;
@@ -148,298 +148,298 @@ internal unsafe partial class Module1
     }
     internal static unsafe void byd(HslAppModule.HslAppSiteProxy* proxy) {
     }
-    internal static unsafe void bye(CHslAudioRecorderSite* site) {
+    internal static unsafe void HslAudioRecorderSite_OnNotifyStop(CHslAudioRecorderSite* site) {
         // Forwards the native stop notification only while the managed recorder site still exists.
-        if (cjl((en*)((nint)site + 4)) != null) {
-            cjl((en*)((nint)site + 4)).OnNotifyStop();
+        if (GetHslAudioRecorderSite((HslAudioRecorderSiteHandle*)((nint)site + 4)) != null) {
+            GetHslAudioRecorderSite((HslAudioRecorderSiteHandle*)((nint)site + 4)).OnNotifyStop();
         }
     }
-    internal static unsafe void byf(HslAppModule.HslAutoSaveProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isIdle, int idleTime, [MarshalAs(UnmanagedType.U1)] bool isForced, int forcedTime) {
+    internal static unsafe void HslAutoSave_Init(HslAppModule.HslAutoSaveProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isIdle, int idleTime, [MarshalAs(UnmanagedType.U1)] bool isForced, int forcedTime) {
         // Passes the idle and forced auto-save settings through unchanged. Nothing happens if no
         // managed auto-save handler is attached.
-        if (cjp((eo*)((nint)proxy + 4)) != null) {
-            cjp((eo*)((nint)proxy + 4)).Init(isIdle, idleTime, isForced, forcedTime);
+        if (GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)).Init(isIdle, idleTime, isForced, forcedTime);
         }
     }
-    internal static unsafe void byg(HslAppModule.HslAutoSaveProxy* proxy) {
-        if (cjp((eo*)((nint)proxy + 4)) != null) {
-            cjp((eo*)((nint)proxy + 4)).Resume();
+    internal static unsafe void HslAutoSave_Resume(HslAppModule.HslAutoSaveProxy* proxy) {
+        if (GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)).Resume();
         }
     }
-    internal static unsafe void byh(HslAppModule.HslAutoSaveProxy* proxy) {
-        if (cjp((eo*)((nint)proxy + 4)) != null) {
-            cjp((eo*)((nint)proxy + 4)).Pause();
+    internal static unsafe void HslAutoSave_Pause(HslAppModule.HslAutoSaveProxy* proxy) {
+        if (GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)).Pause();
         }
     }
-    internal static unsafe void byi(HslAppModule.HslAutoSaveProxy* proxy, int isAutoSave) {
-        if (cjp((eo*)((nint)proxy + 4)) != null) {
+    internal static unsafe void HslAutoSave_SetIdle(HslAppModule.HslAutoSaveProxy* proxy, int isAutoSave) {
+        if (GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)) != null) {
             // The native int flag maps to bool: any nonzero value means true.
             bool isIdle = isAutoSave != 0;
-            cjp((eo*)((nint)proxy + 4)).SetIdle(isIdle);
+            GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)).SetIdle(isIdle);
         }
     }
-    internal static unsafe void byj(HslAppModule.HslAutoSaveProxy* proxy) {
-        if (cjp((eo*)((nint)proxy + 4)) != null) {
-            cjp((eo*)((nint)proxy + 4)).ResetIdle();
+    internal static unsafe void HslAutoSave_ResetIdle(HslAppModule.HslAutoSaveProxy* proxy) {
+        if (GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)).ResetIdle();
         }
     }
-    internal static unsafe void byk(HslAppModule.HslAutoSaveProxy* proxy, uint time) {
-        if (cjp((eo*)((nint)proxy + 4)) != null) {
+    internal static unsafe void HslAutoSave_SetIdleTime(HslAppModule.HslAutoSaveProxy* proxy, uint time) {
+        if (GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)) != null) {
             // The unsigned time is reinterpreted as int, so values above int.MaxValue become
             // negative.
-            cjp((eo*)((nint)proxy + 4)).SetIdleTime((int)time);
+            GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)).SetIdleTime((int)time);
         }
     }
-    internal static unsafe void byl(HslAppModule.HslAutoSaveProxy* proxy, int isAutoSave) {
-        if (cjp((eo*)((nint)proxy + 4)) != null) {
+    internal static unsafe void HslAutoSave_SetForced(HslAppModule.HslAutoSaveProxy* proxy, int isAutoSave) {
+        if (GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)) != null) {
             bool isForced = isAutoSave != 0;
-            cjp((eo*)((nint)proxy + 4)).SetForced(isForced);
+            GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)).SetForced(isForced);
         }
     }
-    internal static unsafe void bym(HslAppModule.HslAutoSaveProxy* proxy) {
-        if (cjp((eo*)((nint)proxy + 4)) != null) {
-            cjp((eo*)((nint)proxy + 4)).ResetForced();
+    internal static unsafe void HslAutoSave_ResetForced(HslAppModule.HslAutoSaveProxy* proxy) {
+        if (GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)).ResetForced();
         }
     }
-    internal static unsafe void byn(HslAppModule.HslAutoSaveProxy* proxy, uint time) {
-        if (cjp((eo*)((nint)proxy + 4)) != null) {
+    internal static unsafe void HslAutoSave_SetForcedTime(HslAppModule.HslAutoSaveProxy* proxy, uint time) {
+        if (GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)) != null) {
             // Same reinterpretation as SetIdleTime: values above int.MaxValue arrive negative.
-            cjp((eo*)((nint)proxy + 4)).SetForcedTime((int)time);
+            GetHslAutoSaveCli((HslAutoSaveCliHandle*)((nint)proxy + 4)).SetForcedTime((int)time);
         }
     }
-    internal static unsafe void byw(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isShow) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).ShowWindow(isShow);
+    internal static unsafe void HslFrameSite_ShowWindow(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isShow) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ShowWindow(isShow);
         }
     }
-    internal static unsafe void byx(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).Activate();
+    internal static unsafe void HslFrameSite_Activate(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).Activate();
         }
     }
-    internal static unsafe void byy(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).Destroy();
+    internal static unsafe void HslFrameSite_Destroy(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).Destroy();
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool byz(HslAppModule.HslFrameSiteProxy* proxy, int layoutType, [MarshalAs(UnmanagedType.U1)] bool isAttach) {
-        // The layout callbacks test ckb but call through ckc. Both are read from the same offset-4
+    internal static unsafe bool HslFrameSite_InitLayout(HslAppModule.HslFrameSiteProxy* proxy, int layoutType, [MarshalAs(UnmanagedType.U1)] bool isAttach) {
+        // The layout callbacks test ToHslFrameSiteCli but call through GetHslFrameSiteCli. Both are read from the same offset-4
         // slot.
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            return ckc((eq*)((nint)proxy + 4)).InitLayout(layoutType, isAttach);
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            return GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).InitLayout(layoutType, isAttach);
         }
         return false;
     }
-    internal static unsafe void bza(HslAppModule.HslFrameSiteProxy* proxy, int layoutType, [MarshalAs(UnmanagedType.U1)] bool isRTLView) {
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).SetActiveLayout(layoutType, isRTLView);
+    internal static unsafe void HslFrameSite_SetActiveLayout(HslAppModule.HslFrameSiteProxy* proxy, int layoutType, [MarshalAs(UnmanagedType.U1)] bool isRTLView) {
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).SetActiveLayout(layoutType, isRTLView);
         }
     }
-    internal static unsafe void bzb(HslAppModule.HslFrameSiteProxy* proxy, int layoutType, [MarshalAs(UnmanagedType.U1)] bool isRTLView) {
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).UpdateLayout(layoutType, isRTLView);
+    internal static unsafe void HslFrameSite_UpdateLayout(HslAppModule.HslFrameSiteProxy* proxy, int layoutType, [MarshalAs(UnmanagedType.U1)] bool isRTLView) {
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).UpdateLayout(layoutType, isRTLView);
         }
     }
-    internal static unsafe void bzc(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).SetActiveShowView();
+    internal static unsafe void HslFrameSite_SetActiveShowView(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).SetActiveShowView();
         }
     }
-    internal static unsafe void bzd(HslAppModule.HslFrameSiteProxy* proxy, int layoutType, int width) {
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).SetThumbnailViewWidth(layoutType, width);
+    internal static unsafe void HslFrameSite_SetThumbnailViewWidth(HslAppModule.HslFrameSiteProxy* proxy, int layoutType, int width) {
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).SetThumbnailViewWidth(layoutType, width);
         }
     }
-    internal static unsafe void bze(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isSave) {
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).SerializeLayout(isSave);
+    internal static unsafe void HslFrameSite_SerializeLayout(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isSave) {
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).SerializeLayout(isSave);
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bzf(HslAppModule.HslFrameSiteProxy* proxy, int layoutType) {
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            return ckc((eq*)((nint)proxy + 4)).IsRestoreLayout(layoutType);
+    internal static unsafe bool HslFrameSite_IsRestoreLayout(HslAppModule.HslFrameSiteProxy* proxy, int layoutType) {
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            return GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).IsRestoreLayout(layoutType);
         }
         return false;
     }
-    internal static unsafe void bzg(HslAppModule.HslFrameSiteProxy* proxy, int layoutType) {
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).RestoreLayout(layoutType);
+    internal static unsafe void HslFrameSite_RestoreLayout(HslAppModule.HslFrameSiteProxy* proxy, int layoutType) {
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).RestoreLayout(layoutType);
         }
     }
-    internal static unsafe void bzh(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isInit) {
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).ResetLayout(isInit);
+    internal static unsafe void HslFrameSite_ResetLayout(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isInit) {
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ResetLayout(isInit);
         }
     }
-    internal static unsafe void bzi(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).ToggleShowHideNoteTextView();
-        }
-    }
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bzj(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isShow, [MarshalAs(UnmanagedType.U1)] bool isRehearsal) {
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            return ckc((eq*)((nint)proxy + 4)).ShowRehearsalToolbar(isShow, isRehearsal);
-        }
-        return false;
-    }
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bzk(HslAppModule.HslFrameSiteProxy* proxy, int left, int top, [MarshalAs(UnmanagedType.U1)] bool isRehearsal) {
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            return ckc((eq*)((nint)proxy + 4)).MoveRehearsalToolbar(left, top, isRehearsal);
-        }
-        return false;
-    }
-    internal static unsafe void bzl(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckb((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).NotifyAttachDocTemplate();
+    internal static unsafe void HslFrameSite_ToggleShowHideNoteTextView(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ToggleShowHideNoteTextView();
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bzm(HslAppModule.HslFrameSiteProxy* proxy, int mode, int nChar, int scanCode) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            return ckc((eq*)((nint)proxy + 4)).ProcessShortCut(mode, nChar, scanCode);
+    internal static unsafe bool HslFrameSite_ShowRehearsalToolbar(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isShow, [MarshalAs(UnmanagedType.U1)] bool isRehearsal) {
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            return GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ShowRehearsalToolbar(isShow, isRehearsal);
         }
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bzn(HslAppModule.HslFrameSiteProxy* proxy, int timerKey, int period) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            return ckc((eq*)((nint)proxy + 4)).StartTimer(timerKey, period);
+    internal static unsafe bool HslFrameSite_MoveRehearsalToolbar(HslAppModule.HslFrameSiteProxy* proxy, int left, int top, [MarshalAs(UnmanagedType.U1)] bool isRehearsal) {
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            return GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).MoveRehearsalToolbar(left, top, isRehearsal);
+        }
+        return false;
+    }
+    internal static unsafe void HslFrameSite_NotifyAttachDocTemplate(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).NotifyAttachDocTemplate();
+        }
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HslFrameSite_ProcessShortCut(HslAppModule.HslFrameSiteProxy* proxy, int mode, int nChar, int scanCode) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            return GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ProcessShortCut(mode, nChar, scanCode);
         }
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bzn(HslAppModule.HslFrameSiteProxy* proxy, uint id, float interval, [MarshalAs(UnmanagedType.U1)] bool repeats, ITimerListener* listener) {
+    internal static unsafe bool HslFrameSite_StartTimer(HslAppModule.HslFrameSiteProxy* proxy, int timerKey, int period) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            return GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).StartTimer(timerKey, period);
+        }
         return false;
     }
-    internal static unsafe void bzo(HslAppModule.HslFrameSiteProxy* proxy, int timerKey) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).StopTimer(timerKey);
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool HslFrameSite_StartTimer(HslAppModule.HslFrameSiteProxy* proxy, uint id, float interval, [MarshalAs(UnmanagedType.U1)] bool repeats, ITimerListener* listener) {
+        return false;
+    }
+    internal static unsafe void HslFrameSite_StopTimer(HslAppModule.HslFrameSiteProxy* proxy, int timerKey) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).StopTimer(timerKey);
         }
     }
     internal static unsafe void bzp(HslAppModule.HslFrameSiteProxy* proxy, ITimerListener* listener) {
     }
-    internal static unsafe void bzq(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool bRTL, [MarshalAs(UnmanagedType.U1)] bool bFixed) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).CreateShowPreview(bRTL, bFixed);
+    internal static unsafe void HslFrameSite_CreateShowPreview(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool bRTL, [MarshalAs(UnmanagedType.U1)] bool bFixed) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).CreateShowPreview(bRTL, bFixed);
         }
     }
-    internal static unsafe void bzr(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).DestroyShowPreview();
+    internal static unsafe void HslFrameSite_DestroyShowPreview(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).DestroyShowPreview();
         }
     }
-    internal static unsafe void bzs(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isRTLView) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).CreatePresentator(isRTLView);
+    internal static unsafe void HslFrameSite_CreatePresentator(HslAppModule.HslFrameSiteProxy* proxy, [MarshalAs(UnmanagedType.U1)] bool isRTLView) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).CreatePresentator(isRTLView);
         }
     }
-    internal static unsafe void bzt(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).DestroyPresentator();
+    internal static unsafe void HslFrameSite_DestroyPresentator(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).DestroyPresentator();
         }
     }
-    internal static unsafe HWND__* bzu(HslAppModule.HslFrameSiteProxy* proxy, int left, int top, int right, int bottom) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            IntPtr handle = ckc((eq*)((nint)proxy + 4)).ShowPresenterFrame(left, top, right, bottom);
+    internal static unsafe HWND__* HslFrameSite_ShowPresenterFrame(HslAppModule.HslFrameSiteProxy* proxy, int left, int top, int right, int bottom) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            IntPtr handle = GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ShowPresenterFrame(left, top, right, bottom);
             // The managed window handle is passed straight back as the native HWND, and null is
             // returned when no managed frame exists.
             return (HWND__*)handle.ToPointer();
         }
         return null;
     }
-    internal static unsafe void bzv(HslAppModule.HslFrameSiteProxy* proxy, int showMode, int left, int top, int right, int bottom) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).CreateWebShowFrame(showMode, left, top, right, bottom);
+    internal static unsafe void HslFrameSite_CreateWebShowFrame(HslAppModule.HslFrameSiteProxy* proxy, int showMode, int left, int top, int right, int bottom) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).CreateWebShowFrame(showMode, left, top, right, bottom);
         }
     }
-    internal static unsafe void bzw(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).DestroyWebShowFrame();
+    internal static unsafe void HslFrameSite_DestroyWebShowFrame(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).DestroyWebShowFrame();
         }
     }
-    internal static unsafe void bzx(HslAppModule.HslFrameSiteProxy* proxy, ushort* caption) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).SetWebShowFrameCaption(HncBaseModule.MarshalUtil.ToNetString(caption));
+    internal static unsafe void HslFrameSite_SetWebShowFrameCaption(HslAppModule.HslFrameSiteProxy* proxy, ushort* caption) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).SetWebShowFrameCaption(HncBaseModule.MarshalUtil.ToNetString(caption));
         }
     }
-    internal static unsafe void bzy(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).ExecuteShowFinishByDispatcher();
+    internal static unsafe void HslFrameSite_ExecuteShowFinishByDispatcher(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ExecuteShowFinishByDispatcher();
         }
     }
-    internal static unsafe void bzz(HslAppModule.HslFrameSiteProxy* proxy, int type, int showTabs, [MarshalAs(UnmanagedType.U1)] bool isSelect) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).UpdateToolboxObjectTab(type, showTabs, isSelect);
+    internal static unsafe void HslFrameSite_UpdateToolboxObjectTab(HslAppModule.HslFrameSiteProxy* proxy, int type, int showTabs, [MarshalAs(UnmanagedType.U1)] bool isSelect) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).UpdateToolboxObjectTab(type, showTabs, isSelect);
         }
     }
-    internal static unsafe void cab(HslAppModule.HslFrameSiteProxy* proxy, ushort* caption) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).SetCaption(HncBaseModule.MarshalUtil.ToNetString(caption));
+    internal static unsafe void HslFrameSite_SetCaption(HslAppModule.HslFrameSiteProxy* proxy, ushort* caption) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).SetCaption(HncBaseModule.MarshalUtil.ToNetString(caption));
         }
     }
-    internal static unsafe void cac(HslAppModule.HslFrameSiteProxy* proxy, ushort* caption) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).SetAppCaption(HncBaseModule.MarshalUtil.ToNetString(caption));
+    internal static unsafe void HslFrameSite_SetAppCaption(HslAppModule.HslFrameSiteProxy* proxy, ushort* caption) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).SetAppCaption(HncBaseModule.MarshalUtil.ToNetString(caption));
         }
     }
-    internal static unsafe HncFrameAutomation.IFrameAutomationSite* cad(HslAppModule.HslFrameSiteProxy* proxy) {
+    internal static unsafe HncFrameAutomation.IFrameAutomationSite* HslFrameSite_GetFrameAutomationSite(HslAppModule.HslFrameSiteProxy* proxy) {
         // Returns the raw automation-site pointer stored at offset 8 without checking it, so it
         // may be null.
         return (HncFrameAutomation.IFrameAutomationSite*)*(int*)((nint)proxy + 8);
     }
-    internal static unsafe void cae(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).SetFocusNextView();
+    internal static unsafe void HslFrameSite_SetFocusNextView(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).SetFocusNextView();
         }
     }
-    internal static unsafe void caf(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).SetFocusPrevView();
+    internal static unsafe void HslFrameSite_SetFocusPrevView(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).SetFocusPrevView();
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cah(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            return ckc((eq*)((nint)proxy + 4)).IsShowContextMenu();
+    internal static unsafe bool HslFrameSite_IsShowContextMenu(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            return GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).IsShowContextMenu();
         }
         return false;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cai(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            return ckc((eq*)((nint)proxy + 4)).IsOpenAnimationDialog();
+    internal static unsafe bool HslFrameSite_IsOpenAnimationDialog(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            return GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).IsOpenAnimationDialog();
         }
         return false;
     }
-    internal static unsafe void cak(HslAppModule.HslFrameSiteProxy* proxy, int value, ushort* text) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
+    internal static unsafe void HslFrameSite_ProgressStatus(HslAppModule.HslFrameSiteProxy* proxy, int value, ushort* text) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
             // A null or empty native string is sent as string.Empty, so ProgressStatus never
             // receives null text from here.
             if (text != null && (uint)*text != 0) {
-                ckc((eq*)((nint)proxy + 4)).ProgressStatus(value, HncBaseModule.MarshalUtil.ToNetString(text));
+                GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ProgressStatus(value, HncBaseModule.MarshalUtil.ToNetString(text));
             } else {
-                ckc((eq*)((nint)proxy + 4)).ProgressStatus(value, string.Empty);
+                GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ProgressStatus(value, string.Empty);
             }
         }
     }
-    internal static unsafe void cal(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).ResetPropertyCache();
+    internal static unsafe void HslFrameSite_ResetPropertyCache(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ResetPropertyCache();
         }
     }
-    internal static unsafe void cam(HslAppModule.HslFrameSiteProxy* proxy) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
-            ckc((eq*)((nint)proxy + 4)).ResetBackgroundPropertyCache();
+    internal static unsafe void HslFrameSite_ResetBackgroundPropertyCache(HslAppModule.HslFrameSiteProxy* proxy) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ResetBackgroundPropertyCache();
         }
     }
-    internal static unsafe void can(HslAppModule.HslFrameSiteProxy* proxy, uint shapeID) {
-        if (ckc((eq*)((nint)proxy + 4)) != null) {
+    internal static unsafe void HslFrameSite_UpdateTranslateData(HslAppModule.HslFrameSiteProxy* proxy, uint shapeID) {
+        if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
             // The shape ID is reinterpreted as int, so IDs above int.MaxValue arrive negative.
-            ckc((eq*)((nint)proxy + 4)).UpdateTranslateData((int)shapeID);
+            GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).UpdateTranslateData((int)shapeID);
         }
     }
     internal static unsafe void cao(HslAppModule.HslFrameSiteProxy* proxy, uint commandFlags, [MarshalAs(UnmanagedType.U1)] bool delay) {
@@ -456,10 +456,10 @@ internal unsafe partial class Module1
     }
     internal static unsafe void cas(HslAppModule.HslFrameSiteProxy* proxy) {
     }
-    internal static unsafe void* cat(HslAppModule.HslFrameSiteProxy* proxy, int width, int height) {
+    internal static unsafe void* HslFrameSite_GetGlContext(HslAppModule.HslFrameSiteProxy* proxy, int width, int height) {
         return null;
     }
-    internal static unsafe void cau(HslAppModule.HslFrameSiteProxy* proxy, void* contextRef) {
+    internal static unsafe void HslFrameSite_ReleaseGlContext(HslAppModule.HslFrameSiteProxy* proxy, void* contextRef) {
     }
     internal static unsafe void cav(HslAppModule.HslFrameSiteProxy* proxy, uint algSid, uint spinCount, ushort* base64Salt, uint saltLength, ushort* base64Hash, uint hashLength) {
     }
@@ -471,7 +471,7 @@ internal unsafe partial class Module1
     }
     internal static unsafe void caz(HslAppModule.HslFrameSiteProxy* proxy) {
     }
-    internal static unsafe int cba(HslAppModule.HslFrameSiteProxy* proxy, ushort* lpText, ushort* lpCaption, uint uType) {
+    internal static unsafe int HslFrameSite_MessageBox(HslAppModule.HslFrameSiteProxy* proxy, ushort* lpText, ushort* lpCaption, uint uType) {
         // Always returns -1 without showing anything.
         return -1;
     }
@@ -519,23 +519,23 @@ internal unsafe partial class Module1
     internal static unsafe void cbp(HslAppModule.HslFrameSiteProxy* proxy) {
     }
 
-    internal static unsafe void cbt(CHslNotifyPropertyChanged* notifier, HslPropertyChangeType type) {
-        if (ckk((es*)((nint)notifier + 4)) != null) {
+    internal static unsafe void HslNotifyPropertyChanged_NotifyChangeProperty(CHslNotifyPropertyChanged* notifier, HslPropertyChangeType type) {
+        if (GetHslNotifyPropertyChangedCli((HslNotifyPropertyChangedCliHandle*)((nint)notifier + 4)) != null) {
             // The native change type is passed as its integer value. The managed side interprets
             // it.
-            ckk((es*)((nint)notifier + 4)).NotifyChangeProperty((int)type);
+            GetHslNotifyPropertyChangedCli((HslNotifyPropertyChangedCliHandle*)((nint)notifier + 4)).NotifyChangeProperty((int)type);
         }
     }
 
-    internal static unsafe void ccg(CHslNotifyPropertyChanged* notifier) {
-        if (ckk((es*)((nint)notifier + 4)) != null) {
-            ckk((es*)((nint)notifier + 4)).SetSlideSections();
+    internal static unsafe void HslNotifyPropertyChanged_SetSlideSections(CHslNotifyPropertyChanged* notifier) {
+        if (GetHslNotifyPropertyChangedCli((HslNotifyPropertyChangedCliHandle*)((nint)notifier + 4)) != null) {
+            GetHslNotifyPropertyChangedCli((HslNotifyPropertyChangedCliHandle*)((nint)notifier + 4)).SetSlideSections();
         }
     }
 
-    internal static unsafe void cch(CHslNotifyPropertyChanged* notifier) {
-        if (ckk((es*)((nint)notifier + 4)) != null) {
-            ckk((es*)((nint)notifier + 4)).AddSlideSection();
+    internal static unsafe void HslNotifyPropertyChanged_AddSlideSection(CHslNotifyPropertyChanged* notifier) {
+        if (GetHslNotifyPropertyChangedCli((HslNotifyPropertyChangedCliHandle*)((nint)notifier + 4)) != null) {
+            GetHslNotifyPropertyChangedCli((HslNotifyPropertyChangedCliHandle*)((nint)notifier + 4)).AddSlideSection();
         }
     }
 }

@@ -7,96 +7,96 @@ using System.Security;
 internal partial class Module1
 {
     // IHslWorkspaceUISite.UpdateAll(bool bViewUpdate)
-    internal static unsafe void cgo(CHslWorkspaceUISite* n,[MarshalAs(UnmanagedType.U1)] bool bViewUpdate)
+    internal static unsafe void HslWorkspaceUISite_UpdateAll(CHslWorkspaceUISite* n,[MarshalAs(UnmanagedType.U1)] bool bViewUpdate)
     {
         CHslWorkspaceUISite* r = (CHslWorkspaceUISite*)((nint)n + 4);
-        // The object cmc returns for the site at offset 4 may be null. In that case the
+        // The object GetHslWorkspaceSite returns for the site at offset 4 may be null. In that case the
         // notification is dropped.
-        if (cmc((fc*)r) != null)
+        if (GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r) != null)
         {
-            cmc((fc*)r).UpdateAll(bViewUpdate);
+            GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r).UpdateAll(bViewUpdate);
         }
     }
 
     // IHslWorkspaceUISite.UpdateChangeShapeSelection()
-    internal static unsafe void cgp(CHslWorkspaceUISite* n)
+    internal static unsafe void HslWorkspaceUISite_UpdateChangeShapeSelection(CHslWorkspaceUISite* n)
     {
         CHslWorkspaceUISite* r = (CHslWorkspaceUISite*)((nint)n + 4);
-        if (cmc((fc*)r) != null)
+        if (GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r) != null)
         {
-            cmc((fc*)r).UpdateChangeShapeSelection();
+            GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r).UpdateChangeShapeSelection();
         }
     }
 
     // IHslWorkspaceUISite.NotifyTranslateProgressChanged()
-    internal static unsafe void cgq(CHslWorkspaceUISite* n)
+    internal static unsafe void HslWorkspaceUISite_NotifyTranslateProgressChanged(CHslWorkspaceUISite* n)
     {
         CHslWorkspaceUISite* r = (CHslWorkspaceUISite*)((nint)n + 4);
-        if (cmc((fc*)r) != null)
+        if (GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r) != null)
         {
-            cmc((fc*)r).NotifyTranslateProgressChanged();
+            GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r).NotifyTranslateProgressChanged();
         }
     }
 
     // IHslWorkspaceUISite.Show(int id,bool isShow)
-    internal static unsafe void cgr(CHslWorkspaceUISite* n,int id,[MarshalAs(UnmanagedType.U1)] bool isShow)
+    internal static unsafe void HslWorkspaceUISite_Show(CHslWorkspaceUISite* n,int id,[MarshalAs(UnmanagedType.U1)] bool isShow)
     {
         CHslWorkspaceUISite* r = (CHslWorkspaceUISite*)((nint)n + 4);
-        if (cmc((fc*)r) != null)
+        if (GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r) != null)
         {
-            cmc((fc*)r).Show(id,isShow);
+            GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r).Show(id,isShow);
         }
     }
 
     // IHslWorkspaceUISite.IsVisible(int id)
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cgs(CHslWorkspaceUISite* n,int id)
+    internal static unsafe bool HslWorkspaceUISite_IsVisible(CHslWorkspaceUISite* n,int id)
     {
         CHslWorkspaceUISite* r = (CHslWorkspaceUISite*)((nint)n + 4);
-        if (cmc((fc*)r) != null)
+        if (GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r) != null)
         {
-            return cmc((fc*)r).IsVisible(id);
+            return GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r).IsVisible(id);
         }
-        // With no object from cmc, the item is reported as not visible.
+        // With no object from GetHslWorkspaceSite, the item is reported as not visible.
         return false;
     }
 
     // IHslWorkspaceUISite.AddDirectSelectItem(int index)
-    internal static unsafe void cgw(CHslWorkspaceUISite* n,int index)
+    internal static unsafe void HslWorkspaceUISite_AddDirectSelectItem(CHslWorkspaceUISite* n,int index)
     {
-        cmc((fc*)((nint)n + 4)).AddDirectSelectItem(index);
+        GetHslWorkspaceSite((HslWorkspaceSiteHandle*)((nint)n + 4)).AddDirectSelectItem(index);
     }
 
     // IHslWorkspaceUISite.OnAnimationProgress(int nPlayedMsec)
-    internal static unsafe void cgx(CHslWorkspaceUISite* n,int nPlayedMsec)
+    internal static unsafe void HslWorkspaceUISite_OnAnimationProgress(CHslWorkspaceUISite* n,int nPlayedMsec)
     {
-        cmc((fc*)((nint)n + 4)).OnAnimationProgress(nPlayedMsec);
+        GetHslWorkspaceSite((HslWorkspaceSiteHandle*)((nint)n + 4)).OnAnimationProgress(nPlayedMsec);
     }
 
     // IHslWorkspaceUISite.OnStartAnimationProgress(int index)
-    internal static unsafe void cgy(CHslWorkspaceUISite* n,int index)
+    internal static unsafe void HslWorkspaceUISite_OnStartAnimationProgress(CHslWorkspaceUISite* n,int index)
     {
-        cmc((fc*)((nint)n + 4)).OnStartAnimationProgress(index);
+        GetHslWorkspaceSite((HslWorkspaceSiteHandle*)((nint)n + 4)).OnStartAnimationProgress(index);
     }
 
     // IHslWorkspaceUISite.OnEndAnimationProgress()
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cgz(CHslWorkspaceUISite* n)
+    internal static unsafe bool HslWorkspaceUISite_OnEndAnimationProgress(CHslWorkspaceUISite* n)
     {
-        return cmc((fc*)((nint)n + 4)).OnEndAnimationProgress();
+        return GetHslWorkspaceSite((HslWorkspaceSiteHandle*)((nint)n + 4)).OnEndAnimationProgress();
     }
 
     /// <summary>
-    /// Copy construction. The words at offsets 16 and 20 are zeroed before cmw runs on n.
+    /// Copy construction. The words at offsets 16 and 20 are zeroed before TidyString runs on n.
     /// </summary>
     [SpecialName]
-    internal static unsafe std.dr* chc(std.dr* n,std.dr* _Right)
+    internal static unsafe std.dr* ConstructString(std.dr* n,std.dr* _Right)
     {
         *(int*)((nint)n + 16) = 0;
         *(int*)((nint)n + 20) = 0;
-        cmw(n,false,0u);
+        TidyString(n,false,0u);
         // Position 0 with a count of uint.MaxValue takes all of _Right.
-        cmv(n,_Right,0u,uint.MaxValue);
+        AssignString(n,_Right,0u,uint.MaxValue);
         return n;
     }
 
@@ -104,11 +104,11 @@ internal partial class Module1
     /// Builds the string from a zero-terminated UTF-16 buffer. _Ptr is read at once, so it must
     /// point at readable memory.
     /// </summary>
-    internal static unsafe std.dr* chc(std.dr* n,ushort* _Ptr)
+    internal static unsafe std.dr* ConstructString(std.dr* n,ushort* _Ptr)
     {
         *(int*)((nint)n + 16) = 0;
         *(int*)((nint)n + 20) = 0;
-        cmw(n,false,0u);
+        TidyString(n,false,0u);
         uint nLen;
         // The empty string is handled apart because the loop below steps forward before its first
         // test and would run past the terminator.
@@ -128,13 +128,13 @@ internal partial class Module1
             // so nLen is 2.
             nLen = (uint)(ptr - _Ptr);
         }
-        cmv(n,_Ptr,nLen);
+        AssignString(n,_Ptr,nLen);
         return n;
     }
 
-    internal static unsafe void chd(std.dr* n)
+    internal static unsafe void DestroyString(std.dr* n)
     {
-        cmw(n,true,0u);
+        TidyString(n,true,0u);
     }
 
     internal static unsafe void che(Hnc.Type.cw* n)
@@ -162,12 +162,12 @@ internal partial class Module1
     /// Move construction. n takes the three pointers of _Right, and _Right is then zeroed, so
     /// afterwards only n refers to that buffer.
     /// </summary>
-    internal static unsafe std.fh* chn(std.fh* n,std.fh* _Right)
+    internal static unsafe std.fh* MoveVector(std.fh* n,std.fh* _Right)
     {
         *(int*)n = 0;
         *(int*)((nint)n + 4) = 0;
         *(int*)((nint)n + 8) = 0;
-        cuq((std._Container_base0*)n,(std._Container_base0*)_Right);
+        SwapAll((std._Container_base0*)n,(std._Container_base0*)_Right);
         *(int*)n = *(int*)_Right;
         *(int*)((nint)n + 4) = *(int*)((nint)_Right + 4);
         *(int*)((nint)n + 8) = *(int*)((nint)_Right + 8);
@@ -177,20 +177,20 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe void cho(std.fh* n)
+    internal static unsafe void DestroyVector(std.fh* n)
     {
-        cmz(n);
+        TidyVector(n);
     }
 
     /// <summary>
-    /// A null pointer means nothing is owned. Otherwise doe runs before the memory is freed.
+    /// A null pointer means nothing is owned. Otherwise DestroyColorEffect runs before the memory is freed.
     /// </summary>
-    internal static unsafe void chp(std.dy* n)
+    internal static unsafe void DestroyOwningPointer(std.dy* n)
     {
         Hnc.Shape.ColorEffect* ptr = (Hnc.Shape.ColorEffect*)*(int*)n;
         if (ptr != null)
         {
-            doe(ptr);
+            DestroyColorEffect(ptr);
             delete((void*)ptr);
         }
     }
@@ -201,14 +201,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same move as chn.
+    /// Same move as MoveVector.
     /// </summary>
-    internal static unsafe std.fu* chs(std.fu* n,std.fu* _Right)
+    internal static unsafe std.fu* MoveVector(std.fu* n,std.fu* _Right)
     {
         *(int*)n = 0;
         *(int*)((nint)n + 4) = 0;
         *(int*)((nint)n + 8) = 0;
-        cuq((std._Container_base0*)n,(std._Container_base0*)_Right);
+        SwapAll((std._Container_base0*)n,(std._Container_base0*)_Right);
         *(int*)n = *(int*)_Right;
         *(int*)((nint)n + 4) = *(int*)((nint)_Right + 4);
         *(int*)((nint)n + 8) = *(int*)((nint)_Right + 8);
@@ -218,20 +218,20 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe void cht(std.fu* n)
+    internal static unsafe void DestroyVector(std.fu* n)
     {
-        cnf(n);
+        TidyVector(n);
     }
 
     /// <summary>
-    /// Same move as chn.
+    /// Same move as MoveVector.
     /// </summary>
-    internal static unsafe std.fe* chu(std.fe* n,std.fe* _Right)
+    internal static unsafe std.fe* MoveVector(std.fe* n,std.fe* _Right)
     {
         *(int*)n = 0;
         *(int*)((nint)n + 4) = 0;
         *(int*)((nint)n + 8) = 0;
-        cuq((std._Container_base0*)n,(std._Container_base0*)_Right);
+        SwapAll((std._Container_base0*)n,(std._Container_base0*)_Right);
         *(int*)n = *(int*)_Right;
         *(int*)((nint)n + 4) = *(int*)((nint)_Right + 4);
         *(int*)((nint)n + 8) = *(int*)((nint)_Right + 8);
@@ -245,7 +245,7 @@ internal partial class Module1
     /// Appends a copy of *_Val to the int array whose first, last and end pointers sit at offsets
     /// 0, 4 and 8. _Val may point into that same array, so that case takes its own branch.
     /// </summary>
-    internal static unsafe void chv(std.fe* n,int* _Val)
+    internal static unsafe void PushBack(std.fe* n,int* _Val)
     {
         uint last = (uint)(*(int*)((nint)n + 4));
         // True only when _Val lies in [first, last). A pointer at last or beyond it counts as
@@ -260,7 +260,7 @@ internal partial class Module1
             // requested first.
             if ((int)last == *(int*)((nint)n + 8))
             {
-                cng(n,1u);
+                ReserveVector(n,1u);
             }
             // The source is re-derived from the index against the current first pointer. With
             // first now at 0x2000, index 3 gives 0x200C.
@@ -290,7 +290,7 @@ internal partial class Module1
             // storage here.
             if ((int)last == *(int*)((nint)n + 8))
             {
-                cng(n,1u);
+                ReserveVector(n,1u);
             }
             int* target = (int*)*(int*)((nint)n + 4);
             bool constructed = false;
@@ -313,20 +313,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void chw(std.fe* n)
+    internal static unsafe void DestroyVector(std.fe* n)
     {
-        cnh(n);
+        TidyVector(n);
     }
 
-    internal static unsafe void chx(std.ee* n)
+    internal static unsafe void DestroyVector(std.ee* n)
     {
-        cni(n);
+        TidyVector(n);
     }
 
     /// <summary>
     /// The begin position is the first pointer at offset 0.
     /// </summary>
-    internal static unsafe std.dq* chy(std.ee* n,std.dq* r)
+    internal static unsafe std.dq* VectorBegin(std.ee* n,std.dq* r)
     {
         *(int*)r = *(int*)n;
         return r;
@@ -335,7 +335,7 @@ internal partial class Module1
     /// <summary>
     /// The end position is the last pointer at offset 4.
     /// </summary>
-    internal static unsafe std.dq* chz(std.ee* n,std.dq* r)
+    internal static unsafe std.dq* VectorEnd(std.ee* n,std.dq* r)
     {
         *(int*)r = *(int*)((nint)n + 4);
         return r;
@@ -352,20 +352,20 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same append as chv, for an array of IClipboardSite pointers. Only the 4-byte pointer value
+    /// Same append as PushBack, for an array of IClipboardSite pointers. Only the 4-byte pointer value
     /// is copied into the new slot.
     /// </summary>
-    internal static unsafe void cif(std.db* n,HncOfficeUtil.IClipboardSite** _Val)
+    internal static unsafe void PushBack(std.db* n,HncOfficeUtil.IClipboardSite** _Val)
     {
         uint last = (uint)(*(int*)((nint)n + 4));
         bool isInside = !((nuint)(nint)_Val >= last) && !((uint)(*(int*)n) > (nuint)(nint)_Val);
         if (isInside)
         {
-            // The index is taken before growth for the same reason as in chv.
+            // The index is taken before growth for the same reason as in PushBack.
             nint index = ((nint)_Val - *(int*)n) >> 2;
             if ((int)last == *(int*)((nint)n + 8))
             {
-                cnp(n,1u);
+                ReserveVector(n,1u);
             }
             HncOfficeUtil.IClipboardSite** source = (HncOfficeUtil.IClipboardSite**)(index * 4 + *(int*)n);
             HncOfficeUtil.IClipboardSite** target = (HncOfficeUtil.IClipboardSite**)*(int*)((nint)n + 4);
@@ -391,7 +391,7 @@ internal partial class Module1
         {
             if ((int)last == *(int*)((nint)n + 8))
             {
-                cnp(n,1u);
+                ReserveVector(n,1u);
             }
             HncOfficeUtil.IClipboardSite** target = (HncOfficeUtil.IClipboardSite**)*(int*)((nint)n + 4);
             if (target != null)
@@ -406,9 +406,9 @@ internal partial class Module1
     /// Empties the array by setting last back to first. The buffer and the end pointer stay, so
     /// capacity is kept.
     /// </summary>
-    internal static unsafe void cih(std.db* n)
+    internal static unsafe void ClearVector(std.db* n)
     {
-        cup((std._Container_base0*)n);
+        OrphanAll((std._Container_base0*)n);
         *(int*)((nint)n + 4) = *(int*)n;
     }
 
@@ -417,7 +417,7 @@ internal partial class Module1
     /// valid.
     /// </summary>
     [SpecialName]
-    internal static unsafe ek* cik(ek* n,ek* r)
+    internal static unsafe HslAppPropertySiteCliHandle* CopyHslAppPropertySiteCliHandle(HslAppPropertySiteCliHandle* n,HslAppPropertySiteCliHandle* r)
     {
         // Throws InvalidOperationException if r holds zero, as it does after its handle was freed.
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
@@ -431,7 +431,7 @@ internal partial class Module1
     /// </summary>
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void cil(ek* n)
+    internal static unsafe void FreeHslAppPropertySiteCliHandle(HslAppPropertySiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -444,7 +444,7 @@ internal partial class Module1
     /// </summary>
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ek* cim(ek* n,HslAppModule.IHslAppPropertySiteCli t)
+    internal static unsafe HslAppPropertySiteCliHandle* SetHslAppPropertySiteCli(HslAppPropertySiteCliHandle* n,HslAppModule.IHslAppPropertySiteCli t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -455,30 +455,30 @@ internal partial class Module1
     /// Returns null when the target is null. A target of another type throws InvalidCastException.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslAppPropertySiteCli cin(ek* n)
+    internal static unsafe HslAppModule.IHslAppPropertySiteCli GetHslAppPropertySiteCli(HslAppPropertySiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslAppPropertySiteCli)gCHandle.Target;
     }
 
     /// <summary>
-    /// Same ownership rule for a CHslFontHelper, with cwy run before delete.
+    /// Same ownership rule for a CHslFontHelper, with DestroyHslFontHelper run before delete.
     /// </summary>
-    internal static unsafe void cip(std.gn* n)
+    internal static unsafe void DestroyOwningPointer(std.gn* n)
     {
         CHslFontHelper* ptr = (CHslFontHelper*)*(int*)n;
         if (ptr != null)
         {
-            cwy(ptr);
+            DestroyHslFontHelper(ptr);
             delete((void*)ptr);
         }
     }
 
     /// <summary>
-    /// Same copy, free, set and get pattern as cik to cin, for IHslAppSiteCli.
+    /// Same copy, free, set and get pattern as CopyHslAppPropertySiteCliHandle to GetHslAppPropertySiteCli, for IHslAppSiteCli.
     /// </summary>
     [SpecialName]
-    internal static unsafe el* ciq(el* n,el* r)
+    internal static unsafe HslAppSiteCliHandle* CopyHslAppSiteCliHandle(HslAppSiteCliHandle* n,HslAppSiteCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -487,7 +487,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void cir(el* n)
+    internal static unsafe void FreeHslAppSiteCliHandle(HslAppSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -496,7 +496,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe el* cis(el* n,HslAppModule.IHslAppSiteCli t)
+    internal static unsafe HslAppSiteCliHandle* SetHslAppSiteCli(HslAppSiteCliHandle* n,HslAppModule.IHslAppSiteCli t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -504,7 +504,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslAppSiteCli cit(el* n)
+    internal static unsafe HslAppModule.IHslAppSiteCli GetHslAppSiteCli(HslAppSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslAppSiteCli)gCHandle.Target;
@@ -514,7 +514,7 @@ internal partial class Module1
     /// Same handle pattern, for IHslSmartTagCtrlCli.
     /// </summary>
     [SpecialName]
-    internal static unsafe em* ciu(em* n,em* r)
+    internal static unsafe HslSmartTagCtrlCliHandle* CopyHslSmartTagCtrlCliHandle(HslSmartTagCtrlCliHandle* n,HslSmartTagCtrlCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -523,7 +523,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void civ(em* n)
+    internal static unsafe void FreeHslSmartTagCtrlCliHandle(HslSmartTagCtrlCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -532,7 +532,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe em* ciw(em* n,HslAppModule.IHslSmartTagCtrlCli t)
+    internal static unsafe HslSmartTagCtrlCliHandle* SetHslSmartTagCtrlCli(HslSmartTagCtrlCliHandle* n,HslAppModule.IHslSmartTagCtrlCli t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -540,7 +540,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslSmartTagCtrlCli cix(em* n)
+    internal static unsafe HslAppModule.IHslSmartTagCtrlCli GetHslSmartTagCtrlCli(HslSmartTagCtrlCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslSmartTagCtrlCli)gCHandle.Target;
@@ -549,26 +549,26 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ciz(go* n,HWND__* parent,HslViewStyle viewStyle,tagRECT* rect,IHslView* pView)
     {
-        return cwn((CHslFrameAppView*)n,parent,viewStyle,rect,pView);
+        return CreateFrameAppView((CHslFrameAppView*)n,parent,viewStyle,rect,pView);
     }
 
     /// <summary>
     /// The value used is the int stored at offset 4 of the OLE view part. The calls that follow
     /// read the same slot.
     /// </summary>
-    internal static unsafe uint cjb(go.XHncOleView* n)
+    internal static unsafe uint HncOleView_AddRef(go.XHncOleView* n)
     {
-        return dab(*(int*)((nint)n + 4));
+        return AddRefOleViewOwner(*(int*)((nint)n + 4));
     }
 
-    internal static unsafe uint cjc(go.XHncOleView* n)
+    internal static unsafe uint HncOleView_Release(go.XHncOleView* n)
     {
-        return dac(*(int*)((nint)n + 4));
+        return ReleaseOleViewOwner(*(int*)((nint)n + 4));
     }
 
-    internal static unsafe int cjd(go.XHncOleView* n,_GUID* iid,void** ppvObj)
+    internal static unsafe int HncOleView_QueryInterface(go.XHncOleView* n,_GUID* iid,void** ppvObj)
     {
-        return (int)daa(*(int*)((nint)n + 4),iid,ppvObj);
+        return (int)QueryInterfaceOleViewOwner(*(int*)((nint)n + 4),iid,ppvObj);
     }
 
     /// <summary>
@@ -576,19 +576,19 @@ internal partial class Module1
     /// </summary>
     internal static unsafe IHncOleFrame* cjf(go.XHncOleView* n)
     {
-        return cus((CHncOleFrame*)cwo(*(int*)((nint)n + 4)));
+        return ToHncOleFrame((CHncOleFrame*)GetOwnerOleFrame(*(int*)((nint)n + 4)));
     }
 
     internal static unsafe IHncOleFrame* cjg(go.XHncOleView* n)
     {
-        return cus((CHncOleFrame*)cwo(*(int*)((nint)n + 4)));
+        return ToHncOleFrame((CHncOleFrame*)GetOwnerOleFrame(*(int*)((nint)n + 4)));
     }
 
     /// <summary>
     /// Same handle pattern, for IHslAudioRecorderSite.
     /// </summary>
     [SpecialName]
-    internal static unsafe en* cji(en* n,en* r)
+    internal static unsafe HslAudioRecorderSiteHandle* CopyHslAudioRecorderSiteHandle(HslAudioRecorderSiteHandle* n,HslAudioRecorderSiteHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -597,7 +597,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void cjj(en* n)
+    internal static unsafe void FreeHslAudioRecorderSiteHandle(HslAudioRecorderSiteHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -606,7 +606,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe en* cjk(en* n,HslAppModule.IHslAudioRecorderSite t)
+    internal static unsafe HslAudioRecorderSiteHandle* SetHslAudioRecorderSite(HslAudioRecorderSiteHandle* n,HslAppModule.IHslAudioRecorderSite t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -614,7 +614,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslAudioRecorderSite cjl(en* n)
+    internal static unsafe HslAppModule.IHslAudioRecorderSite GetHslAudioRecorderSite(HslAudioRecorderSiteHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslAudioRecorderSite)gCHandle.Target;
@@ -624,7 +624,7 @@ internal partial class Module1
     /// Same handle pattern, for IHslAutoSaveCli.
     /// </summary>
     [SpecialName]
-    internal static unsafe eo* cjm(eo* n,eo* r)
+    internal static unsafe HslAutoSaveCliHandle* CopyHslAutoSaveCliHandle(HslAutoSaveCliHandle* n,HslAutoSaveCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -633,7 +633,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void cjn(eo* n)
+    internal static unsafe void FreeHslAutoSaveCliHandle(HslAutoSaveCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -642,7 +642,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe eo* cjo(eo* n,HslAppModule.IHslAutoSaveCli t)
+    internal static unsafe HslAutoSaveCliHandle* SetHslAutoSaveCli(HslAutoSaveCliHandle* n,HslAppModule.IHslAutoSaveCli t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -650,29 +650,29 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslAutoSaveCli cjp(eo* n)
+    internal static unsafe HslAppModule.IHslAutoSaveCli GetHslAutoSaveCli(HslAutoSaveCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslAutoSaveCli)gCHandle.Target;
     }
 
-    internal static unsafe void cjs(std.gq* n)
+    internal static unsafe void DestroyVector(std.gq* n)
     {
-        cnu(n);
+        TidyVector(n);
     }
 
-    internal static unsafe uint cjt(std.gq* n)
+    internal static unsafe uint VectorSize(std.gq* n)
     {
         // Elements are 36 bytes, so a 72-byte span between first and last gives a size of 2.
         return (uint)((*(int*)((nint)n + 4) - *(int*)n) / 36);
     }
 
-    internal static unsafe void cjw(std.gr* n)
+    internal static unsafe void DestroyVector(std.gr* n)
     {
-        cnw(n);
+        TidyVector(n);
     }
 
-    internal static unsafe uint cjx(std.gr* n)
+    internal static unsafe uint VectorSize(std.gr* n)
     {
         // Elements are 24 bytes, so 48 bytes between first and last give a size of 2.
         return (uint)((*(int*)((nint)n + 4) - *(int*)n) / 24);
@@ -682,7 +682,7 @@ internal partial class Module1
     /// Same handle pattern, for IHslFrameSiteCli.
     /// </summary>
     [SpecialName]
-    internal static unsafe eq* cjy(eq* n,eq* r)
+    internal static unsafe HslFrameSiteCliHandle* CopyHslFrameSiteCliHandle(HslFrameSiteCliHandle* n,HslFrameSiteCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -691,7 +691,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void cjz(eq* n)
+    internal static unsafe void FreeHslFrameSiteCliHandle(HslFrameSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -700,7 +700,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe eq* cka(eq* n,HslAppModule.IHslFrameSiteCli t)
+    internal static unsafe HslFrameSiteCliHandle* SetHslFrameSiteCli(HslFrameSiteCliHandle* n,HslAppModule.IHslFrameSiteCli t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -708,17 +708,17 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslFrameSiteCli ckb(eq* n)
+    internal static unsafe HslAppModule.IHslFrameSiteCli ToHslFrameSiteCli(HslFrameSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslFrameSiteCli)gCHandle.Target;
     }
 
     /// <summary>
-    /// Same lookup as ckb.
+    /// Same lookup as ToHslFrameSiteCli.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslFrameSiteCli ckc(eq* n)
+    internal static unsafe HslAppModule.IHslFrameSiteCli GetHslFrameSiteCli(HslFrameSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslFrameSiteCli)gCHandle.Target;
@@ -728,7 +728,7 @@ internal partial class Module1
     /// Same handle copy and free, for IFrameAutomationSiteCli. Only a getter follows.
     /// </summary>
     [SpecialName]
-    internal static unsafe er* ckd(er* n,er* r)
+    internal static unsafe FrameAutomationSiteCliHandle* CopyFrameAutomationSiteCliHandle(FrameAutomationSiteCliHandle* n,FrameAutomationSiteCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -737,7 +737,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void cke(er* n)
+    internal static unsafe void FreeFrameAutomationSiteCliHandle(FrameAutomationSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -745,14 +745,14 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HncOfficeModule.IFrameAutomationSiteCli ckf(er* n)
+    internal static unsafe HncOfficeModule.IFrameAutomationSiteCli GetFrameAutomationSiteCli(FrameAutomationSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HncOfficeModule.IFrameAutomationSiteCli)gCHandle.Target;
     }
 
     [SpecialName]
-    internal static unsafe es* ckh(es* n,es* r)
+    internal static unsafe HslNotifyPropertyChangedCliHandle* CopyHslNotifyPropertyChangedCliHandle(HslNotifyPropertyChangedCliHandle* n,HslNotifyPropertyChangedCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -761,7 +761,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void cki(es* n)
+    internal static unsafe void FreeHslNotifyPropertyChangedCliHandle(HslNotifyPropertyChangedCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -770,7 +770,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe es* ckj(es* n,HslAppModule.IHslNotifyPropertyChangedCli t)
+    internal static unsafe HslNotifyPropertyChangedCliHandle* SetHslNotifyPropertyChangedCli(HslNotifyPropertyChangedCliHandle* n,HslAppModule.IHslNotifyPropertyChangedCli t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -778,7 +778,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslNotifyPropertyChangedCli ckk(es* n)
+    internal static unsafe HslAppModule.IHslNotifyPropertyChangedCli GetHslNotifyPropertyChangedCli(HslNotifyPropertyChangedCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslNotifyPropertyChangedCli)gCHandle.Target;
@@ -788,7 +788,7 @@ internal partial class Module1
     /// Same handle pattern, for IHslPresenterSiteCli.
     /// </summary>
     [SpecialName]
-    internal static unsafe et* ckl(et* n,et* r)
+    internal static unsafe HslPresenterSiteCliHandle* CopyHslPresenterSiteCliHandle(HslPresenterSiteCliHandle* n,HslPresenterSiteCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -797,7 +797,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void ckm(et* n)
+    internal static unsafe void FreeHslPresenterSiteCliHandle(HslPresenterSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -806,7 +806,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe et* ckn(et* n,HslAppModule.IHslPresenterSiteCli t)
+    internal static unsafe HslPresenterSiteCliHandle* SetHslPresenterSiteCli(HslPresenterSiteCliHandle* n,HslAppModule.IHslPresenterSiteCli t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -814,14 +814,14 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslPresenterSiteCli cko(et* n)
+    internal static unsafe HslAppModule.IHslPresenterSiteCli GetHslPresenterSiteCli(HslPresenterSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslPresenterSiteCli)gCHandle.Target;
     }
 
     [SpecialName]
-    internal static unsafe eu* ckp(eu* n,eu* r)
+    internal static unsafe HslViewScrollSiteCliHandle* CopyHslViewScrollSiteCliHandle(HslViewScrollSiteCliHandle* n,HslViewScrollSiteCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -830,7 +830,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void ckq(eu* n)
+    internal static unsafe void FreeHslViewScrollSiteCliHandle(HslViewScrollSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -839,7 +839,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe eu* ckr(eu* n,HslAppModule.IHslViewScrollSiteCli t)
+    internal static unsafe HslViewScrollSiteCliHandle* SetHslViewScrollSiteCli(HslViewScrollSiteCliHandle* n,HslAppModule.IHslViewScrollSiteCli t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -847,7 +847,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslViewScrollSiteCli cks(eu* n)
+    internal static unsafe HslAppModule.IHslViewScrollSiteCli GetHslViewScrollSiteCli(HslViewScrollSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslViewScrollSiteCli)gCHandle.Target;
@@ -857,7 +857,7 @@ internal partial class Module1
     /// Same handle pattern, for IHslRulerUpdateCli.
     /// </summary>
     [SpecialName]
-    internal static unsafe ev* ckt(ev* n,ev* r)
+    internal static unsafe HslRulerUpdateCliHandle* CopyHslRulerUpdateCliHandle(HslRulerUpdateCliHandle* n,HslRulerUpdateCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -866,7 +866,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void cku(ev* n)
+    internal static unsafe void FreeHslRulerUpdateCliHandle(HslRulerUpdateCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -875,7 +875,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ev* ckv(ev* n,HslAppModule.IHslRulerUpdateCli t)
+    internal static unsafe HslRulerUpdateCliHandle* SetHslRulerUpdateCli(HslRulerUpdateCliHandle* n,HslAppModule.IHslRulerUpdateCli t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -883,14 +883,14 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslRulerUpdateCli ckw(ev* n)
+    internal static unsafe HslAppModule.IHslRulerUpdateCli GetHslRulerUpdateCli(HslRulerUpdateCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslRulerUpdateCli)gCHandle.Target;
     }
 
     [SpecialName]
-    internal static unsafe ew* ckx(ew* n,ew* r)
+    internal static unsafe HslShowControlManagerSiteCliHandle* CopyHslShowControlManagerSiteCliHandle(HslShowControlManagerSiteCliHandle* n,HslShowControlManagerSiteCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -899,7 +899,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void cky(ew* n)
+    internal static unsafe void FreeHslShowControlManagerSiteCliHandle(HslShowControlManagerSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -908,7 +908,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ew* ckz(ew* n,HslAppModule.IHslShowControlManagerSiteCli t)
+    internal static unsafe HslShowControlManagerSiteCliHandle* SetHslShowControlManagerSiteCli(HslShowControlManagerSiteCliHandle* n,HslAppModule.IHslShowControlManagerSiteCli t)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Target = t;
@@ -916,14 +916,14 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslShowControlManagerSiteCli cla(ew* n)
+    internal static unsafe HslAppModule.IHslShowControlManagerSiteCli GetHslShowControlManagerSiteCli(HslShowControlManagerSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslShowControlManagerSiteCli)gCHandle.Target;
     }
 
     [SpecialName]
-    internal static unsafe ex* clb(ex* n,ex* r)
+    internal static unsafe HslShowPreviewSiteCliHandle* CopyHslShowPreviewSiteCliHandle(HslShowPreviewSiteCliHandle* n,HslShowPreviewSiteCliHandle* r)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)r);
         *(int*)n = (int)(IntPtr)GCHandle.Alloc(gCHandle.Target);
@@ -932,7 +932,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void clc(ex* n)
+    internal static unsafe void FreeHslShowPreviewSiteCliHandle(HslShowPreviewSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         gCHandle.Free();
@@ -940,10 +940,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same lookup as cla, for IHslShowPreviewSiteCli.
+    /// Same lookup as GetHslShowControlManagerSiteCli, for IHslShowPreviewSiteCli.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslShowPreviewSiteCli cle(ex* n)
+    internal static unsafe HslAppModule.IHslShowPreviewSiteCli GetHslShowPreviewSiteCli(HslShowPreviewSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslShowPreviewSiteCli)gCHandle.Target;
@@ -953,7 +953,7 @@ internal partial class Module1
     /// Same lookup, for the HslViewProxy of a view site (offset 4).
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.HslViewProxy clm(ey* n)
+    internal static unsafe HslAppModule.HslViewProxy GetHslViewProxy(HslViewProxyHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.HslViewProxy)gCHandle.Target;
@@ -963,7 +963,7 @@ internal partial class Module1
     /// Same lookup, for the IHslViewSiteCli of a view site (offset 8).
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslViewSiteCli clq(ez* n)
+    internal static unsafe HslAppModule.IHslViewSiteCli GetHslViewSiteCli(HslViewSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslViewSiteCli)gCHandle.Target;
@@ -973,7 +973,7 @@ internal partial class Module1
     /// Same lookup, for IHslViewUpdateCli.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslViewUpdateCli clu(fa* n)
+    internal static unsafe HslAppModule.IHslViewUpdateCli GetHslViewUpdateCli(HslViewUpdateCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslViewUpdateCli)gCHandle.Target;
@@ -983,7 +983,7 @@ internal partial class Module1
     /// Same lookup, for IHslViewZoomSiteCli.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslViewZoomSiteCli cly(fb* n)
+    internal static unsafe HslAppModule.IHslViewZoomSiteCli GetHslViewZoomSiteCli(HslViewZoomSiteCliHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslViewZoomSiteCli)gCHandle.Target;
@@ -993,7 +993,7 @@ internal partial class Module1
     /// Same lookup, for IHslWorkspaceSite.
     /// </summary>
     [SecuritySafeCritical]
-    internal static unsafe HslAppModule.IHslWorkspaceSite cmc(fc* n)
+    internal static unsafe HslAppModule.IHslWorkspaceSite GetHslWorkspaceSite(HslWorkspaceSiteHandle* n)
     {
         GCHandle gCHandle = (GCHandle)new IntPtr(*(int*)n);
         return (HslAppModule.IHslWorkspaceSite)gCHandle.Target;

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
     /// <summary>CHslFrame constructor: clears the 144 bytes and returns the frame.</summary>
-    internal static unsafe CHslFrame* dpq(CHslFrame* frame)
+    internal static unsafe CHslFrame* ConstructHslFrame(CHslFrame* frame)
     {
         byte* bytes = (byte*)frame;
         for (int i = 0; i < sizeof(CHslFrame); i++)
@@ -17,22 +17,22 @@ internal unsafe partial class Module1
     }
 
     /// <summary>CHncFont destructor.</summary>
-    internal static unsafe void cyl(CHncFont* font)
+    internal static unsafe void DestroyHncFont(CHncFont* font)
     {
     }
 
     /// <summary>CHslFontHelper destructor.</summary>
-    internal static unsafe void cwy(CHslFontHelper* helper)
+    internal static unsafe void DestroyHslFontHelper(CHslFontHelper* helper)
     {
     }
 
     /// <summary>tagHNCPARAM destructor.</summary>
-    internal static unsafe void doy(tagHNCPARAM* param)
+    internal static unsafe void DestroyTagHncParam(tagHNCPARAM* param)
     {
     }
 
     /// <summary>Hnc.Shape.ColorEffect destructor.</summary>
-    internal static unsafe void doe(Hnc.Shape.ColorEffect* effect)
+    internal static unsafe void DestroyColorEffect(Hnc.Shape.ColorEffect* effect)
     {
     }
 
@@ -55,25 +55,25 @@ internal unsafe partial class Module1
 
     /// <summary>CHslFrameAppView::Create: no view is made.</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cwn(CHslFrameAppView* view, HWND__* parent, HslViewStyle viewStyle, tagRECT* rect, IHslView* pView)
+    internal static unsafe bool CreateFrameAppView(CHslFrameAppView* view, HWND__* parent, HslViewStyle viewStyle, tagRECT* rect, IHslView* pView)
     {
         return false;
     }
 
     /// <summary>AddRef of the OLE view's owner.</summary>
-    internal static unsafe uint dab(int owner)
+    internal static unsafe uint AddRefOleViewOwner(int owner)
     {
         return 0u;
     }
 
     /// <summary>Release of the OLE view's owner.</summary>
-    internal static unsafe uint dac(int owner)
+    internal static unsafe uint ReleaseOleViewOwner(int owner)
     {
         return 0u;
     }
 
     /// <summary>QueryInterface of the OLE view's owner: no interface (E_NOINTERFACE).</summary>
-    internal static unsafe int daa(int owner, _GUID* iid, void** ppvObj)
+    internal static unsafe int QueryInterfaceOleViewOwner(int owner, _GUID* iid, void** ppvObj)
     {
         if (ppvObj != null)
         {
@@ -83,13 +83,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The OLE frame of the owner: none.</summary>
-    internal static unsafe void* cwo(int owner)
+    internal static unsafe void* GetOwnerOleFrame(int owner)
     {
         return null;
     }
 
     /// <summary>The IHncOleFrame interface of an OLE frame (null stays null).</summary>
-    internal static unsafe IHncOleFrame* cus(CHncOleFrame* frame)
+    internal static unsafe IHncOleFrame* ToHncOleFrame(CHncOleFrame* frame)
     {
         return (IHncOleFrame*)frame;
     }

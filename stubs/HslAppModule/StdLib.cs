@@ -10,7 +10,7 @@ internal unsafe partial class Module1
     /// basic_string::_Tidy: frees the heap buffer when the string was built and had one (moving the
     /// first newSize units back inline), then marks the string inline with length newSize.
     /// </summary>
-    internal static unsafe void cmw(std.dr* n, bool built, uint newSize)
+    internal static unsafe void TidyString(std.dr* n, bool built, uint newSize)
     {
         if (built && *(uint*)((nint)n + 20) >= 8u)
         {
@@ -30,7 +30,7 @@ internal unsafe partial class Module1
     /// basic_string::assign(ptr, count): copies count units and a terminator, growing the buffer
     /// when the capacity is too small.
     /// </summary>
-    internal static unsafe std.dr* cmv(std.dr* n, ushort* _Ptr, uint count)
+    internal static unsafe std.dr* AssignString(std.dr* n, ushort* _Ptr, uint count)
     {
         uint capacity = *(uint*)((nint)n + 20);
         if (count > capacity)
@@ -55,7 +55,7 @@ internal unsafe partial class Module1
     /// basic_string::assign(right, pos, count): at most count units of _Right from pos on. A pos
     /// past the end of _Right throws, as out_of_range does.
     /// </summary>
-    internal static unsafe std.dr* cmv(std.dr* n, std.dr* _Right, uint pos, uint count)
+    internal static unsafe std.dr* AssignString(std.dr* n, std.dr* _Right, uint pos, uint count)
     {
         uint size = *(uint*)((nint)_Right + 16);
         if (pos > size)
@@ -67,34 +67,34 @@ internal unsafe partial class Module1
             count = size - pos;
         }
         ushort* source = *(uint*)((nint)_Right + 20) >= 8u ? *(ushort**)_Right : (ushort*)_Right;
-        return cmv(n, source + pos, count);
+        return AssignString(n, source + pos, count);
     }
 
     /// <summary>
     /// _Container_base0::_Swap_all: the release build keeps no iterator list, so nothing to do.
     /// </summary>
-    internal static unsafe void cuq(std._Container_base0* n, std._Container_base0* _Right)
+    internal static unsafe void SwapAll(std._Container_base0* n, std._Container_base0* _Right)
     {
     }
 
     /// <summary>
     /// _Container_base0::_Orphan_all: nothing to do in the release build.
     /// </summary>
-    internal static unsafe void cup(std._Container_base0* n)
+    internal static unsafe void OrphanAll(std._Container_base0* n)
     {
     }
 
     /// <summary>
     /// std::exception destructor: the stand-in exceptions own no message string.
     /// </summary>
-    internal static unsafe void dtx(std.exception* n)
+    internal static unsafe void DestroyException(std.exception* n)
     {
     }
 
     /// <summary>
     /// vector&lt;int&gt;::_Reserve: makes room for count more elements.
     /// </summary>
-    internal static unsafe void cng(std.fe* n, uint count)
+    internal static unsafe void ReserveVector(std.fe* n, uint count)
     {
         ReserveSlots(n, count, 4u);
     }
@@ -102,38 +102,38 @@ internal unsafe partial class Module1
     /// <summary>
     /// vector&lt;IClipboardSite*&gt;::_Reserve: makes room for count more elements.
     /// </summary>
-    internal static unsafe void cnp(std.db* n, uint count)
+    internal static unsafe void ReserveVector(std.db* n, uint count)
     {
         ReserveSlots(n, count, 4u);
     }
 
     // vector destructors (_Tidy): free the storage and zero first, last and end.
-    internal static unsafe void cmz(std.fh* n)
+    internal static unsafe void TidyVector(std.fh* n)
     {
         FreeSlots(n);
     }
 
-    internal static unsafe void cnf(std.fu* n)
+    internal static unsafe void TidyVector(std.fu* n)
     {
         FreeSlots(n);
     }
 
-    internal static unsafe void cnh(std.fe* n)
+    internal static unsafe void TidyVector(std.fe* n)
     {
         FreeSlots(n);
     }
 
-    internal static unsafe void cni(std.ee* n)
+    internal static unsafe void TidyVector(std.ee* n)
     {
         FreeSlots(n);
     }
 
-    internal static unsafe void cnu(std.gq* n)
+    internal static unsafe void TidyVector(std.gq* n)
     {
         FreeSlots(n);
     }
 
-    internal static unsafe void cnw(std.gr* n)
+    internal static unsafe void TidyVector(std.gr* n)
     {
         FreeSlots(n);
     }

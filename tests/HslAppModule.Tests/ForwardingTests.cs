@@ -17,12 +17,12 @@ namespace HslAppModule.Tests
             site.Answers["CreateFrame"] = frame;
             using (NativeSite proxy = new NativeSite(site.Site))
             {
-                IHslFrame* result = Module1.bxw(proxy.As<HslAppSiteProxy>(), true, false);
+                IHslFrame* result = Module1.HslAppSite_CreateFrame(proxy.As<HslAppSiteProxy>(), true, false);
                 Assert.True(result == (IHslFrame*)((byte*)frame.GetNativeFrame() + 68));
                 Assert.Equal(new[] { "CreateFrame(True,False)" }, site.Calls);
 
                 site.Answers["CreateFrame"] = null;
-                Assert.True(Module1.bxw(proxy.As<HslAppSiteProxy>(), true, true) == null);
+                Assert.True(Module1.HslAppSite_CreateFrame(proxy.As<HslAppSiteProxy>(), true, true) == null);
             }
         }
 
@@ -35,11 +35,11 @@ namespace HslAppModule.Tests
             {
                 int input = 3;
                 int value = -1;
-                Assert.Equal(1, Module1.bxp(proxy.As<HslAppPropertySiteProxy>(), 15u, &input, &value));
+                Assert.Equal(1, Module1.HslAppPropertySite_GetProperty(proxy.As<HslAppPropertySiteProxy>(), 15u, &input, &value));
                 Assert.Equal(42, value);
 
                 value = -1;
-                Assert.Equal(0, Module1.bxp(proxy.As<HslAppPropertySiteProxy>(), 14u, &input, &value));
+                Assert.Equal(0, Module1.HslAppPropertySite_GetProperty(proxy.As<HslAppPropertySiteProxy>(), 14u, &input, &value));
                 Assert.Equal(-1, value);
                 Assert.Equal(new[] { "GetProperty(15,3)" }, site.Calls);
             }
@@ -52,11 +52,11 @@ namespace HslAppModule.Tests
             using (NativeSite proxy = new NativeSite(site.Site))
             {
                 HslAutoSaveProxy* autoSave = proxy.As<HslAutoSaveProxy>();
-                Module1.byf(autoSave, true, 300, false, 600);
-                Module1.byi(autoSave, 2);
-                Module1.byl(autoSave, 0);
-                Module1.byk(autoSave, 0x80000000u);
-                Module1.byh(autoSave);
+                Module1.HslAutoSave_Init(autoSave, true, 300, false, 600);
+                Module1.HslAutoSave_SetIdle(autoSave, 2);
+                Module1.HslAutoSave_SetForced(autoSave, 0);
+                Module1.HslAutoSave_SetIdleTime(autoSave, 0x80000000u);
+                Module1.HslAutoSave_Pause(autoSave);
                 Assert.Equal(new[] { "Init(True,300,False,600)", "SetIdle(True)", "SetForced(False)", "SetIdleTime(-2147483648)", "Pause()" }, site.Calls);
             }
         }
@@ -67,7 +67,7 @@ namespace HslAppModule.Tests
             Recorder<IHslAudioRecorderSite> site = new Recorder<IHslAudioRecorderSite>();
             using (NativeSite recorder = new NativeSite(site.Site))
             {
-                Module1.bye(recorder.As<CHslAudioRecorderSite>());
+                Module1.HslAudioRecorderSite_OnNotifyStop(recorder.As<CHslAudioRecorderSite>());
                 Assert.Equal(new[] { "OnNotifyStop()" }, site.Calls);
             }
         }
@@ -81,18 +81,18 @@ namespace HslAppModule.Tests
             using (NativeSite proxy = new NativeSite(site.Site))
             {
                 HslFrameSiteProxy* frameSite = proxy.As<HslFrameSiteProxy>();
-                Assert.True(Module1.byz(frameSite, 2, true));
-                Assert.True(Module1.bzu(frameSite, 1, 2, 3, 4) == (HWND__*)0x5150);
-                Module1.bzc(frameSite);
+                Assert.True(Module1.HslFrameSite_InitLayout(frameSite, 2, true));
+                Assert.True(Module1.HslFrameSite_ShowPresenterFrame(frameSite, 1, 2, 3, 4) == (HWND__*)0x5150);
+                Module1.HslFrameSite_SetActiveShowView(frameSite);
                 fixed (char* caption = "Slides 1")
                 {
-                    Module1.cab(frameSite, (ushort*)caption);
-                    Module1.cak(frameSite, 40, (ushort*)caption);
+                    Module1.HslFrameSite_SetCaption(frameSite, (ushort*)caption);
+                    Module1.HslFrameSite_ProgressStatus(frameSite, 40, (ushort*)caption);
                 }
                 ushort empty = 0;
-                Module1.cak(frameSite, 50, &empty);
-                Module1.cak(frameSite, 60, null);
-                Module1.can(frameSite, 0xFFFFFFFFu);
+                Module1.HslFrameSite_ProgressStatus(frameSite, 50, &empty);
+                Module1.HslFrameSite_ProgressStatus(frameSite, 60, null);
+                Module1.HslFrameSite_UpdateTranslateData(frameSite, 0xFFFFFFFFu);
                 Assert.Equal(new[] { "InitLayout(2,True)", "ShowPresenterFrame(1,2,3,4)", "SetActiveShowView()", "SetCaption(Slides 1)",
                     "ProgressStatus(40,Slides 1)", "ProgressStatus(50,)", "ProgressStatus(60,)", "UpdateTranslateData(-1)" }, site.Calls);
             }
@@ -104,7 +104,7 @@ namespace HslAppModule.Tests
             using (NativeSite proxy = new NativeSite(null))
             {
                 *(int*)proxy.At(8) = 0x2468;
-                Assert.True(Module1.cad(proxy.As<HslFrameSiteProxy>()) == (HncFrameAutomation.IFrameAutomationSite*)0x2468);
+                Assert.True(Module1.HslFrameSite_GetFrameAutomationSite(proxy.As<HslFrameSiteProxy>()) == (HncFrameAutomation.IFrameAutomationSite*)0x2468);
             }
         }
 
@@ -212,9 +212,9 @@ namespace HslAppModule.Tests
             {
                 CHslWorkspaceUISite* n = workspace.As<CHslWorkspaceUISite>();
                 Module1.HslWorkspaceUISite_Update(n, 4, true);
-                Module1.cgr(n, 4, false);
-                Assert.True(Module1.cgs(n, 4));
-                Assert.True(Module1.cgz(n));
+                Module1.HslWorkspaceUISite_Show(n, 4, false);
+                Assert.True(Module1.HslWorkspaceUISite_IsVisible(n, 4));
+                Assert.True(Module1.HslWorkspaceUISite_OnEndAnimationProgress(n));
                 Assert.Equal(new[] { "Update(4,True)", "Show(4,False)", "IsVisible(4)", "OnEndAnimationProgress()" }, site.Calls);
             }
         }
@@ -238,8 +238,8 @@ namespace HslAppModule.Tests
             using (NativeSite notifier = new NativeSite(site.Site))
             {
                 CHslNotifyPropertyChanged* n = notifier.As<CHslNotifyPropertyChanged>();
-                Module1.cbt(n, (HslPropertyChangeType)12);
-                Module1.cch(n);
+                Module1.HslNotifyPropertyChanged_NotifyChangeProperty(n, (HslPropertyChangeType)12);
+                Module1.HslNotifyPropertyChanged_AddSlideSection(n);
                 Module1.HslNotifyPropertyChanged_RemoveSlideSection(n);
                 Assert.Equal(new[] { "NotifyChangeProperty(12)", "AddSlideSection()", "RemoveSlideSection()" }, site.Calls);
             }
@@ -250,16 +250,16 @@ namespace HslAppModule.Tests
         {
             using (NativeSite none = new NativeSite(null))
             {
-                Module1.byf(none.As<HslAutoSaveProxy>(), true, 1, true, 2);
+                Module1.HslAutoSave_Init(none.As<HslAutoSaveProxy>(), true, 1, true, 2);
                 Module1.HslRulerUpdate_InvalidateRect(none.As<CHslRulerUpdate>(), 1, null);
                 Module1.CHslSmartTagCtrl_Hide(none.As<HslAppModule.CHslSmartTagCtrl>());
                 Module1.HslPresenterSite_ChangePage(none.As<HslPresenterSiteProxy>(), 1);
-                Module1.cbt(none.As<CHslNotifyPropertyChanged>(), (HslPropertyChangeType)1);
+                Module1.HslNotifyPropertyChanged_NotifyChangeProperty(none.As<CHslNotifyPropertyChanged>(), (HslPropertyChangeType)1);
                 Module1.HslViewUpdate_ChangePage(none.As<CHslViewUpdate>(), 1);
-                Assert.True(Module1.bxw(none.As<HslAppSiteProxy>(), true, true) == null);
-                Assert.False(Module1.byz(none.As<HslFrameSiteProxy>(), 1, true));
-                Assert.True(Module1.bzu(none.As<HslFrameSiteProxy>(), 1, 2, 3, 4) == null);
-                Assert.False(Module1.cgs(none.As<CHslWorkspaceUISite>(), 1));
+                Assert.True(Module1.HslAppSite_CreateFrame(none.As<HslAppSiteProxy>(), true, true) == null);
+                Assert.False(Module1.HslFrameSite_InitLayout(none.As<HslFrameSiteProxy>(), 1, true));
+                Assert.True(Module1.HslFrameSite_ShowPresenterFrame(none.As<HslFrameSiteProxy>(), 1, 2, 3, 4) == null);
+                Assert.False(Module1.HslWorkspaceUISite_IsVisible(none.As<CHslWorkspaceUISite>(), 1));
                 Assert.True(Module1.HslViewSite_GetFrameSite(none.As<HslViewSite>()) == null);
                 Assert.False(Module1.HslShowControlManagerSite_IsConnectRemoteService(none.As<HslShowControlManagerSiteProxy>()));
                 // The zoom falls back to 1, never to 0.

@@ -31,7 +31,7 @@ namespace HslAppModule.Tests
     }
 
     /// <summary>
-    /// The copy, free, set and get helpers of a handle slot, shown on the app property site's (ek).
+    /// The copy, free, set and get helpers of a handle slot, shown on the app property site's (HslAppPropertySiteCliHandle).
     /// </summary>
     public unsafe class HandleHelperTests
     {
@@ -54,13 +54,13 @@ namespace HslAppModule.Tests
             IHslAppPropertySiteCli site = new Recorder<IHslAppPropertySiteCli>().Site;
             int original = Slot(site);
             int copy = 0;
-            Module1.cik((ek*)&copy, (ek*)&original);
+            Module1.CopyHslAppPropertySiteCliHandle((HslAppPropertySiteCliHandle*)&copy, (HslAppPropertySiteCliHandle*)&original);
             Assert.NotEqual(original, copy);
-            Assert.Same(site, Module1.cin((ek*)&copy));
+            Assert.Same(site, Module1.GetHslAppPropertySiteCli((HslAppPropertySiteCliHandle*)&copy));
 
-            Module1.cil((ek*)&original);
+            Module1.FreeHslAppPropertySiteCliHandle((HslAppPropertySiteCliHandle*)&original);
             Assert.Equal(0, original);
-            Assert.Same(site, Module1.cin((ek*)&copy));
+            Assert.Same(site, Module1.GetHslAppPropertySiteCli((HslAppPropertySiteCliHandle*)&copy));
             Free(copy);
         }
 
@@ -69,9 +69,9 @@ namespace HslAppModule.Tests
         {
             int* slot = stackalloc int[1];
             *slot = Slot(new Recorder<IHslAppPropertySiteCli>().Site);
-            Module1.cil((ek*)slot);
-            Assert.Throws<InvalidOperationException>(() => Module1.cil((ek*)slot));
-            Assert.Throws<InvalidOperationException>(() => Module1.cin((ek*)slot));
+            Module1.FreeHslAppPropertySiteCliHandle((HslAppPropertySiteCliHandle*)slot);
+            Assert.Throws<InvalidOperationException>(() => Module1.FreeHslAppPropertySiteCliHandle((HslAppPropertySiteCliHandle*)slot));
+            Assert.Throws<InvalidOperationException>(() => Module1.GetHslAppPropertySiteCli((HslAppPropertySiteCliHandle*)slot));
         }
 
         [Fact]
@@ -81,13 +81,13 @@ namespace HslAppModule.Tests
             IHslAppPropertySiteCli second = new Recorder<IHslAppPropertySiteCli>().Site;
             int slot = Slot(first);
             int copy = 0;
-            Module1.cik((ek*)&copy, (ek*)&slot);
+            Module1.CopyHslAppPropertySiteCliHandle((HslAppPropertySiteCliHandle*)&copy, (HslAppPropertySiteCliHandle*)&slot);
             int before = slot;
 
-            Assert.True(Module1.cim((ek*)&slot, second) == (ek*)&slot);
+            Assert.True(Module1.SetHslAppPropertySiteCli((HslAppPropertySiteCliHandle*)&slot, second) == (HslAppPropertySiteCliHandle*)&slot);
             Assert.Equal(before, slot);
-            Assert.Same(second, Module1.cin((ek*)&slot));
-            Assert.Same(first, Module1.cin((ek*)&copy));
+            Assert.Same(second, Module1.GetHslAppPropertySiteCli((HslAppPropertySiteCliHandle*)&slot));
+            Assert.Same(first, Module1.GetHslAppPropertySiteCli((HslAppPropertySiteCliHandle*)&copy));
             Free(slot);
             Free(copy);
         }
@@ -97,7 +97,7 @@ namespace HslAppModule.Tests
         {
             int* slot = stackalloc int[1];
             *slot = Slot("not a site");
-            Assert.Throws<InvalidCastException>(() => Module1.cin((ek*)slot));
+            Assert.Throws<InvalidCastException>(() => Module1.GetHslAppPropertySiteCli((HslAppPropertySiteCliHandle*)slot));
             Free(*slot);
         }
     }

@@ -6,7 +6,7 @@ using Xunit;
 namespace HslAppModule.Tests
 {
     /// <summary>
-    /// bxy reads the machine's clock, so each date runs the example (which calls bxy as the engine
+    /// HslAppSite_GetLunarDate reads the machine's clock, so each date runs the example (which calls HslAppSite_GetLunarDate as the engine
     /// does) under faketime and reads its first line.
     /// </summary>
     public class LunarDateTests
@@ -56,7 +56,7 @@ namespace HslAppModule.Tests
         [Fact]
         public unsafe void NullBufferAnswersZero()
         {
-            Assert.Equal(0, Module1.bxy(null, null));
+            Assert.Equal(0, Module1.HslAppSite_GetLunarDate(null, null));
         }
     }
 }

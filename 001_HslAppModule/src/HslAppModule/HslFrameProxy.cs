@@ -2,7 +2,7 @@ namespace HslAppModule
 {
     /// <summary>
     /// Managed side of one native frame. The frame is made once, when the proxy is made, and
-    /// handed back unchanged to the engine (see Module1.bxw).
+    /// handed back unchanged to the engine (see Module1.HslAppSite_CreateFrame).
     /// </summary>
     unsafe public class HslFrameProxy
     {
@@ -10,8 +10,8 @@ namespace HslAppModule
 
         unsafe public HslFrameProxy()
         {
-            // bxm gives null when the allocation fails; GetNativeFrame then returns null too.
-            m_NativeFrame = Module1.bxm();
+            // NewHslFrame gives null when the allocation fails; GetNativeFrame then returns null too.
+            m_NativeFrame = Module1.NewHslFrame();
         }
 
         unsafe public CHslFrame* GetNativeFrame()
