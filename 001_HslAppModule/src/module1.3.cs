@@ -201,7 +201,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same move as MoveVector.
+    /// Same move as the MoveVector of std.fh above.
     /// </summary>
     internal static unsafe std.fu* MoveVector(std.fu* n,std.fu* _Right)
     {
@@ -224,7 +224,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same move as MoveVector.
+    /// Same move as the MoveVector of std.fh above.
     /// </summary>
     internal static unsafe std.fe* MoveVector(std.fe* n,std.fe* _Right)
     {
@@ -352,8 +352,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same append as PushBack, for an array of IClipboardSite pointers. Only the 4-byte pointer value
-    /// is copied into the new slot.
+    /// Same append as the int PushBack above, for an array of IClipboardSite pointers. Only the
+    /// 4-byte pointer value is copied into the new slot.
     /// </summary>
     internal static unsafe void PushBack(std.db* n,HncOfficeUtil.IClipboardSite** _Val)
     {
@@ -361,7 +361,7 @@ internal partial class Module1
         bool isInside = !((nuint)(nint)_Val >= last) && !((uint)(*(int*)n) > (nuint)(nint)_Val);
         if (isInside)
         {
-            // The index is taken before growth for the same reason as in PushBack.
+            // The index is taken before growth for the same reason as in the int PushBack.
             nint index = ((nint)_Val - *(int*)n) >> 2;
             if ((int)last == *(int*)((nint)n + 8))
             {
