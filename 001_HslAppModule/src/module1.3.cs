@@ -9,42 +9,42 @@ internal partial class Module1
     // IHslWorkspaceUISite.UpdateAll(bool bViewUpdate)
     internal static unsafe void HslWorkspaceUISite_UpdateAll(CHslWorkspaceUISite* n,[MarshalAs(UnmanagedType.U1)] bool bViewUpdate)
     {
-        CHslWorkspaceUISite* r = (CHslWorkspaceUISite*)((nint)n + 4);
-        // The object GetHslWorkspaceSite returns for the site at offset 4 may be null. In that case the
-        // notification is dropped.
-        if (GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r) != null)
+        HslWorkspaceSiteHandle* r = (HslWorkspaceSiteHandle*)((nint)n + 4);
+        // The object GetHslWorkspaceSite returns for the site at offset 4 may be null. In that case
+        // the notification is dropped.
+        if (GetHslWorkspaceSite(r) != null)
         {
-            GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r).UpdateAll(bViewUpdate);
+            GetHslWorkspaceSite(r).UpdateAll(bViewUpdate);
         }
     }
 
     // IHslWorkspaceUISite.UpdateChangeShapeSelection()
     internal static unsafe void HslWorkspaceUISite_UpdateChangeShapeSelection(CHslWorkspaceUISite* n)
     {
-        CHslWorkspaceUISite* r = (CHslWorkspaceUISite*)((nint)n + 4);
-        if (GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r) != null)
+        HslWorkspaceSiteHandle* r = (HslWorkspaceSiteHandle*)((nint)n + 4);
+        if (GetHslWorkspaceSite(r) != null)
         {
-            GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r).UpdateChangeShapeSelection();
+            GetHslWorkspaceSite(r).UpdateChangeShapeSelection();
         }
     }
 
     // IHslWorkspaceUISite.NotifyTranslateProgressChanged()
     internal static unsafe void HslWorkspaceUISite_NotifyTranslateProgressChanged(CHslWorkspaceUISite* n)
     {
-        CHslWorkspaceUISite* r = (CHslWorkspaceUISite*)((nint)n + 4);
-        if (GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r) != null)
+        HslWorkspaceSiteHandle* r = (HslWorkspaceSiteHandle*)((nint)n + 4);
+        if (GetHslWorkspaceSite(r) != null)
         {
-            GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r).NotifyTranslateProgressChanged();
+            GetHslWorkspaceSite(r).NotifyTranslateProgressChanged();
         }
     }
 
     // IHslWorkspaceUISite.Show(int id,bool isShow)
     internal static unsafe void HslWorkspaceUISite_Show(CHslWorkspaceUISite* n,int id,[MarshalAs(UnmanagedType.U1)] bool isShow)
     {
-        CHslWorkspaceUISite* r = (CHslWorkspaceUISite*)((nint)n + 4);
-        if (GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r) != null)
+        HslWorkspaceSiteHandle* r = (HslWorkspaceSiteHandle*)((nint)n + 4);
+        if (GetHslWorkspaceSite(r) != null)
         {
-            GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r).Show(id,isShow);
+            GetHslWorkspaceSite(r).Show(id,isShow);
         }
     }
 
@@ -52,10 +52,10 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HslWorkspaceUISite_IsVisible(CHslWorkspaceUISite* n,int id)
     {
-        CHslWorkspaceUISite* r = (CHslWorkspaceUISite*)((nint)n + 4);
-        if (GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r) != null)
+        HslWorkspaceSiteHandle* r = (HslWorkspaceSiteHandle*)((nint)n + 4);
+        if (GetHslWorkspaceSite(r) != null)
         {
-            return GetHslWorkspaceSite((HslWorkspaceSiteHandle*)r).IsVisible(id);
+            return GetHslWorkspaceSite(r).IsVisible(id);
         }
         // With no object from GetHslWorkspaceSite, the item is reported as not visible.
         return false;
