@@ -1,7 +1,8 @@
 using System.Runtime.InteropServices;
 
-// The handle slots of the native site objects: each holds the GCHandle of one managed object as
-// a 4-byte int. Module1 copies, frees, sets and reads them (CopyHslAppPropertySiteCliHandle..GetHslAppPropertySiteCli and the like).
+// The handle slots of the native site objects: each holds the GCHandle of one managed object as a
+// 4-byte int. Module1 copies, frees, sets and reads them
+// (CopyHslAppPropertySiteCliHandle..GetHslAppPropertySiteCli and the like).
 
 /// <summary>Handle to an HslAppModule.IHslAppPropertySiteCli.</summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]

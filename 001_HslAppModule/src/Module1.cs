@@ -14,8 +14,8 @@ internal unsafe partial class Module1
         _atexit_m((delegate*<void>)(&ExitCleanup));
     }
     internal static unsafe void ExitCleanup() {
-        // Runs at process exit, registered by RegisterExitCleanup. No static native object of this module is left
-        // to destroy at that point, so it does nothing.
+        // Runs at process exit, registered by RegisterExitCleanup. No static native object of this
+        // module is left to destroy at that point, so it does nothing.
     }
     internal static unsafe void delete(void* pointer, void* placement) {
     }
@@ -37,9 +37,10 @@ internal unsafe partial class Module1
         DestroyTagHncParam((tagHNCPARAM*)param);
     }
     internal static unsafe CHslFrame* NewHslFrame() {
-        // Allocates the 144-byte native frame and runs ConstructHslFrame on it. If ConstructHslFrame throws, the raw memory is
-        // freed and the exception is rethrown, so a failed construction does not leak. A null
-        // allocation yields a null frame instead of calling ConstructHslFrame.
+        // Allocates the 144-byte native frame and runs ConstructHslFrame on it. If
+        // ConstructHslFrame throws, the raw memory is freed and the exception is rethrown, so a
+        // failed construction does not leak. A null allocation yields a null frame instead of
+        // calling ConstructHslFrame.
         CHslFrame* memory = (CHslFrame*)@new(144u);
         try {
             CHslFrame* frame;
@@ -70,8 +71,8 @@ internal unsafe partial class Module1
         GetHslAppPropertySiteCli((HslAppPropertySiteCliHandle*)((nint)proxy + 4)).RegWriteValue();
     }
     internal static unsafe void HslAppPropertySite_DeleteFont(HslAppModule.HslAppPropertySiteProxy* proxy) {
-        // The font pointer lives at offset 8. After DestroyHncFont and delete, the slot is zeroed so a second
-        // call finds null and does nothing.
+        // The font pointer lives at offset 8. After DestroyHncFont and delete, the slot is zeroed
+        // so a second call finds null and does nothing.
         CHncFont* font = (CHncFont*)*(int*)((nint)proxy + 8);
         if (font != null) {
             DestroyHncFont(font);
@@ -224,8 +225,8 @@ internal unsafe partial class Module1
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HslFrameSite_InitLayout(HslAppModule.HslFrameSiteProxy* proxy, int layoutType, [MarshalAs(UnmanagedType.U1)] bool isAttach) {
-        // The layout callbacks test ToHslFrameSiteCli but call through GetHslFrameSiteCli. Both are read from the same offset-4
-        // slot.
+        // The layout callbacks test ToHslFrameSiteCli but call through GetHslFrameSiteCli. Both are
+        // read from the same offset-4 slot.
         if (ToHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
             return GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).InitLayout(layoutType, isAttach);
         }

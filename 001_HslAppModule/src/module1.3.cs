@@ -183,7 +183,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// A null pointer means nothing is owned. Otherwise DestroyColorEffect runs before the memory is freed.
+    /// A null pointer means nothing is owned. Otherwise DestroyColorEffect runs before the memory
+    /// is freed.
     /// </summary>
     internal static unsafe void DestroyOwningPointer(std.dy* n)
     {
@@ -475,7 +476,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same copy, free, set and get pattern as CopyHslAppPropertySiteCliHandle to GetHslAppPropertySiteCli, for IHslAppSiteCli.
+    /// Same copy, free, set and get pattern as CopyHslAppPropertySiteCliHandle to
+    /// GetHslAppPropertySiteCli, for IHslAppSiteCli.
     /// </summary>
     [SpecialName]
     internal static unsafe HslAppSiteCliHandle* CopyHslAppSiteCliHandle(HslAppSiteCliHandle* n,HslAppSiteCliHandle* r)

@@ -31,7 +31,8 @@ namespace HslAppModule.Tests
     }
 
     /// <summary>
-    /// The copy, free, set and get helpers of a handle slot, shown on the app property site's (HslAppPropertySiteCliHandle).
+    /// The copy, free, set and get helpers of a handle slot, shown on the app property site's
+    /// HslAppPropertySiteCliHandle.
     /// </summary>
     public unsafe class HandleHelperTests
     {

@@ -6,8 +6,8 @@ using Xunit;
 namespace HslAppModule.Tests
 {
     /// <summary>
-    /// HslAppSite_GetLunarDate reads the machine's clock, so each date runs the example (which calls HslAppSite_GetLunarDate as the engine
-    /// does) under faketime and reads its first line.
+    /// HslAppSite_GetLunarDate reads the machine's clock, so each date runs the example (which
+    /// calls HslAppSite_GetLunarDate as the engine does) under faketime and reads its first line.
     /// </summary>
     public class LunarDateTests
     {
