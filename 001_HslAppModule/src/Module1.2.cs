@@ -1369,8 +1369,8 @@ unsafe partial class Module1
 			// Two int flags become bools, where any nonzero value means true, and go to the host's
 			// reset-page update.
 			GetHslViewUpdateCli(callbacks).UpdateResetPage(
-				(bool)(isAsync != 0),
-				(bool)(isNotInvalidate != 0)
+				isAsync != 0,
+				isNotInvalidate != 0
 			);
 		}
 	}
@@ -1387,7 +1387,7 @@ unsafe partial class Module1
 		{
 			// A nonzero isReDraw requests a redraw when the page changes.
 			GetHslViewUpdateCli(callbacks).UpdateChangePage(
-				(bool)(isReDraw != 0)
+				isReDraw != 0
 			);
 		}
 	}

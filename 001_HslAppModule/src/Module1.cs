@@ -11,7 +11,7 @@ internal unsafe partial class Module1
     }
     internal static unsafe void RegisterExitCleanup() {
         // Registers ExitCleanup to run at process exit through the CRT atexit list.
-        _atexit_m((delegate*<void>)(&ExitCleanup));
+        _atexit_m(&ExitCleanup);
     }
     internal static unsafe void ExitCleanup() {
         // Runs at process exit, registered by RegisterExitCleanup. No static native object of this
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
             return frame;
         } catch {
             if (memory != null) {
-                delete((void*)memory);
+                delete(memory);
             }
             throw;
         }
@@ -76,7 +76,7 @@ internal unsafe partial class Module1
         CHncFont* font = (CHncFont*)*(int*)((nint)proxy + 8);
         if (font != null) {
             DestroyHncFont(font);
-            delete((void*)font);
+            delete(font);
             *(int*)((nint)proxy + 8) = 0;
         }
     }
@@ -420,7 +420,7 @@ internal unsafe partial class Module1
         if (GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)) != null) {
             // A null or empty native string is sent as string.Empty, so ProgressStatus never
             // receives null text from here.
-            if (text != null && (uint)*text != 0) {
+            if (text != null && *text != 0) {
                 GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ProgressStatus(value, HncBaseModule.MarshalUtil.ToNetString(text));
             } else {
                 GetHslFrameSiteCli((HslFrameSiteCliHandle*)((nint)proxy + 4)).ProgressStatus(value, string.Empty);

@@ -192,7 +192,7 @@ internal partial class Module1
         if (ptr != null)
         {
             DestroyColorEffect(ptr);
-            delete((void*)ptr);
+            delete(ptr);
         }
     }
 
@@ -280,7 +280,7 @@ internal partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)target,(void*)target);
+                    delete(target,target);
                 }
             }
             *(int*)((nint)n + 4) = *(int*)((nint)n + 4) + 4;
@@ -307,7 +307,7 @@ internal partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)target,(void*)target);
+                    delete(target,target);
                 }
             }
             *(int*)((nint)n + 4) = *(int*)((nint)n + 4) + 4;
@@ -383,7 +383,7 @@ internal partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)target,(void*)target);
+                    delete(target,target);
                 }
             }
             *(int*)((nint)n + 4) = *(int*)((nint)n + 4) + 4;
@@ -471,7 +471,7 @@ internal partial class Module1
         if (ptr != null)
         {
             DestroyHslFontHelper(ptr);
-            delete((void*)ptr);
+            delete(ptr);
         }
     }
 
@@ -570,7 +570,7 @@ internal partial class Module1
 
     internal static unsafe int HncOleView_QueryInterface(go.XHncOleView* n,_GUID* iid,void** ppvObj)
     {
-        return (int)QueryInterfaceOleViewOwner(*(int*)((nint)n + 4),iid,ppvObj);
+        return QueryInterfaceOleViewOwner(*(int*)((nint)n + 4),iid,ppvObj);
     }
 
     /// <summary>
