@@ -90,7 +90,7 @@ internal partial class Module1
     /// Copy construction. The words at offsets 16 and 20 are zeroed before TidyString runs on n.
     /// </summary>
     [SpecialName]
-    internal static unsafe std.dr* ConstructString(std.dr* n,std.dr* _Right)
+    internal static unsafe std.wstring* ConstructString(std.wstring* n,std.wstring* _Right)
     {
         *(int*)((nint)n + 16) = 0;
         *(int*)((nint)n + 20) = 0;
@@ -104,7 +104,7 @@ internal partial class Module1
     /// Builds the string from a zero-terminated UTF-16 buffer. _Ptr is read at once, so it must
     /// point at readable memory.
     /// </summary>
-    internal static unsafe std.dr* ConstructString(std.dr* n,ushort* _Ptr)
+    internal static unsafe std.wstring* ConstructString(std.wstring* n,ushort* _Ptr)
     {
         *(int*)((nint)n + 16) = 0;
         *(int*)((nint)n + 20) = 0;
@@ -132,7 +132,7 @@ internal partial class Module1
         return n;
     }
 
-    internal static unsafe void DestroyString(std.dr* n)
+    internal static unsafe void DestroyString(std.wstring* n)
     {
         TidyString(n,true,0u);
     }

@@ -62,7 +62,7 @@ namespace std
     /// length at 16 and the capacity at 20. Up to 7 units stay inline.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    public struct dr { }
+    public struct wstring { }
 
     /// <summary>vector of IClipboardSite pointers: first, last, end.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 12)]

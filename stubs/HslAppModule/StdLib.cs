@@ -10,7 +10,7 @@ internal unsafe partial class Module1
     /// basic_string::_Tidy: frees the heap buffer when the string was built and had one (moving the
     /// first newSize units back inline), then marks the string inline with length newSize.
     /// </summary>
-    internal static unsafe void TidyString(std.dr* n, bool built, uint newSize)
+    internal static unsafe void TidyString(std.wstring* n, bool built, uint newSize)
     {
         if (built && *(uint*)((nint)n + 20) >= 8u)
         {
@@ -30,7 +30,7 @@ internal unsafe partial class Module1
     /// basic_string::assign(ptr, count): copies count units and a terminator, growing the buffer
     /// when the capacity is too small.
     /// </summary>
-    internal static unsafe std.dr* AssignString(std.dr* n, ushort* _Ptr, uint count)
+    internal static unsafe std.wstring* AssignString(std.wstring* n, ushort* _Ptr, uint count)
     {
         uint capacity = *(uint*)((nint)n + 20);
         if (count > capacity)
@@ -55,7 +55,7 @@ internal unsafe partial class Module1
     /// basic_string::assign(right, pos, count): at most count units of _Right from pos on. A pos
     /// past the end of _Right throws, as out_of_range does.
     /// </summary>
-    internal static unsafe std.dr* AssignString(std.dr* n, std.dr* _Right, uint pos, uint count)
+    internal static unsafe std.wstring* AssignString(std.wstring* n, std.wstring* _Right, uint pos, uint count)
     {
         uint size = *(uint*)((nint)_Right + 16);
         if (pos > size)
