@@ -386,7 +386,7 @@ namespace Hword
                     }
                     else if (newFrame.FrameWindow.Launcher.IsShow())
                     {
-                        //Active Frame 에 Launcher 가 켜져 있으면 Launcher를 최상위로 표시하고 활성화 (업무#17040)
+                        //Active Frame 에 Launcher 가 켜져 있으면 Launcher를 최상위로 표시하고 활성화
                         RestoreAndActiveFrame(newFrame);
                     }
                     else if (newFrame.Document == null)
@@ -543,7 +543,7 @@ namespace Hword
                         }
                     }
 
-                    // 업무#26246 파일로드 실패시 warningMessage 왔다갔다
+                    // 파일로드 실패시 warningMessage 왔다갔다
                     if (!IsLogOnDocOpen)
                     {
                         if (openFileFrame != null)

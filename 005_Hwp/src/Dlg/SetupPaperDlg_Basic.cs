@@ -168,8 +168,6 @@ namespace Hwp.Dlg
 			// int.MaxValue.
 			UpdatePaperInfo(true, paperInfo);
 
-			// BUG_FIX #15162
-
 			// 인쇄 가능한 영역보다 문단의 최소 가로 크기인 [1cm]가 작으면 설정 불가능.
 			if (IsValidPaperWidth(paperInfo) == false)
 			{
@@ -502,7 +500,7 @@ namespace Hwp.Dlg
 		{
 			// Gutter index 1 shows the two-sided captions. Any other choice shows the single-page
 			// ones.
-			if (m_PaperGutter.SelectedIndex == 1) // BUG_FIX #15,478
+			if (m_PaperGutter.SelectedIndex == 1)
 			{
 				AbstractControlGroup.Get("PaperLayoutDlg::IDC_STATIC_TWOSIDE_LEFT").Text = Resource.GetString("IDS_TWOSIDE_LEFT");
 				AbstractControlGroup.Get("PaperLayoutDlg::IDC_STATIC_TWOSIDE_RIGHT").Text = Resource.GetString("IDS_TWOSIDE_RIGHT");
@@ -533,7 +531,7 @@ namespace Hwp.Dlg
 					paper.guttertype = 0;  // gl_blank
 				else if (curSel == 1)
 					paper.guttertype = 1; // gl_gutter
-				else if (curSel == 2) // BUG_FIX #15,321 top은 2
+				else if (curSel == 2) // top은 2
 					paper.guttertype = 2;  // gl_top
 				else
 					paper.guttertype = -1; // DontCare
@@ -596,7 +594,7 @@ namespace Hwp.Dlg
 
 					// Any gutter value other than 0, 1 or 2 falls back to index 0.
 					if (paper.guttertype == 0 || paper.guttertype == 1 || paper.guttertype == 2)
-						m_PaperGutter.SelectedIndex = paper.guttertype; // BUG_FIX #15,321, top은 2
+						m_PaperGutter.SelectedIndex = paper.guttertype; // top은 2
 					else
 						m_PaperGutter.SelectedIndex = 0;
 				}
