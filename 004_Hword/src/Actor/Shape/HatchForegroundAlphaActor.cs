@@ -13,11 +13,11 @@ namespace Hword.Actor.Shape
     {
         protected override bool OnRun(RunEventArgs args)
         {
-            double num;
-            HncParameterSet set;
-            HncParameterSet set2;
-            HncParameterSet set3;
-            HncParameterSet set4;
+            double alpha;
+            HncParameterSet brushSet;
+            HncParameterSet hatchSet;
+            HncParameterSet shapeSet;
+            HncParameterSet fillSet;
             HwordFrame activeFrame = HwordFrameManager.Instance.ActiveFrame;
             if (activeFrame == null)
             {
@@ -35,48 +35,46 @@ namespace Hword.Actor.Shape
             }
             if (args.Sender is INumberEditable)
             {
-                num = (args.Sender as INumberEditable).Value;
+                alpha = (args.Sender as INumberEditable).Value;
             }
             else
             {
-                num = 0.0;
+                alpha = 0.0;
             }
-            HwordFrame frame2 = HwordFrameManager.Instance.ActiveFrame;
-            HwordAppModule.HwordMarkerProxy marker = frame2.Marker;
+            HwordAppModule.HwordMarkerProxy marker = activeFrame.Marker;
             HwordAppModule.SelectionType selectionType = marker.GetSelectionType();
-            bool flag = false;
-            HwordAppModule.SelectionType objA = selectionType;
-            if (objA == HwordAppModule.SelectionType.IssDrawing)
+            bool applied = false;
+            if (selectionType == HwordAppModule.SelectionType.IssDrawing)
             {
-                set = new HncParameterSet(0x8014);
-                set2 = new HncParameterSet(0x8012);
+                brushSet = new HncParameterSet(0x8014);
+                hatchSet = new HncParameterSet(0x8012);
                 // For drawings the value is scaled to a fraction: 30 becomes 0.3f.
-                set2.SetFloat(0xa004, 10, (float) (num / 100.0));
-                set.SetItemSet(0xa005, set2);
-                set.SetUInt(0xa002, 6, 4);
-                flag = frame2.ExecuteSetAction(0xd751, set);
-                set.Dispose();
-                set = null;
-                set2.Dispose();
-                set2 = null;
+                hatchSet.SetFloat(0xa004, 10, (float) (alpha / 100.0));
+                brushSet.SetItemSet(0xa005, hatchSet);
+                brushSet.SetUInt(0xa002, 6, 4);
+                applied = activeFrame.ExecuteSetAction(0xd751, brushSet);
+                brushSet.Dispose();
+                brushSet = null;
+                hatchSet.Dispose();
+                hatchSet = null;
             }
             else
             {
-                set3 = new HncParameterSet(0x22);
-                set4 = new HncParameterSet(110);
+                shapeSet = new HncParameterSet(0x22);
+                fillSet = new HncParameterSet(110);
                 // For shapes the value is rounded to one decimal and inverted: 30.04 becomes 30.0,
                 // so 70.0 is stored. This means the two paths send opposite senses of the same
                 // slider.
-                set4.SetDouble(0x207, 11, 100.0 - Math.Round(num, 1));
-                set3.SetItemSet(0x228, set4);
-                flag = frame2.ExecuteSetAction(0xd964, set3);
+                fillSet.SetDouble(0x207, 11, 100.0 - Math.Round(alpha, 1));
+                shapeSet.SetItemSet(0x228, fillSet);
+                applied = activeFrame.ExecuteSetAction(0xd964, shapeSet);
                 // Both sets are disposed only after ExecuteSetAction has returned.
-                set3.Dispose();
-                set3 = null;
-                set4.Dispose();
-                set4 = null;
+                shapeSet.Dispose();
+                shapeSet = null;
+                fillSet.Dispose();
+                fillSet = null;
             }
-            return flag;
+            return applied;
         }
     }
 }
