@@ -24,8 +24,7 @@ namespace Hword.Actor.Shape
             HwordFrame activeFrame = HwordFrameManager.Instance.ActiveFrame;
             HwordAppModule.HwordMarkerProxy marker = activeFrame.Marker;
             HwordAppModule.SelectionType selectionType = marker.GetSelectionType();
-            HwordAppModule.SelectionType objA = selectionType;
-            if (objA == HwordAppModule.SelectionType.IssDrawing)
+            if (selectionType == HwordAppModule.SelectionType.IssDrawing)
             {
                 base.ActionId = 0xd751;
             }
@@ -38,7 +37,7 @@ namespace Hword.Actor.Shape
 
         protected override HncParameterSet OnToParameterSet(ColorInfo colorInfo)
         {
-            HncParameterSet set3;
+            HncParameterSet colorSet;
             int id = base.ActionId;
             // A null colour yields null only on the drawing path.
             if (id == 0xd751)
@@ -47,26 +46,26 @@ namespace Hword.Actor.Shape
                 {
                     return null;
                 }
-                HncParameterSet set = new HncParameterSet(0x8014);
-                HncParameterSet set2 = new HncParameterSet(0x8012);
-                set3 = ParameterSetUtil.ToColorParameterSet(colorInfo);
+                HncParameterSet brushSet = new HncParameterSet(0x8014);
+                HncParameterSet hatchSet = new HncParameterSet(0x8012);
+                colorSet = ParameterSetUtil.ToColorParameterSet(colorInfo);
                 // Key 0xa003 carries the background colour; the foreground picker writes 0xa002
                 // here.
-                set2.SetItemSet(0xa003, set3);
-                set.SetUInt(0xa002, 6, 4);
-                set.SetItemSet(0xa005, set2);
-                set2.Dispose();
-                set2 = null;
-                return set;
+                hatchSet.SetItemSet(0xa003, colorSet);
+                brushSet.SetUInt(0xa002, 6, 4);
+                brushSet.SetItemSet(0xa005, hatchSet);
+                hatchSet.Dispose();
+                hatchSet = null;
+                return brushSet;
             }
-            HncParameterSet set4 = new HncParameterSet(0x22);
-            HncParameterSet set5 = new HncParameterSet(110);
+            HncParameterSet shapeSet = new HncParameterSet(0x22);
+            HncParameterSet fillSet = new HncParameterSet(110);
             // Key 0x206 is the background colour slot, beside 0x205 for the foreground.
-            set5.SetItemSet(0x206, Hword.Util.HwordParameterSetUtil.ToColorParameterSet(colorInfo));
-            set4.SetItemSet(0x228, set5);
-            set5.Dispose();
-            set5 = null;
-            return set4;
+            fillSet.SetItemSet(0x206, Hword.Util.HwordParameterSetUtil.ToColorParameterSet(colorInfo));
+            shapeSet.SetItemSet(0x228, fillSet);
+            fillSet.Dispose();
+            fillSet = null;
+            return shapeSet;
         }
     }
 }

@@ -25,8 +25,7 @@ namespace Hword.Actor.Shape
             HwordFrame activeFrame = HwordFrameManager.Instance.ActiveFrame;
             HwordAppModule.HwordMarkerProxy marker = activeFrame.Marker;
             HwordAppModule.SelectionType selectionType = marker.GetSelectionType();
-            HwordAppModule.SelectionType objA = selectionType;
-            if (objA == HwordAppModule.SelectionType.IssDrawing)
+            if (selectionType == HwordAppModule.SelectionType.IssDrawing)
             {
                 base.ActionId = 0xd751;
             }
@@ -46,7 +45,7 @@ namespace Hword.Actor.Shape
 
         protected override HncParameterSet OnToParameterSet(ColorInfo colorInfo)
         {
-            HncParameterSet set3;
+            HncParameterSet colorSet;
             int id = base.ActionId;
             // Only the drawing path returns null for a null colour. The shape path passes
             // colorInfo straight to the converter.
@@ -56,29 +55,29 @@ namespace Hword.Actor.Shape
                 {
                     return null;
                 }
-                HncParameterSet set = new HncParameterSet(0x8014);
-                HncParameterSet set2 = new HncParameterSet(0x8012);
-                set3 = ParameterSetUtil.ToColorParameterSet(colorInfo);
-                set2.SetItemSet(0xa002, set3);
+                HncParameterSet brushSet = new HncParameterSet(0x8014);
+                HncParameterSet hatchSet = new HncParameterSet(0x8012);
+                colorSet = ParameterSetUtil.ToColorParameterSet(colorInfo);
+                hatchSet.SetItemSet(0xa002, colorSet);
                 // Writes value 4 under key 0xa002 of the outer set, the same value the alpha
                 // handlers send for this key on the drawing path.
-                set.SetUInt(0xa002, 6, 4);
-                set.SetItemSet(0xa005, set2);
-                set3.Dispose();
-                set3 = null;
-                set2.Dispose();
-                set2 = null;
-                return set;
+                brushSet.SetUInt(0xa002, 6, 4);
+                brushSet.SetItemSet(0xa005, hatchSet);
+                colorSet.Dispose();
+                colorSet = null;
+                hatchSet.Dispose();
+                hatchSet = null;
+                return brushSet;
             }
-            HncParameterSet set4 = new HncParameterSet(0x22);
-            HncParameterSet set5 = new HncParameterSet(110);
+            HncParameterSet shapeSet = new HncParameterSet(0x22);
+            HncParameterSet fillSet = new HncParameterSet(110);
             // Key 0x205 holds the foreground colour; the background picker uses 0x206 in the same
             // nested set.
-            set5.SetItemSet(0x205, Hword.Util.HwordParameterSetUtil.ToColorParameterSet(colorInfo));
-            set4.SetItemSet(0x228, set5);
-            set5.Dispose();
-            set5 = null;
-            return set4;
+            fillSet.SetItemSet(0x205, Hword.Util.HwordParameterSetUtil.ToColorParameterSet(colorInfo));
+            shapeSet.SetItemSet(0x228, fillSet);
+            fillSet.Dispose();
+            fillSet = null;
+            return shapeSet;
         }
     }
 }
