@@ -12,10 +12,10 @@ namespace Hword.Actor.Shape
     {
         protected override bool OnRun(RunEventArgs args)
         {
-            double num;
-            HncParameterSet set;
-            HncParameterSet set2;
-            HncParameterSet set3;
+            double angle;
+            HncParameterSet chartSet;
+            HncParameterSet brushSet;
+            HncParameterSet gradientSet;
             if (args == null)
             {
                 return false;
@@ -35,46 +35,45 @@ namespace Hword.Actor.Shape
             }
             if (args.Sender is INumberEditable)
             {
-                num = (args.Sender as INumberEditable).Value;
+                angle = (args.Sender as INumberEditable).Value;
             }
             else
             {
-                num = 0.0;
+                angle = 0.0;
             }
-            bool flag = false;
-            HwordAppModule.SelectionType objA = selectionType;
-            if (objA == HwordAppModule.SelectionType.IssDrawing)
+            bool applied = false;
+            if (selectionType == HwordAppModule.SelectionType.IssDrawing)
             {
-                set = uIHelper.GetParameterSet((HwordAppModule.ParameterType) 60, -1, -1);
-                if (set == null)
+                chartSet = uIHelper.GetParameterSet((HwordAppModule.ParameterType) 60, -1, -1);
+                if (chartSet == null)
                 {
                     return false;
                 }
-                set2 = new HncParameterSet(0x8014);
-                set3 = new HncParameterSet(0x8011);
+                brushSet = new HncParameterSet(0x8014);
+                gradientSet = new HncParameterSet(0x8011);
                 // The angle is passed unscaled as a float.
-                set3.SetFloat(0xa002, 10, (float) num);
-                set2.SetItemSet(0xa004, set3);
+                gradientSet.SetFloat(0xa002, 10, (float) angle);
+                brushSet.SetItemSet(0xa004, gradientSet);
                 // Type 2 marks the chart line as gradient filled, the same as the preset handler.
-                set2.SetUInt(0xa002, 6, 2);
-                set.SetItemSet(0xa00b, set2);
-                flag = activeFrame.ExecuteSetAction(0xd752, set);
-                set2.Dispose();
-                set2 = null;
-                set.Dispose();
-                set = null;
+                brushSet.SetUInt(0xa002, 6, 2);
+                chartSet.SetItemSet(0xa00b, brushSet);
+                applied = activeFrame.ExecuteSetAction(0xd752, chartSet);
+                brushSet.Dispose();
+                brushSet = null;
+                chartSet.Dispose();
+                chartSet = null;
             }
             else
             {
-                set2 = new HncParameterSet(110);
-                set2.SetFloat(0x20d, 10, Convert.ToSingle(num));
+                brushSet = new HncParameterSet(110);
+                brushSet.SetFloat(0x20d, 10, Convert.ToSingle(angle));
                 // The shape path sends key 0x20d under action 0xd983. The preset handler uses
                 // 0xd984, and the stop and direction handlers use 55683.
-                flag = activeFrame.ExecuteSetAction(0xd983, set2);
-                set2.Dispose();
-                set2 = null;
+                applied = activeFrame.ExecuteSetAction(0xd983, brushSet);
+                brushSet.Dispose();
+                brushSet = null;
             }
-            return flag;
+            return applied;
         }
     }
 }

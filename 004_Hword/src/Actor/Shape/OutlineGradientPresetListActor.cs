@@ -17,13 +17,13 @@ namespace Hword.Actor.Shape
             {
                 return false;
             }
-            HncParameterSet set = new HncParameterSet(15);
+            HncParameterSet presetSet = new HncParameterSet(15);
             // The list index is sent as is under type 9.
-            set.SetUInt(0x201, 9, (uint) itemIndex);
-            bool flag = activeFrame.ExecuteSetAction(0xd984, set);
-            set.Dispose();
-            set = null;
-            return flag;
+            presetSet.SetUInt(0x201, 9, (uint) itemIndex);
+            bool applied = activeFrame.ExecuteSetAction(0xd984, presetSet);
+            presetSet.Dispose();
+            presetSet = null;
+            return applied;
         }
 
         private bool ChartOutlineGradientPresetListActor(int itemIndex)
@@ -40,31 +40,31 @@ namespace Hword.Actor.Shape
             }
             // The chart path starts from the current chart parameters (type 60) and the preset's
             // data (type 57, indexed by the item).
-            HncParameterSet set = uIHelper.GetParameterSet((HwordAppModule.ParameterType) 60, -1, -1);
-            if (set == null)
+            HncParameterSet chartSet = uIHelper.GetParameterSet((HwordAppModule.ParameterType) 60, -1, -1);
+            if (chartSet == null)
             {
                 return false;
             }
-            HncParameterSet set2 = uIHelper.GetParameterSet((HwordAppModule.ParameterType) 57, -1, itemIndex);
-            if (set2 == null)
+            HncParameterSet gradientSet = uIHelper.GetParameterSet((HwordAppModule.ParameterType) 57, -1, itemIndex);
+            if (gradientSet == null)
             {
                 return false;
             }
-            HncParameterSet set3 = new HncParameterSet(0x8014);
-            set3.SetItemSet(0xa004, set2);
+            HncParameterSet brushSet = new HncParameterSet(0x8014);
+            brushSet.SetItemSet(0xa004, gradientSet);
             // Type 2 marks the chart line as gradient filled, matching the other chart outline
             // handlers.
-            set3.SetUInt(0xa002, 6, 2);
-            set.SetItemSet(0xa00b, set3);
+            brushSet.SetUInt(0xa002, 6, 2);
+            chartSet.SetItemSet(0xa00b, brushSet);
             // The sets are disposed only after the action has consumed them.
-            bool flag = activeFrame.ExecuteSetAction(0xd752, set);
-            set2.Dispose();
-            set2 = null;
-            set3.Dispose();
-            set3 = null;
-            set.Dispose();
-            set = null;
-            return flag;
+            bool applied = activeFrame.ExecuteSetAction(0xd752, chartSet);
+            gradientSet.Dispose();
+            gradientSet = null;
+            brushSet.Dispose();
+            brushSet = null;
+            chartSet.Dispose();
+            chartSet = null;
+            return applied;
         }
 
         protected override bool OnRun(RunEventArgs args)
@@ -88,17 +88,17 @@ namespace Hword.Actor.Shape
             }
             HwordAppModule.HwordMarkerProxy marker = activeFrame.Marker;
             HwordAppModule.SelectionType selectionType = marker.GetSelectionType();
-            bool flag = false;
+            bool applied = false;
             // Drawing selections are treated as charts.
             if (selectionType == HwordAppModule.SelectionType.IssDrawing)
             {
-                flag = this.ChartOutlineGradientPresetListActor(selectedIndex);
+                applied = this.ChartOutlineGradientPresetListActor(selectedIndex);
             }
             else
             {
-                flag = this.ShapeOutlineGradientPresetListActor(selectedIndex);
+                applied = this.ShapeOutlineGradientPresetListActor(selectedIndex);
             }
-            return flag;
+            return applied;
         }
     }
 }
