@@ -25,28 +25,26 @@ namespace Hword.Actor.Shape
             {
                 return null;
             }
-            HwordFrame frame2 = HwordFrameManager.Instance.ActiveFrame;
-            HwordAppModule.HwordMarkerProxy marker = frame2.Marker;
+            HwordAppModule.HwordMarkerProxy marker = activeFrame.Marker;
             HwordAppModule.SelectionType selectionType = marker.GetSelectionType();
-            HwordAppModule.SelectionType objA = selectionType;
             // Drawing selections go to the base class under action 0xd751, which builds the
             // parameter set itself. Every other selection gets the hatch index wrapped below.
-            if (objA == HwordAppModule.SelectionType.IssDrawing)
+            if (selectionType == HwordAppModule.SelectionType.IssDrawing)
             {
                 base.ActionId = 0xd751;
                 return base.OnGetParameterSet(groupIndex, itemIndex);
             }
             base.ActionId = 0xd964;
-            HncParameterSet set = new HncParameterSet(0x22);
-            HncParameterSet set2 = new HncParameterSet(110);
+            HncParameterSet shapeSet = new HncParameterSet(0x22);
+            HncParameterSet fillSet = new HncParameterSet(110);
             // The chosen list index is stored unchanged as the hatch pattern value; list item 3 is
             // sent as 3.
-            set2.SetUInt(0x204, 6, (uint) itemIndex);
-            set.SetItemSet(0x228, set2);
+            fillSet.SetUInt(0x204, 6, (uint) itemIndex);
+            shapeSet.SetItemSet(0x228, fillSet);
             // The outer set has already taken the inner set, so the local handle is disposed here.
-            set2.Dispose();
-            set2 = null;
-            return set;
+            fillSet.Dispose();
+            fillSet = null;
+            return shapeSet;
         }
     }
 }
