@@ -436,18 +436,18 @@ namespace Hword.Updater.Translate
                 // use it shows remaining over total, for example ": 250/1,000".
                 if (TotalAmount == TranslateRemainAmount)
                 {
-                    String str0 = HwordApp.StringManager.GetString("IDS_TranslateTotalAmount");
+                    String heading = HwordApp.StringManager.GetString("IDS_TranslateTotalAmount");
                     // Format n0 adds group separators without decimals, using the current culture.
-                    String str1 = String.Format(" {0:n0} ", TotalAmount);
-                    String str2 = HwordApp.StringManager.GetString("IDS_TranslateUnit");
-                    label.Caption = str0 + str1 + str2;
+                    String amountText = String.Format(" {0:n0} ", TotalAmount);
+                    String unitText = HwordApp.StringManager.GetString("IDS_TranslateUnit");
+                    label.Caption = heading + amountText + unitText;
                 }
                 else
                 {
-                    String str0 = HwordApp.StringManager.GetString("IDS_TranslateFree");
-                    String str1 = String.Format(" : {0:n0}/{1:n0} ", TranslateRemainAmount, TotalAmount);
-                    String str2 = HwordApp.StringManager.GetString("IDS_TranslateUnit");
-                    label.Caption = str0 + str1 + str2;
+                    String heading = HwordApp.StringManager.GetString("IDS_TranslateFree");
+                    String amountText = String.Format(" : {0:n0}/{1:n0} ", TranslateRemainAmount, TotalAmount);
+                    String unitText = HwordApp.StringManager.GetString("IDS_TranslateUnit");
+                    label.Caption = heading + amountText + unitText;
                 }
             }
             else
@@ -488,10 +488,10 @@ namespace Hword.Updater.Translate
                 if (hts.IsLogined())
                 {
                     int ChargedAmount = frame.FrameProxy.GetTranslateManager().GetTranslateChargedAmount();
-                    String str0 = HwordApp.StringManager.GetString("IDS_TranslatePaid");
-                    String str1 = String.Format(" : {0:n0} ", ChargedAmount);
-                    String str2 = HwordApp.StringManager.GetString("IDS_TranslateUnit");
-                    label.Caption = str0 + str1 + str2;
+                    String heading = HwordApp.StringManager.GetString("IDS_TranslatePaid");
+                    String amountText = String.Format(" : {0:n0} ", ChargedAmount);
+                    String unitText = HwordApp.StringManager.GetString("IDS_TranslateUnit");
+                    label.Caption = heading + amountText + unitText;
                     label.Visibility = Hnc.Controls.AttrType.Visibility_Visible;
                 }
                 else
@@ -501,17 +501,17 @@ namespace Hword.Updater.Translate
 
                     if (TotalAmount == TranslateRemainAmount)
                     {
-                        String str0 = HwordApp.StringManager.GetString("IDS_TranslateTotalAmount");
-                        String str1 = String.Format(" {0:n0} ", TotalAmount);
-                        String str2 = HwordApp.StringManager.GetString("IDS_TranslateUnit");
-                        label.Caption = str0 + str1 + str2;
+                        String heading = HwordApp.StringManager.GetString("IDS_TranslateTotalAmount");
+                        String amountText = String.Format(" {0:n0} ", TotalAmount);
+                        String unitText = HwordApp.StringManager.GetString("IDS_TranslateUnit");
+                        label.Caption = heading + amountText + unitText;
                     }
                     else
                     {
-                        String str0 = HwordApp.StringManager.GetString("IDS_TranslateFree");
-                        String str1 = String.Format(" : {0:n0}/{1:n0} ", TranslateRemainAmount, TotalAmount);
-                        String str2 = HwordApp.StringManager.GetString("IDS_TranslateUnit");
-                        label.Caption = str0 + str1 + str2;
+                        String heading = HwordApp.StringManager.GetString("IDS_TranslateFree");
+                        String amountText = String.Format(" : {0:n0}/{1:n0} ", TranslateRemainAmount, TotalAmount);
+                        String unitText = HwordApp.StringManager.GetString("IDS_TranslateUnit");
+                        label.Caption = heading + amountText + unitText;
                     }
                 }
                 hts.Dispose();
