@@ -216,31 +216,31 @@ namespace Hword.Dlg
         /// them.
         /// </summary>
         private void InitComponent() {
-            int num;
+            int maxLength;
             Edit edit;
-            string text;
+            string defaultValue;
             Combo combo = Find("IDC_Type", true) as Combo;
             if (combo != null) {
-                string str2;
+                string typeName;
                 int selectedIndex = 0;
                 // Maps the stored type string to a combo index: number 1, date 2, currentDate 3,
                 // currentTime 4, calculated 5. An unknown string or a missing item gives 0, plain
                 // text.
                 if (base.Set.ItemExist(0x212)) {
-                    str2 = base.Set.GetString(0x212);
-                    if (str2.Equals(TYPE_NUMBER)) {
+                    typeName = base.Set.GetString(0x212);
+                    if (typeName.Equals(TYPE_NUMBER)) {
                         selectedIndex = 1;
                     }
-                    else if (str2.Equals(TYPE_DATE)) {
+                    else if (typeName.Equals(TYPE_DATE)) {
                         selectedIndex = 2;
                     }
-                    else if (str2.Equals(TYPE_CURRENTDATE)) {
+                    else if (typeName.Equals(TYPE_CURRENTDATE)) {
                         selectedIndex = 3;
                     }
-                    else if (str2.Equals(TYPE_CURRENTTIME)) {
+                    else if (typeName.Equals(TYPE_CURRENTTIME)) {
                         selectedIndex = 4;
                     }
-                    else if (str2.Equals(TYPE_CALCULATED)) {
+                    else if (typeName.Equals(TYPE_CALCULATED)) {
                         selectedIndex = 5;
                     }
                     combo.SelectedIndex = selectedIndex;
@@ -258,8 +258,8 @@ namespace Hword.Dlg
             if (base.Set.ItemExist(0x213)) {
                 edit = Find("IDC_DefaultValue", true) as Edit;
                 if (edit != null) {
-                    text = base.Set.GetString(0x213);
-                    edit.Text = text;
+                    defaultValue = base.Set.GetString(0x213);
+                    edit.Text = defaultValue;
                 }
             }
             if (base.Set.ItemExist(0x214)) {
@@ -267,10 +267,10 @@ namespace Hword.Dlg
                 if (spin != null) {
                     // A value below 1 means no limit. The spin then shows the localized
                     // "limitless" text instead of the number.
-                    num = base.Set.GetInt(0x214);
-                    spin.Value = num;
+                    maxLength = base.Set.GetInt(0x214);
+                    spin.Value = maxLength;
                     spin.StateText = base.Engine.StringManager.GetString("IDS_Limitless", false);
-                    if (num < 1) {
+                    if (maxLength < 1) {
                         spin.VisibleStateText = true;
                     }
                     else {
@@ -288,25 +288,25 @@ namespace Hword.Dlg
                 base.Set.GetString(0x215);
             }
             if (base.Set.ItemExist(0x200)) {
-                Edit edit2 = Find("IDC_BookmarkName", true) as Edit;
-                if (edit2 != null) {
-                    string str3 = base.Set.GetString(0x200);
-                    edit2.Text = str3;
+                Edit bookmarkEdit = Find("IDC_BookmarkName", true) as Edit;
+                if (bookmarkEdit != null) {
+                    string bookmarkName = base.Set.GetString(0x200);
+                    bookmarkEdit.Text = bookmarkName;
                 }
             }
             if (base.Set.ItemExist(0x203)) {
                 Check check = Find("IDC_EnabledTextInput", true) as Check;
-                int num2 = base.Set.GetInt(0x203);
+                int enabled = base.Set.GetInt(0x203);
                 // The stored flag is an integer, and any non-zero value counts as checked.
-                check.IsChecked = num2 != 0;
+                check.IsChecked = enabled != 0;
             }
             if (base.Set.ItemExist(0x204)) {
-                Check check2 = Find("IDC_CalcOnExit", true) as Check;
-                int num3 = base.Set.GetInt(0x204);
-                check2.IsChecked = num3 != 0;
+                Check calcOnExitCheck = Find("IDC_CalcOnExit", true) as Check;
+                int calcOnExit = base.Set.GetInt(0x204);
+                calcOnExitCheck.IsChecked = calcOnExit != 0;
                 // The calc-on-exit value is loaded but the box is always collapsed here. OnOK
                 // still writes it back if it has a value.
-                check2.Visibility = Visibility.Collapsed;
+                calcOnExitCheck.Visibility = Visibility.Collapsed;
             }
             Button button = Find("IDC_HelpText", true) as Button;
             if (button != null) {
@@ -330,7 +330,7 @@ namespace Hword.Dlg
         /// </summary>
         protected override void OnOK() {
             Combo combo = Find("IDC_Type", true) as Combo;
-            string str = null;
+            string typeName = null;
             if (combo != null) {
                 int selectedIndex = combo.SelectedIndex;
                 switch (selectedIndex) {
@@ -344,7 +344,7 @@ namespace Hword.Dlg
                         break;
 
                     case 1:
-                        str = TYPE_NUMBER;
+                        typeName = TYPE_NUMBER;
                         // Each type reads its format caption from the same data source that
                         // updateTypeFormCombo used to fill the combo. The index is only valid
                         // while the two stay paired.
@@ -352,27 +352,27 @@ namespace Hword.Dlg
                         break;
 
                     case 2:
-                        str = TYPE_DATE;
+                        typeName = TYPE_DATE;
                         this.setFormatTypeByDataSource("IDD_TextInput_Form_Date");
                         break;
 
                     case 3:
-                        str = TYPE_CURRENTDATE;
+                        typeName = TYPE_CURRENTDATE;
                         this.setFormatTypeByDataSource("IDD_TextInput_Form_Date");
                         break;
 
                     case 4:
-                        str = TYPE_CURRENTTIME;
+                        typeName = TYPE_CURRENTTIME;
                         this.setFormatTypeByDataSource("IDD_TextInput_Form_Time");
                         break;
 
                     case 5:
-                        str = TYPE_CALCULATED;
+                        typeName = TYPE_CALCULATED;
                         this.setFormatTypeByDataSource("IDD_TextInput_Form_Number");
                         break;
                 }
-                if (str != null) {
-                    base.Set.SetString(0x212, str);
+                if (typeName != null) {
+                    base.Set.SetString(0x212, typeName);
                 }
             }
             Edit edit = Find("IDC_DefaultValue", true) as Edit;
@@ -388,60 +388,60 @@ namespace Hword.Dlg
             }
             Spin spin = Find("IDC_MaxLength", true) as Spin;
             if (spin != null) {
-                int num2 = (int) spin.Value;
+                int maxLength = (int) spin.Value;
                 // A limit of 0 or less is never written, so a previously stored limit in 0x214
                 // stays unchanged.
-                if (num2 > 0) {
-                    base.Set.SetInt(0x214, 5, num2);
+                if (maxLength > 0) {
+                    base.Set.SetInt(0x214, 5, maxLength);
                 }
             }
             if ((edit != null) && (spin != null)) {
-                int num5;
-                string text2 = edit.Text;
-                int num3 = (int) spin.Value;
+                int shownLength;
+                string defaultText = edit.Text;
+                int maxLength = (int) spin.Value;
                 // The message reports the text's own length, capped at 32767. Example: limit 10
                 // and a 15-character default gives a message showing 15.
-                if ((num3 > 0) && (text2.Length > num3)) {
-                    num5 = text2.Length;
-                    if (text2.Length > MAX_LENGTH) {
-                        num5 = MAX_LENGTH;
+                if ((maxLength > 0) && (defaultText.Length > maxLength)) {
+                    shownLength = defaultText.Length;
+                    if (defaultText.Length > MAX_LENGTH) {
+                        shownLength = MAX_LENGTH;
                     }
-                    string msgTxt = StringFormatConverter.ToCSharpFormat(base.Engine.StringManager.GetString("IDS_AlertMaxLength", false), new object[] { num5 });
+                    string msgTxt = StringFormatConverter.ToCSharpFormat(base.Engine.StringManager.GetString("IDS_AlertMaxLength", false), new object[] { shownLength });
                     HwordApp.Framework.InfoMessage(msgTxt, "", MessageBoxType.OK, null, 0, "");
                     return;
                 }
                 // With no limit, the cap is MAX_LENGTH, which equals short.MaxValue. Example: a
                 // 40000-character default gives a message showing 32767.
-                if ((num3 <= 0) && (text2.Length > MAX_LENGTH)) {
-                    string text4 = StringFormatConverter.ToCSharpFormat(base.Engine.StringManager.GetString("IDS_AlertMaxLength", false), new object[] { MAX_LENGTH });
-                    HwordApp.Framework.InfoMessage(text4, "", MessageBoxType.OK, null, 0, "");
+                if ((maxLength <= 0) && (defaultText.Length > MAX_LENGTH)) {
+                    string msgTxt = StringFormatConverter.ToCSharpFormat(base.Engine.StringManager.GetString("IDS_AlertMaxLength", false), new object[] { MAX_LENGTH });
+                    HwordApp.Framework.InfoMessage(msgTxt, "", MessageBoxType.OK, null, 0, "");
                     return;
                 }
             }
-            Edit edit2 = Find("IDC_BookmarkName", true) as Edit;
-            if (edit2 != null) {
-                string str3 = edit2.Text;
+            Edit bookmarkEdit = Find("IDC_BookmarkName", true) as Edit;
+            if (bookmarkEdit != null) {
+                string bookmarkName = bookmarkEdit.Text;
                 // The bookmark name is always written, even when empty.
-                base.Set.SetString(0x200, str3);
+                base.Set.SetString(0x200, bookmarkName);
             }
-            bool flag = false;
+            bool enabled = false;
             Check check = Find("IDC_EnabledTextInput", true) as Check;
             if (check != null) {
                 bool? isChecked = check.IsChecked;
                 // An indeterminate check box leaves item 0x203 untouched.
                 if (isChecked.HasValue) {
                     isChecked = check.IsChecked;
-                    flag = isChecked.Value;
-                    base.Set.SetUInt(0x203, 9, flag ? 1 : 0);
+                    enabled = isChecked.Value;
+                    base.Set.SetUInt(0x203, 9, enabled ? 1 : 0);
                 }
             }
-            bool flag2 = false;
-            Check check2 = Find("IDC_CalcOnExit", true) as Check;
-            if (check2 != null) {
-                bool? nullable2 = check2.IsChecked;
-                if (nullable2.HasValue) {
-                    flag2 = check2.IsChecked.Value;
-                    base.Set.SetUInt(0x204, 9, flag2 ? 1 : 0);
+            bool calcOnExit = false;
+            Check calcOnExitCheck = Find("IDC_CalcOnExit", true) as Check;
+            if (calcOnExitCheck != null) {
+                bool? isChecked = calcOnExitCheck.IsChecked;
+                if (isChecked.HasValue) {
+                    calcOnExit = calcOnExitCheck.IsChecked.Value;
+                    base.Set.SetUInt(0x204, 9, calcOnExit ? 1 : 0);
                 }
             }
             base.OnOK();
