@@ -568,10 +568,9 @@ namespace Hword.Dlg
 			set.SetInt((int)ItemId.IDC_Position, (int)ParameterValueType.Number, (int)this.alignPosSpin.Value);
 			set.SetInt((int)ItemId.IDC_ListMargin, (int)ParameterValueType.Number, (int)this.distanceSpin.Value);
 
-			var set1 = this.Set;
 			// Nothing reaches the engine until this handler runs; the field writes above only fill
 			// the dialog's own set.
-			this.setParameterItemSetHandler(ref set1, currLevel);
+			this.setParameterItemSetHandler(ref set, currLevel);
 		}
 
 		/// <summary>
@@ -729,8 +728,8 @@ namespace Hword.Dlg
 					comparand = handler;
 					// Lock-free subscribe: a new combined delegate is built and swapped in only if
 					// the field is unchanged, retrying otherwise.
-					ParameterItemSetDelegator value2 = (ParameterItemSetDelegator)Delegate.Combine(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.getParameterItemSetHandler, value2, comparand);
+					ParameterItemSetDelegator updated = (ParameterItemSetDelegator)Delegate.Combine(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.getParameterItemSetHandler, updated, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -741,8 +740,8 @@ namespace Hword.Dlg
 				do
 				{
 					comparand = handler;
-					ParameterItemSetDelegator value2 = (ParameterItemSetDelegator)Delegate.Remove(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.getParameterItemSetHandler, value2, comparand);
+					ParameterItemSetDelegator updated = (ParameterItemSetDelegator)Delegate.Remove(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.getParameterItemSetHandler, updated, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -764,8 +763,8 @@ namespace Hword.Dlg
 				do
 				{
 					comparand = handler;
-					ParameterItemSetDelegator value2 = (ParameterItemSetDelegator)Delegate.Combine(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.setParameterItemSetHandler, value2, comparand);
+					ParameterItemSetDelegator updated = (ParameterItemSetDelegator)Delegate.Combine(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.setParameterItemSetHandler, updated, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -776,8 +775,8 @@ namespace Hword.Dlg
 				do
 				{
 					comparand = handler;
-					ParameterItemSetDelegator value2 = (ParameterItemSetDelegator)Delegate.Remove(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.setParameterItemSetHandler, value2, comparand);
+					ParameterItemSetDelegator updated = (ParameterItemSetDelegator)Delegate.Remove(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.setParameterItemSetHandler, updated, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -799,8 +798,8 @@ namespace Hword.Dlg
 				do
 				{
 					comparand = handler;
-					ParameterItemSetDelegator value2 = (ParameterItemSetDelegator)Delegate.Combine(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.reAssignPositionHandler, value2, comparand);
+					ParameterItemSetDelegator updated = (ParameterItemSetDelegator)Delegate.Combine(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.reAssignPositionHandler, updated, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -811,8 +810,8 @@ namespace Hword.Dlg
 				do
 				{
 					comparand = handler;
-					ParameterItemSetDelegator value2 = (ParameterItemSetDelegator)Delegate.Remove(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.reAssignPositionHandler, value2, comparand);
+					ParameterItemSetDelegator updated = (ParameterItemSetDelegator)Delegate.Remove(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<ParameterItemSetDelegator>(ref this.reAssignPositionHandler, updated, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -835,8 +834,8 @@ namespace Hword.Dlg
 				do
 				{
 					comparand = handler;
-					ShowFontDialogDelegator value2 = (ShowFontDialogDelegator)Delegate.Combine(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<ShowFontDialogDelegator>(ref this.showFontDialogHandler, value2, comparand);
+					ShowFontDialogDelegator updated = (ShowFontDialogDelegator)Delegate.Combine(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<ShowFontDialogDelegator>(ref this.showFontDialogHandler, updated, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -847,8 +846,8 @@ namespace Hword.Dlg
 				do
 				{
 					comparand = handler;
-					ShowFontDialogDelegator value2 = (ShowFontDialogDelegator)Delegate.Remove(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<ShowFontDialogDelegator>(ref this.showFontDialogHandler, value2, comparand);
+					ShowFontDialogDelegator updated = (ShowFontDialogDelegator)Delegate.Remove(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<ShowFontDialogDelegator>(ref this.showFontDialogHandler, updated, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -867,8 +866,8 @@ namespace Hword.Dlg
 				do
 				{
 					comparand = handler;
-					Func<HncParameterSet, HncParameterSet> value2 = (Func<HncParameterSet, HncParameterSet>)Delegate.Combine(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<Func<HncParameterSet, HncParameterSet>>(ref this.toEngineSetHandler, value2, comparand);
+					Func<HncParameterSet, HncParameterSet> updated = (Func<HncParameterSet, HncParameterSet>)Delegate.Combine(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<Func<HncParameterSet, HncParameterSet>>(ref this.toEngineSetHandler, updated, comparand);
 				}
 				while (handler != comparand);
 			}
@@ -879,8 +878,8 @@ namespace Hword.Dlg
 				do
 				{
 					comparand = handler;
-					Func<HncParameterSet, HncParameterSet> value2 = (Func<HncParameterSet, HncParameterSet>)Delegate.Remove(comparand, value);
-					handler = System.Threading.Interlocked.CompareExchange<Func<HncParameterSet, HncParameterSet>>(ref this.toEngineSetHandler, value2, comparand);
+					Func<HncParameterSet, HncParameterSet> updated = (Func<HncParameterSet, HncParameterSet>)Delegate.Remove(comparand, value);
+					handler = System.Threading.Interlocked.CompareExchange<Func<HncParameterSet, HncParameterSet>>(ref this.toEngineSetHandler, updated, comparand);
 				}
 				while (handler != comparand);
 			}
