@@ -124,10 +124,10 @@ namespace Hwp.Dlg
 					{
 						// The remembered value is used only when it is a valid combo index. A
 						// value that is out of range leaves index 0.
-						int num = (int)registryKey.GetValue("SelectedIndex", 0);
-						if (num > -1 && num < this.bibType.ItemsCount)
+						int selectedIndex = (int)registryKey.GetValue("SelectedIndex", 0);
+						if (selectedIndex > -1 && selectedIndex < this.bibType.ItemsCount)
 						{
-							this.bibType.SelectedIndex = num;
+							this.bibType.SelectedIndex = selectedIndex;
 						}
 					}
 				}
@@ -703,36 +703,36 @@ namespace Hwp.Dlg
 		private void NameBtn_Commanding(object sender, EventArgs e)
 		{
 			Button button = sender as Button;
-			int num = 0;
-			string text = button.Id.ToString();
-			HncParameterSet set;
+			int slotIndex = 0;
+			string controlId = button.Id.ToString();
+			HncParameterSet entrySet;
 			HncParameterArray hncParameterArray;
 			// If item 16388 is absent, a one-slot array is created and stored in the set before
 			// use. The sub-dialog therefore always edits the array held by the set.
 			if (base.Set.ItemExist(16388))
 			{
 				hncParameterArray = base.Set.GetItemArray(16388);
-				num = hncParameterArray.GetCount();
-				if (num == 0)
+				slotIndex = hncParameterArray.GetCount();
+				if (slotIndex == 0)
 				{
-					set = new HncParameterSet(776);
+					entrySet = new HncParameterSet(776);
 				}
 				else
 				{
-					HncParameterSet itemSet = hncParameterArray.GetItemSet(num - 1);
+					HncParameterSet itemSet = hncParameterArray.GetItemSet(slotIndex - 1);
 					// A new set is appended only when the last entry already has one of the name
 					// parts 16446, 16447 or 16448.
 					if (itemSet.ItemExist(16447) || itemSet.ItemExist(16446) || itemSet.ItemExist(16448))
 					{
-						set = new HncParameterSet(776);
+						entrySet = new HncParameterSet(776);
 					}
 					else
 					{
-						// A trailing entry with no name parts is reused and num is stepped back
+						// A trailing entry with no name parts is reused and slotIndex is stepped back
 						// onto it. Opening and cancelling the sub-dialog several times therefore
 						// does not pile up empty entries.
-						set = itemSet;
-						num--;
+						entrySet = itemSet;
+						slotIndex--;
 					}
 				}
 			}
@@ -740,60 +740,60 @@ namespace Hwp.Dlg
 			{
 				hncParameterArray = new HncParameterArray(1);
 				base.Set.SetItemArray(16388, hncParameterArray);
-				set = new HncParameterSet(776);
+				entrySet = new HncParameterSet(776);
 			}
-			// At this point num is either the current count, which appends, or the index of the
-			// reused empty entry.
-			hncParameterArray.SetItemSet(num, set);
+			// At this point slotIndex is either the current count, which appends, or the index
+			// of the reused empty entry.
+			hncParameterArray.SetItemSet(slotIndex, entrySet);
 			// The role name comes from the button id. For example, "IDC_BIB_EDITOR_BTN" becomes
 			// "EDITOR", and then "E" plus "ditor" gives "Editor".
-			string text2 = text.Replace("IDC_BIB_", "");
-			text2 = text2.Replace("_BTN", "");
-			string text3 = text2.Remove(1);
-			text3 += text2.ToLower().Remove(0, 1);
+			string roleKey = controlId.Replace("IDC_BIB_", "");
+			roleKey = roleKey.Replace("_BTN", "");
+			string nameType = roleKey.Remove(1);
+			nameType += roleKey.ToLower().Remove(0, 1);
 			// The capitalisation step cannot restore inner capitals. "PRODUCERNAME" becomes
 			// "Producername" and "BOOKAUTHOR" becomes "Bookauthor", so these two are corrected to
 			// the names SetNameEditCtrl is called with.
-			if (text3.Equals("Producername"))
+			if (nameType.Equals("Producername"))
 			{
-				text3 = "ProducerName";
+				nameType = "ProducerName";
 			}
 			else
 			{
-				if (text3.Equals("Bookauthor"))
+				if (nameType.Equals("Bookauthor"))
 				{
-					text3 = "BookAuthor";
+					nameType = "BookAuthor";
 				}
 			}
 			AddBibliographyNameDlg addBibliographyNameDlg = new AddBibliographyNameDlg(base.Engine);
-			addBibliographyNameDlg.SettingArray(hncParameterArray, text3);
-			bool? flag = addBibliographyNameDlg.ShowDialog();
+			addBibliographyNameDlg.SettingArray(hncParameterArray, nameType);
+			bool? dialogResult = addBibliographyNameDlg.ShowDialog();
 			// The field is refreshed only when the sub-dialog returned true and the array still
 			// reaches the slot this method prepared.
-			if (flag.GetValueOrDefault() && flag.HasValue && num + 1 <= hncParameterArray.GetCount())
+			if (dialogResult.GetValueOrDefault() && dialogResult.HasValue && slotIndex + 1 <= hncParameterArray.GetCount())
 			{
 				// The text comes from the last entry of the array, whatever the sub-dialog did to
 				// it.
-				num = hncParameterArray.GetCount() - 1;
-				if (num < 0)
+				slotIndex = hncParameterArray.GetCount() - 1;
+				if (slotIndex < 0)
 				{
 					return;
 				}
-				HncParameterSet itemSet2 = hncParameterArray.GetItemSet(num);
-				if (itemSet2 != null)
+				HncParameterSet lastEntry = hncParameterArray.GetItemSet(slotIndex);
+				if (lastEntry != null)
 				{
-					if (itemSet2.ItemExist(16445))
+					if (lastEntry.ItemExist(16445))
 					{
 						// The role stored in the entry is used, not the one derived from the
 						// button. The edit id is the button id with "_BTN" removed.
-						string @string = itemSet2.GetString(16445);
-						text = text.Replace("_BTN", "");
-						this.SetNameEditCtrl(text, @string);
+						string storedNameType = lastEntry.GetString(16445);
+						controlId = controlId.Replace("_BTN", "");
+						this.SetNameEditCtrl(controlId, storedNameType);
 						return;
 					}
 					// If the last entry has no role, the matching edit is cleared.
-					text = text.Replace("_BTN", "");
-					Edit edit = this.Find(text, true) as Edit;
+					controlId = controlId.Replace("_BTN", "");
+					Edit edit = this.Find(controlId, true) as Edit;
 					if (edit != null)
 					{
 						edit.Text = "";
@@ -2066,11 +2066,11 @@ namespace Hwp.Dlg
 			// source type no longer replaces the tag.
 			if (this.ActionMode == AddBibliographyDlg.BibActionMode.INSERT_ACTION && !this.userEditTagName)
 			{
-				string str = this.bibType.Text;
+				string prefix = this.bibType.Text;
 				// A new Random is created on each call and seeded from the clock. Two calls in
 				// quick succession can therefore produce the same sequence.
 				Random random = new Random();
-				int num = 0;
+				int attempts = 0;
 				// The random instance is never null after construction, so this loop ends only
 				// through the break.
 				while (random != null)
@@ -2078,38 +2078,38 @@ namespace Hwp.Dlg
 					char c = '0';
 					// Next(1, 35) returns 1 to 34 inclusive. Zero is never drawn, so the suffix is
 					// never '0' and never 'z'.
-					int num2 = random.Next(1, 35);
+					int code = random.Next(1, 35);
 					// Values 1 to 9 become '1' to '9' by adding 48. For example, 7 + 48 = 55,
 					// which is '7'.
-					if (num2 < 10)
+					if (code < 10)
 					{
-						c = (char)(num2 += 48);
+						c = (char)(code += 48);
 					}
 					else
 					{
-						if (num2 >= 10)
+						if (code >= 10)
 						{
 							// Values 10 to 34 become lowercase letters by adding 87. For example,
 							// 10 + 87 = 97 is 'a', and 34 + 87 = 121 is 'y'.
-							c = (char)(num2 += 87);
+							c = (char)(code += 87);
 						}
 					}
 					// The comparison uses FindName, which is ordinal and case-sensitive, so
 					// "Booka" and "BookA" count as different tags.
-					if (!this.FindName(this.PreTagName, str + c))
+					if (!this.FindName(this.PreTagName, prefix + c))
 					{
 						// Setting Text raises TextChanged. UpdateOkBtn_TextChanged then re-checks
 						// for duplicates and sets userEditTagName.
-						this.Tag.Text = str + c;
+						this.Tag.Text = prefix + c;
 						break;
 					}
-					num++;
+					attempts++;
 					// On the 5th, 15th, 25th and later failed attempts, the rejected character is
 					// appended to the prefix. The candidate then grows by one character, which
 					// opens a new range of unused tags when every one-character suffix is taken.
-					if (num % 10 == 5)
+					if (attempts % 10 == 5)
 					{
-						str += c;
+						prefix += c;
 					}
 				}
 				// OK is enabled unconditionally here, because the loop only exits once the
