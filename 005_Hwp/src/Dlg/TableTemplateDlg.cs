@@ -159,42 +159,42 @@ namespace Hwp.Dlg
 
                 if (saveAndValidate)
                 {
-                    uint flag = 0;
-                    uint flag2 = 0;
+                    uint styleFlags = 0;
+                    uint rowColumnFlags = 0;
 
-                    flag |= (uint)(m_bBorder ? TABLETEMPLATE_BORDER : 0);
-                    flag |= (uint)(m_bAlign ? TABLETEMPLATE_ALIGN : 0);
-                    flag |= (uint)(m_bCell ? TABLETEMPLATE_CELL : 0);
-                    flag |= (uint)(m_bGrayscale ? TABLETEMPLATE_GREYSCALE : 0);
+                    styleFlags |= m_bBorder ? TABLETEMPLATE_BORDER : 0;
+                    styleFlags |= m_bAlign ? TABLETEMPLATE_ALIGN : 0;
+                    styleFlags |= m_bCell ? TABLETEMPLATE_CELL : 0;
+                    styleFlags |= m_bGrayscale ? TABLETEMPLATE_GREYSCALE : 0;
 
-                    flag2 |= (uint)(m_bTitleRow ? TABLETEMPLATE_TATLE_ROW : 0);
-                    flag2 |= (uint)(m_bEndRow ? TABLETEMPLATE_END_ROW : 0);
-                    flag2 |= (uint)(m_bLeftColumn ? TABLETEMPLATE_LEFT_COLUMN : 0);
-                    flag2 |= (uint)(m_bRightColumn ? TABLETEMPLATE_RIGHT_COLUMN : 0);
+                    rowColumnFlags |= m_bTitleRow ? TABLETEMPLATE_TATLE_ROW : 0;
+                    rowColumnFlags |= m_bEndRow ? TABLETEMPLATE_END_ROW : 0;
+                    rowColumnFlags |= m_bLeftColumn ? TABLETEMPLATE_LEFT_COLUMN : 0;
+                    rowColumnFlags |= m_bRightColumn ? TABLETEMPLATE_RIGHT_COLUMN : 0;
 
                     // The style bits go into 16384, the row/column bits into 16385, and the chosen
                     // template file into 16386. For example, border + cell + title row gives 16384
                     // = 5 and 16385 = 1.
-                    Set.SetUInt(16384, 9, (int)flag);
-                    Set.SetUInt(16385, 9, (int)flag2);
+                    Set.SetUInt(16384, 9, (int)styleFlags);
+                    Set.SetUInt(16385, 9, (int)rowColumnFlags);
                     Set.SetString(16386, m_TemplateFileName);
                 }
                 else
                 {
                     // The check-box fields are filled here. OnInitPage copies them to the controls
                     // later.
-                    uint flag = (uint)Set.GetUInt(16384);
-                    uint flag2 = (uint)Set.GetUInt(16385);
+                    uint styleFlags = (uint)Set.GetUInt(16384);
+                    uint rowColumnFlags = (uint)Set.GetUInt(16385);
 
-                    m_bBorder = (flag & TABLETEMPLATE_BORDER) == 0 ? false : true;
-                    m_bAlign = (flag & TABLETEMPLATE_ALIGN) == 0 ? false : true;
-                    m_bCell = (flag & TABLETEMPLATE_CELL) == 0 ? false : true;
-                    m_bGrayscale = (flag & TABLETEMPLATE_GREYSCALE) == 0 ? false : true;
+                    m_bBorder = (styleFlags & TABLETEMPLATE_BORDER) == 0 ? false : true;
+                    m_bAlign = (styleFlags & TABLETEMPLATE_ALIGN) == 0 ? false : true;
+                    m_bCell = (styleFlags & TABLETEMPLATE_CELL) == 0 ? false : true;
+                    m_bGrayscale = (styleFlags & TABLETEMPLATE_GREYSCALE) == 0 ? false : true;
 
-                    m_bTitleRow = (flag2 & TABLETEMPLATE_TATLE_ROW) == 0 ? false : true;
-                    m_bEndRow = (flag2 & TABLETEMPLATE_END_ROW) == 0 ? false : true;
-                    m_bLeftColumn = (flag2 & TABLETEMPLATE_LEFT_COLUMN) == 0 ? false : true;
-                    m_bRightColumn = (flag2 & TABLETEMPLATE_RIGHT_COLUMN) == 0 ? false : true;
+                    m_bTitleRow = (rowColumnFlags & TABLETEMPLATE_TATLE_ROW) == 0 ? false : true;
+                    m_bEndRow = (rowColumnFlags & TABLETEMPLATE_END_ROW) == 0 ? false : true;
+                    m_bLeftColumn = (rowColumnFlags & TABLETEMPLATE_LEFT_COLUMN) == 0 ? false : true;
+                    m_bRightColumn = (rowColumnFlags & TABLETEMPLATE_RIGHT_COLUMN) == 0 ? false : true;
                 }
                 return true;
             }
