@@ -2230,16 +2230,16 @@ namespace Hword.Dlg
                     // Width is in the stored units, which are points × 20. Art borders take it
                     // from the decoration spin; other borders take it from the width combo. For
                     // example, 1.5 pt becomes 30.
-                    int size1;
+                    int lineWidth;
                     if (bArtBorder)
                     {
-                        size1 = (int)(mPageBorderDecoWidth.Cur * 20.0);
+                        lineWidth = (int)(mPageBorderDecoWidth.Cur * 20.0);
                     }
                     else
                     {
                         iIndex = GetCombo_Width().SelectedIndex;
                         float comboData = (float)GetCombo_Width().GetItemData(iIndex);
-                        size1 = (int)(comboData * 20.0f);
+                        lineWidth = (int)(comboData * 20.0f);
                     }
                     GetBtn_Color();
                     ColorInfo info = GetBtn_Color().ColorInfo;
@@ -2363,7 +2363,7 @@ namespace Hword.Dlg
                                     }
                                     // 문서 시스템 가이드라인에 대해 반대되는 스타일에 대한 컨버팅은 System 함수에서 해 주고 있음
 
-                                    borderWidthList[i] = size1;
+                                    borderWidthList[i] = lineWidth;
 	                                borderColorInfoList[i] = info ;
                                     if (mBorderMode == BorderMode.BTNMODE_3DRULER &&
                                         (nApplyTo == (int)ApplyTo.TABLE || nApplyTo == (int)ApplyTo.CELL) &&
@@ -2528,29 +2528,29 @@ namespace Hword.Dlg
                 mBorderColorInfo.CopyTo(borderColorInfoList, 0);
             }
 
-            var set1 = Hword.Util.HwordParameterSetUtil.ToColorParameterSet(colorInfo);
+            var colorSet = Hword.Util.HwordParameterSetUtil.ToColorParameterSet(colorInfo);
             switch (buttonID)
             {
                 case "IDC_BUTTON_BordersColor":
-                    Set.SetItemSet((int)ItemId.ID_BORDERLINE_COLOR, set1);
+                    Set.SetItemSet((int)ItemId.ID_BORDERLINE_COLOR, colorSet);
                     break;
                 case "IDC_BUTTON_FillColor":
-                    Set.SetItemSet((int)ItemId.IDC_BUTTON_FillColor, set1);
+                    Set.SetItemSet((int)ItemId.IDC_BUTTON_FillColor, colorSet);
                     break;
                 case "IDC_BUTTON_HatchColor":
-                    Set.SetItemSet((int)ItemId.IDC_BUTTON_HatchColor, set1);
+                    Set.SetItemSet((int)ItemId.IDC_BUTTON_HatchColor, colorSet);
                     break;
                 case "IDC_BUTTON_PAGE_PageBordersColor":
-                    Set.SetItemSet((int)ItemId.ID_PAGE_BORDERLINE_COLOR, set1);
+                    Set.SetItemSet((int)ItemId.ID_PAGE_BORDERLINE_COLOR, colorSet);
                     break;
                 default:
                     // An unknown button ID falls back to the text border colour.
-                    Set.SetItemSet((int)ItemId.ID_BORDERLINE_COLOR, set1);
+                    Set.SetItemSet((int)ItemId.ID_BORDERLINE_COLOR, colorSet);
                     break;
             }
 
-			set1.Dispose();
-			set1 = null;
+			colorSet.Dispose();
+			colorSet = null;
 
 			if (buttonID != "IDC_BUTTON_FillColor" && buttonID != "IDC_BUTTON_HatchColor")	{			
 				for (int i = 0; i < size; i++)
