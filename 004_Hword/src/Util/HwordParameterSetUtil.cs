@@ -161,30 +161,30 @@ namespace Hword.Util
 				}
 			}
 
-			HwordDefine.ColorType type1 = (HwordDefine.ColorType)colorSet.GetInt(0);
-			uint value1 = (uint)colorSet.GetUInt(1);
-			switch (type1)
+			HwordDefine.ColorType colorType = (HwordDefine.ColorType)colorSet.GetInt(0);
+			uint colorValue = (uint)colorSet.GetUInt(1);
+			switch (colorType)
 			{
 				case 0:
 					{
 						// Same byte swap as ToColorInfo(uint), undoing the red-in-low-byte
 						// packing.
-						value1 = ((value1 & 255) << 16) + (value1 & 0xff00) + ((value1 & 0xff0000) >> 16);
-						int r = (int)(value1 & 0xff0000) >> 16;
-						int g = (int)(value1 & 0xff00) >> 8;
-						int b = (int)(value1 & 0xff);
+						colorValue = ((colorValue & 255) << 16) + (colorValue & 0xff00) + ((colorValue & 0xff0000) >> 16);
+						int r = (int)(colorValue & 0xff0000) >> 16;
+						int g = (int)(colorValue & 0xff00) >> 8;
+						int b = (int)(colorValue & 0xff);
 
 						return new Hnc.Controls.Widgets.ColorInfo(direct: System.Windows.Media.Color.FromRgb((byte)r, (byte)g, (byte)b), effect: colorEffect);
 					}
 				case HwordDefine.ColorType.ColorTypeScheme:
 					{
-						return new Hnc.Controls.Widgets.ColorInfo(colorSchemeStyle: (ColorSchemeStyle)value1,  effect: colorEffect);
+						return new Hnc.Controls.Widgets.ColorInfo(colorSchemeStyle: (ColorSchemeStyle)colorValue,  effect: colorEffect);
 					}
 				// System colours are returned as scheme styles, so writing them back through
 				// ToColorParameterSet stores them with scheme type 2.
 				case HwordDefine.ColorType.ColorTypeSystem:
 					{
-						return new Hnc.Controls.Widgets.ColorInfo(colorSchemeStyle: (ColorSchemeStyle)value1, effect: colorEffect);
+						return new Hnc.Controls.Widgets.ColorInfo(colorSchemeStyle: (ColorSchemeStyle)colorValue, effect: colorEffect);
 					}
 
 				case HwordDefine.ColorType.ColorTypeAuto:
