@@ -22,10 +22,10 @@ namespace Hword.Updater
             // GetCurrentPage is zero-based, so 1 is added; e.g. 0 is shown as page 1 of 5, "1/5".
             int curPage = frame.Marker.GetCurrentPage() + 1;
             string str = HwordApp.StringManager.GetString("IDS_Page", false);
-			string str1 = HwordApp.PathManager.CultureName;
+			string cultureName = HwordApp.PathManager.CultureName;
 
 			// For "ar-SA" the two numbers swap places, giving "5/1" for page 1 of 5.
-			if (str1.Equals("ar-SA"))
+			if (cultureName.Equals("ar-SA"))
 				button.Caption = string.Format("{1}/{0} {2}", curPage, totPage, str);
 			else
 				button.Caption = string.Format("{0}/{1} {2}", curPage, totPage, str);
@@ -47,10 +47,10 @@ namespace Hword.Updater
             int totWordCount = frame.Document.GetWordCount(frame.IsShowTotalDocStatistics);
 			int selWordCount = frame.Document.GetSelectedWordCount(frame.FrameProxy, frame.IsShowTotalDocStatistics);
             string str = HwordApp.StringManager.GetString("IDS_INDICATOR_WORDTEXT", false);
-			string str1 = HwordApp.PathManager.CultureName;
+			string cultureName = HwordApp.PathManager.CultureName;
 
 			// The "ar-SA" captions drop the space between the number and the text.
-			if (str1.Equals("ar-SA"))
+			if (cultureName.Equals("ar-SA"))
 			{
 				// With a selection the caption reads "selected/total", e.g. "12/340"; with a total
 				// of 0 only the selected count is shown, and with no selection only the total.
@@ -233,9 +233,9 @@ namespace Hword.Updater
 
 			str = str.ToLower();
 
-			string str1 = HwordApp.PathManager.CultureName;
+			string cultureName = HwordApp.PathManager.CultureName;
 
-			if (str1.Equals("ar-SA"))
+			if (cultureName.Equals("ar-SA"))
 				pagesize = string.Format("{1}/{0} {2}", curPage, totPage, str);
 			else
 				pagesize = string.Format("{0}/{1} {2}", curPage, totPage, str);
