@@ -50,10 +50,7 @@ namespace Hword.Actor.Tool
         public void OnSkipAll()
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
-            if (frame == null)
-                return;
-
-            if (spellingSubjectHelper == null)
+            if (frame == null || spellingSubjectHelper == null)
                 return;
 
             frame.IsSpellingAction = true;
@@ -64,7 +61,7 @@ namespace Hword.Actor.Tool
         public void OnReplace(string replaceWord)
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
-            if (frame == null)
+            if (frame == null || spellingSubjectHelper == null)
                 return;
 
             bool isReadOnly = frame.Document.GetReadOnlyMode();
@@ -72,9 +69,6 @@ namespace Hword.Actor.Tool
             // set; otherwise the call returns silently.
             bool isLocked = (frame.Document.GetDRMAuthority() & 2L) == 2L;
             if (isReadOnly || !isLocked)
-                return;
-
-            if (spellingSubjectHelper == null)
                 return;
 
             frame.IsSpellingAction = true;
@@ -85,7 +79,7 @@ namespace Hword.Actor.Tool
         public void OnReplaceAll(string replaceWord)
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
-            if (frame == null)
+            if (frame == null || spellingSubjectHelper == null)
                 return;
 
             // The same guard as in the single replace: the document must be writable and have DRM
@@ -93,9 +87,6 @@ namespace Hword.Actor.Tool
             bool isReadOnly = frame.Document.GetReadOnlyMode();
             bool isLocked = (frame.Document.GetDRMAuthority() & 2L) == 2L;
             if (isReadOnly || !isLocked)
-                return;
-
-            if (spellingSubjectHelper == null)
                 return;
 
             frame.IsSpellingAction = true;
