@@ -13,7 +13,7 @@ namespace HslAppModule.Tests
     {
         private static string LunarLineAt(string clock)
         {
-            string example = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HslAppModule.Example.exe");
+            string example = Path.Combine(Path.GetDirectoryName(typeof(LunarDateTests).Assembly.Location), "HslAppModule.Example.exe");
             ProcessStartInfo start = new ProcessStartInfo("faketime", "\"" + clock + "\" mono \"" + example + "\"");
             start.UseShellExecute = false;
             start.RedirectStandardOutput = true;
