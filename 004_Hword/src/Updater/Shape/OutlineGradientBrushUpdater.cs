@@ -180,9 +180,8 @@ namespace Hword.Updater.Shape
 					themeParameterSet.Dispose();
 				}
 				if( convert != null )
-					convert.ColorSchemeRef = colorScheme;
-				if( convert != null )
 				{
+					convert.ColorSchemeRef = colorScheme;
 					if( convert.ColorSchemeStyle == ColorSchemeStyle.ForeDark2 )
 					{
 						// For a chart outline stop in ForeDark2, the resolved scheme's ForeDark2

@@ -167,10 +167,8 @@ namespace Hword.Updater.Shape
                     themeColorScheme.Dispose();
                 }
                 if (colorInfo != null)
-                    colorInfo.ColorSchemeRef = colorScheme;
-
-                if (colorInfo != null)
                 {
+                    colorInfo.ColorSchemeRef = colorScheme;
                     GradientStopData gsd = new GradientStopData(colorInfo, pos);
                     brushArray[i] = gsd;
                     brushArray[i].Alpha = nAlpha;
