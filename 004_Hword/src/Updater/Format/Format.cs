@@ -171,7 +171,7 @@ namespace Hword.Updater.Format
             {
                 return false;
             }
-            HwordMarkerProxy marker = HwordFrameManager.Instance.ActiveFrame.Marker;
+            HwordMarkerProxy marker = frame.Marker;
             if (marker == null)
             {
                 return false;

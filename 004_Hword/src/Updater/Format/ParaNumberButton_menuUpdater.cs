@@ -13,7 +13,7 @@ namespace Hword.Updater.Format
             if (activeFrame == null) {
                 return false;
             }
-            HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
+            HwordMarkerProxy markerProxy = activeFrame.Marker;
             if (markerProxy == null) {
                 return false;
             }

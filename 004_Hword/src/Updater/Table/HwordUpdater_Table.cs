@@ -833,7 +833,7 @@ namespace Hword.Updater.Table
             if (frame == null) return false;
             // Both frame.Document and the marker are reached through the active frame checked
             // above.
-            HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
+            HwordMarkerProxy markerProxy = frame.Marker;
 
             if (markerProxy == null) return false;
 
@@ -862,7 +862,7 @@ namespace Hword.Updater.Table
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
             if (frame == null) return false;
-            HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
+            HwordMarkerProxy markerProxy = frame.Marker;
 
             if (markerProxy == null) return false;
 
@@ -892,7 +892,7 @@ namespace Hword.Updater.Table
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
             if (frame == null) return false;
-            HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
+            HwordMarkerProxy markerProxy = frame.Marker;
 
             if (markerProxy == null) return false;
 
@@ -945,7 +945,7 @@ namespace Hword.Updater.Table
         {
             HwordFrame frame = HwordFrameManager.Instance.ActiveFrame;
             if (frame == null) return false;
-            HwordMarkerProxy markerProxy = HwordFrameManager.Instance.ActiveFrame.Marker;
+            HwordMarkerProxy markerProxy = frame.Marker;
 
             if (markerProxy == null) return false;
 
