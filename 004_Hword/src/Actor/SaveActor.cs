@@ -283,7 +283,6 @@ namespace Hword.Actor
                 // The document is first written as DOCX to the temp file; the external converter
                 // then writes the HWP at strPath.
                 isBlock = document.Save(tempPath, "DOCX", (uint)nSavedAttribute);
-                bool bConvertFailed = false;
                 if (isBlock)
                 {
                     Process process = new Process();
@@ -310,8 +309,8 @@ namespace Hword.Actor
                         case CONVERTER_EXITCODE_ERROR: // Kill
                             // MSGFW: 문서를 저장할 수 없습니다.
                             HwordApp.Framework.WarningMessageUsingKey("IDS_DOC_SAVE_FAIL_MESSAGE");
-                            bConvertFailed = true;
-                            break;
+                            File.Delete(tempPath);
+                            return false;
                         case (int)HwordDefine.ConvertErrorCode.CONVERT_ERROR_OVERWRITE_OPEN_FILE:
                             //{0}문서가 다른 프로그램에서 열려 있어서, 저장할 수 없습니다.
                             //파일을 닫고 다시 시도하십시오.
@@ -319,20 +318,15 @@ namespace Hword.Actor
                             errMessage.AppendFormat(
                                 HwordApp.StringManager.GetFormatString("IDS_ERR_OVERWRITE_OPENDOC"), strPath);
                             HwordApp.Framework.WarningMessage(errMessage.ToString());
-                            bConvertFailed = true;
-                            break;
+                            File.Delete(tempPath);
+                            return false;
                         default:
                             break;
                     }
                 }
-                // This runs whether or not the conversion worked, and the temp file is always
-                // deleted afterwards.
+                // This runs unless the conversion fails; the temp file is then removed.
                 activeFrame.OnDocumentSaved(document);
                 File.Delete(tempPath);
-                if (bConvertFailed)
-                {
-                    return false;
-                }
 
             }
             else if ((strFileType == "HTML" || strFileType == "HTM") && nOldFilterIndex == (int)CommonDlg.TALRETEC_FD_SAVEASTYPE_ALLFORMAT.AS_HANGUL_HTML)
