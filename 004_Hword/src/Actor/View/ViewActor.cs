@@ -252,7 +252,7 @@ namespace Hword.Actor.View
             if ((value & option) == option)
                 value = value - ((bool)(check.IsChecked == true) ? option : 0);
             else
-                value = value + ((bool)(check.IsChecked == true) ? 0 : option);
+                value = value | ((bool)(check.IsChecked == true) ? 0 : option);
 
             frame.Document.SetPrintOption(value);
 
