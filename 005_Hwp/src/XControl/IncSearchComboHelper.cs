@@ -134,8 +134,9 @@ namespace Hwp.XControl {
 					// the list.
 					startItemIndex = Math.Max(startItemIndex, 0);
 					for (var i = startItemIndex; i < m_Combo.ItemsCount; i++) {
-						var item = m_Combo.GetItemAt(i).Caption;
-						// Both sides are lowercased, making the match case-insensitive.
+						var item = m_Combo.GetItemAt(i).Caption ?? "";
+						// Both sides are lowercased, making the match case-insensitive; an item
+						// inserted without a caption compares as empty text.
 						item = item.ToLower();
 
 						var res = false;
