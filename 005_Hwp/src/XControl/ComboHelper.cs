@@ -206,7 +206,7 @@ namespace Hwp.XControl
 					// around.
 					for (Int32 i = Math.Max(start, 0); i < m_Combo.ItemsCount; i++)
 					{
-						String t = m_Combo.GetItemAt(i).Caption.ToLower();
+						String t = (m_Combo.GetItemAt(i).Caption ?? "").ToLower();
 
 						Boolean bIs = false;
 						if (method == "FindStringExact")

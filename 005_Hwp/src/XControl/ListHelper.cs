@@ -301,7 +301,7 @@ namespace Hwp.XControl
                 }
                 else
                 {
-                    string item = m_List.GetItemAt(i).Caption.ToLower();
+                    string item = (m_List.GetItemAt(i).Caption ?? "").ToLower();
                     // This is a case-insensitive prefix match, so "ar" matches "Arial". An empty
                     // search text matches the first item at or after the start index.
                     if (item == text || (item.Length>=text.Length && item.Substring(0, text.Length) == text))
