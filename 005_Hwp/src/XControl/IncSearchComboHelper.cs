@@ -158,11 +158,11 @@ namespace Hwp.XControl {
 			} else if (method == "IsFocused") {
 				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, m_Combo.GetNativeImpl().IsFocused ? 1 : 0);
 			} else if (method == "SelectString") {
-				// SelectString reuses FindStringExact, then reads the found index from the first
-				// parameter slot and only selects when it is not negative.
+				// SelectString reuses FindStringExact, then reads the found index from the return
+				// value slot and only selects when it is not negative.
 				if (Invoke("FindStringExact", ref args, ref result)) {
-					if (result.ItemExist(IP.ParamBegin)) {
-						var item = result.GetInt(IP.ParamBegin);
+					if (result.ItemExist(IP.ReturnValue)) {
+						var item = result.GetInt(IP.ReturnValue);
 						if (item >= 0) {
 							m_Combo.SelectedIndex = item;
 						}
