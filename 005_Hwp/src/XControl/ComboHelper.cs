@@ -184,7 +184,7 @@ namespace Hwp.XControl
 			{
 				Int32 index = args.GetInt(1);
 				if (0 <= index && index < m_Combo.ItemsCount)
-					result.SetInt(1, 4, m_Combo.GetItemAt(index).Caption.Length);
+					result.SetInt(1, 4, (m_Combo.GetItemAt(index).Caption ?? "").Length);
 			}
 			else if (method == "GetLBText")
 			{

@@ -113,7 +113,7 @@ namespace Hwp.XControl {
 				// Only the upper bound is checked; when the index is too large the return value is
 				// left unset.
 				if (index < m_Combo.ItemsCount) {
-					result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, m_Combo.GetItemAt(index).Caption.Length);
+					result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, (m_Combo.GetItemAt(index).Caption ?? "").Length);
 				}
 			} else if (method == "GetLBText") {
 				var index = args.GetInt(IP.ParamBegin);
