@@ -223,19 +223,14 @@ namespace Hwp.XControl
             {
                 var listImpl = m_List.GetNativeImpl() as ListImpl;
                 int index = args.GetInt(1);
-                bool isEnable = args.GetInt(2)==1;
                 if (index >= listImpl.Items.Count)
                     return true;
 
                 var item = listImpl.Items.GetItemAt(index) as Data;
                 if (item != null)
                 {
-                    // A value is written only when the item's state differs from the state passed
-                    // in slot 2. When they match, result slot 1 is left unset.
-                    if (item.IsEnabled != isEnable)
-                    {
-                        result.SetInt(1, 4, item.IsEnabled ? 1 : 0);
-                    }
+                    // The item's state is written whatever slot 2 holds.
+                    result.SetInt(1, 4, item.IsEnabled ? 1 : 0);
                 }
             }
             else if(method == "SetNoListText")
