@@ -44,5 +44,31 @@ namespace Hwp.Dlg.Tests
             Assert.Equal(1, copied.GetUInt(16390));
             Assert.False(set.GetItemArray(16384).GetItemSet(0).ItemExist(16390));
         }
+
+        [Fact]
+        public void Bibliography_manager_keeps_the_document_entry_when_the_overwrite_is_declined()
+        {
+            var source = new HncParameterSet(775);
+            source.SetString(16395, "Rivers");
+            source.SetString(16393, "Kim20");
+            source.SetString(16389, "{A}");
+            var local = new HncParameterArray(1);
+            local.SetItemSet(0, source);
+            var kept = new HncParameterSet(775);
+            kept.SetString(16395, "Lakes");
+            kept.SetString(16393, "Lee19");
+            kept.SetString(16389, "{A}");
+            var doc = new HncParameterArray(1);
+            doc.SetItemSet(0, kept);
+            var set = new HncParameterSet(777);
+            set.SetItemArray(16384, local);
+            set.SetItemArray(16391, doc);
+            // The stand-in's overwrite warning answers 0, not Yes.
+            Confirm("ManageBibliographyDlg", set, dlg => Press(View<Button>(dlg, "IDC_BIB_DOWN")));
+            HncParameterSet entry = set.GetItemArray(16391).GetItemSet(0);
+            Assert.Equal("Lakes", entry.GetString(16395));
+            Assert.Equal("Lee19", entry.GetString(16393));
+            Assert.False(entry.ItemExist(16390));
+        }
     }
 }

@@ -712,7 +712,8 @@ namespace Hwp.Dlg
         /// <summary>
         /// Copies the selected entry to the other list: local to document when LocalList has the
         /// selection, document to local otherwise. An entry already present by GUID is overwritten
-        /// in place; otherwise a new entry is appended and marked as inserted.
+        /// in place once the user agrees to the warning (a removed one without asking); otherwise
+        /// a new entry is appended and marked as inserted.
         /// </summary>
         private void Copy_Commanding(object sender, EventArgs e)
         {
@@ -753,9 +754,11 @@ namespace Hwp.Dlg
             {
                 if (!isRemove)
                 {
-                    if (IDYES ==
+                    if (IDYES !=
                          Engine.Framework.WarningMessageUsingKey("IDS_SyncronizedBibliography", "IDS_APP_TITLE",
-                             MB_YESNO) && over == null)
+                             MB_YESNO))
+                        return;
+                    if (over == null)
                     {
                         over = FindSet(destParamID, selected);
                     }
