@@ -14,6 +14,7 @@ namespace Hwp.Dlg.Tests
     /// DialogSettingDlg2 write nothing into their set. The bibliography manager, of none of the seven groups of
     /// DialogLayoutTests, runs here and writes into its set: opened as the host opens it.
     /// </summary>
+    [Collection("XDialogManager")]
     public class DialogGroupTests
     {
         static void Press(View view) =>

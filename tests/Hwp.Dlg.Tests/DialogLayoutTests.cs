@@ -17,6 +17,7 @@ namespace Hwp.Dlg.Tests
     /// manager works over a recorder that notes the ids it looks up and finds none; the page's
     /// controls and the dialog's own look-ups go to the dialog and its layout.
     /// </summary>
+    [Collection("XDialogManager")]
     public class DialogLayoutTests
     {
         sealed class FindRecorder : PageDialog

@@ -4,6 +4,8 @@ using Xunit;
 
 namespace Hwp.Dlg.Tests
 {
+    // The dialog manager is static: the classes that make one run one after another.
+    [Collection("XDialogManager")]
     public class FactoryTests
     {
         [Fact]
