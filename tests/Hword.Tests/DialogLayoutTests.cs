@@ -164,6 +164,26 @@ namespace Hword.Tests
         }
 
         [Fact]
+        public void InsertFileTakesATypedPathAndEnablesOkForAnExistingFile()
+        {
+            HncParameterSet set = new HncParameterSet();
+            InsertFileDlg dlg = Open<InsertFileDlg>(set);
+            Edit path = Get<Edit>(dlg, "IDC_EDIT_Object_FilePath");
+            DialogButton ok = Get<DialogButton>(dlg, "IDC_Ok");
+            Assert.False(ok.IsEnabled);
+
+            string file = typeof(DialogLayoutTests).Assembly.Location;
+            path.Text = file;
+            RaiseCommanding(path);
+            Assert.True(ok.IsEnabled);
+            Assert.Equal(file, set.GetString(0));
+
+            path.Text = file + ".missing";
+            RaiseCommanding(path);
+            Assert.False(ok.IsEnabled);
+        }
+
+        [Fact]
         public void TableInsertWritesTheAutomaticWidthMarkWhenAutoIsChecked()
         {
             HncParameterSet set = new HncParameterSet();

@@ -48,6 +48,7 @@ namespace Hword.Dlg
             if (idcEdit != null)
             {
                 idcEdit.Focus();
+                idcEdit.Commanding += new EventHandler(FilePathEdit_Commanding);
             }
 
             Button buttonBrowse = Find("IDC_BUTTON_Browse", true) as Button;
@@ -74,6 +75,19 @@ namespace Hword.Dlg
 
                 }
             }
+        }
+
+        /// <summary>
+        /// A typed path goes to the set as a browsed one does, and OK is rechecked for it.
+        /// </summary>
+        private void FilePathEdit_Commanding(object sender, EventArgs e)
+        {
+            Edit idcEdit = sender as Edit;
+            if (idcEdit != null)
+            {
+                Set.SetString(0, idcEdit.Text);
+            }
+            UpdateEnable();
         }
 
         private void BrowseButton_Commanding(object sender, EventArgs e)
