@@ -376,8 +376,8 @@ namespace Hword.Dlg
 				return;
 			}
 
-			numberingCtrl.SelectedIndex = 0;
-
+			// The engine is set to continuous before the combo, so the reselect's handler finds it
+			// already there and leaves the new start number alone.
 			if (IsCheckedFootnote() == true)
 			{
 				HwordApp.Instance.EngineSiteProxy.SetProperty(62, 0);
@@ -386,6 +386,8 @@ namespace Hword.Dlg
 			{
                 HwordApp.Instance.EngineSiteProxy.SetProperty(66, 0);
 			}
+
+			numberingCtrl.SelectedIndex = 0;
 
 			EnableApply ();
 		}
