@@ -9,7 +9,8 @@ namespace Hword
 {
     /// <summary>
     /// Extension helpers that walk a delegate's invocation list and subtract each entry from the
-    /// handler parameter.
+    /// handler parameter. Only that local copy changes: a caller's field or event keeps its
+    /// subscribers until the caller sets it to null.
     /// </summary>
     public static class HwordDlgDispose
     {

@@ -242,7 +242,7 @@ namespace Hword.Dlg
         private void UnregisterEvent()
         {
             // Releases the handlers attached through ToEngineSet.
-            HwordExtensionMethods.Dispose(dt);
+            dt = null;
         }
 
         protected override void OnInitDialog()

@@ -101,8 +101,8 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            HwordExtensionMethods.Dispose( FontNameList );
-            HwordExtensionMethods.Dispose( ToEngineSet );
+            FontNameList = null;
+            ToEngineSet = null;
         }
 
         #endregion

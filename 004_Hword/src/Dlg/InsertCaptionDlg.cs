@@ -86,20 +86,20 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            LabelListDelegator.Dispose();
+            LabelListDelegator = null;
 
-            AddLabelInfoDelegator.Dispose();
-            RemoveLabelInfoDelegator.Dispose();
-            UpdateLabelInfoDelegator.Dispose();
-            CaptionNameDelegator.Dispose();
+            AddLabelInfoDelegator = null;
+            RemoveLabelInfoDelegator = null;
+            UpdateLabelInfoDelegator = null;
+            CaptionNameDelegator = null;
 
-            CaptionPositionDelegator.Dispose();
-            CaptionNumberingStyleDelegator.Dispose();
-            CaptionExcludeLabelDelegator.Dispose();
+            CaptionPositionDelegator = null;
+            CaptionNumberingStyleDelegator = null;
+            CaptionExcludeLabelDelegator = null;
 
-            SelectionLabelDelegator.Dispose();
-            LoadLastLabelDelegator.Dispose();
-            SaveLastLabelDelegator.Dispose();
+            SelectionLabelDelegator = null;
+            LoadLastLabelDelegator = null;
+            SaveLastLabelDelegator = null;
         }
 
         protected override void OnInitDialog()

@@ -67,7 +67,7 @@ namespace Hword.Dlg
         }
         private void UnregisterEvent()
         {
-            HwordExtensionMethods.Dispose(ar);
+            ar = null;
         }
         protected override void OnInitDialog()
         {

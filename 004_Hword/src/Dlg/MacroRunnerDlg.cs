@@ -106,14 +106,14 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            GetScriptType.Dispose();
-            IsMacroName.Dispose();
-            GetVBAList.Dispose();
-            GetVBSList.Dispose();
-            DeleteMacro.Dispose();
-            SendScriptEditorDeleteMacro.Dispose();
-            RunMacroEdit.Dispose();
-            NewMacro.Dispose();
+            GetScriptType = null;
+            IsMacroName = null;
+            GetVBAList = null;
+            GetVBSList = null;
+            DeleteMacro = null;
+            SendScriptEditorDeleteMacro = null;
+            RunMacroEdit = null;
+            NewMacro = null;
         }
 
         protected override void OnInitDialog()

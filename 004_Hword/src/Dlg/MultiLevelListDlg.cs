@@ -165,13 +165,11 @@ namespace Hword.Dlg
 		/// </summary>
 		private void UnregisterEvent()
 		{
-			// Each field is null when no handler was subscribed to that event, and Dispose is then
-			// called on null.
-			this.getParameterItemSetHandler.Dispose();
-			this.setParameterItemSetHandler.Dispose();
-			this.reAssignPositionHandler.Dispose();
-			this.showFontDialogHandler.Dispose();
-			this.toEngineSetHandler.Dispose();
+			this.getParameterItemSetHandler = null;
+			this.setParameterItemSetHandler = null;
+			this.reAssignPositionHandler = null;
+			this.showFontDialogHandler = null;
+			this.toEngineSetHandler = null;
 		}
 		#endregion
 

@@ -312,26 +312,26 @@ namespace Hword.Dlg
 
         private void UnregisterEvent()
         {
-            BorderLineStyle.Dispose();
-            BorderLineSize.Dispose();
-            Border.Dispose();
-            BorderColorInfo.Dispose();
+            BorderLineStyle = null;
+            BorderLineSize = null;
+            Border = null;
+            BorderColorInfo = null;
 
-            ToEngineSet.Dispose();
-            SetBorderColorInfo.Dispose();
-            SetBorderLineStyle.Dispose();
-            SetBorderLineSize.Dispose();
-            SetBorders.Dispose();
+            ToEngineSet = null;
+            SetBorderColorInfo = null;
+            SetBorderLineStyle = null;
+            SetBorderLineSize = null;
+            SetBorders = null;
 
-            PageBorderLineStyle.Dispose();
-            PageBorderLineSize.Dispose();
-            PageBorder.Dispose();
-            PageBorderColorInfo.Dispose();
+            PageBorderLineStyle = null;
+            PageBorderLineSize = null;
+            PageBorder = null;
+            PageBorderColorInfo = null;
 
-            SetPageBorderColorInfo.Dispose();
-            SetPageBorderLineStyle.Dispose();
-            SetPageBorderLineSize.Dispose();
-            SetPageBorders.Dispose();
+            SetPageBorderColorInfo = null;
+            SetPageBorderLineStyle = null;
+            SetPageBorderLineSize = null;
+            SetPageBorders = null;
 
             if (mBorderPreview != null)
                 mBorderPreview.GetNativeImpl().MouseLeftButtonUp -= previewCommand_BorderLeftButtonUp;

@@ -433,8 +433,8 @@ namespace Hword.Dlg
 
     private void UnregisterEvent()
     {
-      ed.Dispose();
-      ee.Dispose();
+      ed = null;
+      ee = null;
     }
 
     /// <summary>
