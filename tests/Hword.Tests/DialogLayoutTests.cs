@@ -164,6 +164,20 @@ namespace Hword.Tests
         }
 
         [Fact]
+        public void InsertTextFormFieldSetToUnlimitedDropsTheStoredLimit()
+        {
+            HncParameterSet set = new HncParameterSet();
+            set.SetString(0x213, "abc");
+            set.SetInt(0x214, 5, 10);
+            FFDataTextInputDlg dlg = Open<FFDataTextInputDlg>(set);
+
+            Get<Spin>(dlg, "IDC_MaxLength").Value = 0;
+            Confirm(dlg);
+
+            Assert.Equal(0, set.GetInt(0x214));
+        }
+
+        [Fact]
         public void InsertFileTakesATypedPathAndEnablesOkForAnExistingFile()
         {
             HncParameterSet set = new HncParameterSet();

@@ -389,10 +389,13 @@ namespace Hword.Dlg
             Spin spin = Find("IDC_MaxLength", true) as Spin;
             if (spin != null) {
                 int maxLength = (int) spin.Value;
-                // A limit of 0 or less is never written, so a previously stored limit in 0x214
-                // stays unchanged.
+                // A limit of 0 or less is written as 0 (no limit) only over a stored limit, so
+                // the field loses it.
                 if (maxLength > 0) {
                     base.Set.SetInt(0x214, 5, maxLength);
+                }
+                else if (base.Set.ItemExist(0x214)) {
+                    base.Set.SetInt(0x214, 5, 0);
                 }
             }
             if ((edit != null) && (spin != null)) {
