@@ -2264,6 +2264,8 @@ namespace Hword.Dlg
                             {
                                 if (borderList[i] == 1)
                                 {
+                                    borderWidthList[i] = lineWidth;
+                                    borderColorInfoList[i] = info;
                                     if ((nApplyTo == (int)ApplyTo.TABLE && (mBorderMode == BorderMode.BTNMODE_ALLBOX || mBorderMode == BorderMode.BTNMODE_3DRULER)) ||
                                         (nApplyTo == (int)ApplyTo.CELL &&
                                         (((mIncludeVBorderLine == 1 || mIncludeHBorderLine == 1) && (mBorderMode == BorderMode.BTNMODE_ALLBOX || mBorderMode == BorderMode.BTNMODE_3DRULER)) || ((mIncludeVBorderLine == 0 && mIncludeHBorderLine == 0) && mBorderMode == BorderMode.BTNMODE_ALLBOX)))
@@ -2275,8 +2277,8 @@ namespace Hword.Dlg
                                             // Two-tone styles are mirrored on the right and bottom
                                             // edges so that both halves of the box face the same
                                             // way. The pairs are 9/10, 12/13, 15/16, 22/23 and
-                                            // 24/25. The continue skips the width and colour
-                                            // assignment below for those edges.
+                                            // 24/25. The continue skips only the plain style
+                                            // below; width and colour are already set.
                                             if (i == (int)BorderType.RIGHT || i == (int)BorderType.BOTTOM)
                                             {
                                                 borderStyleList[i] = 10;
@@ -2363,8 +2365,6 @@ namespace Hword.Dlg
                                     }
                                     // 문서 시스템 가이드라인에 대해 반대되는 스타일에 대한 컨버팅은 System 함수에서 해 주고 있음
 
-                                    borderWidthList[i] = lineWidth;
-	                                borderColorInfoList[i] = info ;
                                     if (mBorderMode == BorderMode.BTNMODE_3DRULER &&
                                         (nApplyTo == (int)ApplyTo.TABLE || nApplyTo == (int)ApplyTo.CELL) &&
                                         mActivePage == 0 && (i == (int)BorderType.INSIDE_H || i == (int)BorderType.INSIDE_V))
