@@ -583,19 +583,29 @@ namespace Hword.Dlg
         // 버튼 - 개별지정
         private void OnClickOneByOne_Commanding(object sender, EventArgs e)
         {
-            // Split takes only row 0's base text and makes one row per character; row 0 keeps its
-            // ruby text and the new rows start empty.
-            string baseText = mRubyTextInfo[0].baseText;
-            int baseTextLen = baseText.Length;
-
-            for (int index = 0; index < baseTextLen; index++)
+            // Split makes one row per character of every row's base text, in row order; each row's
+            // ruby text stays on its first character and the new rows start empty. Rows holding
+            // more than 30 characters in all get a working array that fits them.
+            RubyText[] rows = (RubyText[])mRubyTextInfo.Clone();
+            int baseTextLen = 0;
+            for (int row = 0; row < mRubyTextInfoCount; row++)
             {
-                mRubyTextInfo[index].baseText = baseText.Substring(index, 1);
+                baseTextLen += rows[row].baseText.Length;
+            }
+            if (baseTextLen > mRubyTextInfo.Length)
+            {
+                mRubyTextInfo = new RubyText[baseTextLen];
             }
 
-            for (int index = 1; index < baseTextLen; index++)
+            int index = 0;
+            for (int row = 0; row < mRubyTextInfoCount; row++)
             {
-                mRubyTextInfo[index].guideText = "";
+                string baseText = rows[row].baseText;
+                for (int charIndex = 0; charIndex < baseText.Length; charIndex++, index++)
+                {
+                    mRubyTextInfo[index].baseText = baseText.Substring(charIndex, 1);
+                    mRubyTextInfo[index].guideText = (charIndex == 0) ? rows[row].guideText : "";
+                }
             }
 
             // 입력폼 개수 변경
