@@ -1940,6 +1940,12 @@ namespace Hword.Dlg
           lineSpacing = Set.GetInt((int)ItemId.IDC_GridLineSpacing);
         }
 
+        // A spacing of 0 returns 0 instead of dividing.
+        if (lineSpacing == 0)
+        {
+          return 0;
+        }
+
         // Example: height 15000 with top and bottom margins of 1000 gives 13000 / 272 = 47 lines.
         lineNum = (height - topMargin - bottomMargin) / lineSpacing;
 
