@@ -315,9 +315,10 @@ namespace EvriLor
 
             }
 
-            // The state text is hidden even when no row was added.
+            // The rows are shown, and the state text is hidden even when no row was added.
             Application.Current.Dispatcher.Invoke(() =>
             {
+                UpdateList.ItemsSource = items;
                 UpdateList_State.Visibility = Visibility.Hidden;
             });
 
@@ -387,13 +388,14 @@ namespace EvriLor
                 }
             }
 
-            // The state text is hidden only when at least one row was found; otherwise it keeps
-            // its message.
+            // The rows are shown and the state text is hidden only when at least one row was
+            // found; otherwise it keeps its message.
             if (items.Count != 0)
             {
                 UpdateLog.WriteLog(true, "DEBUG: Process UpdatePage.GetUpdateListInfo() items.Count != 0");
                 Application.Current.Dispatcher.Invoke(() =>
                 {
+                    UpdateList.ItemsSource = items;
                     UpdateList_State.Visibility = Visibility.Hidden;
                 });
             }
