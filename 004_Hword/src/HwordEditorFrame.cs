@@ -2111,10 +2111,12 @@ namespace Hword
                 netfficeUtil = new NetfficeUtilProxy();
                 if (!netfficeUtil.IsUsable())
                 {
+                    SetFrameEventLock(false);
                     return false;
                 }
                 if (!netfficeUtil.InitProtocolModule())
                 {
+                    SetFrameEventLock(false);
                     return false;
                 }
                 // A locked file opens only if the user agrees, and then read-only. On refusal this
