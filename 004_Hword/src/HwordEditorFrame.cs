@@ -833,11 +833,18 @@ namespace Hword
         }
         protected override void OnClosing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Closing in preview only leaves preview and keeps the window open. A close the
-            // document refuses, such as a cancelled save prompt, also keeps it open.
+            // Closing in preview or OLE in-place mode only leaves that mode and keeps the window
+            // open. A close the document refuses, such as a cancelled save prompt, also keeps it
+            // open.
             if (IsPreviewFrameMode())
             {
                 EndPreviewFrameMode();
+                e.Cancel = true;
+                return;
+            }
+            else if (IsOleInplaceMode())
+            {
+                EndOleInplaceMode();
                 e.Cancel = true;
                 return;
             }
@@ -879,13 +886,6 @@ namespace Hword
             {
                 this.previewView.Dispose();
                 this.previewView = null;
-            }
-
-            if (IsOleInplaceMode())
-            {
-                EndOleInplaceMode();
-                e.Cancel = true;
-                return;
             }
 
             FrameWindow.WorkspaceManager.CloseAllWorkspaces();

@@ -1099,6 +1099,15 @@ namespace Hword
                 return;
             }
 
+            // In OLE in-place mode the window close is cancelled and the frame returns to normal
+            // mode, before the document is closed or any handler is removed.
+            if (IsOleInplaceMode())
+            {
+                EndOleInplaceMode();
+                e.Cancel = true;
+                return;
+            }
+
             string filePath = "";
             if (this.Document != null)
                 filePath = Document.GetFilePath();
@@ -1154,18 +1163,7 @@ namespace Hword
                 previewView = null;
             }
 
-            // In OLE in-place mode the window close is cancelled and the frame returns to normal
-            // mode.
-            if (IsOleInplaceMode())
-            {
-                EndOleInplaceMode();
-                e.Cancel = true;
-                return;
-            }
-            else
-            {
-                FrameWindow.WorkspaceManager.CloseAllWorkspaces();
-            }
+            FrameWindow.WorkspaceManager.CloseAllWorkspaces();
         }
 
         /// <summary>
