@@ -23,6 +23,8 @@ namespace Hword.Tests
 
         [Theory]
         [InlineData((int)Hwp.HighlightColorType.hctCyan, 0xFFFF00u)]
+        [InlineData((int)Hwp.HighlightColorType.hctRed, 0x0000FFu)]
+        [InlineData((int)Hwp.HighlightColorType.hctDarkYellow, 0x008080u)]
         [InlineData(99, 0xFFFFu)]
         public void HighlightIndexMapsToColourAndUnknownFallsBackToYellow(int index, uint colour)
         {

@@ -262,8 +262,8 @@ namespace Hword.Updater.Format
     {
         #region Functions
         /// <summary>
-        /// Maps a highlight colour index to a 0xRRGGBB value; unknown indices fall back to the
-        /// yellow value 0xFFFF, the same as hctYellow.
+        /// Maps a highlight colour index to a 0x00BBGGRR value (red in the low byte); unknown
+        /// indices fall back to the yellow value 0xFFFF, the same as hctYellow.
         /// </summary>
         static private uint IndexToColorInt(int colorIndex)
         {
@@ -284,16 +284,16 @@ namespace Hword.Updater.Format
                     ColorInt = 0xFF00FF;
                     break;
                 case (int)Hwp.HighlightColorType.hctRed:
-                    ColorInt = 0xFF0000;
-                    break;
-                case (int)Hwp.HighlightColorType.hctBlue:
                     ColorInt = 0x0000FF;
                     break;
+                case (int)Hwp.HighlightColorType.hctBlue:
+                    ColorInt = 0xFF0000;
+                    break;
                 case (int)Hwp.HighlightColorType.hctDarkRed:
-                    ColorInt = 0x800000;
+                    ColorInt = 0x000080;
                     break;
                 case (int)Hwp.HighlightColorType.hctDarkYellow:
-                    ColorInt = 0x808000;
+                    ColorInt = 0x008080;
                     break;
                 case (int)Hwp.HighlightColorType.hctDarkGreen:
                     ColorInt = 0x008000;
@@ -302,10 +302,10 @@ namespace Hword.Updater.Format
                     ColorInt = 0x800080;
                     break;
                 case (int)Hwp.HighlightColorType.hctDarkBlue:
-                    ColorInt = 0x000080;
+                    ColorInt = 0x800000;
                     break;
                 case (int)Hwp.HighlightColorType.hctDarkCyan:
-                    ColorInt = 0x008080;
+                    ColorInt = 0x808000;
                     break;
                 case (int)Hwp.HighlightColorType.hctGray50:
                     ColorInt = 0x808080;
