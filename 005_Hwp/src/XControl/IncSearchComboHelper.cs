@@ -110,14 +110,14 @@ namespace Hwp.XControl {
 				result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, 1);
 			} else if (method == "GetLBTextLen") {
 				var index = args.GetInt(IP.ParamBegin);
-				// Only the upper bound is checked; when the index is too large the return value is
-				// left unset.
-				if (index < m_Combo.ItemsCount) {
+				// An index outside the list, such as -1 for no selection, leaves the return value
+				// unset.
+				if ((index >= 0) && (index < m_Combo.ItemsCount)) {
 					result.SetInt(IP.ReturnValue, HncParameterSet.Vt_I4, (m_Combo.GetItemAt(index).Caption ?? "").Length);
 				}
 			} else if (method == "GetLBText") {
 				var index = args.GetInt(IP.ParamBegin);
-				if (index < m_Combo.ItemsCount) {
+				if ((index >= 0) && (index < m_Combo.ItemsCount)) {
 					result.SetString(IP.ReturnValue, m_Combo.GetItemAt(index).Caption);
 				}
 			} else if (method == "FindStringExact" || method == "FindString") {
