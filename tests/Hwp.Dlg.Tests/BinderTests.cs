@@ -49,5 +49,17 @@ namespace Hwp.Dlg.Tests
             page.UpdateData(true);
             Assert.Equal(42, set.GetItemSet(100).GetInt(2));
         }
+
+        [Fact]
+        public void Page_controls_are_released_when_the_layout_lacks_the_bound_controls()
+        {
+            // The dialog's close releases the page's control group; the rest of the close wires
+            // WPF elements, which do not load here.
+            var dlg = new PageHost(new Engine(), new BindingPage()) { Set = new HncParameterSet(1) };
+            dlg.Page.InitPage();
+            Assert.False(dlg.Page.GetAbstractControl("CHECK").IsValid());
+
+            Assert.Null(Record.Exception(() => dlg.Page.AbstractControlGroup.Dispose()));
+        }
     }
 }

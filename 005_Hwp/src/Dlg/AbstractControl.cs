@@ -37,7 +37,7 @@ namespace Hwp.Dlg
 		{
 			if (disposing)
 			{
-				m_View.Dispose();
+				m_View?.Dispose();
 				m_View = null;
 			}
 			base.Dispose(disposing);
