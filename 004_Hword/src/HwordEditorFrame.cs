@@ -1982,8 +1982,10 @@ namespace Hword
                 string copyPath = string.Empty;
                 bool isCopied = false;
                 // Each new document opens a copy, never the template itself. "<name>[0].hwdt" is
-                // tried first, with overwrite. An IOException, such as that copy still being open,
-                // moves on to [1], [2] and so on. Other exceptions propagate.
+                // tried first, with overwrite. An IOException on an existing copy, such as that copy
+                // still being open, moves on to [1], [2] and so on. One on a name with no copy yet,
+                // such as a full disk or a locked template, returns an empty path. Other exceptions
+                // propagate.
                 do
                 {
                     Directory.CreateDirectory(cultureDir);
@@ -1995,6 +1997,10 @@ namespace Hword
                     }
                     catch (IOException)
                     {
+                        if (!File.Exists(copyPath))
+                        {
+                            return string.Empty;
+                        }
                     }
                 } while (!isCopied);
                 newDocPath = copyPath;

@@ -2394,8 +2394,8 @@ namespace Hword
             {
                 int ix = 0;
                 string filePathTemp = "";
-                // Raises the index until a copy succeeds. A copy that keeps failing with
-                // IOException would loop without end.
+                // Raises the index until a copy succeeds. An IOException on a name with no copy
+                // yet, such as a full disk or a locked template, returns an empty path.
                 while (true)
                 {
                     filePathTemp = string.Empty;
@@ -2409,6 +2409,8 @@ namespace Hword
                     }
                     catch (IOException)
                     {
+                        if (!File.Exists(filePathTemp))
+                            return string.Empty;
                         ix++;
                     }
                 }
