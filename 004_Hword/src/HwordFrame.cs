@@ -3436,7 +3436,7 @@ namespace Hword
                         // 앞뒤 공백 제거
                         int nSpace = 0;
                         // Trims only ASCII spaces from both ends. Example: "  ab " gives nSpace 2
-                        // and nLast 3, which yields "ab".
+                        // and nLast 3, which yields "ab". Text of spaces only yields "".
                         int nLast = strText.Length - 1;
 
 
@@ -3456,7 +3456,7 @@ namespace Hword
                             nLast--;
                         }
 
-                        strText = strText.Substring(nSpace, nLast - nSpace + 1);
+                        strText = strText.Substring(nSpace, Math.Max(0, nLast - nSpace + 1));
 
                         int nInvalidSymbolIndex = -1;
                         char[] invalidsymbol = 
