@@ -2776,7 +2776,7 @@ namespace Hword
                     translateWS.TranslateReset();
                 }
                 wsStyle = FindWorkspace(HwordDefine.WorkSpaceID.IDC_WS_Style);
-                Hnc.Controls.Widgets.List styleList = wsStyle.Find("IDC_WS_StyleList", true) as Hnc.Controls.Widgets.List;
+                Hnc.Controls.Widgets.List styleList = (wsStyle != null) ? wsStyle.Find("IDC_WS_StyleList", true) as Hnc.Controls.Widgets.List : null;
                 if (styleList != null && styleList.Count > 0)
                 {
                     styleList.Clear();

@@ -3181,7 +3181,7 @@ namespace Hword
                         translateWS.TranslateReset();
 
                     wsStyle = FindWorkspace("IDC_WS_Style");
-                    var styleWS = wsStyle.Find("IDC_WS_StyleList", true) as List;
+                    var styleWS = (wsStyle != null) ? wsStyle.Find("IDC_WS_StyleList", true) as List : null;
                     // The style list is emptied so it shows no entries once the document has
                     // closed.
                     if (styleWS != null && styleWS.ItemsCount > 0)
