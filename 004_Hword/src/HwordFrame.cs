@@ -3770,6 +3770,11 @@ namespace Hword
             }
             wasPreviewMode = false;
 
+            // The translate and object-selection workspaces are needed from here on, and the
+            // review workspace is touched only when it exists.
+            if (wsTranslate == null || wsObjectSelection == null)
+                return;
+
             if (HwordApp.Framework.IsOption("DisableOnlineService"))
             {
                 wsTranslate.IsEnabled = false;
@@ -3813,7 +3818,8 @@ namespace Hword
                     if (doProtect == 1 && protectType == 1)
                     {
                         wsStyle.IsDisabled = true;
-                        wsReview.IsDisabled = true;
+                        if (wsReview != null)
+                            wsReview.IsDisabled = true;
                         wsObjectPropertyDlg.IsDisabled = true;
                         wsTranslate.IsDisabled = true;
                         wsBackground.IsDisabled = true;
@@ -3823,7 +3829,8 @@ namespace Hword
                     else
                     {
                         wsStyle.IsDisabled = false;
-                        wsReview.IsDisabled = false;
+                        if (wsReview != null)
+                            wsReview.IsDisabled = false;
                         wsObjectPropertyDlg.IsDisabled = false;
                         wsTranslate.IsDisabled = false;
                         wsBackground.IsDisabled = false;
