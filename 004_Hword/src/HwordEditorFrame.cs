@@ -3075,7 +3075,7 @@ namespace Hword
             }
 
             // A read-only document disables the editing workspaces, and any other document enables
-            // them.
+            // them unless its protection below disables them again.
             if (Document != null)
             {
                 if (Document.GetReadOnlyMode())
@@ -3094,7 +3094,6 @@ namespace Hword
                 wsBackground.IsDisabled = false;
                 wsClipboard.IsDisabled = false;
 				wsObjectSelection.IsDisabled = false;
-                return;
             }
             if (Marker != null)
             {

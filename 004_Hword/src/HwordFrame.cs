@@ -3802,7 +3802,8 @@ namespace Hword
                     wsObjectSelection.IsDisabled = false;
                 }
             }
-            else
+            // A document that is not read-only still has its protection checked.
+            if (Document == null || !Document.GetReadOnlyMode())
             {
                 if (Marker != null)
                 {
