@@ -1808,6 +1808,8 @@ namespace Hword
             {
                 return;
             }
+            // The page is remembered, as for preview, so that leaving in-place mode returns to it.
+            this.backupPageIndexForPreview = Marker.GetCurrentPage();
             HwordApp.ContextMenuManager.SetIsEnabled(HwordApp.ControlEngine.FrameSite.CurrentFrame.ToolBoxPanel, false);
             HwordApp.ContextMenuManager.SetIsEnabled(HwordApp.ControlEngine.FrameSite.CurrentFrame.MenuBar, false);
 
@@ -1860,7 +1862,7 @@ namespace Hword
                     }
                 }), System.Windows.Threading.DispatcherPriority.Render);
             }
-            // The page is restored from the index saved when preview last began.
+            // The page is restored from the index saved when in-place mode began.
             int curPageIndex = Marker.GetCurrentPage();
             if (curPageIndex != backupPageIndexForPreview)
             {

@@ -2183,6 +2183,9 @@ namespace Hword
             if (FrameMode == FrameModeFlag.OleView)
                 return;
 
+            // The page is remembered, as for preview, so that leaving in-place mode returns to it.
+            backupPageIndexForPreview = this.Marker.GetCurrentPage();
+
             if (FrameWindow != null)
             {
                 FrameMode = FrameModeFlag.OleView;
