@@ -52,10 +52,10 @@ namespace Hword.Tests
 
             Assert.Equal(0, bullet.Index(false, other, 5));
             Assert.Equal(0, number.Index(false, other, 5));
-            Assert.Equal(-1, bullet.Index(true, Hwp.Bullet, 5));
-            Assert.Equal(5, number.Index(true, Hwp.Bullet, 5));
-            Assert.Equal(5, bullet.Index(true, other, 5));
-            Assert.Equal(-1, number.Index(true, other, 5));
+            Assert.Equal(5, bullet.Index(true, Hwp.Bullet, 5));
+            Assert.Equal(-1, number.Index(true, Hwp.Bullet, 5));
+            Assert.Equal(-1, bullet.Index(true, other, 5));
+            Assert.Equal(5, number.Index(true, other, 5));
         }
     }
 }

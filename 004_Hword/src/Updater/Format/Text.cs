@@ -668,7 +668,7 @@ namespace Hword.Updater.Format
                 return 0;
             }
 
-            if(bullet == Hwp.Bullet)
+            if(bullet != Hwp.Bullet)
             {
                 return -1;
             }
@@ -715,7 +715,7 @@ namespace Hword.Updater.Format
                 return 0;
             }
 
-            if (bullet != Hwp.Bullet)
+            if (bullet == Hwp.Bullet)
             {
                 return -1;
             }
