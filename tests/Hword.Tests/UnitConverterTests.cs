@@ -15,6 +15,12 @@ namespace Hword.Tests
         }
 
         [Fact]
+        public void FifteenTwipsMakeOnePixel()
+        {
+            Assert.Equal(96f, HwordUnitConverter.ConvertTwipToPixel(1440f));
+        }
+
+        [Fact]
         public void MillimetresRoundToWholeTwips()
         {
             Assert.Equal(567f, HwordUnitConverter.ConvertMilliToTwip(10f));

@@ -88,7 +88,8 @@ namespace Hword.Util
 		// PIXCEL
 		public static float ConvertTwipToPixel(float twip)
 		{
-            return twip / TWIPS_PER_MM;
+            // 96 pixels per inch, i.e. 15 twips per pixel.
+            return twip * 96 / TWIPS_PER_INCH;
         }
 
         // HNCUNIT : MS word - HNCUNIT : TWIP = 5 : 7 => 1 HNCUNIT = 5 TWIP

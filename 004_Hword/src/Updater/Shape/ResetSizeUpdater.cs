@@ -115,7 +115,7 @@ namespace Hword.Updater.Shape
                     break;
                     case 5: /// px
                     { 
-                        originalSize.Caption = HwordUnitConverter.ConvertTwipToMilli(tempWidth).ToString("#.##") + " px";
+                        originalSize.Caption = HwordUnitConverter.ConvertTwipToPixel(tempWidth).ToString("#.##") + " px";
                     }
                     break;
                     // An unknown unit leaves the caption unchanged.
