@@ -25,6 +25,10 @@ namespace Hword.Updater.Shape
 		protected override void OnUpdate(Widget widget, int flag)
 		{
             HwordFrame framework = HwordFrameManager.Instance.ActiveFrame;
+            if (framework == null)
+            {
+                return;
+            }
             HwordMarkerProxy markerprox = framework.Marker;
             HwordAppModule.SelectionType emSelType = markerprox.GetSelectionType();
             switch (emSelType)
@@ -263,6 +267,10 @@ namespace Hword.Updater.Shape
                     Hnc.Controls.Widgets.ColorInfo bkColor = HwordParameterSetUtil.ToColorInfo(colorSet);
                     colorSet.Dispose();
                     colorSet = null;
+                    if (bkColor == null)
+                    {
+                        return;
+                    }
                     HncParameterSetModule.HncParameterSet themeSet = uiHelper.GetParameterSet(HwordAppModule.ParameterType.pmtSchemeColor, -1, -1);
                     Hnc.Controls.Widgets.ColorScheme theme = null;
                     if (themeSet != null)
