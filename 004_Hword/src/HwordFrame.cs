@@ -2854,7 +2854,10 @@ namespace Hword
                     using (Hword.Dlg.TextCode dlg = new Hword.Dlg.TextCode(HwordApp.Instance.FrameEngine.ControlEngine))
                     {
                         if (!dlg.SetPreviewText(filePath))
+                        {
+                            HwordDocumentManagerProxy.GetInst().RemoveDocument(newDocument);
                             return false;
+                        }
 
                         if (dlg.ShowDialog() == true)
                         {
@@ -2862,6 +2865,7 @@ namespace Hword
                             continue;
                         }
 
+                        HwordDocumentManagerProxy.GetInst().RemoveDocument(newDocument);
                         return false;
                     }
                 }
