@@ -1645,58 +1645,58 @@ namespace Hword.Dlg
         #region BorderLineStyle Commanding에서 사용하기 위한 인터페이스
         private Button GetBtn_LineDiaUp()
         {
-            // Each getter returns the control for the border tab when mActivePage is 0, and the
-            // page tab control otherwise.
-            return Find( (mActivePage == 0 ? "IDC_BUTTON_DiagonalUp" : "IDC_BUTTON_Diagonal1") ) as Button;
+            // Each getter returns the page tab control when mActivePage is 1, and the border tab
+            // control otherwise, as the shading tab keeps the border tab's state.
+            return Find( (mActivePage != 1 ? "IDC_BUTTON_DiagonalUp" : "IDC_BUTTON_Diagonal1") ) as Button;
         }
         private Button GetBtn_LineLeft()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_Left" : "IDC_BUTTON_PAGE_Left")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_Left" : "IDC_BUTTON_PAGE_Left")) as Button;
         }
         private Button GetBtn_LineVertical()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_Vertical" : "IDC_BUTTON_PAGE_Vertical")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_Vertical" : "IDC_BUTTON_PAGE_Vertical")) as Button;
         }
         private Button GetBtn_LineRight()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_Right" : "IDC_BUTTON_PAGE_Right")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_Right" : "IDC_BUTTON_PAGE_Right")) as Button;
         }
         private Button GetBtn_LineTop()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_TileAlignTop" : "IDC_BUTTON_PAGE_TileAlignTop")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_TileAlignTop" : "IDC_BUTTON_PAGE_TileAlignTop")) as Button;
         }
         private Button GetBtn_LineHorizontal()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_Horizontal" : "IDC_BUTTON_PAGE_Horizontal")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_Horizontal" : "IDC_BUTTON_PAGE_Horizontal")) as Button;
         }
         private Button GetBtn_LineBottom()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_TileAlignBottom" : "IDC_BUTTON_PAGE_TileAlignBottom")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_TileAlignBottom" : "IDC_BUTTON_PAGE_TileAlignBottom")) as Button;
         }
         private Button GetBtn_LineDiaDown()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_DiagonalDown" : "IDC_BUTTON_PAGE_All")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_DiagonalDown" : "IDC_BUTTON_PAGE_All")) as Button;
         }
 
         private Button GetBtn_None()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_None" : "IDC_BUTTON_PAGE_SET_None")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_None" : "IDC_BUTTON_PAGE_SET_None")) as Button;
         }
         private Button GetBtn_AllBox()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_All" : "IDC_BUTTON_PAGE_SET_All")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_All" : "IDC_BUTTON_PAGE_SET_All")) as Button;
         }
         private Button GetBtn_ShadowAll()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_Shadow" : "IDC_BUTTON_PAGE_SET_Shadow")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_Shadow" : "IDC_BUTTON_PAGE_SET_Shadow")) as Button;
         }
         private Button GetBtn_3DRuler()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_3D" : "IDC_BUTTON_PAGE_SET_3D")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_3D" : "IDC_BUTTON_PAGE_SET_3D")) as Button;
         }
         private Button GetBtn_User()
         {
-            return Find((mActivePage == 0 ? "IDC_BUTTON_Custom" : "IDC_BUTTON_PAGE_SET_Custom")) as Button;
+            return Find((mActivePage != 1 ? "IDC_BUTTON_Custom" : "IDC_BUTTON_PAGE_SET_Custom")) as Button;
         }
 
         /// <summary>
