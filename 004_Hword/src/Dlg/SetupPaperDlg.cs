@@ -1899,8 +1899,8 @@ namespace Hword.Dlg
           }
         }
 
-        // A spacing of 0 returns 0 instead of dividing.
-        if (charSpacing == 0)
+        // A column count or spacing of 0 returns 0 instead of dividing.
+        if (colSel == 0 || charSpacing == 0)
         {
           return 0;
         }
@@ -2827,6 +2827,12 @@ namespace Hword.Dlg
         if (colNum > -1)
         {
           colWidth = (width - leftMargin - rightMargin) - ((int)colNum - 1) * defaultColumnSpace;
+        }
+
+        // A zero column count leaves the character count unchanged.
+        if (colNum == 0)
+        {
+          return;
         }
 
         // Example: 9575 / 2 = 4787, and 4787 / 200 is about 23.9. The result is not floored before
