@@ -191,20 +191,20 @@ namespace Hword.Dlg
 			this.mFormatColorCombo = this.Find("IDC_COMBO_FormatList", true) as Hnc.Controls.Widgets.Combo;
 			this.mFormatColorButton = this.Find("IDC_BUTTON_FormatColor", true) as Hnc.Controls.Widgets.ColorButton;
 			this.mFormatColorPicker = this.Find("IDC_COLORPICKER_FormatColor", true) as Hnc.Controls.Widgets.ColorPicker;
+			// This runs even when the format combo is missing. The format color controls are then
+			// wired but never enabled or disabled by the format kind.
+			this.InitColorInfo(this.mFormatColorCombo, this.mFormatColorButton, this.mFormatColorPicker, (int)ItemId.IDC_COMBO_FormatList, (int)ItemId.IDC_BUTTON_FormatColor);
 			if (formatCombo != null)
 			{
-				// The format color controls are looked up above, before this handler and
-				// UpdateForamatColorInfos run. Both of them read those fields.
+				// The format color controls are looked up and their combo set to the saved color
+				// kind above, before this handler and UpdateForamatColorInfos run. Both of them
+				// read those fields.
 				formatCombo.Commanding += new EventHandler(this.FormatCombo_Commanding);
 				int formatIndex = this.Set.GetInt((int)ItemId.IDC_COMBO_Format);
 				// 初期値よるコントロール状態を作成する
 				this.UpdateForamatColorInfos(formatIndex);
 				Hnc.Office.Dlg.Binder.BindSelect(formatCombo, this.Set, (int)ItemId.IDC_COMBO_Format, 5);
 			}
-
-			// This runs even when the format combo is missing. The format color controls are then
-			// wired but never enabled or disabled by the format kind.
-			this.InitColorInfo(this.mFormatColorCombo, this.mFormatColorButton, this.mFormatColorPicker, (int)ItemId.IDC_COMBO_FormatList, (int)ItemId.IDC_BUTTON_FormatColor);
 
 			// 吹き出しを使用する
 			Hnc.Controls.Widgets.Combo balloonCombo = this.Find("IDC_COMBO_UseBalloons", true) as Hnc.Controls.Widgets.Combo;
