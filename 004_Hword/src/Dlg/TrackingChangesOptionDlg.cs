@@ -759,10 +759,12 @@ namespace Hword.Dlg
 					Hnc.Controls.Widgets.ColorInfo prevColor = this.GetPreviousColorInfo(colorCombo);
 
 					// With no remembered color, for example when the dialog opened on system or
-					// none, the button starts from ToColorInfo(0u).
+					// none, the button starts from ToColorInfo(0u). A remembered color is stored
+					// again, since the no-color choice has overwritten the stored color.
 					if (prevColor != null)
 					{
 						colorButton.ColorInfo = prevColor;
+						this.Set.SetInt(this.GetColorButtonItemId(colorCombo), 8, (int)Hword.Util.HwordParameterSetUtil.GetColor(prevColor));
 					}
 					else
 					{
