@@ -6,17 +6,12 @@ namespace Hword.Tests
     public class UnitConverterTests
     {
         [Fact]
-        public void PointsInchesAndEmuGoThroughTwips()
+        public void PointsInchesEmuAndPixelsGoThroughTwips()
         {
             Assert.Equal(240f, HwordUnitConverter.ConvertPointToTwip(12f));
             Assert.Equal(12f, HwordUnitConverter.ConvertTwipToPoint(240f));
             Assert.Equal(1f, HwordUnitConverter.ConvertTwipToInch(1440f));
             Assert.Equal(914400f, HwordUnitConverter.ConvertTwipToEmu(1440f));
-        }
-
-        [Fact]
-        public void FifteenTwipsMakeOnePixel()
-        {
             Assert.Equal(96f, HwordUnitConverter.ConvertTwipToPixel(1440f));
         }
 
