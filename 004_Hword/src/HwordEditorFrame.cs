@@ -915,9 +915,11 @@ namespace Hword
         private bool InsertPicture(string path)
         {
             if (Marker == null) return false;
-            // Image.FromFile throws for a missing file or an unreadable image format rather than
-            // returning null.
-            System.Drawing.Image image = System.Drawing.Image.FromFile(path);
+            // Image.FromFile throws rather than returning null. A damaged or unsupported image
+            // throws OutOfMemoryException, and the picture is not inserted.
+            System.Drawing.Image image;
+            try { image = System.Drawing.Image.FromFile(path); }
+            catch (OutOfMemoryException) { return false; }
             if (image == null) return false;
             int width = image.Width;
             int height = image.Height;

@@ -1201,7 +1201,17 @@ namespace Hword
                 return false;
 
             // 이미지 삽입
-            System.Drawing.Image image = System.Drawing.Image.FromFile(path);
+            // A damaged or unsupported image throws OutOfMemoryException, and the picture is not
+            // inserted.
+            System.Drawing.Image image;
+            try
+            {
+                image = System.Drawing.Image.FromFile(path);
+            }
+            catch (OutOfMemoryException)
+            {
+                return false;
+            }
             // Only the pixel size is needed, so the image is released at once and the file is not
             // held.
             if (image == null)
